@@ -1,0 +1,1409 @@
+namespace CYVEZO.Forms
+{
+    partial class DI_SavedModify
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DI_SavedModify));
+            this.uiLine1 = new Sunny.UI.UILine();
+            this.uiLabel5 = new Sunny.UI.UILabel();
+            this.uiTextBox_ZXXSDYCPBS = new Sunny.UI.UITextBox();
+            this.uiLabel6 = new Sunny.UI.UILabel();
+            this.uiTextBox_ZXXSDYZSYDYDSL = new Sunny.UI.UITextBox();
+            this.uiLabel7 = new Sunny.UI.UILabel();
+            this.uiTextBox_SYDYCPBS = new Sunny.UI.UITextBox();
+            this.uiLabel8 = new Sunny.UI.UILabel();
+            this.uiTextBox_CPBSBMTXMC = new Sunny.UI.UITextBox();
+            this.uiLabel9 = new Sunny.UI.UILabel();
+            this.uiComboBox_SFYBTZJBS = new Sunny.UI.UIComboBox();
+            this.uiLabel10 = new Sunny.UI.UILabel();
+            this.uiComboBox_BTCPBSYZXXSDYCPBSSFYZ = new Sunny.UI.UIComboBox();
+            this.uiLabel11 = new Sunny.UI.UILabel();
+            this.uiTextBox_BTCPBS = new Sunny.UI.UITextBox();
+            this.uiCheckBoxGroup_BSZT = new Sunny.UI.UICheckBoxGroup();
+            this.uiLabel12 = new Sunny.UI.UILabel();
+            this.uiComboBox_SFYZCBAYZ = new Sunny.UI.UIComboBox();
+            this.uiLabel13 = new Sunny.UI.UILabel();
+            this.uiTextBox_ZCBACPBS = new Sunny.UI.UITextBox();
+            this.uiLabel14 = new Sunny.UI.UILabel();
+            this.uiDatePicker_CPBSFBRQ = new Sunny.UI.UIDatePicker();
+            this.uiLabel15 = new Sunny.UI.UILabel();
+            this.uiTextBox_CPMCTYMC = new Sunny.UI.UITextBox();
+            this.uiLabel16 = new Sunny.UI.UILabel();
+            this.uiTextBox_SPMC = new Sunny.UI.UITextBox();
+            this.uiTextBox_GGXH = new Sunny.UI.UITextBox();
+            this.uiLabel17 = new Sunny.UI.UILabel();
+            this.uiLabel18 = new Sunny.UI.UILabel();
+            this.uiComboBox_SFWBLZTLCP = new Sunny.UI.UIComboBox();
+            this.uiLabel19 = new Sunny.UI.UILabel();
+            this.uiTextBox_CPMS = new Sunny.UI.UITextBox();
+            this.uiLabel20 = new Sunny.UI.UILabel();
+            this.uiTextBox_CPHHHBH = new Sunny.UI.UITextBox();
+            this.uiLabel21 = new Sunny.UI.UILabel();
+            this.uiComboBox_CPLX = new Sunny.UI.UIComboBox();
+            this.uiLabel22 = new Sunny.UI.UILabel();
+            this.uiLabel23 = new Sunny.UI.UILabel();
+            this.uiTextBox_YFLBM = new Sunny.UI.UITextBox();
+            this.uiLabel24 = new Sunny.UI.UILabel();
+            this.uiTextBox_YLQXZCRBARMC = new Sunny.UI.UITextBox();
+            this.uiLabel25 = new Sunny.UI.UILabel();
+            this.uiTextBox_YLQXZCRBARYWMC = new Sunny.UI.UITextBox();
+            this.uiLabel26 = new Sunny.UI.UILabel();
+            this.uiTextBox_TYSHXYDM = new Sunny.UI.UITextBox();
+            this.uiLabel27 = new Sunny.UI.UILabel();
+            this.uiTextBox_ZCZBHHZBAPZBH = new Sunny.UI.UITextBox();
+            this.uiLabel28 = new Sunny.UI.UILabel();
+            this.uiComboBox_HCHZSB = new Sunny.UI.UIComboBox();
+            this.uiComboBox_SFBJWYCXSY = new Sunny.UI.UIComboBox();
+            this.uiLabel29 = new Sunny.UI.UILabel();
+            this.uiLabel30 = new Sunny.UI.UILabel();
+            this.uiTextBox_ZDCFSYCS = new Sunny.UI.UITextBox();
+            this.uiLabel31 = new Sunny.UI.UILabel();
+            this.uiComboBox_SFWWJBZ = new Sunny.UI.UIComboBox();
+            this.uiComboBox_SYQSFXYJXMJ = new Sunny.UI.UIComboBox();
+            this.uiLabel32 = new Sunny.UI.UILabel();
+            this.uiLabel34 = new Sunny.UI.UILabel();
+            this.uiTextBox_MJFS = new Sunny.UI.UITextBox();
+            this.uiLabel33 = new Sunny.UI.UILabel();
+            this.uiTextBox_YBBM = new Sunny.UI.UITextBox();
+            this.uiLabel35 = new Sunny.UI.UILabel();
+            this.uiComboBox_CGZMRAQXGXX = new Sunny.UI.UIComboBox();
+            this.uiLabel36 = new Sunny.UI.UILabel();
+            this.uiTextBox_TSCCHCZTJ = new Sunny.UI.UITextBox();
+            this.uiTextBox_TSCCSM = new Sunny.UI.UITextBox();
+            this.uiLabel37 = new Sunny.UI.UILabel();
+            this.uiLabel38 = new Sunny.UI.UILabel();
+            this.uiComboBox_SCBSSFBHPH = new Sunny.UI.UIComboBox();
+            this.uiLabel39 = new Sunny.UI.UILabel();
+            this.uiComboBox_SCBSSFBHXLH = new Sunny.UI.UIComboBox();
+            this.uiLabel40 = new Sunny.UI.UILabel();
+            this.uiComboBox_SCBSSFBHSCRQ = new Sunny.UI.UIComboBox();
+            this.uiLabel41 = new Sunny.UI.UILabel();
+            this.uiComboBox_SCBSSFBHSXRQ = new Sunny.UI.UIComboBox();
+            this.uiLabel42 = new Sunny.UI.UILabel();
+            this.uiTextBox_QTXXDWZLJ = new Sunny.UI.UITextBox();
+            this.uiLabel43 = new Sunny.UI.UILabel();
+            this.uiDatePicker_TSRQ = new Sunny.UI.UIDatePicker();
+            this.uiLabel44 = new Sunny.UI.UILabel();
+            this.uiTextBox_BGSM = new Sunny.UI.UITextBox();
+            this.uiSymbolButton2 = new Sunny.UI.UISymbolButton();
+            this.uiSymbolButton3 = new Sunny.UI.UISymbolButton();
+            this.uiComboDataGridView_FLBM = new Sunny.UI.UIComboDataGridView();
+            this.SuspendLayout();
+            // 
+            // uiLine1
+            // 
+            this.uiLine1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.uiLine1.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLine1.Location = new System.Drawing.Point(4, 38);
+            this.uiLine1.MinimumSize = new System.Drawing.Size(1, 1);
+            this.uiLine1.Name = "uiLine1";
+            this.uiLine1.Size = new System.Drawing.Size(1311, 29);
+            this.uiLine1.TabIndex = 40;
+            // 
+            // uiLabel5
+            // 
+            this.uiLabel5.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel5.Location = new System.Drawing.Point(4, 75);
+            this.uiLabel5.Name = "uiLabel5";
+            this.uiLabel5.Size = new System.Drawing.Size(174, 29);
+            this.uiLabel5.TabIndex = 42;
+            this.uiLabel5.Text = "最小销售单元产品标识";
+            this.uiLabel5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox_ZXXSDYCPBS
+            // 
+            this.uiTextBox_ZXXSDYCPBS.BackColor = System.Drawing.Color.White;
+            this.uiTextBox_ZXXSDYCPBS.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_ZXXSDYCPBS.Enabled = false;
+            this.uiTextBox_ZXXSDYCPBS.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_ZXXSDYCPBS.Location = new System.Drawing.Point(189, 75);
+            this.uiTextBox_ZXXSDYCPBS.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_ZXXSDYCPBS.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_ZXXSDYCPBS.Name = "uiTextBox_ZXXSDYCPBS";
+            this.uiTextBox_ZXXSDYCPBS.ShowText = false;
+            this.uiTextBox_ZXXSDYCPBS.Size = new System.Drawing.Size(215, 29);
+            this.uiTextBox_ZXXSDYCPBS.TabIndex = 41;
+            this.uiTextBox_ZXXSDYCPBS.TagString = "";
+            this.uiTextBox_ZXXSDYCPBS.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_ZXXSDYCPBS.Watermark = "";
+            // 
+            // uiLabel6
+            // 
+            this.uiLabel6.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel6.Location = new System.Drawing.Point(411, 75);
+            this.uiLabel6.Name = "uiLabel6";
+            this.uiLabel6.Size = new System.Drawing.Size(236, 29);
+            this.uiLabel6.TabIndex = 44;
+            this.uiLabel6.Text = "最小销售单元中使用单元的数量";
+            this.uiLabel6.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox_ZXXSDYZSYDYDSL
+            // 
+            this.uiTextBox_ZXXSDYZSYDYDSL.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_ZXXSDYZSYDYDSL.DoubleValue = 1D;
+            this.uiTextBox_ZXXSDYZSYDYDSL.Enabled = false;
+            this.uiTextBox_ZXXSDYZSYDYDSL.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_ZXXSDYZSYDYDSL.IntValue = 1;
+            this.uiTextBox_ZXXSDYZSYDYDSL.Location = new System.Drawing.Point(654, 75);
+            this.uiTextBox_ZXXSDYZSYDYDSL.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_ZXXSDYZSYDYDSL.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_ZXXSDYZSYDYDSL.Name = "uiTextBox_ZXXSDYZSYDYDSL";
+            this.uiTextBox_ZXXSDYZSYDYDSL.ShowText = false;
+            this.uiTextBox_ZXXSDYZSYDYDSL.Size = new System.Drawing.Size(168, 29);
+            this.uiTextBox_ZXXSDYZSYDYDSL.TabIndex = 43;
+            this.uiTextBox_ZXXSDYZSYDYDSL.TagString = "";
+            this.uiTextBox_ZXXSDYZSYDYDSL.Text = "1";
+            this.uiTextBox_ZXXSDYZSYDYDSL.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_ZXXSDYZSYDYDSL.Type = Sunny.UI.UITextBox.UIEditType.Integer;
+            this.uiTextBox_ZXXSDYZSYDYDSL.Watermark = "";
+            // 
+            // uiLabel7
+            // 
+            this.uiLabel7.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel7.Location = new System.Drawing.Point(4, 114);
+            this.uiLabel7.Name = "uiLabel7";
+            this.uiLabel7.Size = new System.Drawing.Size(143, 29);
+            this.uiLabel7.TabIndex = 46;
+            this.uiLabel7.Text = "使用单元产品标识";
+            this.uiLabel7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox_SYDYCPBS
+            // 
+            this.uiTextBox_SYDYCPBS.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_SYDYCPBS.Enabled = false;
+            this.uiTextBox_SYDYCPBS.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_SYDYCPBS.Location = new System.Drawing.Point(154, 114);
+            this.uiTextBox_SYDYCPBS.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_SYDYCPBS.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_SYDYCPBS.Name = "uiTextBox_SYDYCPBS";
+            this.uiTextBox_SYDYCPBS.ShowText = false;
+            this.uiTextBox_SYDYCPBS.Size = new System.Drawing.Size(250, 29);
+            this.uiTextBox_SYDYCPBS.TabIndex = 45;
+            this.uiTextBox_SYDYCPBS.TagString = "";
+            this.uiTextBox_SYDYCPBS.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_SYDYCPBS.Watermark = "";
+            // 
+            // uiLabel8
+            // 
+            this.uiLabel8.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel8.Location = new System.Drawing.Point(829, 75);
+            this.uiLabel8.Name = "uiLabel8";
+            this.uiLabel8.Size = new System.Drawing.Size(174, 29);
+            this.uiLabel8.TabIndex = 47;
+            this.uiLabel8.Text = "产品标识编码体系名称";
+            this.uiLabel8.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox_CPBSBMTXMC
+            // 
+            this.uiTextBox_CPBSBMTXMC.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_CPBSBMTXMC.Enabled = false;
+            this.uiTextBox_CPBSBMTXMC.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_CPBSBMTXMC.Location = new System.Drawing.Point(1010, 75);
+            this.uiTextBox_CPBSBMTXMC.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_CPBSBMTXMC.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_CPBSBMTXMC.Name = "uiTextBox_CPBSBMTXMC";
+            this.uiTextBox_CPBSBMTXMC.ShowText = false;
+            this.uiTextBox_CPBSBMTXMC.Size = new System.Drawing.Size(305, 29);
+            this.uiTextBox_CPBSBMTXMC.TabIndex = 42;
+            this.uiTextBox_CPBSBMTXMC.TagString = "";
+            this.uiTextBox_CPBSBMTXMC.Text = "GS1";
+            this.uiTextBox_CPBSBMTXMC.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_CPBSBMTXMC.Watermark = "";
+            // 
+            // uiLabel9
+            // 
+            this.uiLabel9.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel9.Location = new System.Drawing.Point(411, 114);
+            this.uiLabel9.Name = "uiLabel9";
+            this.uiLabel9.Size = new System.Drawing.Size(142, 29);
+            this.uiLabel9.TabIndex = 48;
+            this.uiLabel9.Text = "是否包含本体标识";
+            this.uiLabel9.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiComboBox_SFYBTZJBS
+            // 
+            this.uiComboBox_SFYBTZJBS.DataSource = null;
+            this.uiComboBox_SFYBTZJBS.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.uiComboBox_SFYBTZJBS.Enabled = false;
+            this.uiComboBox_SFYBTZJBS.FillColor = System.Drawing.Color.White;
+            this.uiComboBox_SFYBTZJBS.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiComboBox_SFYBTZJBS.Location = new System.Drawing.Point(560, 114);
+            this.uiComboBox_SFYBTZJBS.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiComboBox_SFYBTZJBS.MinimumSize = new System.Drawing.Size(63, 0);
+            this.uiComboBox_SFYBTZJBS.Name = "uiComboBox_SFYBTZJBS";
+            this.uiComboBox_SFYBTZJBS.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.uiComboBox_SFYBTZJBS.Size = new System.Drawing.Size(262, 29);
+            this.uiComboBox_SFYBTZJBS.TabIndex = 49;
+            this.uiComboBox_SFYBTZJBS.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiComboBox_SFYBTZJBS.Watermark = "";
+            // 
+            // uiLabel10
+            // 
+            this.uiLabel10.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel10.Location = new System.Drawing.Point(829, 114);
+            this.uiLabel10.Name = "uiLabel10";
+            this.uiLabel10.Size = new System.Drawing.Size(250, 29);
+            this.uiLabel10.TabIndex = 50;
+            this.uiLabel10.Text = "是否与最小销售单元产品标识一致";
+            this.uiLabel10.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiComboBox_BTCPBSYZXXSDYCPBSSFYZ
+            // 
+            this.uiComboBox_BTCPBSYZXXSDYCPBSSFYZ.DataSource = null;
+            this.uiComboBox_BTCPBSYZXXSDYCPBSSFYZ.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.uiComboBox_BTCPBSYZXXSDYCPBSSFYZ.Enabled = false;
+            this.uiComboBox_BTCPBSYZXXSDYCPBSSFYZ.FillColor = System.Drawing.Color.White;
+            this.uiComboBox_BTCPBSYZXXSDYCPBSSFYZ.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiComboBox_BTCPBSYZXXSDYCPBSSFYZ.Location = new System.Drawing.Point(1086, 114);
+            this.uiComboBox_BTCPBSYZXXSDYCPBSSFYZ.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiComboBox_BTCPBSYZXXSDYCPBSSFYZ.MinimumSize = new System.Drawing.Size(63, 0);
+            this.uiComboBox_BTCPBSYZXXSDYCPBSSFYZ.Name = "uiComboBox_BTCPBSYZXXSDYCPBSSFYZ";
+            this.uiComboBox_BTCPBSYZXXSDYCPBSSFYZ.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.uiComboBox_BTCPBSYZXXSDYCPBSSFYZ.Size = new System.Drawing.Size(229, 29);
+            this.uiComboBox_BTCPBSYZXXSDYCPBSSFYZ.TabIndex = 50;
+            this.uiComboBox_BTCPBSYZXXSDYCPBSSFYZ.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiComboBox_BTCPBSYZXXSDYCPBSSFYZ.Watermark = "";
+            // 
+            // uiLabel11
+            // 
+            this.uiLabel11.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel11.Location = new System.Drawing.Point(4, 153);
+            this.uiLabel11.Name = "uiLabel11";
+            this.uiLabel11.Size = new System.Drawing.Size(143, 29);
+            this.uiLabel11.TabIndex = 51;
+            this.uiLabel11.Text = "本体产品标识";
+            this.uiLabel11.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox_BTCPBS
+            // 
+            this.uiTextBox_BTCPBS.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_BTCPBS.Enabled = false;
+            this.uiTextBox_BTCPBS.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_BTCPBS.Location = new System.Drawing.Point(154, 153);
+            this.uiTextBox_BTCPBS.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_BTCPBS.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_BTCPBS.Name = "uiTextBox_BTCPBS";
+            this.uiTextBox_BTCPBS.ShowText = false;
+            this.uiTextBox_BTCPBS.Size = new System.Drawing.Size(250, 29);
+            this.uiTextBox_BTCPBS.TabIndex = 46;
+            this.uiTextBox_BTCPBS.TagString = "";
+            this.uiTextBox_BTCPBS.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_BTCPBS.Watermark = "";
+            // 
+            // uiCheckBoxGroup_BSZT
+            // 
+            this.uiCheckBoxGroup_BSZT.ColumnCount = 4;
+            this.uiCheckBoxGroup_BSZT.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiCheckBoxGroup_BSZT.Items.AddRange(new object[] {
+            "1 一维码",
+            "2 二维码",
+            "3 RFID",
+            "4 其他"});
+            this.uiCheckBoxGroup_BSZT.Location = new System.Drawing.Point(412, 148);
+            this.uiCheckBoxGroup_BSZT.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiCheckBoxGroup_BSZT.MinimumSize = new System.Drawing.Size(1, 1);
+            this.uiCheckBoxGroup_BSZT.Name = "uiCheckBoxGroup_BSZT";
+            this.uiCheckBoxGroup_BSZT.Padding = new System.Windows.Forms.Padding(0, 32, 0, 0);
+            this.uiCheckBoxGroup_BSZT.SelectedIndexes = ((System.Collections.Generic.List<int>)(resources.GetObject("uiCheckBoxGroup_BSZT.SelectedIndexes")));
+            this.uiCheckBoxGroup_BSZT.Size = new System.Drawing.Size(903, 73);
+            this.uiCheckBoxGroup_BSZT.TabIndex = 53;
+            this.uiCheckBoxGroup_BSZT.Text = "标识载体";
+            this.uiCheckBoxGroup_BSZT.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // uiLabel12
+            // 
+            this.uiLabel12.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel12.Location = new System.Drawing.Point(4, 192);
+            this.uiLabel12.Name = "uiLabel12";
+            this.uiLabel12.Size = new System.Drawing.Size(200, 29);
+            this.uiLabel12.TabIndex = 54;
+            this.uiLabel12.Text = "是否与注册/备案标识一致";
+            this.uiLabel12.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiComboBox_SFYZCBAYZ
+            // 
+            this.uiComboBox_SFYZCBAYZ.DataSource = null;
+            this.uiComboBox_SFYZCBAYZ.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.uiComboBox_SFYZCBAYZ.FillColor = System.Drawing.Color.White;
+            this.uiComboBox_SFYZCBAYZ.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiComboBox_SFYZCBAYZ.Location = new System.Drawing.Point(211, 192);
+            this.uiComboBox_SFYZCBAYZ.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiComboBox_SFYZCBAYZ.MinimumSize = new System.Drawing.Size(63, 0);
+            this.uiComboBox_SFYZCBAYZ.Name = "uiComboBox_SFYZCBAYZ";
+            this.uiComboBox_SFYZCBAYZ.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.uiComboBox_SFYZCBAYZ.Size = new System.Drawing.Size(193, 29);
+            this.uiComboBox_SFYZCBAYZ.TabIndex = 50;
+            this.uiComboBox_SFYZCBAYZ.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiComboBox_SFYZCBAYZ.Watermark = "";
+            this.uiComboBox_SFYZCBAYZ.SelectedIndexChanged += new System.EventHandler(this.uiComboBox_SFYZCBAYZ_SelectedIndexChanged);
+            // 
+            // uiLabel13
+            // 
+            this.uiLabel13.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel13.Location = new System.Drawing.Point(4, 231);
+            this.uiLabel13.Name = "uiLabel13";
+            this.uiLabel13.Size = new System.Drawing.Size(148, 29);
+            this.uiLabel13.TabIndex = 55;
+            this.uiLabel13.Text = "注册/备案产品标识";
+            this.uiLabel13.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox_ZCBACPBS
+            // 
+            this.uiTextBox_ZCBACPBS.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_ZCBACPBS.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_ZCBACPBS.Location = new System.Drawing.Point(159, 231);
+            this.uiTextBox_ZCBACPBS.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_ZCBACPBS.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_ZCBACPBS.Name = "uiTextBox_ZCBACPBS";
+            this.uiTextBox_ZCBACPBS.ShowText = false;
+            this.uiTextBox_ZCBACPBS.Size = new System.Drawing.Size(245, 29);
+            this.uiTextBox_ZCBACPBS.TabIndex = 47;
+            this.uiTextBox_ZCBACPBS.TagString = "";
+            this.uiTextBox_ZCBACPBS.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_ZCBACPBS.Watermark = "";
+            // 
+            // uiLabel14
+            // 
+            this.uiLabel14.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel14.Location = new System.Drawing.Point(411, 231);
+            this.uiLabel14.Name = "uiLabel14";
+            this.uiLabel14.Size = new System.Drawing.Size(148, 29);
+            this.uiLabel14.TabIndex = 56;
+            this.uiLabel14.Text = "产品标识发布时间";
+            this.uiLabel14.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiDatePicker_CPBSFBRQ
+            // 
+            this.uiDatePicker_CPBSFBRQ.FillColor = System.Drawing.Color.White;
+            this.uiDatePicker_CPBSFBRQ.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiDatePicker_CPBSFBRQ.Location = new System.Drawing.Point(566, 231);
+            this.uiDatePicker_CPBSFBRQ.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiDatePicker_CPBSFBRQ.MaxLength = 10;
+            this.uiDatePicker_CPBSFBRQ.MinimumSize = new System.Drawing.Size(63, 0);
+            this.uiDatePicker_CPBSFBRQ.Name = "uiDatePicker_CPBSFBRQ";
+            this.uiDatePicker_CPBSFBRQ.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.uiDatePicker_CPBSFBRQ.Size = new System.Drawing.Size(256, 29);
+            this.uiDatePicker_CPBSFBRQ.SymbolDropDown = 61555;
+            this.uiDatePicker_CPBSFBRQ.SymbolNormal = 61555;
+            this.uiDatePicker_CPBSFBRQ.TabIndex = 57;
+            this.uiDatePicker_CPBSFBRQ.Text = "1900-01-01";
+            this.uiDatePicker_CPBSFBRQ.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiDatePicker_CPBSFBRQ.Value = new System.DateTime(1900, 1, 1, 0, 0, 0, 0);
+            this.uiDatePicker_CPBSFBRQ.Watermark = "";
+            // 
+            // uiLabel15
+            // 
+            this.uiLabel15.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel15.Location = new System.Drawing.Point(4, 270);
+            this.uiLabel15.Name = "uiLabel15";
+            this.uiLabel15.Size = new System.Drawing.Size(148, 29);
+            this.uiLabel15.TabIndex = 58;
+            this.uiLabel15.Text = "产品名称/通用名称";
+            this.uiLabel15.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox_CPMCTYMC
+            // 
+            this.uiTextBox_CPMCTYMC.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_CPMCTYMC.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_CPMCTYMC.Location = new System.Drawing.Point(159, 270);
+            this.uiTextBox_CPMCTYMC.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_CPMCTYMC.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_CPMCTYMC.Name = "uiTextBox_CPMCTYMC";
+            this.uiTextBox_CPMCTYMC.ShowText = false;
+            this.uiTextBox_CPMCTYMC.Size = new System.Drawing.Size(488, 29);
+            this.uiTextBox_CPMCTYMC.TabIndex = 48;
+            this.uiTextBox_CPMCTYMC.TagString = "";
+            this.uiTextBox_CPMCTYMC.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_CPMCTYMC.Watermark = "";
+            // 
+            // uiLabel16
+            // 
+            this.uiLabel16.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel16.Location = new System.Drawing.Point(737, 270);
+            this.uiLabel16.Name = "uiLabel16";
+            this.uiLabel16.Size = new System.Drawing.Size(89, 29);
+            this.uiLabel16.TabIndex = 59;
+            this.uiLabel16.Text = "商品名称";
+            this.uiLabel16.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox_SPMC
+            // 
+            this.uiTextBox_SPMC.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_SPMC.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_SPMC.Location = new System.Drawing.Point(833, 270);
+            this.uiTextBox_SPMC.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_SPMC.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_SPMC.Name = "uiTextBox_SPMC";
+            this.uiTextBox_SPMC.ShowText = false;
+            this.uiTextBox_SPMC.Size = new System.Drawing.Size(482, 29);
+            this.uiTextBox_SPMC.TabIndex = 49;
+            this.uiTextBox_SPMC.TagString = "";
+            this.uiTextBox_SPMC.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_SPMC.Watermark = "";
+            // 
+            // uiTextBox_GGXH
+            // 
+            this.uiTextBox_GGXH.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_GGXH.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_GGXH.Location = new System.Drawing.Point(104, 309);
+            this.uiTextBox_GGXH.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_GGXH.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_GGXH.Name = "uiTextBox_GGXH";
+            this.uiTextBox_GGXH.ShowText = false;
+            this.uiTextBox_GGXH.Size = new System.Drawing.Size(300, 29);
+            this.uiTextBox_GGXH.TabIndex = 60;
+            this.uiTextBox_GGXH.TagString = "";
+            this.uiTextBox_GGXH.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_GGXH.Watermark = "";
+            // 
+            // uiLabel17
+            // 
+            this.uiLabel17.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel17.Location = new System.Drawing.Point(4, 309);
+            this.uiLabel17.Name = "uiLabel17";
+            this.uiLabel17.Size = new System.Drawing.Size(93, 29);
+            this.uiLabel17.TabIndex = 61;
+            this.uiLabel17.Text = "规格型号";
+            this.uiLabel17.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiLabel18
+            // 
+            this.uiLabel18.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel18.Location = new System.Drawing.Point(411, 309);
+            this.uiLabel18.Name = "uiLabel18";
+            this.uiLabel18.Size = new System.Drawing.Size(181, 29);
+            this.uiLabel18.TabIndex = 62;
+            this.uiLabel18.Text = "是否为包类/组套类产品";
+            this.uiLabel18.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiComboBox_SFWBLZTLCP
+            // 
+            this.uiComboBox_SFWBLZTLCP.DataSource = null;
+            this.uiComboBox_SFWBLZTLCP.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.uiComboBox_SFWBLZTLCP.FillColor = System.Drawing.Color.White;
+            this.uiComboBox_SFWBLZTLCP.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiComboBox_SFWBLZTLCP.Location = new System.Drawing.Point(599, 309);
+            this.uiComboBox_SFWBLZTLCP.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiComboBox_SFWBLZTLCP.MinimumSize = new System.Drawing.Size(63, 0);
+            this.uiComboBox_SFWBLZTLCP.Name = "uiComboBox_SFWBLZTLCP";
+            this.uiComboBox_SFWBLZTLCP.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.uiComboBox_SFWBLZTLCP.Size = new System.Drawing.Size(223, 29);
+            this.uiComboBox_SFWBLZTLCP.TabIndex = 50;
+            this.uiComboBox_SFWBLZTLCP.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiComboBox_SFWBLZTLCP.Watermark = "";
+            // 
+            // uiLabel19
+            // 
+            this.uiLabel19.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel19.Location = new System.Drawing.Point(4, 348);
+            this.uiLabel19.Name = "uiLabel19";
+            this.uiLabel19.Size = new System.Drawing.Size(113, 29);
+            this.uiLabel19.TabIndex = 63;
+            this.uiLabel19.Text = "产品描述信息";
+            this.uiLabel19.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox_CPMS
+            // 
+            this.uiTextBox_CPMS.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.uiTextBox_CPMS.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_CPMS.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_CPMS.Location = new System.Drawing.Point(124, 348);
+            this.uiTextBox_CPMS.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_CPMS.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_CPMS.Multiline = true;
+            this.uiTextBox_CPMS.Name = "uiTextBox_CPMS";
+            this.uiTextBox_CPMS.ShowScrollBar = true;
+            this.uiTextBox_CPMS.ShowText = false;
+            this.uiTextBox_CPMS.Size = new System.Drawing.Size(1191, 81);
+            this.uiTextBox_CPMS.TabIndex = 61;
+            this.uiTextBox_CPMS.TagString = "";
+            this.uiTextBox_CPMS.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_CPMS.Watermark = "";
+            // 
+            // uiLabel20
+            // 
+            this.uiLabel20.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel20.Location = new System.Drawing.Point(4, 439);
+            this.uiLabel20.Name = "uiLabel20";
+            this.uiLabel20.Size = new System.Drawing.Size(124, 29);
+            this.uiLabel20.TabIndex = 64;
+            this.uiLabel20.Text = "产品货号或编号";
+            this.uiLabel20.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox_CPHHHBH
+            // 
+            this.uiTextBox_CPHHHBH.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_CPHHHBH.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_CPHHHBH.Location = new System.Drawing.Point(135, 439);
+            this.uiTextBox_CPHHHBH.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_CPHHHBH.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_CPHHHBH.Name = "uiTextBox_CPHHHBH";
+            this.uiTextBox_CPHHHBH.ShowText = false;
+            this.uiTextBox_CPHHHBH.Size = new System.Drawing.Size(269, 29);
+            this.uiTextBox_CPHHHBH.TabIndex = 61;
+            this.uiTextBox_CPHHHBH.TagString = "";
+            this.uiTextBox_CPHHHBH.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_CPHHHBH.Watermark = "";
+            // 
+            // uiLabel21
+            // 
+            this.uiLabel21.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel21.Location = new System.Drawing.Point(442, 439);
+            this.uiLabel21.Name = "uiLabel21";
+            this.uiLabel21.Size = new System.Drawing.Size(76, 29);
+            this.uiLabel21.TabIndex = 65;
+            this.uiLabel21.Text = "产品类型";
+            this.uiLabel21.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiComboBox_CPLX
+            // 
+            this.uiComboBox_CPLX.DataSource = null;
+            this.uiComboBox_CPLX.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.uiComboBox_CPLX.FillColor = System.Drawing.Color.White;
+            this.uiComboBox_CPLX.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiComboBox_CPLX.Location = new System.Drawing.Point(525, 439);
+            this.uiComboBox_CPLX.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiComboBox_CPLX.MinimumSize = new System.Drawing.Size(63, 0);
+            this.uiComboBox_CPLX.Name = "uiComboBox_CPLX";
+            this.uiComboBox_CPLX.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.uiComboBox_CPLX.Size = new System.Drawing.Size(297, 29);
+            this.uiComboBox_CPLX.TabIndex = 51;
+            this.uiComboBox_CPLX.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiComboBox_CPLX.Watermark = "";
+            // 
+            // uiLabel22
+            // 
+            this.uiLabel22.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel22.Location = new System.Drawing.Point(4, 478);
+            this.uiLabel22.Name = "uiLabel22";
+            this.uiLabel22.Size = new System.Drawing.Size(143, 29);
+            this.uiLabel22.TabIndex = 66;
+            this.uiLabel22.Text = "器械目录分类代码";
+            this.uiLabel22.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiLabel23
+            // 
+            this.uiLabel23.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel23.Location = new System.Drawing.Point(927, 478);
+            this.uiLabel23.Name = "uiLabel23";
+            this.uiLabel23.Size = new System.Drawing.Size(124, 29);
+            this.uiLabel23.TabIndex = 68;
+            this.uiLabel23.Text = "原器械目录代码";
+            this.uiLabel23.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox_YFLBM
+            // 
+            this.uiTextBox_YFLBM.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_YFLBM.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_YFLBM.Location = new System.Drawing.Point(1058, 478);
+            this.uiTextBox_YFLBM.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_YFLBM.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_YFLBM.Name = "uiTextBox_YFLBM";
+            this.uiTextBox_YFLBM.ShowText = false;
+            this.uiTextBox_YFLBM.Size = new System.Drawing.Size(257, 29);
+            this.uiTextBox_YFLBM.TabIndex = 62;
+            this.uiTextBox_YFLBM.TagString = "";
+            this.uiTextBox_YFLBM.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_YFLBM.Watermark = "";
+            // 
+            // uiLabel24
+            // 
+            this.uiLabel24.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel24.Location = new System.Drawing.Point(4, 517);
+            this.uiLabel24.Name = "uiLabel24";
+            this.uiLabel24.Size = new System.Drawing.Size(133, 29);
+            this.uiLabel24.TabIndex = 69;
+            this.uiLabel24.Text = "注册/备案人名称";
+            this.uiLabel24.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox_YLQXZCRBARMC
+            // 
+            this.uiTextBox_YLQXZCRBARMC.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_YLQXZCRBARMC.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_YLQXZCRBARMC.Location = new System.Drawing.Point(144, 517);
+            this.uiTextBox_YLQXZCRBARMC.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_YLQXZCRBARMC.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_YLQXZCRBARMC.Name = "uiTextBox_YLQXZCRBARMC";
+            this.uiTextBox_YLQXZCRBARMC.ShowText = false;
+            this.uiTextBox_YLQXZCRBARMC.Size = new System.Drawing.Size(442, 29);
+            this.uiTextBox_YLQXZCRBARMC.TabIndex = 62;
+            this.uiTextBox_YLQXZCRBARMC.TagString = "";
+            this.uiTextBox_YLQXZCRBARMC.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_YLQXZCRBARMC.Watermark = "";
+            // 
+            // uiLabel25
+            // 
+            this.uiLabel25.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel25.Location = new System.Drawing.Point(593, 517);
+            this.uiLabel25.Name = "uiLabel25";
+            this.uiLabel25.Size = new System.Drawing.Size(331, 29);
+            this.uiLabel25.TabIndex = 70;
+            this.uiLabel25.Text = "注册/备案证对应的注册人/备案人的英文名称";
+            this.uiLabel25.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox_YLQXZCRBARYWMC
+            // 
+            this.uiTextBox_YLQXZCRBARYWMC.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_YLQXZCRBARYWMC.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_YLQXZCRBARYWMC.Location = new System.Drawing.Point(931, 517);
+            this.uiTextBox_YLQXZCRBARYWMC.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_YLQXZCRBARYWMC.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_YLQXZCRBARYWMC.Name = "uiTextBox_YLQXZCRBARYWMC";
+            this.uiTextBox_YLQXZCRBARYWMC.ShowText = false;
+            this.uiTextBox_YLQXZCRBARYWMC.Size = new System.Drawing.Size(384, 29);
+            this.uiTextBox_YLQXZCRBARYWMC.TabIndex = 63;
+            this.uiTextBox_YLQXZCRBARYWMC.TagString = "";
+            this.uiTextBox_YLQXZCRBARYWMC.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_YLQXZCRBARYWMC.Watermark = "";
+            // 
+            // uiLabel26
+            // 
+            this.uiLabel26.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel26.Location = new System.Drawing.Point(4, 556);
+            this.uiLabel26.Name = "uiLabel26";
+            this.uiLabel26.Size = new System.Drawing.Size(148, 29);
+            this.uiLabel26.TabIndex = 71;
+            this.uiLabel26.Text = "统一社会信用代码";
+            this.uiLabel26.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox_TYSHXYDM
+            // 
+            this.uiTextBox_TYSHXYDM.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_TYSHXYDM.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_TYSHXYDM.Location = new System.Drawing.Point(159, 556);
+            this.uiTextBox_TYSHXYDM.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_TYSHXYDM.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_TYSHXYDM.Name = "uiTextBox_TYSHXYDM";
+            this.uiTextBox_TYSHXYDM.ShowText = false;
+            this.uiTextBox_TYSHXYDM.Size = new System.Drawing.Size(427, 29);
+            this.uiTextBox_TYSHXYDM.TabIndex = 63;
+            this.uiTextBox_TYSHXYDM.TagString = "";
+            this.uiTextBox_TYSHXYDM.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_TYSHXYDM.Watermark = "";
+            // 
+            // uiLabel27
+            // 
+            this.uiLabel27.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel27.Location = new System.Drawing.Point(768, 556);
+            this.uiLabel27.Name = "uiLabel27";
+            this.uiLabel27.Size = new System.Drawing.Size(115, 29);
+            this.uiLabel27.TabIndex = 72;
+            this.uiLabel27.Text = "注册/备案证号";
+            this.uiLabel27.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox_ZCZBHHZBAPZBH
+            // 
+            this.uiTextBox_ZCZBHHZBAPZBH.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_ZCZBHHZBAPZBH.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_ZCZBHHZBAPZBH.Location = new System.Drawing.Point(890, 556);
+            this.uiTextBox_ZCZBHHZBAPZBH.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_ZCZBHHZBAPZBH.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_ZCZBHHZBAPZBH.Name = "uiTextBox_ZCZBHHZBAPZBH";
+            this.uiTextBox_ZCZBHHZBAPZBH.ShowText = false;
+            this.uiTextBox_ZCZBHHZBAPZBH.Size = new System.Drawing.Size(425, 29);
+            this.uiTextBox_ZCZBHHZBAPZBH.TabIndex = 64;
+            this.uiTextBox_ZCZBHHZBAPZBH.TagString = "";
+            this.uiTextBox_ZCZBHHZBAPZBH.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_ZCZBHHZBAPZBH.Watermark = "";
+            // 
+            // uiLabel28
+            // 
+            this.uiLabel28.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel28.Location = new System.Drawing.Point(4, 595);
+            this.uiLabel28.Name = "uiLabel28";
+            this.uiLabel28.Size = new System.Drawing.Size(113, 29);
+            this.uiLabel28.TabIndex = 73;
+            this.uiLabel28.Text = "耗材或者设备";
+            this.uiLabel28.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiComboBox_HCHZSB
+            // 
+            this.uiComboBox_HCHZSB.DataSource = null;
+            this.uiComboBox_HCHZSB.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.uiComboBox_HCHZSB.FillColor = System.Drawing.Color.White;
+            this.uiComboBox_HCHZSB.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiComboBox_HCHZSB.Location = new System.Drawing.Point(124, 595);
+            this.uiComboBox_HCHZSB.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiComboBox_HCHZSB.MinimumSize = new System.Drawing.Size(63, 0);
+            this.uiComboBox_HCHZSB.Name = "uiComboBox_HCHZSB";
+            this.uiComboBox_HCHZSB.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.uiComboBox_HCHZSB.Size = new System.Drawing.Size(280, 29);
+            this.uiComboBox_HCHZSB.TabIndex = 51;
+            this.uiComboBox_HCHZSB.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiComboBox_HCHZSB.Watermark = "";
+            // 
+            // uiComboBox_SFBJWYCXSY
+            // 
+            this.uiComboBox_SFBJWYCXSY.DataSource = null;
+            this.uiComboBox_SFBJWYCXSY.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.uiComboBox_SFBJWYCXSY.FillColor = System.Drawing.Color.White;
+            this.uiComboBox_SFBJWYCXSY.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiComboBox_SFBJWYCXSY.Location = new System.Drawing.Point(570, 595);
+            this.uiComboBox_SFBJWYCXSY.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiComboBox_SFBJWYCXSY.MinimumSize = new System.Drawing.Size(63, 0);
+            this.uiComboBox_SFBJWYCXSY.Name = "uiComboBox_SFBJWYCXSY";
+            this.uiComboBox_SFBJWYCXSY.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.uiComboBox_SFBJWYCXSY.Size = new System.Drawing.Size(252, 29);
+            this.uiComboBox_SFBJWYCXSY.TabIndex = 74;
+            this.uiComboBox_SFBJWYCXSY.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiComboBox_SFBJWYCXSY.Watermark = "";
+            // 
+            // uiLabel29
+            // 
+            this.uiLabel29.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel29.Location = new System.Drawing.Point(411, 595);
+            this.uiLabel29.Name = "uiLabel29";
+            this.uiLabel29.Size = new System.Drawing.Size(152, 29);
+            this.uiLabel29.TabIndex = 75;
+            this.uiLabel29.Text = "标记为一次性使用";
+            this.uiLabel29.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiLabel30
+            // 
+            this.uiLabel30.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel30.Location = new System.Drawing.Point(829, 595);
+            this.uiLabel30.Name = "uiLabel30";
+            this.uiLabel30.Size = new System.Drawing.Size(141, 29);
+            this.uiLabel30.TabIndex = 76;
+            this.uiLabel30.Text = "最大重复使用次数";
+            this.uiLabel30.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox_ZDCFSYCS
+            // 
+            this.uiTextBox_ZDCFSYCS.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_ZDCFSYCS.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_ZDCFSYCS.Location = new System.Drawing.Point(977, 595);
+            this.uiTextBox_ZDCFSYCS.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_ZDCFSYCS.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_ZDCFSYCS.Name = "uiTextBox_ZDCFSYCS";
+            this.uiTextBox_ZDCFSYCS.ShowText = false;
+            this.uiTextBox_ZDCFSYCS.Size = new System.Drawing.Size(338, 29);
+            this.uiTextBox_ZDCFSYCS.TabIndex = 38;
+            this.uiTextBox_ZDCFSYCS.TagString = "";
+            this.uiTextBox_ZDCFSYCS.Text = "0";
+            this.uiTextBox_ZDCFSYCS.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_ZDCFSYCS.Type = Sunny.UI.UITextBox.UIEditType.Integer;
+            this.uiTextBox_ZDCFSYCS.Watermark = "";
+            // 
+            // uiLabel31
+            // 
+            this.uiLabel31.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel31.Location = new System.Drawing.Point(4, 634);
+            this.uiLabel31.Name = "uiLabel31";
+            this.uiLabel31.Size = new System.Drawing.Size(124, 29);
+            this.uiLabel31.TabIndex = 77;
+            this.uiLabel31.Text = "是否为无菌包装";
+            this.uiLabel31.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiComboBox_SFWWJBZ
+            // 
+            this.uiComboBox_SFWWJBZ.DataSource = null;
+            this.uiComboBox_SFWWJBZ.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.uiComboBox_SFWWJBZ.FillColor = System.Drawing.Color.White;
+            this.uiComboBox_SFWWJBZ.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiComboBox_SFWWJBZ.Location = new System.Drawing.Point(135, 634);
+            this.uiComboBox_SFWWJBZ.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiComboBox_SFWWJBZ.MinimumSize = new System.Drawing.Size(63, 0);
+            this.uiComboBox_SFWWJBZ.Name = "uiComboBox_SFWWJBZ";
+            this.uiComboBox_SFWWJBZ.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.uiComboBox_SFWWJBZ.Size = new System.Drawing.Size(269, 29);
+            this.uiComboBox_SFWWJBZ.TabIndex = 52;
+            this.uiComboBox_SFWWJBZ.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiComboBox_SFWWJBZ.Watermark = "";
+            // 
+            // uiComboBox_SYQSFXYJXMJ
+            // 
+            this.uiComboBox_SYQSFXYJXMJ.DataSource = null;
+            this.uiComboBox_SYQSFXYJXMJ.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.uiComboBox_SYQSFXYJXMJ.FillColor = System.Drawing.Color.White;
+            this.uiComboBox_SYQSFXYJXMJ.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiComboBox_SYQSFXYJXMJ.Location = new System.Drawing.Point(610, 634);
+            this.uiComboBox_SYQSFXYJXMJ.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiComboBox_SYQSFXYJXMJ.MinimumSize = new System.Drawing.Size(63, 0);
+            this.uiComboBox_SYQSFXYJXMJ.Name = "uiComboBox_SYQSFXYJXMJ";
+            this.uiComboBox_SYQSFXYJXMJ.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.uiComboBox_SYQSFXYJXMJ.Size = new System.Drawing.Size(212, 29);
+            this.uiComboBox_SYQSFXYJXMJ.TabIndex = 78;
+            this.uiComboBox_SYQSFXYJXMJ.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiComboBox_SYQSFXYJXMJ.Watermark = "";
+            this.uiComboBox_SYQSFXYJXMJ.SelectedIndexChanged += new System.EventHandler(this.uiComboBox_SYQSFXYJXMJ_SelectedIndexChanged);
+            // 
+            // uiLabel32
+            // 
+            this.uiLabel32.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel32.Location = new System.Drawing.Point(417, 634);
+            this.uiLabel32.Name = "uiLabel32";
+            this.uiLabel32.Size = new System.Drawing.Size(186, 29);
+            this.uiLabel32.TabIndex = 79;
+            this.uiLabel32.Text = "使用前是否需要进行灭菌";
+            this.uiLabel32.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiLabel34
+            // 
+            this.uiLabel34.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel34.Location = new System.Drawing.Point(829, 634);
+            this.uiLabel34.Name = "uiLabel34";
+            this.uiLabel34.Size = new System.Drawing.Size(75, 29);
+            this.uiLabel34.TabIndex = 81;
+            this.uiLabel34.Text = "灭菌方式";
+            this.uiLabel34.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox_MJFS
+            // 
+            this.uiTextBox_MJFS.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_MJFS.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_MJFS.Location = new System.Drawing.Point(911, 634);
+            this.uiTextBox_MJFS.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_MJFS.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_MJFS.Name = "uiTextBox_MJFS";
+            this.uiTextBox_MJFS.ShowText = false;
+            this.uiTextBox_MJFS.Size = new System.Drawing.Size(404, 29);
+            this.uiTextBox_MJFS.TabIndex = 64;
+            this.uiTextBox_MJFS.TagString = "";
+            this.uiTextBox_MJFS.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_MJFS.Watermark = "";
+            // 
+            // uiLabel33
+            // 
+            this.uiLabel33.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel33.Location = new System.Drawing.Point(4, 673);
+            this.uiLabel33.Name = "uiLabel33";
+            this.uiLabel33.Size = new System.Drawing.Size(193, 29);
+            this.uiLabel33.TabIndex = 82;
+            this.uiLabel33.Text = "27 位的医保耗材分类编码";
+            this.uiLabel33.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox_YBBM
+            // 
+            this.uiTextBox_YBBM.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_YBBM.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_YBBM.Location = new System.Drawing.Point(204, 673);
+            this.uiTextBox_YBBM.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_YBBM.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_YBBM.Name = "uiTextBox_YBBM";
+            this.uiTextBox_YBBM.ShowText = false;
+            this.uiTextBox_YBBM.Size = new System.Drawing.Size(458, 29);
+            this.uiTextBox_YBBM.TabIndex = 64;
+            this.uiTextBox_YBBM.TagString = "";
+            this.uiTextBox_YBBM.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_YBBM.Watermark = "";
+            // 
+            // uiLabel35
+            // 
+            this.uiLabel35.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel35.Location = new System.Drawing.Point(669, 673);
+            this.uiLabel35.Name = "uiLabel35";
+            this.uiLabel35.Size = new System.Drawing.Size(213, 29);
+            this.uiLabel35.TabIndex = 83;
+            this.uiLabel35.Text = "磁共振（MR）安全相关信息";
+            this.uiLabel35.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiComboBox_CGZMRAQXGXX
+            // 
+            this.uiComboBox_CGZMRAQXGXX.DataSource = null;
+            this.uiComboBox_CGZMRAQXGXX.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.uiComboBox_CGZMRAQXGXX.FillColor = System.Drawing.Color.White;
+            this.uiComboBox_CGZMRAQXGXX.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiComboBox_CGZMRAQXGXX.Location = new System.Drawing.Point(889, 673);
+            this.uiComboBox_CGZMRAQXGXX.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiComboBox_CGZMRAQXGXX.MinimumSize = new System.Drawing.Size(63, 0);
+            this.uiComboBox_CGZMRAQXGXX.Name = "uiComboBox_CGZMRAQXGXX";
+            this.uiComboBox_CGZMRAQXGXX.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.uiComboBox_CGZMRAQXGXX.Size = new System.Drawing.Size(426, 29);
+            this.uiComboBox_CGZMRAQXGXX.TabIndex = 79;
+            this.uiComboBox_CGZMRAQXGXX.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiComboBox_CGZMRAQXGXX.Watermark = "";
+            // 
+            // uiLabel36
+            // 
+            this.uiLabel36.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel36.Location = new System.Drawing.Point(4, 712);
+            this.uiLabel36.Name = "uiLabel36";
+            this.uiLabel36.Size = new System.Drawing.Size(161, 29);
+            this.uiLabel36.TabIndex = 84;
+            this.uiLabel36.Text = "特殊存储或操作条件";
+            this.uiLabel36.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox_TSCCHCZTJ
+            // 
+            this.uiTextBox_TSCCHCZTJ.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_TSCCHCZTJ.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_TSCCHCZTJ.Location = new System.Drawing.Point(172, 712);
+            this.uiTextBox_TSCCHCZTJ.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_TSCCHCZTJ.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_TSCCHCZTJ.Name = "uiTextBox_TSCCHCZTJ";
+            this.uiTextBox_TSCCHCZTJ.ShowText = false;
+            this.uiTextBox_TSCCHCZTJ.Size = new System.Drawing.Size(490, 29);
+            this.uiTextBox_TSCCHCZTJ.TabIndex = 65;
+            this.uiTextBox_TSCCHCZTJ.TagString = "";
+            this.uiTextBox_TSCCHCZTJ.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_TSCCHCZTJ.Watermark = "";
+            // 
+            // uiTextBox_TSCCSM
+            // 
+            this.uiTextBox_TSCCSM.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_TSCCSM.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_TSCCSM.Location = new System.Drawing.Point(870, 712);
+            this.uiTextBox_TSCCSM.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_TSCCSM.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_TSCCSM.Name = "uiTextBox_TSCCSM";
+            this.uiTextBox_TSCCSM.ShowText = false;
+            this.uiTextBox_TSCCSM.Size = new System.Drawing.Size(445, 29);
+            this.uiTextBox_TSCCSM.TabIndex = 65;
+            this.uiTextBox_TSCCSM.TagString = "";
+            this.uiTextBox_TSCCSM.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_TSCCSM.Watermark = "";
+            // 
+            // uiLabel37
+            // 
+            this.uiLabel37.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel37.Location = new System.Drawing.Point(702, 712);
+            this.uiLabel37.Name = "uiLabel37";
+            this.uiLabel37.Size = new System.Drawing.Size(161, 29);
+            this.uiLabel37.TabIndex = 85;
+            this.uiLabel37.Text = "特殊使用尺寸说明";
+            this.uiLabel37.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiLabel38
+            // 
+            this.uiLabel38.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel38.Location = new System.Drawing.Point(4, 751);
+            this.uiLabel38.Name = "uiLabel38";
+            this.uiLabel38.Size = new System.Drawing.Size(180, 29);
+            this.uiLabel38.TabIndex = 86;
+            this.uiLabel38.Text = "生产标识是否包含批号";
+            this.uiLabel38.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiComboBox_SCBSSFBHPH
+            // 
+            this.uiComboBox_SCBSSFBHPH.DataSource = null;
+            this.uiComboBox_SCBSSFBHPH.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.uiComboBox_SCBSSFBHPH.FillColor = System.Drawing.Color.White;
+            this.uiComboBox_SCBSSFBHPH.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiComboBox_SCBSSFBHPH.Items.AddRange(new object[] {
+            "是",
+            "否"});
+            this.uiComboBox_SCBSSFBHPH.Location = new System.Drawing.Point(191, 751);
+            this.uiComboBox_SCBSSFBHPH.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiComboBox_SCBSSFBHPH.MinimumSize = new System.Drawing.Size(63, 0);
+            this.uiComboBox_SCBSSFBHPH.Name = "uiComboBox_SCBSSFBHPH";
+            this.uiComboBox_SCBSSFBHPH.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.uiComboBox_SCBSSFBHPH.Size = new System.Drawing.Size(87, 29);
+            this.uiComboBox_SCBSSFBHPH.TabIndex = 79;
+            this.uiComboBox_SCBSSFBHPH.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiComboBox_SCBSSFBHPH.Watermark = "";
+            // 
+            // uiLabel39
+            // 
+            this.uiLabel39.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel39.Location = new System.Drawing.Point(285, 751);
+            this.uiLabel39.Name = "uiLabel39";
+            this.uiLabel39.Size = new System.Drawing.Size(195, 29);
+            this.uiLabel39.TabIndex = 87;
+            this.uiLabel39.Text = "生产标识是否包含序列号";
+            this.uiLabel39.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiComboBox_SCBSSFBHXLH
+            // 
+            this.uiComboBox_SCBSSFBHXLH.DataSource = null;
+            this.uiComboBox_SCBSSFBHXLH.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.uiComboBox_SCBSSFBHXLH.FillColor = System.Drawing.Color.White;
+            this.uiComboBox_SCBSSFBHXLH.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiComboBox_SCBSSFBHXLH.Items.AddRange(new object[] {
+            "是否"});
+            this.uiComboBox_SCBSSFBHXLH.Location = new System.Drawing.Point(487, 751);
+            this.uiComboBox_SCBSSFBHXLH.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiComboBox_SCBSSFBHXLH.MinimumSize = new System.Drawing.Size(63, 0);
+            this.uiComboBox_SCBSSFBHXLH.Name = "uiComboBox_SCBSSFBHXLH";
+            this.uiComboBox_SCBSSFBHXLH.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.uiComboBox_SCBSSFBHXLH.Size = new System.Drawing.Size(87, 29);
+            this.uiComboBox_SCBSSFBHXLH.TabIndex = 80;
+            this.uiComboBox_SCBSSFBHXLH.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiComboBox_SCBSSFBHXLH.Watermark = "";
+            // 
+            // uiLabel40
+            // 
+            this.uiLabel40.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel40.Location = new System.Drawing.Point(581, 751);
+            this.uiLabel40.Name = "uiLabel40";
+            this.uiLabel40.Size = new System.Drawing.Size(204, 29);
+            this.uiLabel40.TabIndex = 88;
+            this.uiLabel40.Text = "生产标识是否包含生产日期";
+            this.uiLabel40.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiComboBox_SCBSSFBHSCRQ
+            // 
+            this.uiComboBox_SCBSSFBHSCRQ.DataSource = null;
+            this.uiComboBox_SCBSSFBHSCRQ.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.uiComboBox_SCBSSFBHSCRQ.FillColor = System.Drawing.Color.White;
+            this.uiComboBox_SCBSSFBHSCRQ.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiComboBox_SCBSSFBHSCRQ.Items.AddRange(new object[] {
+            "是",
+            "否"});
+            this.uiComboBox_SCBSSFBHSCRQ.Location = new System.Drawing.Point(792, 751);
+            this.uiComboBox_SCBSSFBHSCRQ.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiComboBox_SCBSSFBHSCRQ.MinimumSize = new System.Drawing.Size(63, 0);
+            this.uiComboBox_SCBSSFBHSCRQ.Name = "uiComboBox_SCBSSFBHSCRQ";
+            this.uiComboBox_SCBSSFBHSCRQ.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.uiComboBox_SCBSSFBHSCRQ.Size = new System.Drawing.Size(87, 29);
+            this.uiComboBox_SCBSSFBHSCRQ.TabIndex = 81;
+            this.uiComboBox_SCBSSFBHSCRQ.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiComboBox_SCBSSFBHSCRQ.Watermark = "";
+            // 
+            // uiLabel41
+            // 
+            this.uiLabel41.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel41.Location = new System.Drawing.Point(886, 751);
+            this.uiLabel41.Name = "uiLabel41";
+            this.uiLabel41.Size = new System.Drawing.Size(204, 29);
+            this.uiLabel41.TabIndex = 89;
+            this.uiLabel41.Text = "生产标识是否包含失效日期";
+            this.uiLabel41.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiComboBox_SCBSSFBHSXRQ
+            // 
+            this.uiComboBox_SCBSSFBHSXRQ.DataSource = null;
+            this.uiComboBox_SCBSSFBHSXRQ.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.uiComboBox_SCBSSFBHSXRQ.FillColor = System.Drawing.Color.White;
+            this.uiComboBox_SCBSSFBHSXRQ.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiComboBox_SCBSSFBHSXRQ.Items.AddRange(new object[] {
+            "是",
+            "否"});
+            this.uiComboBox_SCBSSFBHSXRQ.Location = new System.Drawing.Point(1097, 751);
+            this.uiComboBox_SCBSSFBHSXRQ.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiComboBox_SCBSSFBHSXRQ.MinimumSize = new System.Drawing.Size(63, 0);
+            this.uiComboBox_SCBSSFBHSXRQ.Name = "uiComboBox_SCBSSFBHSXRQ";
+            this.uiComboBox_SCBSSFBHSXRQ.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.uiComboBox_SCBSSFBHSXRQ.Size = new System.Drawing.Size(87, 29);
+            this.uiComboBox_SCBSSFBHSXRQ.TabIndex = 82;
+            this.uiComboBox_SCBSSFBHSXRQ.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiComboBox_SCBSSFBHSXRQ.Watermark = "";
+            // 
+            // uiLabel42
+            // 
+            this.uiLabel42.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel42.Location = new System.Drawing.Point(4, 790);
+            this.uiLabel42.Name = "uiLabel42";
+            this.uiLabel42.Size = new System.Drawing.Size(161, 29);
+            this.uiLabel42.TabIndex = 90;
+            this.uiLabel42.Text = "其他信息的网址链接";
+            this.uiLabel42.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox_QTXXDWZLJ
+            // 
+            this.uiTextBox_QTXXDWZLJ.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_QTXXDWZLJ.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_QTXXDWZLJ.Location = new System.Drawing.Point(172, 790);
+            this.uiTextBox_QTXXDWZLJ.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_QTXXDWZLJ.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_QTXXDWZLJ.Name = "uiTextBox_QTXXDWZLJ";
+            this.uiTextBox_QTXXDWZLJ.ShowText = false;
+            this.uiTextBox_QTXXDWZLJ.Size = new System.Drawing.Size(1143, 29);
+            this.uiTextBox_QTXXDWZLJ.TabIndex = 66;
+            this.uiTextBox_QTXXDWZLJ.TagString = "";
+            this.uiTextBox_QTXXDWZLJ.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_QTXXDWZLJ.Watermark = "";
+            // 
+            // uiLabel43
+            // 
+            this.uiLabel43.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel43.Location = new System.Drawing.Point(4, 829);
+            this.uiLabel43.Name = "uiLabel43";
+            this.uiLabel43.Size = new System.Drawing.Size(93, 29);
+            this.uiLabel43.TabIndex = 91;
+            this.uiLabel43.Text = "退市日期";
+            this.uiLabel43.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiDatePicker_TSRQ
+            // 
+            this.uiDatePicker_TSRQ.FillColor = System.Drawing.Color.White;
+            this.uiDatePicker_TSRQ.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiDatePicker_TSRQ.Location = new System.Drawing.Point(91, 829);
+            this.uiDatePicker_TSRQ.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiDatePicker_TSRQ.MaxLength = 10;
+            this.uiDatePicker_TSRQ.MinimumSize = new System.Drawing.Size(63, 0);
+            this.uiDatePicker_TSRQ.Name = "uiDatePicker_TSRQ";
+            this.uiDatePicker_TSRQ.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.uiDatePicker_TSRQ.Size = new System.Drawing.Size(150, 29);
+            this.uiDatePicker_TSRQ.SymbolDropDown = 61555;
+            this.uiDatePicker_TSRQ.SymbolNormal = 61555;
+            this.uiDatePicker_TSRQ.TabIndex = 58;
+            this.uiDatePicker_TSRQ.Text = "1900-01-01";
+            this.uiDatePicker_TSRQ.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiDatePicker_TSRQ.Value = new System.DateTime(1900, 1, 1, 0, 0, 0, 0);
+            this.uiDatePicker_TSRQ.Watermark = "";
+            // 
+            // uiLabel44
+            // 
+            this.uiLabel44.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLabel44.Location = new System.Drawing.Point(248, 829);
+            this.uiLabel44.Name = "uiLabel44";
+            this.uiLabel44.Size = new System.Drawing.Size(124, 29);
+            this.uiLabel44.TabIndex = 92;
+            this.uiLabel44.Text = "变更说明";
+            this.uiLabel44.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox_BGSM
+            // 
+            this.uiTextBox_BGSM.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.uiTextBox_BGSM.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.uiTextBox_BGSM.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiTextBox_BGSM.Location = new System.Drawing.Point(379, 829);
+            this.uiTextBox_BGSM.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiTextBox_BGSM.MinimumSize = new System.Drawing.Size(1, 16);
+            this.uiTextBox_BGSM.Multiline = true;
+            this.uiTextBox_BGSM.Name = "uiTextBox_BGSM";
+            this.uiTextBox_BGSM.ShowScrollBar = true;
+            this.uiTextBox_BGSM.ShowText = false;
+            this.uiTextBox_BGSM.Size = new System.Drawing.Size(936, 109);
+            this.uiTextBox_BGSM.TabIndex = 62;
+            this.uiTextBox_BGSM.TagString = "";
+            this.uiTextBox_BGSM.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox_BGSM.Watermark = "";
+            // 
+            // uiSymbolButton2
+            // 
+            this.uiSymbolButton2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.uiSymbolButton2.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.uiSymbolButton2.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiSymbolButton2.Location = new System.Drawing.Point(1238, 951);
+            this.uiSymbolButton2.MinimumSize = new System.Drawing.Size(1, 1);
+            this.uiSymbolButton2.Name = "uiSymbolButton2";
+            this.uiSymbolButton2.Size = new System.Drawing.Size(78, 29);
+            this.uiSymbolButton2.Symbol = 61453;
+            this.uiSymbolButton2.TabIndex = 93;
+            this.uiSymbolButton2.Text = "取消";
+            this.uiSymbolButton2.TipsFont = new System.Drawing.Font("Microsoft YaHei", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiSymbolButton2.Click += new System.EventHandler(this.uiSymbolButton2_Click);
+            // 
+            // uiSymbolButton3
+            // 
+            this.uiSymbolButton3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.uiSymbolButton3.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.uiSymbolButton3.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiSymbolButton3.Location = new System.Drawing.Point(1154, 951);
+            this.uiSymbolButton3.MinimumSize = new System.Drawing.Size(1, 1);
+            this.uiSymbolButton3.Name = "uiSymbolButton3";
+            this.uiSymbolButton3.Size = new System.Drawing.Size(78, 29);
+            this.uiSymbolButton3.TabIndex = 94;
+            this.uiSymbolButton3.Text = "保存";
+            this.uiSymbolButton3.TipsFont = new System.Drawing.Font("Microsoft YaHei", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiSymbolButton3.Click += new System.EventHandler(this.uiSymbolButton3_Click);
+            // 
+            // uiComboDataGridView_FLBM
+            // 
+            this.uiComboDataGridView_FLBM.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.uiComboDataGridView_FLBM.FillColor = System.Drawing.Color.White;
+            this.uiComboDataGridView_FLBM.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiComboDataGridView_FLBM.Location = new System.Drawing.Point(154, 478);
+            this.uiComboDataGridView_FLBM.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.uiComboDataGridView_FLBM.MinimumSize = new System.Drawing.Size(63, 0);
+            this.uiComboDataGridView_FLBM.Name = "uiComboDataGridView_FLBM";
+            this.uiComboDataGridView_FLBM.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.uiComboDataGridView_FLBM.Size = new System.Drawing.Size(766, 29);
+            this.uiComboDataGridView_FLBM.TabIndex = 95;
+            this.uiComboDataGridView_FLBM.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiComboDataGridView_FLBM.Watermark = "";
+            this.uiComboDataGridView_FLBM.ValueChanged += new Sunny.UI.UIComboDataGridView.OnValueChanged(this.uiComboDataGridView_FLBM_ValueChanged);
+            // 
+            // DI_SavedModify
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.AutoSize = true;
+            this.ClientSize = new System.Drawing.Size(1318, 987);
+            this.Controls.Add(this.uiComboDataGridView_FLBM);
+            this.Controls.Add(this.uiSymbolButton3);
+            this.Controls.Add(this.uiSymbolButton2);
+            this.Controls.Add(this.uiTextBox_BGSM);
+            this.Controls.Add(this.uiLabel44);
+            this.Controls.Add(this.uiDatePicker_TSRQ);
+            this.Controls.Add(this.uiLabel43);
+            this.Controls.Add(this.uiTextBox_QTXXDWZLJ);
+            this.Controls.Add(this.uiLabel42);
+            this.Controls.Add(this.uiComboBox_SCBSSFBHSXRQ);
+            this.Controls.Add(this.uiLabel41);
+            this.Controls.Add(this.uiComboBox_SCBSSFBHSCRQ);
+            this.Controls.Add(this.uiLabel40);
+            this.Controls.Add(this.uiComboBox_SCBSSFBHXLH);
+            this.Controls.Add(this.uiLabel39);
+            this.Controls.Add(this.uiComboBox_SCBSSFBHPH);
+            this.Controls.Add(this.uiLabel38);
+            this.Controls.Add(this.uiLabel37);
+            this.Controls.Add(this.uiTextBox_TSCCSM);
+            this.Controls.Add(this.uiTextBox_TSCCHCZTJ);
+            this.Controls.Add(this.uiLabel36);
+            this.Controls.Add(this.uiComboBox_CGZMRAQXGXX);
+            this.Controls.Add(this.uiLabel35);
+            this.Controls.Add(this.uiTextBox_YBBM);
+            this.Controls.Add(this.uiLabel33);
+            this.Controls.Add(this.uiTextBox_MJFS);
+            this.Controls.Add(this.uiLabel34);
+            this.Controls.Add(this.uiComboBox_SYQSFXYJXMJ);
+            this.Controls.Add(this.uiLabel32);
+            this.Controls.Add(this.uiComboBox_SFWWJBZ);
+            this.Controls.Add(this.uiLabel31);
+            this.Controls.Add(this.uiTextBox_ZDCFSYCS);
+            this.Controls.Add(this.uiLabel30);
+            this.Controls.Add(this.uiComboBox_SFBJWYCXSY);
+            this.Controls.Add(this.uiLabel29);
+            this.Controls.Add(this.uiComboBox_HCHZSB);
+            this.Controls.Add(this.uiLabel28);
+            this.Controls.Add(this.uiTextBox_ZCZBHHZBAPZBH);
+            this.Controls.Add(this.uiLabel27);
+            this.Controls.Add(this.uiTextBox_TYSHXYDM);
+            this.Controls.Add(this.uiLabel26);
+            this.Controls.Add(this.uiTextBox_YLQXZCRBARYWMC);
+            this.Controls.Add(this.uiLabel25);
+            this.Controls.Add(this.uiTextBox_YLQXZCRBARMC);
+            this.Controls.Add(this.uiLabel24);
+            this.Controls.Add(this.uiTextBox_YFLBM);
+            this.Controls.Add(this.uiLabel23);
+            this.Controls.Add(this.uiLabel22);
+            this.Controls.Add(this.uiComboBox_CPLX);
+            this.Controls.Add(this.uiLabel21);
+            this.Controls.Add(this.uiTextBox_CPHHHBH);
+            this.Controls.Add(this.uiLabel20);
+            this.Controls.Add(this.uiTextBox_CPMS);
+            this.Controls.Add(this.uiLabel19);
+            this.Controls.Add(this.uiComboBox_SFWBLZTLCP);
+            this.Controls.Add(this.uiLabel18);
+            this.Controls.Add(this.uiTextBox_GGXH);
+            this.Controls.Add(this.uiLabel17);
+            this.Controls.Add(this.uiTextBox_SPMC);
+            this.Controls.Add(this.uiLabel16);
+            this.Controls.Add(this.uiTextBox_CPMCTYMC);
+            this.Controls.Add(this.uiLabel15);
+            this.Controls.Add(this.uiDatePicker_CPBSFBRQ);
+            this.Controls.Add(this.uiLabel14);
+            this.Controls.Add(this.uiTextBox_ZCBACPBS);
+            this.Controls.Add(this.uiLabel13);
+            this.Controls.Add(this.uiComboBox_SFYZCBAYZ);
+            this.Controls.Add(this.uiLabel12);
+            this.Controls.Add(this.uiCheckBoxGroup_BSZT);
+            this.Controls.Add(this.uiTextBox_BTCPBS);
+            this.Controls.Add(this.uiLabel11);
+            this.Controls.Add(this.uiComboBox_BTCPBSYZXXSDYCPBSSFYZ);
+            this.Controls.Add(this.uiLabel10);
+            this.Controls.Add(this.uiComboBox_SFYBTZJBS);
+            this.Controls.Add(this.uiLabel9);
+            this.Controls.Add(this.uiTextBox_CPBSBMTXMC);
+            this.Controls.Add(this.uiLabel8);
+            this.Controls.Add(this.uiLabel7);
+            this.Controls.Add(this.uiTextBox_SYDYCPBS);
+            this.Controls.Add(this.uiLabel6);
+            this.Controls.Add(this.uiTextBox_ZXXSDYZSYDYDSL);
+            this.Controls.Add(this.uiLabel5);
+            this.Controls.Add(this.uiTextBox_ZXXSDYCPBS);
+            this.Controls.Add(this.uiLine1);
+            this.Name = "DI_SavedModify";
+            this.Text = "DI填报提交";
+            this.ZoomScaleRect = new System.Drawing.Rectangle(15, 15, 800, 450);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private Sunny.UI.UILine uiLine1;
+        private Sunny.UI.UILabel uiLabel5;
+        private Sunny.UI.UITextBox uiTextBox_ZXXSDYCPBS;
+        private Sunny.UI.UILabel uiLabel6;
+        private Sunny.UI.UITextBox uiTextBox_ZXXSDYZSYDYDSL;
+        private Sunny.UI.UILabel uiLabel7;
+        private Sunny.UI.UITextBox uiTextBox_SYDYCPBS;
+        private Sunny.UI.UILabel uiLabel8;
+        private Sunny.UI.UITextBox uiTextBox_CPBSBMTXMC;
+        private Sunny.UI.UILabel uiLabel9;
+        private Sunny.UI.UIComboBox uiComboBox_SFYBTZJBS;
+        private Sunny.UI.UILabel uiLabel10;
+        private Sunny.UI.UIComboBox uiComboBox_BTCPBSYZXXSDYCPBSSFYZ;
+        private Sunny.UI.UILabel uiLabel11;
+        private Sunny.UI.UITextBox uiTextBox_BTCPBS;
+        private Sunny.UI.UICheckBoxGroup uiCheckBoxGroup_BSZT;
+        private Sunny.UI.UILabel uiLabel12;
+        private Sunny.UI.UIComboBox uiComboBox_SFYZCBAYZ;
+        private Sunny.UI.UILabel uiLabel13;
+        private Sunny.UI.UITextBox uiTextBox_ZCBACPBS;
+        private Sunny.UI.UILabel uiLabel14;
+        private Sunny.UI.UIDatePicker uiDatePicker_CPBSFBRQ;
+        private Sunny.UI.UILabel uiLabel15;
+        private Sunny.UI.UITextBox uiTextBox_CPMCTYMC;
+        private Sunny.UI.UILabel uiLabel16;
+        private Sunny.UI.UITextBox uiTextBox_SPMC;
+        private Sunny.UI.UITextBox uiTextBox_GGXH;
+        private Sunny.UI.UILabel uiLabel17;
+        private Sunny.UI.UILabel uiLabel18;
+        private Sunny.UI.UIComboBox uiComboBox_SFWBLZTLCP;
+        private Sunny.UI.UILabel uiLabel19;
+        private Sunny.UI.UITextBox uiTextBox_CPMS;
+        private Sunny.UI.UILabel uiLabel20;
+        private Sunny.UI.UITextBox uiTextBox_CPHHHBH;
+        private Sunny.UI.UILabel uiLabel21;
+        private Sunny.UI.UIComboBox uiComboBox_CPLX;
+        private Sunny.UI.UILabel uiLabel22;
+        private Sunny.UI.UILabel uiLabel23;
+        private Sunny.UI.UITextBox uiTextBox_YFLBM;
+        private Sunny.UI.UILabel uiLabel24;
+        private Sunny.UI.UITextBox uiTextBox_YLQXZCRBARMC;
+        private Sunny.UI.UILabel uiLabel25;
+        private Sunny.UI.UITextBox uiTextBox_YLQXZCRBARYWMC;
+        private Sunny.UI.UILabel uiLabel26;
+        private Sunny.UI.UITextBox uiTextBox_TYSHXYDM;
+        private Sunny.UI.UILabel uiLabel27;
+        private Sunny.UI.UITextBox uiTextBox_ZCZBHHZBAPZBH;
+        private Sunny.UI.UILabel uiLabel28;
+        private Sunny.UI.UIComboBox uiComboBox_HCHZSB;
+        private Sunny.UI.UIComboBox uiComboBox_SFBJWYCXSY;
+        private Sunny.UI.UILabel uiLabel29;
+        private Sunny.UI.UILabel uiLabel30;
+        private Sunny.UI.UITextBox uiTextBox_ZDCFSYCS;
+        private Sunny.UI.UILabel uiLabel31;
+        private Sunny.UI.UIComboBox uiComboBox_SFWWJBZ;
+        private Sunny.UI.UIComboBox uiComboBox_SYQSFXYJXMJ;
+        private Sunny.UI.UILabel uiLabel32;
+        private Sunny.UI.UILabel uiLabel34;
+        private Sunny.UI.UITextBox uiTextBox_MJFS;
+        private Sunny.UI.UILabel uiLabel33;
+        private Sunny.UI.UITextBox uiTextBox_YBBM;
+        private Sunny.UI.UILabel uiLabel35;
+        private Sunny.UI.UIComboBox uiComboBox_CGZMRAQXGXX;
+        private Sunny.UI.UILabel uiLabel36;
+        private Sunny.UI.UITextBox uiTextBox_TSCCHCZTJ;
+        private Sunny.UI.UITextBox uiTextBox_TSCCSM;
+        private Sunny.UI.UILabel uiLabel37;
+        private Sunny.UI.UILabel uiLabel38;
+        private Sunny.UI.UIComboBox uiComboBox_SCBSSFBHPH;
+        private Sunny.UI.UILabel uiLabel39;
+        private Sunny.UI.UIComboBox uiComboBox_SCBSSFBHXLH;
+        private Sunny.UI.UILabel uiLabel40;
+        private Sunny.UI.UIComboBox uiComboBox_SCBSSFBHSCRQ;
+        private Sunny.UI.UILabel uiLabel41;
+        private Sunny.UI.UIComboBox uiComboBox_SCBSSFBHSXRQ;
+        private Sunny.UI.UILabel uiLabel42;
+        private Sunny.UI.UITextBox uiTextBox_QTXXDWZLJ;
+        private Sunny.UI.UILabel uiLabel43;
+        private Sunny.UI.UIDatePicker uiDatePicker_TSRQ;
+        private Sunny.UI.UILabel uiLabel44;
+        private Sunny.UI.UITextBox uiTextBox_BGSM;
+        private Sunny.UI.UISymbolButton uiSymbolButton2;
+        private Sunny.UI.UISymbolButton uiSymbolButton3;
+        private Sunny.UI.UIComboDataGridView uiComboDataGridView_FLBM;
+    }
+}

@@ -1,0 +1,1411 @@
+namespace CYVEZO.Forms
+{
+    partial class UDI_RES_CONN4_2
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.pnlTop = new Sunny.UI.UIPanel();
+            this.swCircle = new Sunny.UI.UISwitch();
+            this.lblWarn = new Sunny.UI.UILabel();
+            this.btnList = new Sunny.UI.UISymbolButton();
+            this.btnCircle2 = new Sunny.UI.UISymbolButton();
+            this.btnCircle = new Sunny.UI.UISymbolButton();
+            this.btnConnect = new Sunny.UI.UISymbolButton();
+            this.btnRequest = new Sunny.UI.UISymbolButton();
+            this.txtPort2 = new Sunny.UI.UITextBox();
+            this.btnRead = new Sunny.UI.UISymbolButton();
+            this.btnWrite = new Sunny.UI.UISymbolButton();
+            this.btnConnect2 = new Sunny.UI.UISymbolButton();
+            this.L1 = new Sunny.UI.UILabel();
+            this.L21 = new Sunny.UI.UILabel();
+            this.txtIP2 = new Sunny.UI.UITextBox();
+            this.L22 = new Sunny.UI.UILabel();
+            this.txtPort1 = new Sunny.UI.UITextBox();
+            this.btnConnect1 = new Sunny.UI.UISymbolButton();
+            this.L11 = new Sunny.UI.UILabel();
+            this.txtIP1 = new Sunny.UI.UITextBox();
+            this.L12 = new Sunny.UI.UILabel();
+            this.pnBottom = new Sunny.UI.UIPanel();
+            this.btnRcv = new Sunny.UI.UISymbolButton();
+            this.btnSend = new Sunny.UI.UISymbolButton();
+            this.L4 = new Sunny.UI.UILabel();
+            this.txtPort4 = new Sunny.UI.UITextBox();
+            this.btnConnect4 = new Sunny.UI.UISymbolButton();
+            this.L32 = new Sunny.UI.UILabel();
+            this.L41 = new Sunny.UI.UILabel();
+            this.txtIP3 = new Sunny.UI.UITextBox();
+            this.txtIP4 = new Sunny.UI.UITextBox();
+            this.L31 = new Sunny.UI.UILabel();
+            this.L42 = new Sunny.UI.UILabel();
+            this.btnConnect3 = new Sunny.UI.UISymbolButton();
+            this.txtPort3 = new Sunny.UI.UITextBox();
+            this.L3 = new Sunny.UI.UILabel();
+            this.pnlMiddle = new Sunny.UI.UIPanel();
+            this.pnl4 = new Sunny.UI.UIPanel();
+            this.RT4 = new Sunny.UI.UIRichTextBox();
+            this.pnl41 = new Sunny.UI.UIPanel();
+            this.L43 = new Sunny.UI.UILabel();
+            this.btnRequest4 = new Sunny.UI.UISymbolButton();
+            this.pnl3 = new Sunny.UI.UIPanel();
+            this.RT3 = new Sunny.UI.UIRichTextBox();
+            this.pnl31 = new Sunny.UI.UIPanel();
+            this.L33 = new Sunny.UI.UILabel();
+            this.btnMode3 = new Sunny.UI.UISymbolButton();
+            this.pnl2 = new Sunny.UI.UIPanel();
+            this.RT2 = new Sunny.UI.UIRichTextBox();
+            this.pnl21 = new Sunny.UI.UIPanel();
+            this.L23 = new Sunny.UI.UILabel();
+            this.btnRequest2 = new Sunny.UI.UISymbolButton();
+            this.L2 = new Sunny.UI.UILabel();
+            this.pnl1 = new Sunny.UI.UIPanel();
+            this.RT1 = new Sunny.UI.UIRichTextBox();
+            this.pnl11 = new Sunny.UI.UIPanel();
+            this.L13 = new Sunny.UI.UILabel();
+            this.pnl0 = new Sunny.UI.UIPanel();
+            this.RT0 = new Sunny.UI.UIRichTextBox();
+            this.pnl01 = new Sunny.UI.UIPanel();
+            this.L03 = new Sunny.UI.UILabel();
+            this.L02 = new Sunny.UI.UILabel();
+            this.L0 = new Sunny.UI.UILabel();
+            this.txtPort0 = new Sunny.UI.UITextBox();
+            this.btnConnect0 = new Sunny.UI.UISymbolButton();
+            this.L01 = new Sunny.UI.UILabel();
+            this.txtIP0 = new Sunny.UI.UITextBox();
+            this.udv = new Sunny.UI.UIDataGridView();
+            this.uiLight1 = new Sunny.UI.UILight();
+            this.uiLight2 = new Sunny.UI.UILight();
+            this.uiLight3 = new Sunny.UI.UILight();
+            this.uiLight4 = new Sunny.UI.UILight();
+            this.cdgvIP01 = new Sunny.UI.UIComboDataGridView();
+            this.cdgvIP41 = new Sunny.UI.UIComboDataGridView();
+            this.cdgvIP31 = new Sunny.UI.UIComboDataGridView();
+            this.cdgvIP21 = new Sunny.UI.UIComboDataGridView();
+            this.cdgvIP11 = new Sunny.UI.UIComboDataGridView();
+            this.pnlTop.SuspendLayout();
+            this.pnlMiddle.SuspendLayout();
+            this.pnl4.SuspendLayout();
+            this.pnl41.SuspendLayout();
+            this.pnl3.SuspendLayout();
+            this.pnl31.SuspendLayout();
+            this.pnl2.SuspendLayout();
+            this.pnl21.SuspendLayout();
+            this.pnl1.SuspendLayout();
+            this.pnl11.SuspendLayout();
+            this.pnl0.SuspendLayout();
+            this.pnl01.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.udv)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // pnlTop
+            // 
+            this.pnlTop.Controls.Add(this.swCircle);
+            this.pnlTop.Controls.Add(this.lblWarn);
+            this.pnlTop.Controls.Add(this.btnList);
+            this.pnlTop.Controls.Add(this.btnCircle2);
+            this.pnlTop.Controls.Add(this.btnCircle);
+            this.pnlTop.Controls.Add(this.btnConnect);
+            this.pnlTop.Controls.Add(this.btnRequest);
+            this.pnlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlTop.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.pnlTop.Location = new System.Drawing.Point(0, 35);
+            this.pnlTop.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.pnlTop.MinimumSize = new System.Drawing.Size(1, 1);
+            this.pnlTop.Name = "pnlTop";
+            this.pnlTop.Size = new System.Drawing.Size(1750, 100);
+            this.pnlTop.TabIndex = 118;
+            this.pnlTop.Text = null;
+            this.pnlTop.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // swCircle
+            // 
+            this.swCircle.ActiveColor = System.Drawing.Color.Green;
+            this.swCircle.ActiveText = "光电已开启";
+            this.swCircle.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.swCircle.InActiveColor = System.Drawing.Color.Red;
+            this.swCircle.InActiveText = "光电已关闭";
+            this.swCircle.Location = new System.Drawing.Point(220, 60);
+            this.swCircle.MinimumSize = new System.Drawing.Size(1, 1);
+            this.swCircle.Name = "swCircle";
+            this.swCircle.ReadOnly = true;
+            this.swCircle.Size = new System.Drawing.Size(130, 30);
+            this.swCircle.Style = Sunny.UI.UIStyle.Custom;
+            this.swCircle.StyleCustomMode = true;
+            this.swCircle.TabIndex = 448;
+            this.swCircle.Text = "uiSwitch3";
+            // 
+            // lblWarn
+            // 
+            this.lblWarn.Font = new System.Drawing.Font("微软雅黑", 21.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblWarn.ForeColor = System.Drawing.Color.Red;
+            this.lblWarn.Location = new System.Drawing.Point(720, 20);
+            this.lblWarn.Name = "lblWarn";
+            this.lblWarn.Size = new System.Drawing.Size(300, 60);
+            this.lblWarn.Style = Sunny.UI.UIStyle.Custom;
+            this.lblWarn.StyleCustomMode = true;
+            this.lblWarn.TabIndex = 447;
+            this.lblWarn.Text = "PLC断开，急停！";
+            this.lblWarn.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblWarn.Visible = false;
+            // 
+            // btnList
+            // 
+            this.btnList.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnList.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnList.Location = new System.Drawing.Point(1600, 20);
+            this.btnList.MinimumSize = new System.Drawing.Size(1, 1);
+            this.btnList.Name = "btnList";
+            this.btnList.Size = new System.Drawing.Size(90, 30);
+            this.btnList.Symbol = 61473;
+            this.btnList.TabIndex = 445;
+            this.btnList.Text = "隐藏列表";
+            this.btnList.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnList.Click += new System.EventHandler(this.btnList_Click);
+            // 
+            // btnCircle2
+            // 
+            this.btnCircle2.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnCircle2.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnCircle2.Location = new System.Drawing.Point(220, 20);
+            this.btnCircle2.MinimumSize = new System.Drawing.Size(1, 1);
+            this.btnCircle2.Name = "btnCircle2";
+            this.btnCircle2.Size = new System.Drawing.Size(90, 30);
+            this.btnCircle2.Symbol = 61606;
+            this.btnCircle2.TabIndex = 444;
+            this.btnCircle2.Text = "启用光电";
+            this.btnCircle2.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnCircle2.Click += new System.EventHandler(this.btnCircle2_Click);
+            // 
+            // btnCircle
+            // 
+            this.btnCircle.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnCircle.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnCircle.Location = new System.Drawing.Point(320, 20);
+            this.btnCircle.MinimumSize = new System.Drawing.Size(1, 1);
+            this.btnCircle.Name = "btnCircle";
+            this.btnCircle.Size = new System.Drawing.Size(90, 30);
+            this.btnCircle.Symbol = 61606;
+            this.btnCircle.TabIndex = 442;
+            this.btnCircle.Text = "屏蔽光电";
+            this.btnCircle.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnCircle.Click += new System.EventHandler(this.btnCircle_Click);
+            // 
+            // btnConnect
+            // 
+            this.btnConnect.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnConnect.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnConnect.Location = new System.Drawing.Point(20, 20);
+            this.btnConnect.MinimumSize = new System.Drawing.Size(1, 1);
+            this.btnConnect.Name = "btnConnect";
+            this.btnConnect.Size = new System.Drawing.Size(90, 30);
+            this.btnConnect.Symbol = 61633;
+            this.btnConnect.TabIndex = 240;
+            this.btnConnect.Text = "连接全部";
+            this.btnConnect.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnConnect.Click += new System.EventHandler(this.btnConnect_Click);
+            // 
+            // btnRequest
+            // 
+            this.btnRequest.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnRequest.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnRequest.Location = new System.Drawing.Point(120, 20);
+            this.btnRequest.MinimumSize = new System.Drawing.Size(1, 1);
+            this.btnRequest.Name = "btnRequest";
+            this.btnRequest.Size = new System.Drawing.Size(90, 30);
+            this.btnRequest.Symbol = 61606;
+            this.btnRequest.TabIndex = 423;
+            this.btnRequest.Text = "手动触发";
+            this.btnRequest.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnRequest.Click += new System.EventHandler(this.btnRequest_Click);
+            // 
+            // txtPort2
+            // 
+            this.txtPort2.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.txtPort2.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.txtPort2.Location = new System.Drawing.Point(120, 100);
+            this.txtPort2.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.txtPort2.MinimumSize = new System.Drawing.Size(1, 16);
+            this.txtPort2.Name = "txtPort2";
+            this.txtPort2.ShowText = false;
+            this.txtPort2.Size = new System.Drawing.Size(150, 30);
+            this.txtPort2.TabIndex = 253;
+            this.txtPort2.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.txtPort2.Watermark = "";
+            // 
+            // btnRead
+            // 
+            this.btnRead.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnRead.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnRead.Location = new System.Drawing.Point(200, 20);
+            this.btnRead.MinimumSize = new System.Drawing.Size(1, 1);
+            this.btnRead.Name = "btnRead";
+            this.btnRead.Size = new System.Drawing.Size(70, 30);
+            this.btnRead.Symbol = 61514;
+            this.btnRead.TabIndex = 424;
+            this.btnRead.Text = "读取";
+            this.btnRead.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnRead.Click += new System.EventHandler(this.btnRead_Click);
+            // 
+            // btnWrite
+            // 
+            this.btnWrite.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnWrite.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnWrite.Location = new System.Drawing.Point(200, 20);
+            this.btnWrite.MinimumSize = new System.Drawing.Size(1, 1);
+            this.btnWrite.Name = "btnWrite";
+            this.btnWrite.Size = new System.Drawing.Size(70, 30);
+            this.btnWrite.Symbol = 61518;
+            this.btnWrite.TabIndex = 425;
+            this.btnWrite.Text = "写入";
+            this.btnWrite.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnWrite.Click += new System.EventHandler(this.btnWrite_Click);
+            // 
+            // btnConnect2
+            // 
+            this.btnConnect2.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnConnect2.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnConnect2.Location = new System.Drawing.Point(120, 20);
+            this.btnConnect2.MinimumSize = new System.Drawing.Size(1, 1);
+            this.btnConnect2.Name = "btnConnect2";
+            this.btnConnect2.Size = new System.Drawing.Size(70, 30);
+            this.btnConnect2.Symbol = 61633;
+            this.btnConnect2.TabIndex = 250;
+            this.btnConnect2.Text = "连接";
+            this.btnConnect2.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnConnect2.Click += new System.EventHandler(this.btnConnect2_Click);
+            // 
+            // L1
+            // 
+            this.L1.AutoSize = true;
+            this.L1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(249)))), ((int)(((byte)(255)))));
+            this.L1.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.L1.ForeColor = System.Drawing.Color.DodgerBlue;
+            this.L1.Location = new System.Drawing.Point(20, 20);
+            this.L1.Name = "L1";
+            this.L1.Size = new System.Drawing.Size(90, 22);
+            this.L1.Style = Sunny.UI.UIStyle.Custom;
+            this.L1.StyleCustomMode = true;
+            this.L1.TabIndex = 255;
+            this.L1.Text = "RFID通信1";
+            this.L1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // L21
+            // 
+            this.L21.AutoSize = true;
+            this.L21.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.L21.Location = new System.Drawing.Point(20, 60);
+            this.L21.Name = "L21";
+            this.L21.Size = new System.Drawing.Size(57, 21);
+            this.L21.TabIndex = 252;
+            this.L21.Text = "设备IP";
+            this.L21.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // txtIP2
+            // 
+            this.txtIP2.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.txtIP2.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.txtIP2.Location = new System.Drawing.Point(120, 60);
+            this.txtIP2.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.txtIP2.MinimumSize = new System.Drawing.Size(1, 16);
+            this.txtIP2.Name = "txtIP2";
+            this.txtIP2.ShowText = false;
+            this.txtIP2.Size = new System.Drawing.Size(150, 30);
+            this.txtIP2.TabIndex = 251;
+            this.txtIP2.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.txtIP2.Watermark = "";
+            // 
+            // L22
+            // 
+            this.L22.AutoSize = true;
+            this.L22.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.L22.Location = new System.Drawing.Point(20, 100);
+            this.L22.Name = "L22";
+            this.L22.Size = new System.Drawing.Size(74, 21);
+            this.L22.TabIndex = 254;
+            this.L22.Text = "设备端口";
+            this.L22.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // txtPort1
+            // 
+            this.txtPort1.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.txtPort1.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.txtPort1.Location = new System.Drawing.Point(120, 100);
+            this.txtPort1.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.txtPort1.MinimumSize = new System.Drawing.Size(1, 16);
+            this.txtPort1.Name = "txtPort1";
+            this.txtPort1.ShowText = false;
+            this.txtPort1.Size = new System.Drawing.Size(150, 30);
+            this.txtPort1.TabIndex = 248;
+            this.txtPort1.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.txtPort1.Watermark = "";
+            // 
+            // btnConnect1
+            // 
+            this.btnConnect1.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnConnect1.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnConnect1.Location = new System.Drawing.Point(120, 20);
+            this.btnConnect1.MinimumSize = new System.Drawing.Size(1, 1);
+            this.btnConnect1.Name = "btnConnect1";
+            this.btnConnect1.Size = new System.Drawing.Size(70, 30);
+            this.btnConnect1.Symbol = 61633;
+            this.btnConnect1.TabIndex = 245;
+            this.btnConnect1.Text = "连接";
+            this.btnConnect1.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnConnect1.Click += new System.EventHandler(this.btnConnect1_Click);
+            // 
+            // L11
+            // 
+            this.L11.AutoSize = true;
+            this.L11.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.L11.Location = new System.Drawing.Point(20, 60);
+            this.L11.Name = "L11";
+            this.L11.Size = new System.Drawing.Size(57, 21);
+            this.L11.TabIndex = 247;
+            this.L11.Text = "设备IP";
+            this.L11.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // txtIP1
+            // 
+            this.txtIP1.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.txtIP1.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.txtIP1.Location = new System.Drawing.Point(120, 60);
+            this.txtIP1.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.txtIP1.MinimumSize = new System.Drawing.Size(1, 16);
+            this.txtIP1.Name = "txtIP1";
+            this.txtIP1.ShowText = false;
+            this.txtIP1.Size = new System.Drawing.Size(150, 30);
+            this.txtIP1.TabIndex = 246;
+            this.txtIP1.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.txtIP1.Watermark = "";
+            // 
+            // L12
+            // 
+            this.L12.AutoSize = true;
+            this.L12.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.L12.Location = new System.Drawing.Point(20, 100);
+            this.L12.Name = "L12";
+            this.L12.Size = new System.Drawing.Size(74, 21);
+            this.L12.TabIndex = 249;
+            this.L12.Text = "设备端口";
+            this.L12.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // pnBottom
+            // 
+            this.pnBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnBottom.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.pnBottom.Location = new System.Drawing.Point(0, 790);
+            this.pnBottom.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.pnBottom.MinimumSize = new System.Drawing.Size(1, 1);
+            this.pnBottom.Name = "pnBottom";
+            this.pnBottom.Size = new System.Drawing.Size(1750, 10);
+            this.pnBottom.TabIndex = 120;
+            this.pnBottom.Text = null;
+            this.pnBottom.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // btnRcv
+            // 
+            this.btnRcv.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnRcv.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnRcv.Location = new System.Drawing.Point(200, 20);
+            this.btnRcv.MinimumSize = new System.Drawing.Size(1, 1);
+            this.btnRcv.Name = "btnRcv";
+            this.btnRcv.Size = new System.Drawing.Size(70, 30);
+            this.btnRcv.Symbol = 61514;
+            this.btnRcv.TabIndex = 427;
+            this.btnRcv.Text = "触发";
+            this.btnRcv.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnRcv.Click += new System.EventHandler(this.btnRcv_Click);
+            // 
+            // btnSend
+            // 
+            this.btnSend.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnSend.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnSend.Location = new System.Drawing.Point(200, 20);
+            this.btnSend.MinimumSize = new System.Drawing.Size(1, 1);
+            this.btnSend.Name = "btnSend";
+            this.btnSend.Size = new System.Drawing.Size(70, 30);
+            this.btnSend.Symbol = 61518;
+            this.btnSend.TabIndex = 426;
+            this.btnSend.Text = "发送";
+            this.btnSend.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnSend.Click += new System.EventHandler(this.btnSend_Click);
+            // 
+            // L4
+            // 
+            this.L4.AutoSize = true;
+            this.L4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(249)))), ((int)(((byte)(255)))));
+            this.L4.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.L4.ForeColor = System.Drawing.Color.DodgerBlue;
+            this.L4.Location = new System.Drawing.Point(20, 20);
+            this.L4.Name = "L4";
+            this.L4.Size = new System.Drawing.Size(74, 22);
+            this.L4.Style = Sunny.UI.UIStyle.Custom;
+            this.L4.StyleCustomMode = true;
+            this.L4.TabIndex = 13;
+            this.L4.Text = "相机通信";
+            this.L4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // txtPort4
+            // 
+            this.txtPort4.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.txtPort4.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.txtPort4.Location = new System.Drawing.Point(120, 100);
+            this.txtPort4.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.txtPort4.MinimumSize = new System.Drawing.Size(1, 16);
+            this.txtPort4.Name = "txtPort4";
+            this.txtPort4.ShowText = false;
+            this.txtPort4.Size = new System.Drawing.Size(150, 30);
+            this.txtPort4.TabIndex = 264;
+            this.txtPort4.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.txtPort4.Watermark = "";
+            // 
+            // btnConnect4
+            // 
+            this.btnConnect4.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnConnect4.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnConnect4.Location = new System.Drawing.Point(120, 20);
+            this.btnConnect4.MinimumSize = new System.Drawing.Size(1, 1);
+            this.btnConnect4.Name = "btnConnect4";
+            this.btnConnect4.Size = new System.Drawing.Size(70, 30);
+            this.btnConnect4.Symbol = 61633;
+            this.btnConnect4.TabIndex = 261;
+            this.btnConnect4.Text = "连接";
+            this.btnConnect4.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnConnect4.Click += new System.EventHandler(this.btnConnect4_Click);
+            // 
+            // L32
+            // 
+            this.L32.AutoSize = true;
+            this.L32.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.L32.Location = new System.Drawing.Point(20, 100);
+            this.L32.Name = "L32";
+            this.L32.Size = new System.Drawing.Size(74, 21);
+            this.L32.TabIndex = 260;
+            this.L32.Text = "设备端口";
+            this.L32.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // L41
+            // 
+            this.L41.AutoSize = true;
+            this.L41.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.L41.Location = new System.Drawing.Point(20, 60);
+            this.L41.Name = "L41";
+            this.L41.Size = new System.Drawing.Size(57, 21);
+            this.L41.TabIndex = 263;
+            this.L41.Text = "设备IP";
+            this.L41.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // txtIP3
+            // 
+            this.txtIP3.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.txtIP3.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.txtIP3.Location = new System.Drawing.Point(120, 60);
+            this.txtIP3.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.txtIP3.MinimumSize = new System.Drawing.Size(1, 16);
+            this.txtIP3.Name = "txtIP3";
+            this.txtIP3.ShowText = false;
+            this.txtIP3.Size = new System.Drawing.Size(150, 30);
+            this.txtIP3.TabIndex = 257;
+            this.txtIP3.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.txtIP3.Watermark = "";
+            // 
+            // txtIP4
+            // 
+            this.txtIP4.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.txtIP4.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.txtIP4.Location = new System.Drawing.Point(120, 60);
+            this.txtIP4.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.txtIP4.MinimumSize = new System.Drawing.Size(1, 16);
+            this.txtIP4.Name = "txtIP4";
+            this.txtIP4.ShowText = false;
+            this.txtIP4.Size = new System.Drawing.Size(150, 30);
+            this.txtIP4.TabIndex = 262;
+            this.txtIP4.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.txtIP4.Watermark = "";
+            // 
+            // L31
+            // 
+            this.L31.AutoSize = true;
+            this.L31.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.L31.Location = new System.Drawing.Point(20, 60);
+            this.L31.Name = "L31";
+            this.L31.Size = new System.Drawing.Size(57, 21);
+            this.L31.TabIndex = 258;
+            this.L31.Text = "设备IP";
+            this.L31.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // L42
+            // 
+            this.L42.AutoSize = true;
+            this.L42.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.L42.Location = new System.Drawing.Point(20, 100);
+            this.L42.Name = "L42";
+            this.L42.Size = new System.Drawing.Size(74, 21);
+            this.L42.TabIndex = 265;
+            this.L42.Text = "设备端口";
+            this.L42.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // btnConnect3
+            // 
+            this.btnConnect3.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnConnect3.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnConnect3.Location = new System.Drawing.Point(120, 20);
+            this.btnConnect3.MinimumSize = new System.Drawing.Size(1, 1);
+            this.btnConnect3.Name = "btnConnect3";
+            this.btnConnect3.Size = new System.Drawing.Size(70, 30);
+            this.btnConnect3.Symbol = 61633;
+            this.btnConnect3.TabIndex = 256;
+            this.btnConnect3.Text = "连接";
+            this.btnConnect3.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnConnect3.Click += new System.EventHandler(this.btnConnect3_Click);
+            // 
+            // txtPort3
+            // 
+            this.txtPort3.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.txtPort3.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.txtPort3.Location = new System.Drawing.Point(120, 100);
+            this.txtPort3.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.txtPort3.MinimumSize = new System.Drawing.Size(1, 16);
+            this.txtPort3.Name = "txtPort3";
+            this.txtPort3.ShowText = false;
+            this.txtPort3.Size = new System.Drawing.Size(150, 30);
+            this.txtPort3.TabIndex = 259;
+            this.txtPort3.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.txtPort3.Watermark = "";
+            // 
+            // L3
+            // 
+            this.L3.AutoSize = true;
+            this.L3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(249)))), ((int)(((byte)(255)))));
+            this.L3.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.L3.ForeColor = System.Drawing.Color.DodgerBlue;
+            this.L3.Location = new System.Drawing.Point(20, 20);
+            this.L3.Name = "L3";
+            this.L3.Size = new System.Drawing.Size(90, 22);
+            this.L3.Style = Sunny.UI.UIStyle.Custom;
+            this.L3.StyleCustomMode = true;
+            this.L3.TabIndex = 14;
+            this.L3.Text = "激光机通信";
+            this.L3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // pnlMiddle
+            // 
+            this.pnlMiddle.Controls.Add(this.pnl4);
+            this.pnlMiddle.Controls.Add(this.pnl3);
+            this.pnlMiddle.Controls.Add(this.pnl2);
+            this.pnlMiddle.Controls.Add(this.pnl1);
+            this.pnlMiddle.Controls.Add(this.pnl0);
+            this.pnlMiddle.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlMiddle.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.pnlMiddle.Location = new System.Drawing.Point(0, 135);
+            this.pnlMiddle.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.pnlMiddle.MinimumSize = new System.Drawing.Size(1, 1);
+            this.pnlMiddle.Name = "pnlMiddle";
+            this.pnlMiddle.Size = new System.Drawing.Size(1750, 655);
+            this.pnlMiddle.TabIndex = 121;
+            this.pnlMiddle.Text = null;
+            this.pnlMiddle.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // pnl4
+            // 
+            this.pnl4.Controls.Add(this.RT4);
+            this.pnl4.Controls.Add(this.pnl41);
+            this.pnl4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnl4.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.pnl4.Location = new System.Drawing.Point(1400, 0);
+            this.pnl4.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.pnl4.MinimumSize = new System.Drawing.Size(1, 1);
+            this.pnl4.Name = "pnl4";
+            this.pnl4.Size = new System.Drawing.Size(350, 655);
+            this.pnl4.TabIndex = 249;
+            this.pnl4.Text = null;
+            this.pnl4.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // RT4
+            // 
+            this.RT4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.RT4.FillColor = System.Drawing.Color.White;
+            this.RT4.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.RT4.Location = new System.Drawing.Point(0, 180);
+            this.RT4.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.RT4.MinimumSize = new System.Drawing.Size(1, 1);
+            this.RT4.Name = "RT4";
+            this.RT4.Padding = new System.Windows.Forms.Padding(2);
+            this.RT4.ShowText = false;
+            this.RT4.Size = new System.Drawing.Size(350, 475);
+            this.RT4.TabIndex = 430;
+            this.RT4.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // pnl41
+            // 
+            this.pnl41.Controls.Add(this.cdgvIP41);
+            this.pnl41.Controls.Add(this.uiLight4);
+            this.pnl41.Controls.Add(this.L43);
+            this.pnl41.Controls.Add(this.btnRequest4);
+            this.pnl41.Controls.Add(this.btnConnect4);
+            this.pnl41.Controls.Add(this.btnRcv);
+            this.pnl41.Controls.Add(this.txtIP4);
+            this.pnl41.Controls.Add(this.L4);
+            this.pnl41.Controls.Add(this.L42);
+            this.pnl41.Controls.Add(this.txtPort4);
+            this.pnl41.Controls.Add(this.L41);
+            this.pnl41.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnl41.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.pnl41.Location = new System.Drawing.Point(0, 0);
+            this.pnl41.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.pnl41.MinimumSize = new System.Drawing.Size(1, 1);
+            this.pnl41.Name = "pnl41";
+            this.pnl41.Size = new System.Drawing.Size(350, 180);
+            this.pnl41.TabIndex = 427;
+            this.pnl41.Text = null;
+            this.pnl41.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // L43
+            // 
+            this.L43.AutoSize = true;
+            this.L43.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.L43.Location = new System.Drawing.Point(20, 140);
+            this.L43.Name = "L43";
+            this.L43.Size = new System.Drawing.Size(90, 21);
+            this.L43.TabIndex = 429;
+            this.L43.Text = "MAC(选填)";
+            this.L43.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // btnRequest4
+            // 
+            this.btnRequest4.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnRequest4.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnRequest4.Location = new System.Drawing.Point(270, 100);
+            this.btnRequest4.MinimumSize = new System.Drawing.Size(1, 1);
+            this.btnRequest4.Name = "btnRequest4";
+            this.btnRequest4.Size = new System.Drawing.Size(70, 30);
+            this.btnRequest4.Symbol = 61514;
+            this.btnRequest4.TabIndex = 428;
+            this.btnRequest4.Text = "剔除";
+            this.btnRequest4.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnRequest4.Click += new System.EventHandler(this.btnRequest4_Click);
+            // 
+            // pnl3
+            // 
+            this.pnl3.Controls.Add(this.RT3);
+            this.pnl3.Controls.Add(this.pnl31);
+            this.pnl3.Dock = System.Windows.Forms.DockStyle.Left;
+            this.pnl3.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.pnl3.Location = new System.Drawing.Point(1050, 0);
+            this.pnl3.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.pnl3.MinimumSize = new System.Drawing.Size(1, 1);
+            this.pnl3.Name = "pnl3";
+            this.pnl3.Size = new System.Drawing.Size(350, 655);
+            this.pnl3.TabIndex = 248;
+            this.pnl3.Text = null;
+            this.pnl3.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // RT3
+            // 
+            this.RT3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.RT3.FillColor = System.Drawing.Color.White;
+            this.RT3.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.RT3.Location = new System.Drawing.Point(0, 180);
+            this.RT3.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.RT3.MinimumSize = new System.Drawing.Size(1, 1);
+            this.RT3.Name = "RT3";
+            this.RT3.Padding = new System.Windows.Forms.Padding(2);
+            this.RT3.ShowText = false;
+            this.RT3.Size = new System.Drawing.Size(350, 475);
+            this.RT3.TabIndex = 429;
+            this.RT3.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // pnl31
+            // 
+            this.pnl31.Controls.Add(this.cdgvIP31);
+            this.pnl31.Controls.Add(this.uiLight3);
+            this.pnl31.Controls.Add(this.L33);
+            this.pnl31.Controls.Add(this.btnMode3);
+            this.pnl31.Controls.Add(this.L3);
+            this.pnl31.Controls.Add(this.L31);
+            this.pnl31.Controls.Add(this.txtIP3);
+            this.pnl31.Controls.Add(this.btnSend);
+            this.pnl31.Controls.Add(this.txtPort3);
+            this.pnl31.Controls.Add(this.btnConnect3);
+            this.pnl31.Controls.Add(this.L32);
+            this.pnl31.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnl31.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.pnl31.Location = new System.Drawing.Point(0, 0);
+            this.pnl31.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.pnl31.MinimumSize = new System.Drawing.Size(1, 1);
+            this.pnl31.Name = "pnl31";
+            this.pnl31.Size = new System.Drawing.Size(350, 180);
+            this.pnl31.TabIndex = 427;
+            this.pnl31.Text = null;
+            this.pnl31.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // L33
+            // 
+            this.L33.AutoSize = true;
+            this.L33.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.L33.Location = new System.Drawing.Point(20, 140);
+            this.L33.Name = "L33";
+            this.L33.Size = new System.Drawing.Size(90, 21);
+            this.L33.TabIndex = 428;
+            this.L33.Text = "MAC(选填)";
+            this.L33.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // btnMode3
+            // 
+            this.btnMode3.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnMode3.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnMode3.Location = new System.Drawing.Point(270, 100);
+            this.btnMode3.MinimumSize = new System.Drawing.Size(1, 1);
+            this.btnMode3.Name = "btnMode3";
+            this.btnMode3.Size = new System.Drawing.Size(80, 30);
+            this.btnMode3.Symbol = 61459;
+            this.btnMode3.TabIndex = 427;
+            this.btnMode3.Text = "服务端";
+            this.btnMode3.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnMode3.Visible = false;
+            this.btnMode3.Click += new System.EventHandler(this.btnMode3_Click);
+            // 
+            // pnl2
+            // 
+            this.pnl2.Controls.Add(this.RT2);
+            this.pnl2.Controls.Add(this.pnl21);
+            this.pnl2.Dock = System.Windows.Forms.DockStyle.Left;
+            this.pnl2.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.pnl2.Location = new System.Drawing.Point(700, 0);
+            this.pnl2.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.pnl2.MinimumSize = new System.Drawing.Size(1, 1);
+            this.pnl2.Name = "pnl2";
+            this.pnl2.Size = new System.Drawing.Size(350, 655);
+            this.pnl2.TabIndex = 249;
+            this.pnl2.Text = null;
+            this.pnl2.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // RT2
+            // 
+            this.RT2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.RT2.FillColor = System.Drawing.Color.White;
+            this.RT2.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.RT2.Location = new System.Drawing.Point(0, 180);
+            this.RT2.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.RT2.MinimumSize = new System.Drawing.Size(1, 1);
+            this.RT2.Name = "RT2";
+            this.RT2.Padding = new System.Windows.Forms.Padding(2);
+            this.RT2.ShowText = false;
+            this.RT2.Size = new System.Drawing.Size(350, 475);
+            this.RT2.TabIndex = 428;
+            this.RT2.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // pnl21
+            // 
+            this.pnl21.Controls.Add(this.cdgvIP21);
+            this.pnl21.Controls.Add(this.uiLight2);
+            this.pnl21.Controls.Add(this.L23);
+            this.pnl21.Controls.Add(this.btnRequest2);
+            this.pnl21.Controls.Add(this.L2);
+            this.pnl21.Controls.Add(this.btnRead);
+            this.pnl21.Controls.Add(this.txtPort2);
+            this.pnl21.Controls.Add(this.btnConnect2);
+            this.pnl21.Controls.Add(this.L21);
+            this.pnl21.Controls.Add(this.L22);
+            this.pnl21.Controls.Add(this.txtIP2);
+            this.pnl21.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnl21.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.pnl21.Location = new System.Drawing.Point(0, 0);
+            this.pnl21.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.pnl21.MinimumSize = new System.Drawing.Size(1, 1);
+            this.pnl21.Name = "pnl21";
+            this.pnl21.Size = new System.Drawing.Size(350, 180);
+            this.pnl21.TabIndex = 427;
+            this.pnl21.Text = null;
+            this.pnl21.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // L23
+            // 
+            this.L23.AutoSize = true;
+            this.L23.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.L23.Location = new System.Drawing.Point(20, 140);
+            this.L23.Name = "L23";
+            this.L23.Size = new System.Drawing.Size(90, 21);
+            this.L23.TabIndex = 428;
+            this.L23.Text = "MAC(选填)";
+            this.L23.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // btnRequest2
+            // 
+            this.btnRequest2.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnRequest2.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnRequest2.Location = new System.Drawing.Point(270, 100);
+            this.btnRequest2.MinimumSize = new System.Drawing.Size(1, 1);
+            this.btnRequest2.Name = "btnRequest2";
+            this.btnRequest2.Size = new System.Drawing.Size(70, 30);
+            this.btnRequest2.Symbol = 61514;
+            this.btnRequest2.TabIndex = 426;
+            this.btnRequest2.Text = "剔除";
+            this.btnRequest2.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnRequest2.Click += new System.EventHandler(this.btnRequest2_Click);
+            // 
+            // L2
+            // 
+            this.L2.AutoSize = true;
+            this.L2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(249)))), ((int)(((byte)(255)))));
+            this.L2.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.L2.ForeColor = System.Drawing.Color.DodgerBlue;
+            this.L2.Location = new System.Drawing.Point(20, 20);
+            this.L2.Name = "L2";
+            this.L2.Size = new System.Drawing.Size(90, 22);
+            this.L2.Style = Sunny.UI.UIStyle.Custom;
+            this.L2.StyleCustomMode = true;
+            this.L2.TabIndex = 425;
+            this.L2.Text = "RFID通信2";
+            this.L2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // pnl1
+            // 
+            this.pnl1.Controls.Add(this.RT1);
+            this.pnl1.Controls.Add(this.pnl11);
+            this.pnl1.Dock = System.Windows.Forms.DockStyle.Left;
+            this.pnl1.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.pnl1.Location = new System.Drawing.Point(350, 0);
+            this.pnl1.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.pnl1.MinimumSize = new System.Drawing.Size(1, 1);
+            this.pnl1.Name = "pnl1";
+            this.pnl1.Size = new System.Drawing.Size(350, 655);
+            this.pnl1.TabIndex = 247;
+            this.pnl1.Text = null;
+            this.pnl1.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // RT1
+            // 
+            this.RT1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.RT1.FillColor = System.Drawing.Color.White;
+            this.RT1.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.RT1.Location = new System.Drawing.Point(0, 180);
+            this.RT1.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.RT1.MinimumSize = new System.Drawing.Size(1, 1);
+            this.RT1.Name = "RT1";
+            this.RT1.Padding = new System.Windows.Forms.Padding(2);
+            this.RT1.ShowText = false;
+            this.RT1.Size = new System.Drawing.Size(350, 475);
+            this.RT1.TabIndex = 427;
+            this.RT1.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // pnl11
+            // 
+            this.pnl11.Controls.Add(this.cdgvIP11);
+            this.pnl11.Controls.Add(this.uiLight1);
+            this.pnl11.Controls.Add(this.L13);
+            this.pnl11.Controls.Add(this.L11);
+            this.pnl11.Controls.Add(this.btnConnect1);
+            this.pnl11.Controls.Add(this.L12);
+            this.pnl11.Controls.Add(this.L1);
+            this.pnl11.Controls.Add(this.btnWrite);
+            this.pnl11.Controls.Add(this.txtPort1);
+            this.pnl11.Controls.Add(this.txtIP1);
+            this.pnl11.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnl11.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.pnl11.Location = new System.Drawing.Point(0, 0);
+            this.pnl11.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.pnl11.MinimumSize = new System.Drawing.Size(1, 1);
+            this.pnl11.Name = "pnl11";
+            this.pnl11.Size = new System.Drawing.Size(350, 180);
+            this.pnl11.TabIndex = 426;
+            this.pnl11.Text = null;
+            this.pnl11.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // L13
+            // 
+            this.L13.AutoSize = true;
+            this.L13.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.L13.Location = new System.Drawing.Point(20, 140);
+            this.L13.Name = "L13";
+            this.L13.Size = new System.Drawing.Size(90, 21);
+            this.L13.TabIndex = 426;
+            this.L13.Text = "MAC(选填)";
+            this.L13.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // pnl0
+            // 
+            this.pnl0.Controls.Add(this.RT0);
+            this.pnl0.Controls.Add(this.pnl01);
+            this.pnl0.Dock = System.Windows.Forms.DockStyle.Left;
+            this.pnl0.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.pnl0.Location = new System.Drawing.Point(0, 0);
+            this.pnl0.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.pnl0.MinimumSize = new System.Drawing.Size(1, 1);
+            this.pnl0.Name = "pnl0";
+            this.pnl0.Size = new System.Drawing.Size(350, 655);
+            this.pnl0.TabIndex = 246;
+            this.pnl0.Text = null;
+            this.pnl0.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // RT0
+            // 
+            this.RT0.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.RT0.FillColor = System.Drawing.Color.White;
+            this.RT0.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.RT0.Location = new System.Drawing.Point(0, 180);
+            this.RT0.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.RT0.MinimumSize = new System.Drawing.Size(1, 1);
+            this.RT0.Name = "RT0";
+            this.RT0.Padding = new System.Windows.Forms.Padding(2);
+            this.RT0.ShowText = false;
+            this.RT0.Size = new System.Drawing.Size(350, 475);
+            this.RT0.TabIndex = 443;
+            this.RT0.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // pnl01
+            // 
+            this.pnl01.Controls.Add(this.cdgvIP01);
+            this.pnl01.Controls.Add(this.L03);
+            this.pnl01.Controls.Add(this.L02);
+            this.pnl01.Controls.Add(this.L0);
+            this.pnl01.Controls.Add(this.txtPort0);
+            this.pnl01.Controls.Add(this.btnConnect0);
+            this.pnl01.Controls.Add(this.L01);
+            this.pnl01.Controls.Add(this.txtIP0);
+            this.pnl01.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnl01.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.pnl01.Location = new System.Drawing.Point(0, 0);
+            this.pnl01.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.pnl01.MinimumSize = new System.Drawing.Size(1, 1);
+            this.pnl01.Name = "pnl01";
+            this.pnl01.Size = new System.Drawing.Size(350, 180);
+            this.pnl01.TabIndex = 442;
+            this.pnl01.Text = null;
+            this.pnl01.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // L03
+            // 
+            this.L03.AutoSize = true;
+            this.L03.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.L03.Location = new System.Drawing.Point(20, 140);
+            this.L03.Name = "L03";
+            this.L03.Size = new System.Drawing.Size(90, 21);
+            this.L03.TabIndex = 442;
+            this.L03.Text = "MAC(选填)";
+            this.L03.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // L02
+            // 
+            this.L02.AutoSize = true;
+            this.L02.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.L02.Location = new System.Drawing.Point(20, 100);
+            this.L02.Name = "L02";
+            this.L02.Size = new System.Drawing.Size(74, 21);
+            this.L02.TabIndex = 441;
+            this.L02.Text = "设备端口";
+            this.L02.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // L0
+            // 
+            this.L0.AutoSize = true;
+            this.L0.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(249)))), ((int)(((byte)(255)))));
+            this.L0.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.L0.ForeColor = System.Drawing.Color.DodgerBlue;
+            this.L0.Location = new System.Drawing.Point(20, 20);
+            this.L0.Name = "L0";
+            this.L0.Size = new System.Drawing.Size(73, 22);
+            this.L0.Style = Sunny.UI.UIStyle.Custom;
+            this.L0.StyleCustomMode = true;
+            this.L0.TabIndex = 424;
+            this.L0.Text = "PLC通信";
+            this.L0.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // txtPort0
+            // 
+            this.txtPort0.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.txtPort0.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.txtPort0.Location = new System.Drawing.Point(120, 100);
+            this.txtPort0.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.txtPort0.MinimumSize = new System.Drawing.Size(1, 16);
+            this.txtPort0.Name = "txtPort0";
+            this.txtPort0.ShowText = false;
+            this.txtPort0.Size = new System.Drawing.Size(150, 30);
+            this.txtPort0.TabIndex = 440;
+            this.txtPort0.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.txtPort0.Watermark = "";
+            // 
+            // btnConnect0
+            // 
+            this.btnConnect0.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnConnect0.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnConnect0.Location = new System.Drawing.Point(120, 20);
+            this.btnConnect0.MinimumSize = new System.Drawing.Size(1, 1);
+            this.btnConnect0.Name = "btnConnect0";
+            this.btnConnect0.Size = new System.Drawing.Size(70, 30);
+            this.btnConnect0.Symbol = 61633;
+            this.btnConnect0.TabIndex = 437;
+            this.btnConnect0.Text = "连接";
+            this.btnConnect0.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnConnect0.Click += new System.EventHandler(this.btnConnect0_Click);
+            // 
+            // L01
+            // 
+            this.L01.AutoSize = true;
+            this.L01.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.L01.Location = new System.Drawing.Point(20, 60);
+            this.L01.Name = "L01";
+            this.L01.Size = new System.Drawing.Size(57, 21);
+            this.L01.TabIndex = 439;
+            this.L01.Text = "设备IP";
+            this.L01.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // txtIP0
+            // 
+            this.txtIP0.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.txtIP0.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.txtIP0.Location = new System.Drawing.Point(120, 60);
+            this.txtIP0.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.txtIP0.MinimumSize = new System.Drawing.Size(1, 16);
+            this.txtIP0.Name = "txtIP0";
+            this.txtIP0.ShowText = false;
+            this.txtIP0.Size = new System.Drawing.Size(150, 30);
+            this.txtIP0.TabIndex = 438;
+            this.txtIP0.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.txtIP0.Watermark = "";
+            // 
+            // udv
+            // 
+            dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(249)))), ((int)(((byte)(255)))));
+            this.udv.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            this.udv.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.udv.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(249)))), ((int)(((byte)(255)))));
+            this.udv.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(160)))), ((int)(((byte)(255)))));
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle2.ForeColor = System.Drawing.Color.White;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(160)))), ((int)(((byte)(255)))));
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.udv.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
+            this.udv.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle3.BackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle3.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle3.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(48)))), ((int)(((byte)(48)))), ((int)(((byte)(48)))));
+            dataGridViewCellStyle3.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(236)))), ((int)(((byte)(255)))));
+            dataGridViewCellStyle3.SelectionForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(48)))), ((int)(((byte)(48)))), ((int)(((byte)(48)))));
+            dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.udv.DefaultCellStyle = dataGridViewCellStyle3;
+            this.udv.EnableHeadersVisualStyles = false;
+            this.udv.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.udv.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(104)))), ((int)(((byte)(173)))), ((int)(((byte)(255)))));
+            this.udv.Location = new System.Drawing.Point(0, 315);
+            this.udv.Name = "udv";
+            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(249)))), ((int)(((byte)(255)))));
+            dataGridViewCellStyle4.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle4.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(48)))), ((int)(((byte)(48)))), ((int)(((byte)(48)))));
+            dataGridViewCellStyle4.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(160)))), ((int)(((byte)(255)))));
+            dataGridViewCellStyle4.SelectionForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(48)))), ((int)(((byte)(48)))), ((int)(((byte)(48)))));
+            dataGridViewCellStyle4.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.udv.RowHeadersDefaultCellStyle = dataGridViewCellStyle4;
+            dataGridViewCellStyle5.BackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle5.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle5.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(48)))), ((int)(((byte)(48)))), ((int)(((byte)(48)))));
+            dataGridViewCellStyle5.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(236)))), ((int)(((byte)(255)))));
+            dataGridViewCellStyle5.SelectionForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(48)))), ((int)(((byte)(48)))), ((int)(((byte)(48)))));
+            this.udv.RowsDefaultCellStyle = dataGridViewCellStyle5;
+            this.udv.RowTemplate.Height = 23;
+            this.udv.ScrollBarRectColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(160)))), ((int)(((byte)(255)))));
+            this.udv.SelectedIndex = -1;
+            this.udv.Size = new System.Drawing.Size(1750, 475);
+            this.udv.TabIndex = 442;
+            // 
+            // uiLight1
+            // 
+            this.uiLight1.CenterColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
+            this.uiLight1.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLight1.Location = new System.Drawing.Point(280, 20);
+            this.uiLight1.MinimumSize = new System.Drawing.Size(1, 1);
+            this.uiLight1.Name = "uiLight1";
+            this.uiLight1.OffCenterColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(128)))));
+            this.uiLight1.OffColor = System.Drawing.Color.Red;
+            this.uiLight1.OnCenterColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
+            this.uiLight1.OnColor = System.Drawing.Color.Lime;
+            this.uiLight1.Radius = 60;
+            this.uiLight1.Size = new System.Drawing.Size(60, 60);
+            this.uiLight1.State = Sunny.UI.UILightState.Off;
+            this.uiLight1.Style = Sunny.UI.UIStyle.Custom;
+            this.uiLight1.StyleCustomMode = true;
+            this.uiLight1.TabIndex = 428;
+            this.uiLight1.Text = "uiLight1";
+            // 
+            // uiLight2
+            // 
+            this.uiLight2.CenterColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
+            this.uiLight2.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLight2.Location = new System.Drawing.Point(280, 20);
+            this.uiLight2.MinimumSize = new System.Drawing.Size(1, 1);
+            this.uiLight2.Name = "uiLight2";
+            this.uiLight2.OffCenterColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(128)))));
+            this.uiLight2.OffColor = System.Drawing.Color.Red;
+            this.uiLight2.OnCenterColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
+            this.uiLight2.OnColor = System.Drawing.Color.Lime;
+            this.uiLight2.Radius = 60;
+            this.uiLight2.Size = new System.Drawing.Size(60, 60);
+            this.uiLight2.State = Sunny.UI.UILightState.Off;
+            this.uiLight2.Style = Sunny.UI.UIStyle.Custom;
+            this.uiLight2.StyleCustomMode = true;
+            this.uiLight2.TabIndex = 430;
+            this.uiLight2.Text = "uiLight2";
+            // 
+            // uiLight3
+            // 
+            this.uiLight3.CenterColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
+            this.uiLight3.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLight3.Location = new System.Drawing.Point(280, 20);
+            this.uiLight3.MinimumSize = new System.Drawing.Size(1, 1);
+            this.uiLight3.Name = "uiLight3";
+            this.uiLight3.OffCenterColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(128)))));
+            this.uiLight3.OffColor = System.Drawing.Color.Red;
+            this.uiLight3.OnCenterColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
+            this.uiLight3.OnColor = System.Drawing.Color.Lime;
+            this.uiLight3.Radius = 60;
+            this.uiLight3.Size = new System.Drawing.Size(60, 60);
+            this.uiLight3.State = Sunny.UI.UILightState.Off;
+            this.uiLight3.Style = Sunny.UI.UIStyle.Custom;
+            this.uiLight3.StyleCustomMode = true;
+            this.uiLight3.TabIndex = 431;
+            this.uiLight3.Text = "uiLight3";
+            // 
+            // uiLight4
+            // 
+            this.uiLight4.CenterColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
+            this.uiLight4.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiLight4.Location = new System.Drawing.Point(280, 20);
+            this.uiLight4.MinimumSize = new System.Drawing.Size(1, 1);
+            this.uiLight4.Name = "uiLight4";
+            this.uiLight4.OffCenterColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(128)))));
+            this.uiLight4.OffColor = System.Drawing.Color.Red;
+            this.uiLight4.OnCenterColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
+            this.uiLight4.OnColor = System.Drawing.Color.Lime;
+            this.uiLight4.Radius = 60;
+            this.uiLight4.Size = new System.Drawing.Size(60, 60);
+            this.uiLight4.State = Sunny.UI.UILightState.Off;
+            this.uiLight4.Style = Sunny.UI.UIStyle.Custom;
+            this.uiLight4.StyleCustomMode = true;
+            this.uiLight4.TabIndex = 431;
+            this.uiLight4.Text = "uiLight4";
+            // 
+            // cdgvIP01
+            // 
+            this.cdgvIP01.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.cdgvIP01.FillColor = System.Drawing.Color.White;
+            this.cdgvIP01.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cdgvIP01.Location = new System.Drawing.Point(120, 140);
+            this.cdgvIP01.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.cdgvIP01.MinimumSize = new System.Drawing.Size(63, 0);
+            this.cdgvIP01.Name = "cdgvIP01";
+            this.cdgvIP01.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.cdgvIP01.ShowFilter = true;
+            this.cdgvIP01.Size = new System.Drawing.Size(150, 30);
+            this.cdgvIP01.TabIndex = 472;
+            this.cdgvIP01.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.cdgvIP01.Watermark = "";
+            this.cdgvIP01.ValueChanged += new Sunny.UI.UIComboDataGridView.OnValueChanged(this.cdgvIP01_ValueChanged);
+            // 
+            // cdgvIP41
+            // 
+            this.cdgvIP41.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.cdgvIP41.FillColor = System.Drawing.Color.White;
+            this.cdgvIP41.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cdgvIP41.Location = new System.Drawing.Point(120, 140);
+            this.cdgvIP41.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.cdgvIP41.MinimumSize = new System.Drawing.Size(63, 0);
+            this.cdgvIP41.Name = "cdgvIP41";
+            this.cdgvIP41.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.cdgvIP41.ShowFilter = true;
+            this.cdgvIP41.Size = new System.Drawing.Size(150, 30);
+            this.cdgvIP41.TabIndex = 473;
+            this.cdgvIP41.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.cdgvIP41.Watermark = "";
+            this.cdgvIP41.ValueChanged += new Sunny.UI.UIComboDataGridView.OnValueChanged(this.cdgvIP41_ValueChanged);
+            // 
+            // cdgvIP31
+            // 
+            this.cdgvIP31.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.cdgvIP31.FillColor = System.Drawing.Color.White;
+            this.cdgvIP31.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cdgvIP31.Location = new System.Drawing.Point(120, 140);
+            this.cdgvIP31.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.cdgvIP31.MinimumSize = new System.Drawing.Size(63, 0);
+            this.cdgvIP31.Name = "cdgvIP31";
+            this.cdgvIP31.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.cdgvIP31.ShowFilter = true;
+            this.cdgvIP31.Size = new System.Drawing.Size(150, 30);
+            this.cdgvIP31.TabIndex = 473;
+            this.cdgvIP31.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.cdgvIP31.Watermark = "";
+            this.cdgvIP31.ValueChanged += new Sunny.UI.UIComboDataGridView.OnValueChanged(this.cdgvIP31_ValueChanged);
+            // 
+            // cdgvIP21
+            // 
+            this.cdgvIP21.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.cdgvIP21.FillColor = System.Drawing.Color.White;
+            this.cdgvIP21.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cdgvIP21.Location = new System.Drawing.Point(120, 140);
+            this.cdgvIP21.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.cdgvIP21.MinimumSize = new System.Drawing.Size(63, 0);
+            this.cdgvIP21.Name = "cdgvIP21";
+            this.cdgvIP21.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.cdgvIP21.ShowFilter = true;
+            this.cdgvIP21.Size = new System.Drawing.Size(150, 30);
+            this.cdgvIP21.TabIndex = 473;
+            this.cdgvIP21.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.cdgvIP21.Watermark = "";
+            this.cdgvIP21.ValueChanged += new Sunny.UI.UIComboDataGridView.OnValueChanged(this.cdgvIP21_ValueChanged);
+            // 
+            // cdgvIP11
+            // 
+            this.cdgvIP11.DropDownStyle = Sunny.UI.UIDropDownStyle.DropDownList;
+            this.cdgvIP11.FillColor = System.Drawing.Color.White;
+            this.cdgvIP11.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.cdgvIP11.Location = new System.Drawing.Point(120, 140);
+            this.cdgvIP11.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.cdgvIP11.MinimumSize = new System.Drawing.Size(63, 0);
+            this.cdgvIP11.Name = "cdgvIP11";
+            this.cdgvIP11.Padding = new System.Windows.Forms.Padding(0, 0, 30, 2);
+            this.cdgvIP11.ShowFilter = true;
+            this.cdgvIP11.Size = new System.Drawing.Size(150, 30);
+            this.cdgvIP11.TabIndex = 473;
+            this.cdgvIP11.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.cdgvIP11.Watermark = "";
+            this.cdgvIP11.ValueChanged += new Sunny.UI.UIComboDataGridView.OnValueChanged(this.cdgvIP11_ValueChanged);
+            // 
+            // UDI_RES_CONN4_2
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.AutoSize = true;
+            this.ClientSize = new System.Drawing.Size(1750, 800);
+            this.Controls.Add(this.udv);
+            this.Controls.Add(this.pnlMiddle);
+            this.Controls.Add(this.pnBottom);
+            this.Controls.Add(this.pnlTop);
+            this.Name = "UDI_RES_CONN4_2";
+            this.Text = "设备控制";
+            this.ZoomScaleRect = new System.Drawing.Rectangle(15, 15, 800, 450);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.UDI_RES_CONN_FormClosing);
+            this.pnlTop.ResumeLayout(false);
+            this.pnlMiddle.ResumeLayout(false);
+            this.pnl4.ResumeLayout(false);
+            this.pnl41.ResumeLayout(false);
+            this.pnl41.PerformLayout();
+            this.pnl3.ResumeLayout(false);
+            this.pnl31.ResumeLayout(false);
+            this.pnl31.PerformLayout();
+            this.pnl2.ResumeLayout(false);
+            this.pnl21.ResumeLayout(false);
+            this.pnl21.PerformLayout();
+            this.pnl1.ResumeLayout(false);
+            this.pnl11.ResumeLayout(false);
+            this.pnl11.PerformLayout();
+            this.pnl0.ResumeLayout(false);
+            this.pnl01.ResumeLayout(false);
+            this.pnl01.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.udv)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private Sunny.UI.UIPanel pnlTop;
+        private Sunny.UI.UIPanel pnBottom;
+        private Sunny.UI.UIPanel pnlMiddle;
+        private Sunny.UI.UILabel L4;
+        private Sunny.UI.UISymbolButton btnConnect;
+        private Sunny.UI.UIPanel pnl0;
+        private Sunny.UI.UISymbolButton btnRequest;
+        private Sunny.UI.UISymbolButton btnRead;
+        private Sunny.UI.UISymbolButton btnWrite;
+        private Sunny.UI.UILabel L3;
+        private Sunny.UI.UITextBox txtPort1;
+        private Sunny.UI.UISymbolButton btnConnect1;
+        private Sunny.UI.UILabel L11;
+        private Sunny.UI.UITextBox txtIP1;
+        private Sunny.UI.UILabel L12;
+        private Sunny.UI.UITextBox txtPort2;
+        private Sunny.UI.UISymbolButton btnConnect2;
+        private Sunny.UI.UILabel L21;
+        private Sunny.UI.UITextBox txtIP2;
+        private Sunny.UI.UILabel L22;
+        private Sunny.UI.UITextBox txtPort4;
+        private Sunny.UI.UISymbolButton btnConnect4;
+        private Sunny.UI.UILabel L41;
+        private Sunny.UI.UITextBox txtIP4;
+        private Sunny.UI.UILabel L42;
+        private Sunny.UI.UILabel L1;
+        private Sunny.UI.UITextBox txtPort3;
+        private Sunny.UI.UISymbolButton btnConnect3;
+        private Sunny.UI.UILabel L31;
+        private Sunny.UI.UITextBox txtIP3;
+        private Sunny.UI.UILabel L32;
+        private Sunny.UI.UISymbolButton btnSend;
+        private Sunny.UI.UILabel L0;
+        private Sunny.UI.UISymbolButton btnConnect0;
+        private Sunny.UI.UITextBox txtPort0;
+        private Sunny.UI.UILabel L01;
+        private Sunny.UI.UITextBox txtIP0;
+        private Sunny.UI.UILabel L02;
+        private Sunny.UI.UISymbolButton btnCircle;
+        private Sunny.UI.UISymbolButton btnRcv;
+        private Sunny.UI.UIPanel pnl1;
+        private Sunny.UI.UISymbolButton btnCircle2;
+        private Sunny.UI.UIPanel pnl2;
+        private Sunny.UI.UIPanel pnl4;
+        private Sunny.UI.UIPanel pnl3;
+        private Sunny.UI.UILabel L2;
+        private Sunny.UI.UIPanel pnl01;
+        private Sunny.UI.UIPanel pnl11;
+        private Sunny.UI.UIPanel pnl21;
+        private Sunny.UI.UIPanel pnl31;
+        private Sunny.UI.UIPanel pnl41;
+        private Sunny.UI.UIRichTextBox RT1;
+        private Sunny.UI.UIRichTextBox RT2;
+        private Sunny.UI.UIRichTextBox RT3;
+        private Sunny.UI.UIRichTextBox RT4;
+        private Sunny.UI.UIRichTextBox RT0;
+        private Sunny.UI.UIDataGridView udv;
+        private Sunny.UI.UISymbolButton btnList;
+        private Sunny.UI.UISymbolButton btnRequest2;
+        private Sunny.UI.UISymbolButton btnRequest4;
+        private Sunny.UI.UISymbolButton btnMode3;
+        private Sunny.UI.UILabel lblWarn;
+        private Sunny.UI.UILabel L13;
+        private Sunny.UI.UILabel L23;
+        private Sunny.UI.UILabel L43;
+        private Sunny.UI.UILabel L33;
+        private Sunny.UI.UILabel L03;
+        private Sunny.UI.UISwitch swCircle;
+        private Sunny.UI.UILight uiLight1;
+        private Sunny.UI.UILight uiLight2;
+        private Sunny.UI.UILight uiLight4;
+        private Sunny.UI.UILight uiLight3;
+        private Sunny.UI.UIComboDataGridView cdgvIP01;
+        private Sunny.UI.UIComboDataGridView cdgvIP11;
+        private Sunny.UI.UIComboDataGridView cdgvIP41;
+        private Sunny.UI.UIComboDataGridView cdgvIP31;
+        private Sunny.UI.UIComboDataGridView cdgvIP21;
+    }
+}
