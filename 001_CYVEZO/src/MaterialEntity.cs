@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
+using CYVEZO.Bean;
 
 /// <summary>
 /// One item line of a stock document as the service returns it. Each property maps to the

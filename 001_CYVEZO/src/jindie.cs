@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 using System.Web;
 using Newtonsoft.Json;
 using System.Windows.Forms;
-using CYVEZO.jindiehuoban;
+using CYVEZO.Bean;
 
 
 /// <summary>

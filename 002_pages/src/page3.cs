@@ -95,6 +95,9 @@ namespace 展会看板.pages
 
             UIDoughnutSeries series = new UIDoughnutSeries();
             series.Name = "计划数量";
+            for (int i = 0; i < series1.Data.Count; i++) series.AddData(option.XAxis.Data[i], series1.Data[i]);
+            doughnutOption.Series.Add(series);
+            uiDoughnutChart1.SetOption(doughnutOption);
 
             uiDataGridView1.DataSource= GetDataForDataGridView1();
         }

@@ -127,8 +127,8 @@ namespace CYVEZO
             foreach (var item in list2)
             {
                 string BZCPBS_List = "";
-                List<string> pkg_list11 = list_udi_di_devicepackage.Where(it => it.BZNHXYJBZCPBS == item.最小销售单元).Select(it => it.BZCPBS).ToList();
-                List<string> pkg_list12 = list_udi_di_devicepackage.Where(it => pkg_list11.Contains(it.BZNHXYJBZCPBS)).Select(it => it.BZCPBS).ToList();
+                List<string> pkg_list11 = list_udi_download_di_devicepackage.Where(it => it.BZNHXYJBZCPBS == item.最小销售单元).Select(it => it.BZCPBS).ToList();
+                List<string> pkg_list12 = list_udi_download_di_devicepackage.Where(it => pkg_list11.Contains(it.BZNHXYJBZCPBS)).Select(it => it.BZCPBS).ToList();
                 List<string> pkg_list22 = new List<string>();
                 pkg_list22.AddRange(pkg_list11);
                 pkg_list22.AddRange(pkg_list12);               
@@ -278,7 +278,7 @@ namespace CYVEZO
                     var pos = GCM_Inquiry_1In1out("DI拓展信息表", "key_1", di, "data_4");
                     // 先删除再插入
                     GCM_Delete("DI拓展信息表", di, "法规依据", "包装等级规则", "数据库仓位", "", "", "", "", "", "");
-                    GCM_Insert2("DI拓展信息表", di, "DI", "法规依据", remark1, "包装等级规则", rule1,"数据库仓位", pos, "", "", "","" ,"","","","","","","","","","");
+                    GCM_Insert2("DI拓展信息表", di, "DI", "法规依据", remark1, "包装等级规则", rule1,"数据库仓位", pos, "", "", "","" ,"","","","","","","","");
                 }
                 base.ShowInfoTip("更新成功");
             }

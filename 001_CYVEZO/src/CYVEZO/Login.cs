@@ -59,6 +59,63 @@ namespace CYVEZO
             }
         }
 
+        private void Login_ButtonLoginClick(object sender, EventArgs e)
+        {
+            try
+            {
+                SqlSugarClient db = new SqlSugarClient(new ConnectionConfig()
+                {
+                    ConnectionString = ServerInfo.GetAddress(),
+                    DbType = DbType.MySql,
+                    IsAutoCloseConnection = true,
+                });
+                AddTableColumn();
+
+                string userName = this.UserName;
+                string password = this.Password;
+                udi_cer_userinfo user = db.Queryable<udi_cer_userinfo>().Where(it => it.udi_cer_userinfo_username == userName && it.udi_cer_userinfo_pwd == password).First();
+                if (user == null)
+                {
+                    this.ShowErrorTip("用户名或密码错误！", 1000, true);
+                    return;
+                }
+                if (user.udi_cer_userinfo_duedate < DateTime.Today)
+                {
+                    this.ShowErrorTip("账号已过期！", 1000, true);
+                    return;
+                }
+                int? companyId = user.udi_cer_userinfo_companyid;
+                udi_cer_company company = db.Queryable<udi_cer_company>().Where(it => it.udi_cer_company_id == companyId).First();
+
+                Configuration cfg = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+                cfg.AppSettings.Settings["UserName"].Value = userName;
+                cfg.AppSettings.Settings["Password"].Value = password;
+                cfg.AppSettings.Settings["udi_cer_company_sqlconnection"].Value = company.udi_cer_company_sqlconnection;
+                cfg.AppSettings.Settings["udi_cer_company_sqlconnection_erp"].Value = company.udi_cer_company_sqlconnection_erp;
+                cfg.AppSettings.Settings["udi_cer_company_pwd_sp"].Value = company.udi_cer_company_pwd_sp;
+                cfg.AppSettings.Settings["udi_cer_company_pwd_smpz"].Value = company.udi_cer_company_pwd_smpz;
+                cfg.AppSettings.Settings["udi_cer_company_pwd_dypz"].Value = company.udi_cer_company_pwd_dypz;
+                cfg.AppSettings.Settings["udi_cer_company_appId"].Value = company.udi_cer_company_appId;
+                cfg.AppSettings.Settings["udi_cer_company_appSecret"].Value = company.udi_cer_company_appSecret;
+                cfg.AppSettings.Settings["udi_cer_company_TYSHXYDM"].Value = company.udi_cer_company_TYSHXYDM;
+                cfg.AppSettings.Settings["udi_cer_company_updatepath"].Value = company.udi_cer_company_updatepath;
+                cfg.Save(ConfigurationSaveMode.Modified);
+                ConfigurationManager.RefreshSection("appSettings");
+
+                Main.HY_User_Id = user.udi_cer_userinfo_id;
+                Main.udi_user = user;
+                this.udi_userinfo_id = user.udi_cer_userinfo_id;
+                WriteLog(db, userName);
+
+                this.IsLogin = true;
+                this.Close();
+            }
+            catch (Exception ex)
+            {
+                this.ShowErrorTip(ex.Message, 1000, true);
+            }
+        }
+
         private void Login_ButtonCancelClick(object sender, EventArgs e)
         {
             this.IsLogin = false;
@@ -92,6 +149,8 @@ namespace CYVEZO
             string ipAddress = "127.0.0.1";
             if (ipAddress == "127.0.0.1")
             {
+                try
+                {
                 // 执行 curl 命令获取公网 IP
                 ProcessStartInfo psi = new ProcessStartInfo
                 {
@@ -107,6 +166,10 @@ namespace CYVEZO
                 {
                     string result = reader.ReadToEnd();
                     ipAddress = result.Trim();
+                }
+                }
+                catch (Exception)
+                {
                 }
             }
 

@@ -6,7 +6,8 @@ using System.Drawing;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
+using Entitys;
+using CYVEZO.Forms;
 
 
 namespace CYVEZO

@@ -18,7 +18,7 @@ using CYVEZO.Utilities;
 using Microsoft.Office.Interop.Excel;
 using Sunny.UI;
 using SqlSugar;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Forms;
 using CYVEZO.Forms.CHECK_HIS;
 using Action = System.Action;
@@ -510,11 +510,11 @@ namespace CYVEZO
             });
             var CPMCTYMC = "";
             var GGXH = "";
-            var ul = db.Queryable<CYVEZO.Entitys.udi_di>().Where(it => it.ZXXSDYCPBS == x || it.SYDYCPBS == x || it.BTCPBS == x).Select(it => new { it.CPMCTYMC, it.GGXH }).ToList().FirstOrDefault();
+            var ul = db.Queryable<Entitys.udi_di>().Where(it => it.ZXXSDYCPBS == x || it.SYDYCPBS == x || it.BTCPBS == x).Select(it => new { it.CPMCTYMC, it.GGXH }).ToList().FirstOrDefault();
             if (ul == null)
             {
                 //在上传表里查找
-                ul = db.Queryable<CYVEZO.Entitys.udi_download_di>().Where(it => it.ZXXSDYCPBS == x || it.SYDYCPBS == x || it.BTCPBS == x).Select(it => new { it.CPMCTYMC, it.GGXH }).ToList().FirstOrDefault();
+                ul = db.Queryable<Entitys.udi_download_di>().Where(it => it.ZXXSDYCPBS == x || it.SYDYCPBS == x || it.BTCPBS == x).Select(it => new { it.CPMCTYMC, it.GGXH }).ToList().FirstOrDefault();
                 if (ul == null)
                 {
                     return null;
@@ -543,7 +543,7 @@ namespace CYVEZO
                 DbType = DbType.MySql,
                 IsAutoCloseConnection = true,
             });
-            var ul = db.Queryable<CYVEZO.Entitys.udi_di_devicepackage>().Where(it => it.BZCPBS == x).First();
+            var ul = db.Queryable<Entitys.udi_di_devicepackage>().Where(it => it.BZCPBS == x).First();
             if (ul != null)
             {
                 return selectDiPackage(ul.BZNHXYJBZCPBS);
@@ -564,7 +564,7 @@ namespace CYVEZO
                 IsAutoCloseConnection = true,
             });
             //在上传表里查找
-            var ul = db.Queryable<CYVEZO.Entitys.udi_download_di_devicepackage>().Where(it => it.BZCPBS == x).First();
+            var ul = db.Queryable<Entitys.udi_download_di_devicepackage>().Where(it => it.BZCPBS == x).First();
             if (ul != null)
             {
                 return selectDownloadDiPackage(ul.BZNHXYJBZCPBS);
@@ -590,7 +590,7 @@ namespace CYVEZO
                     DbType = DbType.MySql,
                     IsAutoCloseConnection = true,
                 });
-                var udiDetail = db.Queryable<CYVEZO.Entitys.udi_udi_sc>().Where(it => it.udi_udi_sc_code == text).First();
+                var udiDetail = db.Queryable<Entitys.udi_udi_sc>().Where(it => it.udi_udi_sc_code == text).First();
                 if (udiDetail != null)
                 {
                     this.uiTextBox_pre_udi_udi_sc_code.Text = udiDetail.udi_udi_sc_code;
@@ -699,7 +699,7 @@ namespace CYVEZO
             });
             // The downloaded DI is matched only on the first identifier column. When nothing
             // matches, no dialog opens.
-            var udiDetail = db.Queryable<CYVEZO.Entitys.udi_download_di>().Where(a => a.ZXXSDYCPBS == udi_Udi_Cjsm_Detail.udi_udi_cjsm_detail_01).First();
+            var udiDetail = db.Queryable<Entitys.udi_download_di>().Where(a => a.ZXXSDYCPBS == udi_Udi_Cjsm_Detail.udi_udi_cjsm_detail_01).First();
             if (udiDetail != null)
             {
                 var from = new DI_SMYZFrom(udiDetail.ZXXSDYCPBS, false);

@@ -1,6 +1,4 @@
-using CefSharp;
 using Entitys;
-using HZH_Controls.Forms;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json.Linq;
 using Sunny.UI;

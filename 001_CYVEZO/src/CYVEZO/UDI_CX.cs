@@ -1,10 +1,13 @@
 using Entitys;
+using CYVEZO.Forms;
 using log4net;
 using SqlSugar;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace CYVEZO
@@ -135,7 +138,66 @@ namespace CYVEZO
 
         #endregion
 
+        /// <summary>
+        /// 按状态分页签显示DI
+        /// </summary>
+        private void RefreshForm()
+        {
+            SqlSugarClient db = new SqlSugarClient(new ConnectionConfig { ConnectionString = System.Configuration.ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(), DbType = DbType.MySql, IsAutoCloseConnection = true });
+            udi_DiList = db.Queryable<udi_di>().ToList();
+            List<udi_di_status> statusList = db.Queryable<udi_di_status>().ToList();
+            List<string> savedList = db.Queryable<udi_di_saved>().Select(it => it.ZXXSDYCPBS).ToList();
+            List<string> submittedList = db.Queryable<udi_di_submitted>().Select(it => it.ZXXSDYCPBS).ToList();
+            view_Udi_Di_List = new List<View_udi_di>();
+            foreach (udi_di item in udi_DiList)
+            {
+                View_udi_di vd = new View_udi_di();
+                foreach (PropertyInfo p in typeof(udi_di).GetProperties())
+                {
+                    p.SetValue(vd, p.GetValue(item));
+                }
+                vd.status = statusList.Where(it => it.code == vd.ZXXSDYCPBS).Select(it => it.status).FirstOrDefault();
+                vd.statustext = vd.status == 2 ? "审核完成" : vd.status == 1 ? "审核中" : "未审核";
+                vd.Childrens = queryBZUnder(vd.ZXXSDYCPBS);
+                view_Udi_Di_List.Add(vd);
+            }
+            List<View_udi_di>[] lists =
+            {
+                view_Udi_Di_List.Where(it => it.status != 2).ToList(),
+                view_Udi_Di_List.Where(it => it.status == 2).ToList(),
+                view_Udi_Di_List.Where(it => savedList.Contains(it.ZXXSDYCPBS)).ToList(),
+                view_Udi_Di_List.Where(it => submittedList.Contains(it.ZXXSDYCPBS)).ToList(),
+                view_Udi_Di_List.Where(it => !string.IsNullOrEmpty(it.TSRQ)).ToList()
+            };
+            HZH_Controls.Controls.UCDataGridView[] grids = { ucDataGridView1, ucDataGridView2, ucDataGridView3, ucDataGridView4, ucDataGridView5 };
+            Sunny.UI.UILabel[] labels = { uiLabel1, uiLabel2, uiLabel3, uiLabel4, uiLabel5 };
+            for (int i = 0; i < grids.Length; i++)
+            {
+                grids[i].RowType = typeof(HZH_Controls.Controls.UCDataGridViewTreeRow);
+                grids[i].Columns = new List<HZH_Controls.Controls.DataGridViewColumnEntity>
+                {
+                    new HZH_Controls.Controls.DataGridViewColumnEntity() { DataField = "ZXXSDYCPBS", HeadText = "最小销售单元产品标识", Width = 200, WidthType = SizeType.Absolute },
+                    new HZH_Controls.Controls.DataGridViewColumnEntity() { DataField = "ZXXSDYZSYDYDSL", HeadText = "数量", Width = 50, WidthType = SizeType.Absolute },
+                    new HZH_Controls.Controls.DataGridViewColumnEntity() { DataField = "CPMCTYMC", HeadText = "产品名称", Width = 200, WidthType = SizeType.Absolute },
+                    new HZH_Controls.Controls.DataGridViewColumnEntity() { DataField = "GGXH", HeadText = "规格型号", Width = 150, WidthType = SizeType.Absolute },
+                    new HZH_Controls.Controls.DataGridViewColumnEntity() { DataField = "statustext", HeadText = "审批状态", Width = 100, WidthType = SizeType.Absolute }
+                };
+                grids[i].DataSource = lists[i];
+                labels[i].Text = "共" + lists[i].Count + "条";
+            }
+        }
+
         #region Event 事件
+
+        private void uiSymbolButton1_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void uiSymbolButton2_Click(object sender, EventArgs e)
+        {
+
+        }
 
         private void uiSymbolButton3_Click(object sender, EventArgs e)
         {

@@ -7,8 +7,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using CYVEZO.Forms;
-using CYVEZO.Mods;
-using CYVEZO.Plcs;
 using CYVEZO.Utilities;
 
 #nullable enable

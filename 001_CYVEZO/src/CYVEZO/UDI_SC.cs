@@ -10,7 +10,7 @@ using System.IO;
 using SqlSugar;
 using Newtonsoft.Json.Linq;
 using System.Linq;
-using CYVEZO.Entitys;
+using Entitys;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -174,7 +174,7 @@ namespace CYVEZO
         private void uiSymbolButton1_Click_1(object sender, EventArgs e)
         {
 
-            var tPage = new DI_SingleCreate();
+            var tPage = new DI_SingleCreate(null);
             tPage.Refresh += RefreshForm;
             tPage.ShowDialog();
 
@@ -451,6 +451,34 @@ namespace CYVEZO
             if (focusMode == 1) this.uiPagination1.ActivePage = 1;
             else this.uiPagination1.ActivePage = uiPagination1.ActivePage;
 
+        }
+
+        /// <summary>
+        /// Loads one page of DIs with their status and packaging. list1 keeps every DI of the chosen
+        /// kind for the search: only 国内UDI or only 国际UDI ticked filters by the "国际版" mark that
+        /// DI_SingleCreateGlobal writes into BGSM; none or both ticked shows all.
+        /// </summary>
+        private void uiPagination1_PageChanged(object sender, object pagingSource, int pageIndex, int count)
+        {
+            list1 = db.Queryable<udi_di>().ToList().Where(it => uiCheckBox1.Checked == uiCheckBox2.Checked || (it.BGSM == "国际版") == uiCheckBox2.Checked).ToList();
+            List<udi_di_status> statuses = db.Queryable<udi_di_status>().ToList();
+            view_Udi_Di_List = new List<View_udi_di>();
+            foreach (udi_di item in list1.Skip((pageIndex - 1) * uiPagination1.PageSize).Take(uiPagination1.PageSize))
+            {
+                View_udi_di view_Udi_Di = new View_udi_di();
+                foreach (PropertyInfo p in typeof(udi_di).GetProperties()) p.SetValue(view_Udi_Di, p.GetValue(item));
+                view_Udi_Di.status = statuses.Where(it => it.code == item.ZXXSDYCPBS).Select(it => it.status).FirstOrDefault();
+                view_Udi_Di.statustext = view_Udi_Di.status == 0 ? "未审核" : view_Udi_Di.status == 1 ? "审核中" : view_Udi_Di.status == 2 ? "审核完成" : null;
+                view_Udi_Di.Childrens = queryBZUnder(item.ZXXSDYCPBS);
+                view_Udi_Di_List.Add(view_Udi_Di);
+            }
+            uiPagination1.TotalCount = list1.Count;
+            ucDataGridView1.DataSource = view_Udi_Di_List;
+        }
+
+        private void UpdateData()
+        {
+            uiPagination1.ActivePage = 1;
         }
 
         /// <summary>
@@ -1789,14 +1817,14 @@ namespace CYVEZO
 
         private void uiSymbolButton11_Click(object sender, EventArgs e)
         {
-            DI_SingleCreateGlobal tPage = new DI_SingleCreateGlobal();
+            DI_SingleCreateGlobal tPage = new DI_SingleCreateGlobal(null);
             tPage.Refresh += RefreshForm;
             tPage.ShowDialog();
         }
 
         private void uiSymbolButton12_Click(object sender, EventArgs e)
         {
-            DI_SingleCreateOrigin tPage = new DI_SingleCreateOrigin();
+            DI_SingleCreateOrigin tPage = new DI_SingleCreateOrigin(null);
             tPage.Refresh += RefreshForm;
             tPage.ShowDialog();
         }

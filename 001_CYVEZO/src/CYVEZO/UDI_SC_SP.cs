@@ -12,7 +12,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Forms;
 using CYVEZO.Utilities;
 using SqlSugar;
@@ -341,6 +341,32 @@ namespace CYVEZO
             else
                 uiPagination1.ActivePage = uiPagination1.ActivePage;
         }
+        /// <summary>
+        /// Loads one page of DIs with their status; list1 keeps every DI of the chosen kind for the
+        /// search (国内UDI/国际UDI as in UDI_SC: the "国际版" mark in BGSM).
+        /// </summary>
+        private void uiPagination1_PageChanged(object sender, object pagingSource, int pageIndex, int count)
+        {
+            list1 = db.Queryable<udi_di>().ToList().Where(it => uiCheckBox1.Checked == uiCheckBox2.Checked || (it.BGSM == "国际版") == uiCheckBox2.Checked).ToList();
+            List<udi_di_status> statuses = db.Queryable<udi_di_status>().ToList();
+            view_Udi_Di_List = new List<View_udi_di>();
+            foreach (udi_di item in list1.Skip((pageIndex - 1) * uiPagination1.PageSize).Take(uiPagination1.PageSize))
+            {
+                View_udi_di view_Udi_Di = new View_udi_di();
+                foreach (PropertyInfo p in typeof(udi_di).GetProperties()) p.SetValue(view_Udi_Di, p.GetValue(item));
+                view_Udi_Di.status = statuses.Where(it => it.code == item.ZXXSDYCPBS).Select(it => it.status).FirstOrDefault();
+                view_Udi_Di.statustext = view_Udi_Di.status == 0 ? "未审核" : view_Udi_Di.status == 1 ? "审核中" : view_Udi_Di.status == 2 ? "审核完成" : null;
+                view_Udi_Di_List.Add(view_Udi_Di);
+            }
+            uiPagination1.TotalCount = list1.Count;
+            udv1.DataSource = view_Udi_Di_List;
+        }
+
+        private void UpdateData()
+        {
+            uiPagination1.ActivePage = 1;
+        }
+
         /// <summary>
         /// 1 means "return to first page on refresh". uiSymbolButton4_Click sets it to 0 around the
         /// approval dialog and restores it to 1 afterwards.

@@ -1,4 +1,5 @@
 using Entitys;
+using CYVEZO.Forms;
 using HZH_Controls.Controls;
 using log4net;
 using Newtonsoft.Json;
@@ -173,7 +174,7 @@ namespace CYVEZO
             {
                 udi_dis = dbUDI.Queryable<udi_di>().Where(a => a.ZXXSDYCPBS == udi).ToList();
             }
-            if (udi_dis != null && udi_dis.Count > 0)
+            if (uiCheckBox1.Checked == true)
             {
                 for (int i = 0; i < udi_dis.Count; i++)
                 {
@@ -202,8 +203,6 @@ namespace CYVEZO
                 ucDataGridView1.DataSource = list;
 
 
-                // This branch is only reached when at least one record was found, so list always
-                // has entries here. An empty query result shows nothing at all.
                 if (list == null || list.Count <= 0)
                 {
                     this.ShowErrorDialog("未查询到有效数据。", true);
@@ -218,7 +217,7 @@ namespace CYVEZO
                 udi_dis1 = dbUDI.Queryable<udi_download_di>().Where(a => a.ZXXSDYCPBS == udi).ToList();
             }
 
-            if (udi_dis1 != null && udi_dis1.Count > 0)
+            if (uiCheckBox2.Checked == true)
             {
                 for (int i = 0; i < udi_dis1.Count; i++)
                 {

@@ -292,7 +292,6 @@ namespace CYVEZO
                         dr["器械类别"] = (dr["器械类别"].ToString() == "器械" ? 1 : 0);
                         dr["产品类别"] = (dr["产品类别"].ToString() == "设备" ? 1 : 0);
                         dr["是否标记为一次性使用"] = (dr["是否标记为一次性使用"].ToString() == "是" ? 1 : 0);
-                        dr["最大重复使用次数"] = (dr["是否标记为一次性使用"].ToString() != null ? dr["是否标记为一次性使用"].ToString() : "");
                         dr["是否为无菌包装"] = (dr["是否为无菌包装"].ToString() == "是" ? 1 : 0);
                         dr["使用前是否需要进行灭菌"] = (dr["使用前是否需要进行灭菌"].ToString() == "是" ? 1 : 0);
                         // MR safety: 安全 is 0, 条件安全 is 1, 不安全 is 2, anything else including blank
@@ -462,12 +461,19 @@ namespace CYVEZO
 
                     foreach (DataRow dr in dataTable2.Rows)
                     {
-                        // Storage rows are inserted with an empty di and are never deleted first,
-                        // so importing the same sheet again adds the rows again.
-                        string insertSql = "insert into udi_download_di_devicestorage(di,CCHCZTJ,ZDZ,ZGZ,JLDW) values('',@存储或操作条件,@最小值,@最大值,@存储或操作单位)";
+                        // Storage rows take their DI through 主键编号 like the package rows. They are
+                        // never deleted first, so importing the same sheet again adds the rows again.
+                        DataRow[] DR2 = dataTable.Select("主键编号='" + dr["主键编号"].ToString() + "'");
+                        string a = "";
+                        if (DR2.Length > 0)
+                        {
+                            a = DR2[0]["最小销售单元产品标识"].ToString();
+                        }
+                        string insertSql = "insert into udi_download_di_devicestorage(di,CCHCZTJ,ZDZ,ZGZ,JLDW) values(@di,@存储或操作条件,@最小值,@最大值,@存储或操作单位)";
                         cmd.CommandType = CommandType.Text;
                         cmd.CommandText = insertSql;
                         cmd.Parameters.Clear();
+                        cmd.Parameters.AddWithValue("@di", a);
                         cmd.Parameters.AddWithValue("@存储或操作条件", dr["存储或操作条件"]);
                         cmd.Parameters.AddWithValue("@最小值", dr["最小值"]);
                         cmd.Parameters.AddWithValue("@最大值", dr["最大值"]);
@@ -482,12 +488,19 @@ namespace CYVEZO
 
                     foreach (DataRow dr in dataTable3.Rows)
                     {
-                        // Clinical size rows follow the same rule as storage: empty di, append
-                        // only.
-                        string insertSql = "insert into udi_download_di_deviceclinical(di,LCSYCCLX,CCZ,CCDW) values('',@临床使用尺寸类型,@尺寸值,@尺寸单位)";
+                        // Clinical size rows follow the same rule as storage: DI through 主键编号,
+                        // append only.
+                        DataRow[] DR2 = dataTable.Select("主键编号='" + dr["主键编号"].ToString() + "'");
+                        string a = "";
+                        if (DR2.Length > 0)
+                        {
+                            a = DR2[0]["最小销售单元产品标识"].ToString();
+                        }
+                        string insertSql = "insert into udi_download_di_deviceclinical(di,LCSYCCLX,CCZ,CCDW) values(@di,@临床使用尺寸类型,@尺寸值,@尺寸单位)";
                         cmd.CommandType = CommandType.Text;
                         cmd.CommandText = insertSql;
                         cmd.Parameters.Clear();
+                        cmd.Parameters.AddWithValue("@di", a);
                         cmd.Parameters.AddWithValue("@临床使用尺寸类型", dr["临床使用尺寸类型"]);
                         cmd.Parameters.AddWithValue("@尺寸值", dr["尺寸值"]);
                         cmd.Parameters.AddWithValue("@尺寸单位", dr["尺寸单位"]);

@@ -17,11 +17,9 @@ using CYVEZO.Utilities;
 using System.Configuration;
 using HZH_Controls;
 using System.Linq.Expressions;
-using Sunny.UI.Win32;
 using SqlSugar;
 using System.Drawing.Printing;
 using MySqlX.XDevAPI.Common;
-using CYVEZO.Utilities.API;
 using Renci.SshNet.Messages;
 using static Sunny.UI.UIPanel;
 

@@ -18,7 +18,6 @@ using Entitys;
 using System.Configuration;
 using CYVEZO.Forms;
 using DevExpress.XtraPrinting;
-using System.Speech.Recognition;
 using System.Resources;
 
 namespace CYVEZO

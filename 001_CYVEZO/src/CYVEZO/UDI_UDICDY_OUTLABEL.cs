@@ -1,10 +1,9 @@
-using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using SqlSugar;
 using Sunny.UI;
 using System;
-using CYVEZO.Entitys;
+using Entitys;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;

@@ -11,8 +11,7 @@ using System.Configuration;
 using System.Drawing.Printing;
 using Sunny.UI;
 using CYVEZO.Utilities;
-using UDI_UDICDY_APPLY;
-using UDI_UDICDY_REVIEW;
+using static CYVEZO.UDI_UDICDY_APPLY;
 
 namespace CYVEZO
 {

@@ -15,7 +15,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Forms;
 
 namespace CYVEZO
@@ -83,7 +83,7 @@ namespace CYVEZO
             var queryDI = new SqlSugarClient(new ConnectionConfig()
             {
                 ConnectionString = System.Configuration.ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(),//连接符字串   
-                DbType = SqlSugar.DbType.SqlServer,                   //数据库类型
+                DbType = SqlSugar.DbType.MySql,                   //数据库类型
                 IsAutoCloseConnection = true                                 //不设成true要手动close             
             });
 
@@ -140,7 +140,7 @@ namespace CYVEZO
             var queryLOG = new SqlSugarClient(new ConnectionConfig()
             {
                 ConnectionString = System.Configuration.ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(),//连接符字串   
-                DbType = SqlSugar.DbType.SqlServer,                   //数据库类型
+                DbType = SqlSugar.DbType.MySql,                   //数据库类型
                 IsAutoCloseConnection = true                                 //不设成true要手动close             
             });
 
@@ -268,7 +268,7 @@ namespace CYVEZO
             var queryLOG = new SqlSugarClient(new ConnectionConfig()
             {
                 ConnectionString = System.Configuration.ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(),//连接符字串   
-                DbType = SqlSugar.DbType.SqlServer,                   //数据库类型
+                DbType = SqlSugar.DbType.MySql,                   //数据库类型
                 IsAutoCloseConnection = true                           //不设成true要手动close             
             });
             // Keeps the 14 characters after the first two. A 20-character read keeps characters 3

@@ -1,6 +1,5 @@
 using DevExpress.XtraReports.UI;
 using Modbus.Device;
-using ModuleAPI;
 using Newtonsoft.Json;
 using SqlSugar;
 using Sunny.UI;
@@ -22,7 +21,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using thinger.DataConvertLib;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Utilities;
 
 namespace CYVEZO.Forms

@@ -15,7 +15,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Utilities;
 
 namespace CYVEZO.Forms
@@ -25,7 +25,7 @@ namespace CYVEZO.Forms
         SqlSugar.SqlSugarClient db = new SqlSugar.SqlSugarClient(new SqlSugar.ConnectionConfig
         {
             ConnectionString = ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(),
-            DbType = SqlSugar.DbType.SqlServer,
+            DbType = SqlSugar.DbType.MySql,
             IsAutoCloseConnection = true
         });
 
@@ -204,7 +204,7 @@ namespace CYVEZO.Forms
                 SqlSugar.SqlSugarClient db = new SqlSugar.SqlSugarClient(new SqlSugar.ConnectionConfig
                 {
                     ConnectionString = ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(),
-                    DbType = SqlSugar.DbType.SqlServer,
+                    DbType = SqlSugar.DbType.MySql,
                     IsAutoCloseConnection = true
                 });
 
@@ -320,7 +320,7 @@ namespace CYVEZO.Forms
             SqlSugar.SqlSugarClient db = new SqlSugar.SqlSugarClient(new SqlSugar.ConnectionConfig
             {
                 ConnectionString = ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(),
-                DbType = SqlSugar.DbType.SqlServer,
+                DbType = SqlSugar.DbType.MySql,
                 IsAutoCloseConnection = true
             });
             System.Data.DataTable result = db.Queryable<Entitys.udi_di_devicepackage>().Where(it => it.BZNHXYJBZCPBS == x).Select(it => it.BZCPBS).ToDataTable();
@@ -696,7 +696,7 @@ namespace CYVEZO.Forms
                     SqlSugar.SqlSugarClient db1 = new SqlSugar.SqlSugarClient(new SqlSugar.ConnectionConfig
                     {
                         ConnectionString = ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(),
-                        DbType = SqlSugar.DbType.SqlServer,
+                        DbType = SqlSugar.DbType.MySql,
                         IsAutoCloseConnection = true
                     });
                     db1.Insertable<Entitys.udi_log>(new Entitys.udi_log() { op_user_id = ConfigurationManager.AppSettings["UserName"].ToString(), op_time = System.DateTime.Now, page_name = this.Text, disk_id = dc, detail = record_info }).ExecuteCommand();
@@ -1198,7 +1198,7 @@ namespace CYVEZO.Forms
                 SqlSugar.SqlSugarClient db = new SqlSugar.SqlSugarClient(new SqlSugar.ConnectionConfig
                 {
                     ConnectionString = ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(),
-                    DbType = SqlSugar.DbType.SqlServer,
+                    DbType = SqlSugar.DbType.MySql,
                     IsAutoCloseConnection = true
                 });
                 try

@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Media;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Utilities;
 using System.IO.Ports;
 using MySql.Data;

@@ -6,7 +6,7 @@ using System.Configuration;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
+using Entitys;
 
 namespace CYVEZO.Forms
 {

@@ -5,8 +5,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
-using CYVEZO.Forms.CertificateForm;
+using Entitys;
+using static CYVEZO.Forms.CertificateForm;
 using CYVEZO.Utilities;
 
 namespace CYVEZO.Forms

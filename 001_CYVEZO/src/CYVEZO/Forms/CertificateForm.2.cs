@@ -11,8 +11,7 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using thinger;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Utilities;
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -407,16 +406,16 @@ namespace CYVEZO.Forms
                     uIEditOption.AddText("udi_mainpage_text", "描述信息", udi_Mainpage.udi_mainpage_text, required: true);
                     uIEditOption.AddText("udi_mainpage_picture_url", "显示图片路径", udi_Mainpage.udi_mainpage_picture_url, required: true);
                     uIEditOption.AddText("udi_mainpage_url", "预览视频url", udi_Mainpage.udi_mainpage_url);
-                    // The stored function is matched against menu names. With no match, the
+                    // The stored function is matched against menu codes. With no match, the
                     // combobox starts with no selection.
-                    var us = menus.Find(it => it.udi_cer_menu_Name == udi_Mainpage.udi_mainpage_function);
+                    var us = menus.Find(it => it.udi_cer_menu_Code.ToString() == udi_Mainpage.udi_mainpage_function);
                     if (us==null)
                     {
-                        uIEditOption.AddCombobox("udi_mainpage_function", "打开功能", menus, "udi_cer_menu_Name", "udi_cer_menu_Name","");
+                        uIEditOption.AddCombobox("udi_mainpage_function", "打开功能", menus, "udi_cer_menu_Name", "udi_cer_menu_Code","");
                     }
                     else
                     {
-                        uIEditOption.AddCombobox("udi_mainpage_function", "打开功能", menus, "udi_cer_menu_Name", "udi_cer_menu_Name", us.udi_cer_menu_Name);
+                        uIEditOption.AddCombobox("udi_mainpage_function", "打开功能", menus, "udi_cer_menu_Name", "udi_cer_menu_Code", us.udi_cer_menu_Code);
                     }
                         
                     uIEditOption.ValueWidth = 1000;

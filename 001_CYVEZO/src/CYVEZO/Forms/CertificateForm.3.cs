@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Sunny.UI;
 using System.Configuration;
 using SqlSugar;
-using CYVEZO.Model;
 using CYVEZO.Utilities;
 
 
@@ -444,14 +443,6 @@ namespace CYVEZO.Forms
                 cer_permission.user_mode = true;
                 cer_permission.ShowDialog();
             }
-        }
-        public class CharacterMenuDTO
-        {
-            public int character_seq { get; set; }
-            public string character_name { get; set; }
-            public string udi_cer_menu_Name { get; set; }
-            public string udi_cer_menu_Code { get; set; }
-            public string udi_cer_menu_Par_Code { get; set; }
         }
         public List<CharacterMenuDTO> getCharacterMenuDTO(int udi_cer_company_id)
         {

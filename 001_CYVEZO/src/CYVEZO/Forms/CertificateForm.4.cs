@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Security.Principal;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Utilities;
 
 namespace CYVEZO.Forms
@@ -71,7 +71,7 @@ namespace CYVEZO.Forms
 						sqlSugarClient2.Insertable<udi_log>(new udi_log
 						{
 							op_user_id = ConfigurationManager.AppSettings["UserName"].ToString(),
-							op_time = new DateTime?(DateTime.Now),
+							op_time = DateTime.Now,
 							page_name = this.Text,
 							disk_id = diskId,
 							detail = text

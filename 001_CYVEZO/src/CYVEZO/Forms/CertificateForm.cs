@@ -1,10 +1,8 @@
-using HslCommunication.LogNet;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using SqlSugar;
 using SqlSugar.Extensions;
 using Sunny.UI;
-using Sunny.UI.Win32;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -12,73 +10,13 @@ using System.Linq;
 using System.Media;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
-using CYVEZO.ucControl;
+using Entitys;
 using CYVEZO.Utilities;
 
 namespace CYVEZO.Forms
 {
     public partial class CertificateForm : UIForm
     {
-        private UITabControlMenu uiTabControlMenu1;
-        private TabPage tabPage1;
-        private TabPage tabPage2;
-        private UIDataGridView uiDataGridView_ry;
-        private UISymbolButton uiSymbolButton1;
-        private UISymbolButton uiSymbolButton2;
-        private UIDataGridView uiDataGridView_gs;
-        private UISymbolButton uiSymbolButton4;
-        private UISymbolButton uiSymbolButton6;
-        private TabPage tabPage3;
-        private UIButton uiButton7;
-        private UIDataGridView uiDataGridView_wj;
-        private TabPage tabPage4;
-        private UIDataGridView uiDataGridView_sp;
-        private UISymbolButton uiSymbolButton3;
-        private UISymbolButton uiSymbolButton5;
-        private TabPage tabPage5;
-        private UITabControl uiTabControl1;
-        private TabPage tabPage6;
-        private UIDataGridView uiDataGridView_st;
-        private TabPage tabPage7;
-        private UIDataGridView uiDataGridView_sj;
-        private UISymbolButton uiSymbolButton8;
-        private UISymbolButton uiSymbolButton7;
-        private TabPage tabPage8;
-        private UISymbolButton uiSymbolButton9;
-        private UIDataGridView uiDataGridView_mainpage;
-        private UISymbolButton uiSymbolButton10;
-        private UISymbolButton uiSymbolButton11;
-        private UISymbolButton B1;
-        private UISymbolButton btnFilter;
-        private UITextBox txtFilter;
-        private UISymbolButton btnView;
-        private UILabel lblEndDate;
-        private UIDatePicker dpEndDate;
-        private UILabel lblStartDate;
-        private UIDatePicker dpStartDate;
-        private UISymbolButton btnExport;
-        private UISymbolButton btnView2;
-        private UISymbolButton uiSymbolButton12;
-        private UILabel lbl1;
-        private UITextBox txt1;
-        private UISymbolButton btn1Top;
-        private TabPage tabPage9;
-        private UISymbolButton btnFilter2;
-        private UITextBox txtFilter2;
-        private UISymbolButton uiSymbolButton14;
-        private UIDataGridView uiDataGridView_ry2;
-        private UISymbolButton uiSymbolButton15;
-        private UISymbolButton uiSymbolButton16;
-        private UISymbolButton btnAddCharacter2;
-        private UISymbolButton btnAddCharacter;
-        private UISymbolButton btnCharList;
-        private UISymbolButton btnCharList2;
-        private UISymbolButton uiSymbolButton17;
-        private UISymbolButton uiSymbolButton13;
-        private UISymbolButton btnSetPassword;
-        private UISymbolButton uiSymbolButton18;
-
         private List<JObject> jObjects = new List<JObject>();
 
         public bool user_mode { get; set; } = false;

@@ -8,7 +8,7 @@ using System.Data.SqlTypes;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Utilities;
 
 namespace CYVEZO.Forms

@@ -8,7 +8,7 @@ using System.Data.OleDb;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Utilities;
 
 namespace CYVEZO.Forms
@@ -53,7 +53,7 @@ namespace CYVEZO.Forms
             // The field header is added before the DI width is set, but only the "di" column is
             // widened, to 150.
             udv.AddColumn(diex1, "diex1", 100, DataGridViewContentAlignment.MiddleCenter);
-            udv.Columns["di"].Width = 150;
+            udv.Columns["DI"].Width = 150;
             udv.AddColumn(diex2, "diex2", 100, DataGridViewContentAlignment.MiddleCenter);
             udv.AddColumn(diex3, "diex3", 100, DataGridViewContentAlignment.MiddleCenter);
             udv.AddColumn(diex4, "diex4", 100, DataGridViewContentAlignment.MiddleCenter);

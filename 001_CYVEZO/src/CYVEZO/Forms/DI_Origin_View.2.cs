@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Sunny.UI;
 using SqlSugar;
-using CYVEZO.Entitys;
+using Entitys;
 
 namespace CYVEZO.Forms
 {

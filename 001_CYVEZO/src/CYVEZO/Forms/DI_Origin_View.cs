@@ -8,8 +8,7 @@ using SqlSugar;
 using Sunny.UI;
 using Newtonsoft.Json;
 using HZH_Controls.Controls;
-using CYVEZO.Helper;
-using CYVEZO.Entitys;
+using Entitys;
 
 namespace CYVEZO.Forms {
     public partial class DI_Origin_View : UIForm {

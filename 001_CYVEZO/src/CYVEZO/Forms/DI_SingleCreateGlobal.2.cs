@@ -16,7 +16,7 @@ using SqlSugar;
 
 using Sunny.UI;
 
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Utilities;
 
 namespace CYVEZO.Forms
@@ -376,6 +376,44 @@ namespace CYVEZO.Forms
         {
         }
 
+        //回车生效：原使用单元产品标识释放并清空，数量大于1时生成新的使用单元产品标识
+        private void uiTextBox_ZXXSDYZSYDYDSL_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar != '\r' || this.isFirstPostBack)
+            {
+                return;
+            }
+            if (udi_Di.ZXXSDYCPBS.IsNullOrEmpty())
+            {
+                this.ShowErrorTip("请先维护最小销售单元产品标识！", 1000, true);
+                return;
+            }
+            try
+            {
+                int x = this.uiTextBox_ZXXSDYZSYDYDSL.Text.ToInt();
+                udi_Di.ZXXSDYZSYDYDSL = x > 0 ? x : 1;
+                if (!udi_Di.SYDYCPBS.IsNullOrEmpty())
+                {
+                    GenDIUtility.RecoverDI(udi_Di.SYDYCPBS.Substring(0, 1).ToInt(),
+                        this.uiTextBox_csdm.Text.ToString(),
+                        udi_Di.SYDYCPBS.Substring(this.uiTextBox_csdm.Text.ToString().Length + 1, 14 - this.uiTextBox_csdm.Text.ToString().Length - 2));
+                    udi_Di.SYDYCPBS = string.Empty;
+                }
+                if (x > 1 && (udi_GenForm == null || udi_GenForm.IsDisposed))
+                {
+                    udi_GenForm = new UDI_GenForm();
+                    udi_GenForm.TranslateValueEvent += (string text) => { udi_Di.SYDYCPBS = text.ToString(); };
+                    udi_GenForm.Show();
+                }
+                this.uiTextBox_SYDYCPBS.Enabled = false;
+                e.Handled = true;
+            }
+            catch (Exception ex)
+            {
+                this.ShowErrorTip("保存失败" + ex.Message, 1000, true);
+            }
+        }
+
         private void uiTextBox_xmdm_TextChanged(object sender, EventArgs e)
         {
             // An empty box is allowed and is not checked.
@@ -613,10 +651,16 @@ namespace CYVEZO.Forms
                     sheet3 = GetExcelData2(path).Tables["[存储或操作信息$]"];
                     foreach (DataRow row in sheet3.Rows)
                     {
-                        sql = "insert into udi_di_devicestorage(di,CCHCZTJ,ZDZ,ZGZ,JLDW) values('',@存储或操作条件,@最小值,@最大值,@存储或操作单位)";
+                        DataRow[] row2 = sheet1.Select("主键编号='" + row["主键编号"].ToString() + "'");
+                        if (row2.Length > 0)
+                        {
+                            zxxsdycpbs = row2[0]["最小销售单元产品标识"].ToString();
+                        }
+                        sql = "insert into udi_di_devicestorage(di,CCHCZTJ,ZDZ,ZGZ,JLDW) values(@di,@存储或操作条件,@最小值,@最大值,@存储或操作单位)";
                         cmd.CommandType = System.Data.CommandType.Text;
                         cmd.CommandText = sql;
                         cmd.Parameters.Clear();
+                        cmd.Parameters.AddWithValue("@di", zxxsdycpbs);
                         cmd.Parameters.AddWithValue("@存储或操作条件", row["存储或操作条件"]);
                         cmd.Parameters.AddWithValue("@最小值", row["最小值"]);
                         cmd.Parameters.AddWithValue("@最大值", row["最大值"]);
@@ -628,10 +672,16 @@ namespace CYVEZO.Forms
                     sheet4 = GetExcelData3(path).Tables["[临床尺寸信息$]"];
                     foreach (DataRow row in sheet4.Rows)
                     {
-                        sql = "insert into udi_di_deviceclinical(di,LCSYCCLX,CCZ,CCDW) values('',@临床使用尺寸类型,@尺寸值,@尺寸单位)";
+                        DataRow[] row2 = sheet1.Select("主键编号='" + row["主键编号"].ToString() + "'");
+                        if (row2.Length > 0)
+                        {
+                            zxxsdycpbs = row2[0]["最小销售单元产品标识"].ToString();
+                        }
+                        sql = "insert into udi_di_deviceclinical(di,LCSYCCLX,CCZ,CCDW) values(@di,@临床使用尺寸类型,@尺寸值,@尺寸单位)";
                         cmd.CommandType = System.Data.CommandType.Text;
                         cmd.CommandText = sql;
                         cmd.Parameters.Clear();
+                        cmd.Parameters.AddWithValue("@di", zxxsdycpbs);
                         cmd.Parameters.AddWithValue("@临床使用尺寸类型", row["临床使用尺寸类型"]);
                         cmd.Parameters.AddWithValue("@尺寸值", row["尺寸值"]);
                         cmd.Parameters.AddWithValue("@尺寸单位", row["尺寸单位"]);
@@ -641,6 +691,7 @@ namespace CYVEZO.Forms
                     // The commit happens only after all three extra sheets have been written. Any
                     // exception rolls them all back together.
                     trans.Commit();
+                    this.ShowSuccessTip("导入成功", 1000, true);
                 }
                 catch (Exception ex)
                 {
@@ -652,7 +703,6 @@ namespace CYVEZO.Forms
                     conn.Close();
                 }
 
-                this.ShowSuccessTip("导入成功", 1000, true);
                 this.Close();
             }
         }

@@ -9,9 +9,8 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using SqlSugar;
 using Sunny.UI;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Utilities;
-using UDI_CSDMWH;
 namespace CYVEZO.Forms
 {
     public partial class DI_SingleCreateOrigin : UIForm
@@ -289,7 +288,7 @@ namespace CYVEZO.Forms
             #endregion
             //厂商资料读取
             #region 厂商资料处理
-            CYVEZO.Entitys.udi_di_companycode companyinf= sqlSugarClient.Queryable<CYVEZO.Entitys.udi_di_companycode>().Where(it=>it.isPrimary==true).First();
+            Entitys.udi_di_companycode companyinf= sqlSugarClient.Queryable<Entitys.udi_di_companycode>().Where(it=>it.isPrimary==true).First();
             if (companyinf!=null)
             {
                 uiTextBox_csdm.Text = companyinf.companycode;

@@ -1,4 +1,3 @@
-using HZH_Controls.Forms;
 using Sunny.UI;
 using System.Windows.Forms;
 namespace CYVEZO.Forms

@@ -15,10 +15,7 @@ using DevExpress.XtraReports.UI;
 using Microsoft.CSharp.RuntimeBinder;
 using System.Windows;
 using System.Runtime.CompilerServices;
-using CYVEZO.Print;
-using FastReport;
 using System.Web;
-using Sunny.UI.Win32;
 
 namespace CYVEZO.Forms
 {
@@ -32,7 +29,7 @@ namespace CYVEZO.Forms
                 new SqlSugarClient(new ConnectionConfig()
                 {
                     ConnectionString = ConfigurationManager.AppSettings[$"udi_cer_company_sqlconnection"].ToString(),
-                    DbType = SqlSugar.DbType.SqlServer,
+                    DbType = SqlSugar.DbType.MySql,
                     IsAutoCloseConnection = false
                 });
 
@@ -660,15 +657,6 @@ namespace CYVEZO.Forms
             DCL31.Text = "";
             DCL32.Text = "";
             DCL33.Text = "";
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
     }

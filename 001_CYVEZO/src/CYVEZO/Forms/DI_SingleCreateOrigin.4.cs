@@ -3,11 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using HZH_Controls;
 using HZH_Controls.Controls;
-using HZH_Controls.Forms;
 using Newtonsoft.Json;
 using Sunny.UI;
-using CYVEZO.BLL;
-using CYVEZO.Models;
 using UIControl = Sunny.UI.UIControl;
 using UIPanel = Sunny.UI.UIPanel;
 using Alignment = HZH_Controls.Controls.Alignment;
@@ -26,7 +23,6 @@ using TextBox = System.Windows.Forms.TextBox;
 using UIComboBox = Sunny.UI.UIComboBox;
 using UILabel = Sunny.UI.UILabel;
 using UITextBox = Sunny.UI.UITextBox;
-using CYVEZO.Plugins;
 
 namespace CYVEZO.Forms
 {

@@ -1,4 +1,3 @@
-using HZH_Controls.Forms;
 using HZH_Controls;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json.Linq;

@@ -2,10 +2,6 @@ using HZH_Controls;
 using HZH_Controls.Controls;
 using Sunny.UI;
 using System.Windows.Forms;
-using CYVEZO.DataModel;
-using CYVEZO.Module;
-using CYVEZO.Module.Hit;
-using CYVEZO.MsgFactory;
 using CYVEZO.Utilities;
 
 namespace CYVEZO.Forms

@@ -10,7 +10,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
+using Entitys;
 
 namespace CYVEZO.Forms
 {

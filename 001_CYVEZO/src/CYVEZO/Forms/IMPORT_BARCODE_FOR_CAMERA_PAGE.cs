@@ -11,25 +11,18 @@ using SqlSugar;
 using Newtonsoft.Json;
 using Sunny.UI;
 using CYVEZO.Utilities;
-using Application = CYVEZO.Utilities.Application;
 using System.IO;
 using System.Runtime;
 using System.Text;
 using System.Net.Sockets;
 using System.Net;
 using HslCommunication;
-using HslCommunication.Profinet.Omron;
 using System.Threading.Tasks;
-using System.Windows.Documents;
-using DevExpress.XtraPrinting.Export;
 using Color = System.Drawing.Color;
-using static CYVEZO.Forms.USER_REF_PAGE;
 using Microsoft.Win32;
-using CYVEZO.Entitys;
+using Entitys;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using static CYVEZO.Forms.REF_LLX_PAGE;
-using static CYVEZO.Forms.XYMESMODULE_REF_IMPORT_PAGE;
 
 namespace CYVEZO.Forms
 {

@@ -8,7 +8,8 @@ using System.Security.Cryptography;
 using System.Configuration;
 using Newtonsoft.Json;
 using System.Data;
-using CYVEZO.Entitys;
+using Entitys;
+using CYVEZO.Bean;
 
 
 namespace CYVEZO.Forms

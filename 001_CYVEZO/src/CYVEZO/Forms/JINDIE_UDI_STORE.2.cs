@@ -1,9 +1,4 @@
-using FastReport;
-using FastReport.Barcode;
-using FastReport.Export.Pdf;
-using FastReport.Utils;
 using HZH_Controls;
-using HZH_Controls.Forms;
 using Newtonsoft.Json;
 using Sunny.UI;
 using SqlSugar;
@@ -16,10 +11,8 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
-using CYVEZO.Common;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Utilities;
-using static ModuleAPI.Json.UploadProductionBatchInformation;
 using MySql.Data.MySqlClient;
 using System.Configuration;
 

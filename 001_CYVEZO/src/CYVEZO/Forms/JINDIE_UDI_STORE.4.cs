@@ -1,4 +1,5 @@
 using Entitys;
+using CYVEZO.Bean;
 using HZH_Controls;
 using Newtonsoft.Json;
 using Sunny.UI;

@@ -1,4 +1,3 @@
-using HslCommunication.BasicFramework;
 using HZH_Controls;
 using Newtonsoft.Json;
 using Sunny.UI;
@@ -11,7 +10,8 @@ using System.Security.Cryptography;
 using System.Speech.Synthesis;
 using System.Windows.Forms;
 using thinger.DataConvertLib;
-using CYVEZO.Entitys;
+using Entitys;
+using CYVEZO.Bean;
 using CYVEZO.Forms;
 
 namespace CYVEZO.Forms

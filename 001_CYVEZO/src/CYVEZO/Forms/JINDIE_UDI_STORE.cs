@@ -9,13 +9,11 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Utilities;
 using MySql.Data.MySqlClient;
 using Sunny.UI;
-using CYVEZO.Common;
 using System.Net.Sockets;
-using CYVEZO.Utilities.ExtensionMethod;
 
 namespace CYVEZO.Forms
 {

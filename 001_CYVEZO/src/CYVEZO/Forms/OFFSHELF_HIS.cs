@@ -6,7 +6,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using CYVEZO.UI;
 using Sunny.UI;
 using System.Configuration;
 using System.Reflection;

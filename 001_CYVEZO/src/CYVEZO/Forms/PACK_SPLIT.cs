@@ -11,7 +11,7 @@ using SqlSugar;
 
 using Sunny.UI;
 
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Utilities;
 
 namespace CYVEZO.Forms

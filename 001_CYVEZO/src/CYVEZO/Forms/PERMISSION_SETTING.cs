@@ -251,10 +251,10 @@ namespace CYVEZO.Forms
             }
         }
         /// <summary>
-        /// Set by whichever of C32 or C52 was selected last. Both B3 and B5 read it, so picking a
-        /// company in one section changes the target of the other section's button.
+        /// The company picked in C32 (B3) and in C52 (B5).
         /// </summary>
         string company_id = "";
+        string company_id5 = "";
         private void C32_ValueChanged(object sender, object value)
         {
             C32.Text = "";
@@ -286,7 +286,7 @@ namespace CYVEZO.Forms
             {
                 DataGridViewRow row = (DataGridViewRow)value;
                 C52.Text = row.Cells["公司名称"].Value.ToString();
-                company_id = row.Cells["公司ID1"].Value.ToString();
+                company_id5 = row.Cells["公司ID1"].Value.ToString();
             }
         }
 
@@ -560,7 +560,7 @@ namespace CYVEZO.Forms
                 {
                     attr_type = "客户权限",
                     attr_group = "功能权限",
-                    attr_name = company_id,
+                    attr_name = company_id5,
                     attr_key = C51.Text,
                     attr_value = C53.Text,
                     create_time = DateTime.Now,

@@ -63,6 +63,7 @@ namespace CYVEZO.Forms
                 // Refreshing lets later AppSettings reads, such as in the test windows, see the
                 // new values without a restart.
                 ConfigurationManager.RefreshSection("appSettings");
+                Refresh?.Invoke();
                 ShowSuccessTip("配置成功", 1000, true);
                 Close();
             }

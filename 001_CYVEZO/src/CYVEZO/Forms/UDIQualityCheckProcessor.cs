@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Windows.Forms;
-using HZH_Controls.Forms;
 
 namespace CYVEZO.Forms
 {

@@ -6,7 +6,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using CYVEZO.Entitys;
+using Entitys;
 using HZH_Controls;
 using SqlSugar;
 using Excel = Microsoft.Office.Interop.Excel;

@@ -10,7 +10,6 @@ using System.IO.Ports;
 using CYVEZO.Utilities;
 using System.Speech.Synthesis;
 using System.Media;
-using thingerxdaq;
 using MySql.Data.MySqlClient;
 using Entitys;
 using Sunny.UI;

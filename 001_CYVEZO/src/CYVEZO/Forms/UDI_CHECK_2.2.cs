@@ -11,7 +11,7 @@ using System.Media;
 using System.Runtime.InteropServices;
 using System.Speech.Synthesis;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Utilities;
 using static CYVEZO.Forms.UDI_CHECK_1;
 

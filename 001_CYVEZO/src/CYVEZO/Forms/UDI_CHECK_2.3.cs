@@ -1,6 +1,5 @@
 using HslCommunication;
 using HZH_Controls;
-using HZH_Controls.Forms;
 using Microsoft.Office.Interop.Word;
 using NPOI.XWPF.UserModel;
 using Renci.SshNet;

@@ -17,14 +17,11 @@ using System.IO.Ports;
 using System.Linq;
 using System.Media;
 using System.Reflection;
-using System.Speech.Recognition;
 using System.Speech.Synthesis;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
-using CYVEZO.Model;
-using CYVEZO.Utils;
+using Entitys;
 using CYVEZO.Utilities;
 
 namespace CYVEZO.Forms

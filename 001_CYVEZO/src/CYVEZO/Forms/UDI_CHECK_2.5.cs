@@ -1,6 +1,4 @@
-using DevExpress.Utils.Extensions;
 using DevExpress.XtraReports.UI;
-using HslCommunication.Profinet.Omron;
 using log4net;
 using MySqlX.XDevAPI.Relational;
 using NPOI.OpenXmlFormats.Dml;
@@ -19,18 +17,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Ubiety.Dns.Core;
-using CYVEZO.Forms.Instrument;
-using CYVEZO.Forms.Produce.ChuguiScan;
-using CYVEZO.Forms.Produce.DevCtrl;
-using CYVEZO.Forms.Produce.UdiWG;
-using CYVEZO.HelpClasses;
-using CYVEZO.Newtonsoft.Json;
-using CYVEZO.Newtonsoft.Json.Linq;
-using CYVEZO.Printers;
-using CYVEZO.SqlSugarData;
 using static NPOI.HSSF.Util.HSSFColor;
-using static CYVEZO.Forms.Produce.UDI_CHECK;
 namespace CYVEZO.Forms
 {
     public partial class UDI_CHECK_2 : UIForm

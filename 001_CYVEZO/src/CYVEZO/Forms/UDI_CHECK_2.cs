@@ -17,7 +17,7 @@ using Newtonsoft.Json;
 using Sunny.UI;
 using System.Configuration;
 using MySql.Data.MySqlClient;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Utilities;
 using System.Collections.Concurrent;
 

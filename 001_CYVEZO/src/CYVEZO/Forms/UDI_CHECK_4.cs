@@ -6,8 +6,7 @@ using System.ComponentModel;
 using System.Configuration;
 using System.Linq;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
-using CYVEZO.Utilitys;
+using Entitys;
 using System.Diagnostics;
 using System.IO;
 namespace CYVEZO.Forms

@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Threading;
 using System.Linq;
-using ModuleAPI;
 using log4net;
 
 namespace CYVEZO.Forms

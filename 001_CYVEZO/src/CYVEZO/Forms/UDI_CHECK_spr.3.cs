@@ -1,4 +1,4 @@
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Utilities;
 using log4net;
 using MySql.Data.MySqlClient;

@@ -1,5 +1,4 @@
 using HZH_Controls;
-using HZH_Controls.Commond;
 using HZH_Controls.Controls;
 using ICSharpCode.SharpZipLib.Zip;
 using Sunny.UI;
@@ -10,12 +9,9 @@ using System.Drawing.Text;
 using System.IO.Ports;
 using System.IO.Compression;
 using System.Windows.Forms;
-using System.Windows.Interop;
-using CYVEZO.Comms;
 using System.Drawing.Printing;
 using DevExpress.XtraPrinting;
 using System.Security.Cryptography;
-using static DevExpress.Office.History.LastCellPropertyNameMappingTable;
 using AutoUpdaterDotNET;
 using static CYVEZO.Forms.UDI_CHECK_1;
 

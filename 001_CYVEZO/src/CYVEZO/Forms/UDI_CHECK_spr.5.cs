@@ -5,9 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Sunny.UI;
 using thinger.DataConvertLib;
-using CYVEZO.Models;
 using CYVEZO.Utilities;
-using CYVEZO.Utilities.Helper;
 using File = System.IO.File;
 
 namespace CYVEZO.Forms

@@ -11,15 +11,12 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.XtraEditors;
-using cytaria;
-using HZH_Controls.Forms;
 using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using SqlSugar;
 using Sunny.UI;
-using UDI_CHECK_1;
+using static CYVEZO.Forms.UDI_CHECK_1;
 using CYVEZO.Forms;
 using CYVEZO.Utilities;
 

@@ -12,7 +12,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using SqlSugar;
 using Sunny.UI;
-using CYVEZO.Entitys;
+using Entitys;
 using DbType = SqlSugar.DbType;
 
 namespace CYVEZO.Forms

@@ -18,8 +18,6 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using CYVEZO.Class;
-using CYVEZO.Class.table;
 
 namespace CYVEZO.Forms
 {

@@ -12,10 +12,6 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using CYVEZO.HyClass;
-using CYVEZO.Model;
-using static CYVEZO.HyClass.HyPublic;
-using static CYVEZO.HyClass.HyPublic.LogHelper;
 
 namespace CYVEZO.Forms
 {

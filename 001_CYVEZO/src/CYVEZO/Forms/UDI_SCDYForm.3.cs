@@ -3,7 +3,6 @@ using log4net;
 using Newtonsoft.Json.Linq;
 using SqlSugar;
 using Sunny.UI;
-using Sunny.UI.Win32;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -15,8 +14,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using CYVEZO.Utilities;
-using static CYVEZO.Form_2009;
-using static CYVEZO.Forms.Utils;
 
 namespace CYVEZO.Forms
 {

@@ -16,10 +16,6 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using CYVEZO.Forms.CXDY;
-using CYVEZO.Global;
-using CYVEZO.Helper;
-using CYVEZO.Model.DTO;
 
 namespace CYVEZO.Forms
 {

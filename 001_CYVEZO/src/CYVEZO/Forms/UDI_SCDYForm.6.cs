@@ -1,5 +1,4 @@
 using Entitys;
-using ModuleAPI;
 using SqlSugar;
 using Sunny.UI;
 using System;

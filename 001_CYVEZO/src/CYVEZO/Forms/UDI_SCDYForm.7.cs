@@ -16,10 +16,7 @@ using System.Runtime.CompilerServices;
 using System.Web;
 using System.Windows.Forms;
 using CYVEZO;
-using CYVEZO.DataSet;
 using CYVEZO.Forms;
-using CYVEZO.Property;
-using CYVEZO.RFID;
 using CYVEZO.Utilities;
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -580,8 +577,8 @@ namespace CYVEZO.Forms
 
        private void uiSymbolButton11_Click(object sender, EventArgs e)
         {
-            string module1name = "打印看板";
-            string md1 = Application.StartupPath + @"\打印看板\展会看板.exe";
+            string module1name = "展会看板";
+            string md1 = Path.Combine(Application.StartupPath, "打印看板", "展会看板.exe");
 
                 // GetProcessesByName takes a name without ".exe". Each match is killed and waited
                 // for before the executable is started again.

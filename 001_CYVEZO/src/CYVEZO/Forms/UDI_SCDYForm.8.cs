@@ -9,7 +9,6 @@ using System.Drawing;
 using SqlSugar;
 using SqlSugar.Extensions;
 using Entitys;
-using Utilities;
 using DevExpress.XtraReports;
 using CYVEZO.Utilities;
 using DevExpress.XtraReports.UI;

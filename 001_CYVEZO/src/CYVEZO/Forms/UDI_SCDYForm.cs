@@ -1,8 +1,5 @@
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.UI;
-using LogHelper;
-using Models;
 using Newtonsoft;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -23,9 +20,9 @@ using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Utilities;
-using CYVEZO.Utilities.GcmtbldatModule;
+using static CYVEZO.Utilities.GcmtbldatModule;
 
 namespace CYVEZO.Forms
 {

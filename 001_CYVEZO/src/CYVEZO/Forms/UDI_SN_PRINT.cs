@@ -16,7 +16,7 @@ using System.Windows.Forms;
 using CYVEZO.Forms;
 using CYVEZO.Utilities;
 using DbType = SqlSugar.DbType;
-using CYVEZO.Utilities.GcmtbldatModule;
+using static CYVEZO.Utilities.GcmtbldatModule;
 using System.IO.Ports;
 
 namespace CYVEZO.Forms

@@ -1,4 +1,3 @@
-using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraReports.UI;
 using SqlSugar;
 using Sunny.UI;
@@ -11,9 +10,9 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Utilities;
-using UDI_UDICDY_APPLY;
+using static CYVEZO.UDI_UDICDY_APPLY;
 
 namespace CYVEZO.Forms
 {

@@ -23,8 +23,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using thinger;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Properties;
 using CYVEZO.Utilities;
 

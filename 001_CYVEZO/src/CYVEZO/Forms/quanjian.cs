@@ -1,4 +1,3 @@
-using ModuleAPI;
 using Newtonsoft.Json;
 using Renci.SshNet;
 using SqlSugar;
@@ -19,9 +18,9 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Utilities;
-using CHECK_HIS;
+using CYVEZO.Forms.CHECK_HIS;
 using static CYVEZO.Forms.UDI_SCDYForm;
 
 namespace CYVEZO.Forms

@@ -8,7 +8,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Utilities;
 
 namespace CYVEZO.Pages

@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
+using Entitys;
 
 namespace CYVEZO.Pages
 {

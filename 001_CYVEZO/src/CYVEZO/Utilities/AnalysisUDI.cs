@@ -2,8 +2,8 @@ using SqlSugar;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CYVEZO.Entitys;
-using CYVEZO.Forms.UDI_CHECK_1;
+using Entitys;
+using static CYVEZO.Forms.UDI_CHECK_1;
 
 namespace CYVEZO.Utilities
 {
@@ -70,10 +70,7 @@ namespace CYVEZO.Utilities
         {
           if (udi.IndexOf((char) 29) >= 0 || udi.IndexOf("#") >= 0)
           {
-            // The substring runs only up to the first group separator (char 29); if the branch was
-            // entered because of a "#" and no separator exists, IndexOf returns -1 and the length
-            // goes negative, which throws and makes the method return null.
-            udimodel2.UID_10 = udi.Substring(2, udi.IndexOf((char) 29) - 2);
+            udimodel2.UID_10 = udi.Substring(2, udi.IndexOfAny(new[] { (char) 29, '#' }) - 2);
             udi = udi.Remove(0, udimodel2.UID_10.Length + 2);
           }
           else
@@ -733,7 +730,7 @@ namespace CYVEZO.Utilities
         {
           if (udi.IndexOf((char) 29) >= 0 || udi.IndexOf("#") >= 0)
           {
-            udimodel2.UID_10 = udi.Substring(2, udi.IndexOf((char) 29) - 2);
+            udimodel2.UID_10 = udi.Substring(2, udi.IndexOfAny(new[] { (char) 29, '#' }) - 2);
             udi = udi.Remove(0, udimodel2.UID_10.Length + 2);
           }
           else if (udi.IndexOf("<GS>") >= 0)

@@ -5,7 +5,7 @@ using System.Configuration;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
-using CYVEZO.Entitys;
+using Entitys;
 
 namespace CYVEZO.Utilities
 {

@@ -1,7 +1,8 @@
 using System;
 using System.Text;
-using CYVEZO.Entitys;
+using Entitys;
 using System.IO;
+using System.Net;
 
 namespace CYVEZO.Utilities
 {
@@ -37,8 +38,21 @@ namespace CYVEZO.Utilities
 
         public static bool UploadFile(string filePath, udi_file fileModel)
         {
-            // Does no work and always returns true.
-            return true;
+            bool isSucceed = false;
+            try
+            {
+                // udi_file_url is the target: a file path or an http address.
+                using (WebClient client = new WebClient())
+                {
+                    client.UploadData(fileModel.udi_file_url, FileToBytes(filePath));
+                }
+                isSucceed = true;
+            }
+            catch (System.Exception ex)
+            {
+
+            }
+            return isSucceed;
         }
 
         public static bool DownloadFileString(string filePath, string content)
@@ -66,8 +80,21 @@ namespace CYVEZO.Utilities
 
         public static bool DownloadFileModel(string filePath, udi_file fileModel)
         {
-            // Does no work and always returns true.
-            return true;
+            bool isSucceed = false;
+            try
+            {
+                // udi_file_url is the source: a file path or an http address.
+                using (WebClient client = new WebClient())
+                {
+                    client.DownloadFile(fileModel.udi_file_url, filePath);
+                }
+                isSucceed = true;
+            }
+            catch (System.Exception ex)
+            {
+
+            }
+            return isSucceed;
         }
 
     }

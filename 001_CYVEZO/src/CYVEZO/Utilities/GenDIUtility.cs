@@ -4,7 +4,7 @@ using SqlSugar;
 using System;
 using System.Configuration;
 using System.Data;
-using CYVEZO.Entitys;
+using Entitys;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;

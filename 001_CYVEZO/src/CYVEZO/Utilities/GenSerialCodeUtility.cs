@@ -1,7 +1,7 @@
 using SqlSugar;
 using System;
 using System.Configuration;
-using CYVEZO.Entitys;
+using Entitys;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;

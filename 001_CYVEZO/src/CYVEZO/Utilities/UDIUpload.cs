@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using SqlSugar;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Utilities;
 using Sunny.UI;
 using HZH_Controls;
@@ -35,7 +35,7 @@ namespace CYVEZO.Utilities
         /// Base address for every endpoint; each request appends its own path such as /token/get or
         /// /company/identifier/save.
         /// </summary>
-        private static string url = "https://udid.nmpa.gov.cn/api/v3";
+        private static string url => ConfigurationManager.AppSettings["udi_nmpa_url"];
 
         /// <summary>
         /// token获取

@@ -8,12 +8,10 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
-using CYVEZO.Entitys;
+using Entitys;
 using CYVEZO.Forms;
 using CYVEZO.Forms.CHECK_HIS;
 using CYVEZO.Utilities;
-using CYVEZO.Utilities.BaseForm;
-using CYVEZO.Utilities.operation;
 using static CYVEZO.Utilities.GcmtbldatModule;
 using static CYVEZO.iPad._UDI_HIS_NEW1;
 

@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using CYVEZO.iPad;
+using CYVEZO.Pages;
+using CYVEZO.Utilities;
+using Entitys;
+using SqlSugar;
+using Sunny.UI;
+
+namespace CYVEZO.Forms
+{
+    public class Main : UIForm
+    {
+        public static ScannerUtility scannerUtilityStatic = new ScannerUtility();
+        public static int HY_User_Id;
+        public static udi_cer_userinfo udi_user;
+
+        private UINavMenu uiNavMenu1;
+        private TabControl tabControl1;
+
+        public Main()
+        {
+            this.uiNavMenu1 = new UINavMenu();
+            this.tabControl1 = new TabControl();
+            this.uiNavMenu1.Dock = DockStyle.Left;
+            this.uiNavMenu1.Width = 220;
+            this.uiNavMenu1.MenuItemClick += this.uiNavMenu1_MenuItemClick;
+            this.tabControl1.Dock = DockStyle.Fill;
+            this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.uiNavMenu1);
+            this.Text = "示例-UDI应用系统软件";
+            this.WindowState = FormWindowState.Maximized;
+            this.Load += Main_Load;
+        }
+
+        private void Main_Load(object sender, EventArgs e)
+        {
+            SqlSugarClient db = new SqlSugarClient(new ConnectionConfig()
+            {
+                ConnectionString = ServerInfo.GetAddress(),
+                DbType = DbType.MySql,
+                IsAutoCloseConnection = true,
+            });
+            List<int> menu_list = db.Queryable<udi_cer_userinfo_permission>().Where(it => it.udi_cer_userinfo_permission_userid == HY_User_Id).Select(it => it.udi_cer_userinfo_permission_menucode).ToList();
+            List<udi_cer_menu> menus = db.Queryable<udi_cer_menu>().Where(it => menu_list.Contains(it.udi_cer_menu_Code)).OrderBy(it => it.udi_cer_menu_Code).ToList();
+            foreach (var item in menus.FindAll(it => !it.udi_cer_menu_Par_Code.HasValue))
+            {
+                TreeNode node = uiNavMenu1.CreateNode(item.udi_cer_menu_Name, item.udi_cer_menu_Code);
+                foreach (var itemSub in menus.FindAll(it => it.udi_cer_menu_Par_Code == item.udi_cer_menu_Code))
+                {
+                    uiNavMenu1.CreateChildNode(node, itemSub.udi_cer_menu_Name, itemSub.udi_cer_menu_Code);
+                }
+            }
+
+            AddPage(new MainPage2(), 0);
+        }
+
+        //菜单代码对应的页面（udi_cer_menu_Code）
+        private Form CreatePage(int pageIndex)
+        {
+            switch (pageIndex)
+            {
+                case 302: return new UDI_NOTICE();
+                case 403: return new UDI_PRINT_REVIEW();
+                case 409: return new firstcheckform();
+                case 412: return new UDI_UDIPrint();
+                case 413: return new RFID_SCAN();
+                case 1417: return new _UDI_HIS_NEW();
+                case 1418: return new _UDI_HIS1();
+                case 1501: return new JINDIE_INFO_HIS();
+                default: return null;
+            }
+        }
+
+        public void uiNavMenu1_MenuItemClick(TreeNode node, NavMenuItem item, int pageIndex)
+        {
+            foreach (TabPage tabPage in tabControl1.TabPages)
+            {
+                if (tabPage.Tag is int code && code == pageIndex)
+                {
+                    tabControl1.SelectedTab = tabPage;
+                    return;
+                }
+            }
+
+            Form form = CreatePage(pageIndex);
+            if (form is UIPage)
+            {
+                AddPage(form, pageIndex);
+            }
+            else
+            {
+                form?.ShowDialog();
+            }
+        }
+
+        private void AddPage(Form page, int pageIndex)
+        {
+            page.TopLevel = false;
+            page.FormBorderStyle = FormBorderStyle.None;
+            page.Dock = DockStyle.Fill;
+            TabPage tabPage = new TabPage(page.Text) { Tag = pageIndex };
+            tabPage.Controls.Add(page);
+            tabControl1.TabPages.Add(tabPage);
+            tabControl1.SelectedTab = tabPage;
+            page.Show();
+        }
+    }
+}

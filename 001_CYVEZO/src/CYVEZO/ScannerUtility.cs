@@ -1,0 +1,67 @@
+using System;
+using System.IO.Ports;
+using System.Reflection;
+using System.Threading;
+
+namespace CYVEZO
+{
+    public class ScannerUtility
+    {
+        public SerialPort serialPort = new SerialPort();
+
+        public bool isCheckedOpen { get; private set; }
+
+        public string Code { get; set; }
+
+        public bool IsOpen => serialPort.IsOpen;
+
+        public void SerialPortValue(string portName, int baudRate)
+        {
+            serialPort.PortName = portName;
+            serialPort.BaudRate = baudRate;
+        }
+
+        public bool Open()
+        {
+            try
+            {
+                serialPort.Open();
+                isCheckedOpen = true;
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    new Thread(RaiseDataReceived) { IsBackground = true }.Start();
+                }
+            }
+            catch (Exception)
+            {
+            }
+            return serialPort.IsOpen;
+        }
+
+        // Mono raises no DataReceived on Linux: while the port is open, raise it whenever bytes wait to be read.
+        private void RaiseDataReceived()
+        {
+            MethodInfo raise = typeof(SerialPort).GetMethod("OnDataReceived", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(SerialDataReceivedEventArgs) }, null);
+            object args = Activator.CreateInstance(typeof(SerialDataReceivedEventArgs), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { SerialData.Chars }, null);
+            SerialPort port = serialPort;
+            while (port.IsOpen)
+            {
+                if (port.BytesToRead > 0)
+                {
+                    raise.Invoke(port, new[] { args });
+                }
+                Thread.Sleep(50);
+            }
+        }
+
+        public void Close()
+        {
+            serialPort.Close();
+        }
+
+        public string[] GetComName()
+        {
+            return SerialPort.GetPortNames();
+        }
+    }
+}

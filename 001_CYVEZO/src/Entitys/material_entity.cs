@@ -1,0 +1,142 @@
+using System.Collections.Generic;
+using SqlSugar;
+
+namespace Entitys
+{
+    /// <summary>
+    /// One item line of an ERP production task bill (MaterialEntity), under its order by parent_id.
+    /// </summary>
+    public class material_entity
+    {
+        [SugarColumn(IsPrimaryKey = true)]
+        public string id { get; set; }
+        public string parent_id { get; set; }
+        public string auto_close_time { get; set; }
+        public string aux1_id { get; set; }
+        public string aux1_name { get; set; }
+        public string aux1_number { get; set; }
+        public string aux2_id { get; set; }
+        public string aux2_name { get; set; }
+        public string aux2_number { get; set; }
+        public string aux3_id { get; set; }
+        public string aux3_name { get; set; }
+        public string aux3_number { get; set; }
+        public string aux4_id { get; set; }
+        public string aux4_name { get; set; }
+        public string aux4_number { get; set; }
+        public string aux5_id { get; set; }
+        public string aux5_name { get; set; }
+        public string aux5_number { get; set; }
+        public decimal aux_coefficient { get; set; }
+        public decimal aux_qty { get; set; }
+        public string aux_unit_id { get; set; }
+        public string aux_unit_number { get; set; }
+        public string aux_unit_type { get; set; }
+        public string auxprop_id { get; set; }
+        public string auxprop_name { get; set; }
+        public string auxprop_sku_export { get; set; }
+        public string auxpropid_number { get; set; }
+        public string auxunitid_name { get; set; }
+        public string barcode { get; set; }
+        public decimal base_qty { get; set; }
+        public string base_unit_id { get; set; }
+        public string base_unit_name { get; set; }
+        public string base_unit_number { get; set; }
+        public string batch_no { get; set; }
+        public string bom_id { get; set; }
+        public string bom_number { get; set; }
+        public decimal caculate_coefficient { get; set; }
+        public string closestate { get; set; }
+        public decimal coefficient { get; set; }
+        public string comment { get; set; }
+        public string conversion_rate { get; set; }
+        public string customer_id { get; set; }
+        public string customer_name { get; set; }
+        public string customer_number { get; set; }
+        public decimal deffloat_qty { get; set; }
+        public string deffloat_unit_id { get; set; }
+        public string deffloat_unit_name { get; set; }
+        public string deffloat_unit_number { get; set; }
+        public string entry_ios_tatus { get; set; }
+        public string entry_realio_status { get; set; }
+        public string entry_status { get; set; }
+        public decimal exp_valid_qty { get; set; }
+        public decimal gross_weight { get; set; }
+        public decimal hclose_qty { get; set; }
+        public decimal in_base_qty { get; set; }
+        public decimal in_base_qty2 { get; set; }
+        public decimal in_deffloat_qty { get; set; }
+        public decimal in_deffloat_qty2 { get; set; }
+        public decimal in_qty { get; set; }
+        public decimal in_qty2 { get; set; }
+        public decimal input_coefficient { get; set; }
+        public decimal instant_qty { get; set; }
+        public decimal inv_baseqty { get; set; }
+        public decimal inv_baseqty2 { get; set; }
+        public decimal inv_qty { get; set; }
+        public string is_main { get; set; }
+        public bool is_sub { get; set; }
+        public decimal key_base_qty { get; set; }
+        public decimal key_qty { get; set; }
+        public string kfdate { get; set; }
+        public int kfperiod { get; set; }
+        public string kftype { get; set; }
+        public string material_id { get; set; }
+        public string material_model { get; set; }
+        public string material_name { get; set; }
+        public string material_number { get; set; }
+        public decimal net_weight { get; set; }
+        public string out_stock_status { get; set; }
+        public string package { get; set; }
+        public decimal picked_base_qty { get; set; }
+        public decimal picked_qty { get; set; }
+        public string picture { get; set; }
+        public string plan_commit_date { get; set; }
+        public string plan_finish_date { get; set; }
+        public string pro_license { get; set; }
+        public string pro_place { get; set; }
+        public string pro_reg_no { get; set; }
+        public decimal qty { get; set; }
+        public decimal real_in_baseqty { get; set; }
+        public decimal real_in_qty { get; set; }
+        public string real_out_stock_status { get; set; }
+        public decimal real_unin_qty { get; set; }
+        public decimal return_base_qty { get; set; }
+        public decimal return_baseq_qty2 { get; set; }
+        public decimal return_deffloat_qty2 { get; set; }
+        public decimal return_qty { get; set; }
+        public decimal return_qty2 { get; set; }
+        public decimal returndeffloatqty { get; set; }
+        public string sale_order_no { get; set; }
+        public int seq { get; set; }
+        public string sp_id { get; set; }
+        public string sp_name { get; set; }
+        public string sp_number { get; set; }
+        public string src_bill_no { get; set; }
+        public string src_entry_id { get; set; }
+        public string src_inter_id { get; set; }
+        public string src_order_entry_id { get; set; }
+        public string src_order_entry_seq { get; set; }
+        public string src_orderinter_id { get; set; }
+        public int src_seq { get; set; }
+        public string stock_id { get; set; }
+        public string stock_name { get; set; }
+        public string stock_number { get; set; }
+        public decimal un_io_inqty { get; set; }
+        public decimal unin_qty { get; set; }
+        public string unit_id { get; set; }
+        public string unit_name { get; set; }
+        public string unit_number { get; set; }
+        public string unit_type { get; set; }
+        public string valid_date { get; set; }
+        public decimal volume { get; set; }
+        public string volume_unit_id { get; set; }
+        public string volume_unit_name { get; set; }
+        public string volume_unit_number { get; set; }
+        public string weight_unit_id { get; set; }
+        public string weight_unit_name { get; set; }
+        public string weight_unit_number { get; set; }
+        public string custom_entity_field { get; set; }
+        public List<sub_material_entity> sub_material_entity { get; set; }
+    }
+}

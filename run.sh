@@ -1,0 +1,26 @@
+#!/bin/bash
+# Starts CYVEZO under Mono: builds if needed, runs a private MariaDB (data in .db/, 127.0.0.1:3316,
+# db/schema.sql loaded into a new data folder), writes CERNAME.txt (auth DB) beside CYVEZO.exe.
+set -e
+cd "$(dirname "$0")"
+ROOT=$PWD PORT=3316 DB=$PWD/.db
+BIN=${CYVEZO_OUT:-$ROOT}/bin${CYVEZO_OUT:+/CYVEZO}/Debug/net48
+if [ ! -f "$BIN/CYVEZO.exe" ] || [ -n "$(find 001_CYVEZO 002_pages stubs App.config CYVEZO.csproj -newer "$BIN/CYVEZO.exe" -type f | head -1)" ]; then
+  dotnet build CYVEZO.csproj -v q -nologo
+fi
+mkdir -p "$DB"
+stubs/devices/scanner.sh --mono-config "$DB/mono.config"
+[ -d "$DB/data" ] || mariadb-install-db --no-defaults --user=root --datadir="$DB/data" --auth-root-authentication-method=normal > "$DB/install.log"
+mariadbd --no-defaults --user=root --datadir="$DB/data" --socket="$DB/mysqld.sock" --port=$PORT --bind-address=127.0.0.1 --lower-case-table-names=1 > "$DB/mariadb.log" 2>&1 &
+DBPID=$!
+trap 'kill $DBPID ${XPID:-} 2>/dev/null; wait' EXIT
+for i in $(seq 60); do mariadb-admin --no-defaults --socket="$DB/mysqld.sock" -uroot ping >/dev/null 2>&1 && break; sleep 0.5; done
+mariadb --no-defaults --socket="$DB/mysqld.sock" -uroot -e 'USE udi_cer' 2>/dev/null || mariadb --no-defaults --socket="$DB/mysqld.sock" -uroot < db/schema.sql
+echo "server=127.0.0.1;port=$PORT;database=udi_cer;uid=root;pwd=;SslMode=none;charset=utf8mb4" > "$BIN/CERNAME.txt"
+if [ -z "$DISPLAY" ]; then
+  N=90; while [ -e /tmp/.X11-unix/X$N ]; do N=$((N+1)); done
+  Xvfb :$N -screen 0 1366x768x24 >/dev/null 2>&1 & XPID=$!
+  export DISPLAY=:$N; sleep 1; echo "Xvfb on DISPLAY=:$N"
+fi
+cd "$BIN"
+MONO_IOMAP=all MONO_CONFIG="$DB/mono.config" mono CYVEZO.exe

@@ -1,0 +1,21 @@
+#!/bin/bash
+# Builds CYVEZO and its tests, starts a MariaDB of their own (fresh data in .testdb/, 127.0.0.1:3317),
+# runs the xunit console under Mono and Xvfb, and ends with "N passed, N failed".
+cd "$(dirname "$0")"
+PORT=${TEST_PORT:-3317} DB=${TEST_DB_DIR:-$PWD/.testdb}
+dotnet build tests/CYVEZO.Tests/CYVEZO.Tests.csproj -v q -nologo || exit 1
+BIN=${CYVEZO_OUT:-$PWD/tests/CYVEZO.Tests}/bin${CYVEZO_OUT:+/CYVEZO.Tests}/Debug/net48
+RUNNER=$(dotnet nuget locals global-packages -l | sed 's/^[^/]*//')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
+rm -rf "$DB"; mkdir -p "$DB"
+stubs/devices/scanner.sh --mono-config "$DB/mono.config"
+mariadb-install-db --no-defaults --user=root --datadir="$DB/data" --auth-root-authentication-method=normal > "$DB/install.log" || exit 1
+mariadbd --no-defaults --user=root --datadir="$DB/data" --socket="$DB/mysqld.sock" --port=$PORT --bind-address=127.0.0.1 --lower-case-table-names=1 > "$DB/mariadb.log" 2>&1 &
+DBPID=$!
+trap 'kill $DBPID 2>/dev/null; wait $DBPID' EXIT
+for i in $(seq 60); do mariadb-admin --no-defaults --socket="$DB/mysqld.sock" -uroot ping >/dev/null 2>&1 && break; sleep 0.5; done
+export CYVEZO_TEST_DB="server=127.0.0.1;port=$PORT;uid=root;pwd=;SslMode=none;charset=utf8mb4" MONO_IOMAP=all MONO_CONFIG="$DB/mono.config"
+(cd "$BIN" && timeout -k 10 1800 xvfb-run -a mono "$RUNNER" CYVEZO.Tests.dll "$@") 2>&1 | tee "$DB/xunit.log"
+RC=${PIPESTATUS[0]}
+read TOTAL ERR FAIL SKIP < <(grep -oP 'Total: \K\d+|Errors: \K\d+|Failed: \K\d+|Skipped: \K\d+' "$DB/xunit.log" | tail -4 | tr '\n' ' ')
+echo "$((${TOTAL:-0} - ${FAIL:-0} - ${SKIP:-0})) passed, $((${ERR:-0} + ${FAIL:-0})) failed" | tee -a "$DB/xunit.log"
+[ "$RC" = 0 ] && [ "${TOTAL:-0}" -gt 0 ] && [ "$((${ERR:-0} + ${FAIL:-0}))" = 0 ]
