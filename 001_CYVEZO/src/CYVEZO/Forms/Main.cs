@@ -61,11 +61,13 @@ namespace CYVEZO.Forms
         {
             switch (pageIndex)
             {
+                case 301: return new UDI_LXKF();
                 case 302: return new UDI_NOTICE();
                 case 403: return new UDI_PRINT_REVIEW();
                 case 409: return new firstcheckform();
                 case 412: return new UDI_UDIPrint();
                 case 413: return new RFID_SCAN();
+                case 601: return new ScannerSetting();
                 case 1417: return new _UDI_HIS_NEW();
                 case 1418: return new _UDI_HIS1();
                 case 1501: return new JINDIE_INFO_HIS();
