@@ -61,6 +61,10 @@ namespace CYVEZO.Forms
         {
             switch (pageIndex)
             {
+                case 103: return new UDI_CX();
+                case 106: return new UDI_SMYZ();
+                case 108: return new DI_STATISTICS();
+                case 109: return new UDI_ZS();
                 case 301: return new UDI_LXKF();
                 case 302: return new UDI_NOTICE();
                 case 403: return new UDI_PRINT_REVIEW();
