@@ -14,7 +14,8 @@ DBPID=$!
 trap 'kill $DBPID 2>/dev/null; wait $DBPID' EXIT
 for i in $(seq 60); do mariadb-admin --no-defaults --socket="$DB/mysqld.sock" -uroot ping >/dev/null 2>&1 && break; sleep 0.5; done
 export CYVEZO_TEST_DB="server=127.0.0.1;port=$PORT;uid=root;pwd=;SslMode=none;charset=utf8mb4" MONO_IOMAP=all MONO_CONFIG="$DB/mono.config"
-(cd "$BIN" && timeout -k 10 1800 xvfb-run -a mono "$RUNNER" CYVEZO.Tests.dll "$@") 2>&1 | tee "$DB/xunit.log"
+cp "${RUNNER%/*}"/xunit.* "$BIN"/  # run from the output folder, so Application.StartupPath is CYVEZO's
+(cd "$BIN" && timeout -k 10 1800 xvfb-run -a mono xunit.console.exe CYVEZO.Tests.dll "$@") 2>&1 | tee "$DB/xunit.log"
 RC=${PIPESTATUS[0]}
 read TOTAL ERR FAIL SKIP < <(grep -oP 'Total: \K\d+|Errors: \K\d+|Failed: \K\d+|Skipped: \K\d+' "$DB/xunit.log" | tail -4 | tr '\n' ' ')
 echo "$((${TOTAL:-0} - ${FAIL:-0} - ${SKIP:-0})) passed, $((${ERR:-0} + ${FAIL:-0})) failed" | tee -a "$DB/xunit.log"

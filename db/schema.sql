@@ -52,6 +52,23 @@ CREATE TABLE hy_ck_store_ck (id INT AUTO_INCREMENT PRIMARY KEY, lhr VARCHAR(10),
 CREATE TABLE udi_di_companycode_detail (companyCode TEXT, ZCZBHHZBAPZBH TEXT);
 CREATE TABLE SAP_TRAN_LOG (order_id TEXT, box_type TEXT, di TEXT, sale_barcode TEXT, udi_10 TEXT, udi_11 TEXT, udi_17 TEXT, udi_code TEXT, udi_qty TEXT, create_user_id TEXT, create_time DATETIME);
 INSERT INTO hy_user VALUES (1, 'admin');
+INSERT INTO udi_gencode VALUES ('401', 'SC', 'yyyyMMdd', 4, '2000-01-01', 0);
+-- label field catalogue (bar_template adds the further fields itself)
+INSERT INTO ysdtemplateinfo (ID, TemplateId, TmpFL) VALUES
+(UUID(), '4000f4b5-66a9-45c4-8d50-ca9e4f3a3cd4', 'UDI码'),
+(UUID(), '4000f4b5-66a9-45c4-8d50-ca9e4f3a3cd4', 'DI'),
+(UUID(), '4000f4b5-66a9-45c4-8d50-ca9e4f3a3cd4', '生产批次'),
+(UUID(), '4000f4b5-66a9-45c4-8d50-ca9e4f3a3cd4', '生产批次(无标识符)'),
+(UUID(), '4000f4b5-66a9-45c4-8d50-ca9e4f3a3cd4', '生产日期'),
+(UUID(), '4000f4b5-66a9-45c4-8d50-ca9e4f3a3cd4', '生产日期(yyyy.MM.dd)'),
+(UUID(), '4000f4b5-66a9-45c4-8d50-ca9e4f3a3cd4', '生产日期(yyyy-MM-dd)'),
+(UUID(), '4000f4b5-66a9-45c4-8d50-ca9e4f3a3cd4', '生产日期(年月日)'),
+(UUID(), '4000f4b5-66a9-45c4-8d50-ca9e4f3a3cd4', '失效日期'),
+(UUID(), '4000f4b5-66a9-45c4-8d50-ca9e4f3a3cd4', '失效日期(yyyy.MM.dd)'),
+(UUID(), '4000f4b5-66a9-45c4-8d50-ca9e4f3a3cd4', '失效日期(yyyy-MM-dd)'),
+(UUID(), '4000f4b5-66a9-45c4-8d50-ca9e4f3a3cd4', '失效日期(年月日)'),
+(UUID(), '4000f4b5-66a9-45c4-8d50-ca9e4f3a3cd4', '序列号'),
+(UUID(), '4000f4b5-66a9-45c4-8d50-ca9e4f3a3cd4', '序列号(无标识符)');
 
 USE udi_cer;
 CREATE TABLE udi_cer_company (udi_cer_company_id INT NOT NULL AUTO_INCREMENT, udi_cer_company_name TEXT, udi_cer_company_pwd_sp TEXT, udi_cer_company_pwd_smpz TEXT, udi_cer_company_pwd_dypz TEXT, udi_cer_company_sqlconnection TEXT, udi_cer_company_appId TEXT, udi_cer_company_appSecret TEXT, udi_cer_company_TYSHXYDM TEXT, udi_cer_company_updatepath TEXT, udi_cer_company_announce TEXT, udi_cer_company_UDILimitIS TINYINT(1), udi_cer_company_sqlconnection_erp TEXT, expire_date DATETIME, udi_cer_company_sercmy TEXT, pack_database TEXT, pack_datatable TEXT, PRIMARY KEY (udi_cer_company_id));
@@ -124,7 +141,7 @@ INSERT INTO udi_cer_menu (udi_cer_menu_Code, udi_cer_menu_Name, udi_cer_menu_Par
 (1501,'销售记录',15),
 (1502,'金蝶扫码入库',15);
 INSERT INTO udi_cer_company (udi_cer_company_id, udi_cer_company_name, udi_cer_company_pwd_sp, udi_cer_company_pwd_smpz, udi_cer_company_pwd_dypz, udi_cer_company_sqlconnection, udi_cer_company_sqlconnection_erp, udi_cer_company_appId, udi_cer_company_appSecret, udi_cer_company_TYSHXYDM, udi_cer_company_updatepath, expire_date) VALUES
-(1, '示例医疗器械有限公司', '123456', '123456', '123456', 'server=127.0.0.1;port=3316;database=udi_company;uid=root;pwd=;SslMode=none;charset=utf8mb4', 'server=127.0.0.1;port=3316;database=udi_company;uid=root;pwd=;SslMode=none;charset=utf8mb4', 'sample-app', 'sample-secret', '91000000000000000X', '', '2099-12-31');
+(1, '示例医疗器械有限公司', '123456', '123456', '123456', 'server=127.0.0.1;port=3316;database=udi_company;uid=root;pwd=;SslMode=none;charset=utf8mb4;', 'server=127.0.0.1;port=3316;database=udi_company;uid=root;pwd=;SslMode=none;charset=utf8mb4;', 'sample-app', 'sample-secret', '91000000000000000X', '', '2099-12-31');
 INSERT INTO udi_cer_userinfo (udi_cer_userinfo_id, udi_cer_userinfo_companyid, udi_cer_userinfo_username, udi_cer_userinfo_pwd, udi_cer_userinfo_companyname, udi_cer_userinfo_duedate, udi_cer_userinfo_createdate) VALUES
 (1, 1, 'admin', '123456', '示例医疗器械有限公司', '2099-12-31', NOW()),
 (2, 1, 'expired', '123456', '示例医疗器械有限公司', '2020-01-01', NOW());

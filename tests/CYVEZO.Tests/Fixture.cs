@@ -18,7 +18,7 @@ namespace CYVEZO.Tests
         public static readonly string Server = Environment.GetEnvironmentVariable("CYVEZO_TEST_DB")
             ?? "server=127.0.0.1;port=3317;uid=root;pwd=;SslMode=none;charset=utf8mb4";
         public readonly string Auth = Server + ";database=udi_cer";
-        public readonly string Company = Server + ";database=udi_company";
+        public readonly string Company = Server + ";database=udi_company;";
 
         public DbFixture()
         {

@@ -67,6 +67,7 @@ namespace CYVEZO.Forms
                 case 109: return new UDI_ZS();
                 case 301: return new UDI_LXKF();
                 case 302: return new UDI_NOTICE();
+                case 402: return new bar_template();
                 case 403: return new UDI_PRINT_REVIEW();
                 case 409: return new firstcheckform();
                 case 412: return new UDI_UDIPrint();

@@ -97,8 +97,7 @@ namespace CYVEZO.Forms
             if (this.MdiChildren.Count() == 1)
             {
 
-                // Only the name prompt can set a new record here; it stays unset, so the block
-                // below is skipped on this same click.
+                // The new record named here becomes the current one, so later saves update it.
                 if (dtemplate_main == null)
                 {
                     UIEditOption uIEditOption = new UIEditOption();
@@ -139,6 +138,7 @@ namespace CYVEZO.Forms
                         // exists; a fresh Guid always inserts.
                         if (cen.Storageable<dtemplate>(mm).ExecuteCommand() > 0)
                         {
+                            dtemplate_main = mm;
                             // Marks the design panel as saved so closing it does not prompt to
                             // save again. Skipped when nothing was written, so the prompt still
                             // shows.
@@ -159,7 +159,7 @@ namespace CYVEZO.Forms
                 }
                 // Updating an opened template keeps its id, name and createTime; only data,
                 // updateTime and status change.
-                if (dtemplate_main != null)
+                else if (dtemplate_main != null)
                 {
                     MemoryStream stream = new MemoryStream();
                     xtra.SaveLayout(stream);//这里绑定好已经改变的模板，保存为二进制文件才是我们实际的模板
