@@ -117,7 +117,7 @@ INSERT INTO udi_cer_menu (udi_cer_menu_Code, udi_cer_menu_Name, udi_cer_menu_Par
 (411,'标签重打',4),
 (412,'UDI码打印',4),
 (413,'RFID扫描打印',4),
-(414,'重打印审核(单条)',4),
+(414,'重打印审核',4),
 (5,'质量管理',NULL),
 (501,'UDI抽检',5),
 (502,'抽检查询',5),

@@ -11,6 +11,8 @@ namespace CYVEZO
 
         public bool isCheckedOpen { get; private set; }
 
+        private bool closed;
+
         public string Code { get; set; }
 
         public bool IsOpen => serialPort.IsOpen;
@@ -25,6 +27,13 @@ namespace CYVEZO
         {
             try
             {
+                // Pages close the shared port and leave this instance to the next page: that one gets a fresh port,
+                // without the DataReceived handlers of the pages that closed it.
+                if (closed)
+                {
+                    serialPort = new SerialPort(serialPort.PortName, serialPort.BaudRate);
+                    closed = false;
+                }
                 serialPort.Open();
                 isCheckedOpen = true;
                 if (Type.GetType("Mono.Runtime") != null)
@@ -57,6 +66,8 @@ namespace CYVEZO
         public void Close()
         {
             serialPort.Close();
+            closed = true;
+            isCheckedOpen = false;
         }
 
         public string[] GetComName()

@@ -476,7 +476,7 @@ namespace CYVEZO
                 string BZNHXYJCPBSSL = b_BZNHXYJCPBSSL? AnalysisUDI.GetUDIInfo(udi_Udi_Sc_DetailList[0].udi_udi_sc_detail_01, "BZNHXYJCPBSSL"):"";
 
                 //DI自定义信息
-                di_ex di_Ex = db.Queryable<di_ex>().Where(it => it.di == this.uiComboDataGridView2.Text).First();
+                di_ex di_Ex = db.Queryable<di_ex>().Where(it => it.di == udi_Udi_Sc_DetailList[0].udi_udi_sc_detail_01).First();
                 // When there is no di_ex row, or a field is null, the label gets an empty string
                 // instead.
                 string DIDefine1 = di_Ex != null ? di_Ex.diex1 ?? "": "";
@@ -733,7 +733,7 @@ namespace CYVEZO
                 List<AnalysisUDI.view_udi_udi_sc_detail2> view_Udi_Udi_Sc_Detail2s = AnalysisUDI.GetInboxSnList(udi_Udi_Sc_DetailList);
 
                 //DI自定义信息
-                di_ex di_Ex = db.Queryable<di_ex>().Where(it => it.di == this.uiComboDataGridView2.Text).First();
+                di_ex di_Ex = db.Queryable<di_ex>().Where(it => it.di == udi_Udi_Sc_DetailList[0].udi_udi_sc_detail_01).First();
                 string DIDefine1 = di_Ex != null ? di_Ex.diex1 ?? "" : "";
                 string DIDefine2 = di_Ex != null ? di_Ex.diex2 ?? "" : "";
                 string DIDefine3 = di_Ex != null ? di_Ex.diex3 ?? "" : "";

@@ -582,12 +582,11 @@ namespace CYVEZO
                     // example, a stored 3 plus 2 copies becomes 5.
                     int outlabel_print_count = txtPrintCount.Text.ToInt();
                     // The new value is computed from the count read just before. The update
-                    // targets the UDI as given, which for typed input is the form without
-                    // separators.
+                    // targets the stored UDI of the first matched record.
                     db.Updateable<udi_udi_sc_detail>().SetColumns(it => new udi_udi_sc_detail()
                     {
                         outlabel_print_count = Convert.ToInt32(dt2.Rows[0]["outlabel_print_count"]) + outlabel_print_count,
-                    }).Where(it => it.udi_udi_sc_detail_udi == udi).ExecuteCommand();
+                    }).Where(it => it.udi_udi_sc_detail_udi == udi_Udi_Sc_DetailList[0].udi_udi_sc_detail_udi).ExecuteCommand();
                     DataTable dt3 = db.Queryable<udi_udi_sc_detail>().ToDataTable();
                     //保存日志
                     string sCaption = "UDI" + udi;

@@ -253,10 +253,8 @@ namespace CYVEZO
                         p_table.Rows.Add(p_dr);
 					}
 					xtra.DataSource = p_table;
-				}
 				// The layout is loaded after DataSource is set, and only when detail rows were
-				// found. With no rows, the stream still holds the previous template and the report
-				// keeps the previous data source, so the last printed label would print again.
+				// found.
 				xtra.LoadLayout(ms);
 				xtra.CreateDocument();
 				// The margin warning is turned off so printing runs without a prompt; the
@@ -272,6 +270,7 @@ namespace CYVEZO
 				// job.
 				p_PrintTool.PrinterSettings.Copies = 1;
 				p_PrintTool.Print();
+				}
 			}
 		}
 

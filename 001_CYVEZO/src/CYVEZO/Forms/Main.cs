@@ -69,9 +69,15 @@ namespace CYVEZO.Forms
                 case 302: return new UDI_NOTICE();
                 case 402: return new bar_template();
                 case 403: return new UDI_PRINT_REVIEW();
+                case 404: return new UDI_UDICDY();
+                case 405: return new UDI_UDICDY2();
+                case 407: return new UDI_UDICDY_APPLY();
+                case 408: return new UDI_UDICDY_PRINT();
                 case 409: return new firstcheckform();
+                case 410: return new UDI_UDICDY_OUTLABEL();
                 case 412: return new UDI_UDIPrint();
                 case 413: return new RFID_SCAN();
+                case 414: return new UDI_UDICDY_REVIEW();
                 case 601: return new ScannerSetting();
                 case 1417: return new _UDI_HIS_NEW();
                 case 1418: return new _UDI_HIS1();

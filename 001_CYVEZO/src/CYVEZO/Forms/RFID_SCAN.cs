@@ -247,7 +247,7 @@ namespace CYVEZO.Forms
 
             int antCnt = 1;
 
-            String readerAddress = "192.168.1.100";
+            String readerAddress = ConfigurationManager.AppSettings["rfid_reader_address"].ToString();
             rdr = Reader.Create(readerAddress, ModuleTech.Region.UNSPEC, (byte)antCnt);
             // 获取最大发射功率
             int maxPower = (int)rdr.ParamGet("RfPowerMax");

@@ -39,7 +39,7 @@ namespace CYVEZO.Forms
             client.Insertable(new udi_log
             {
                 op_user_id = ConfigurationManager.AppSettings["UserName"].ToString(),
-                op_time = new DateTime?(DateTime.Now),
+                op_time = DateTime.Now,
                 page_name = this.Text,
                 disk_id = disk_id,
                 detail = udi_message
@@ -64,7 +64,7 @@ namespace CYVEZO.Forms
             client.Insertable(new udi_log
             {
                 op_user_id = ConfigurationManager.AppSettings["UserName"].ToString(),
-                op_time = new DateTime?(DateTime.Now),
+                op_time = DateTime.Now,
                 page_name = this.Text,
                 disk_id = disk_id,
                 detail = udi_message
@@ -87,7 +87,7 @@ namespace CYVEZO.Forms
             client.Insertable(new udi_log
             {
                 op_user_id = ConfigurationManager.AppSettings["UserName"].ToString(),
-                op_time = new DateTime?(DateTime.Now),
+                op_time = DateTime.Now,
                 page_name = this.Text,
                 disk_id = disk_id,
                 detail = udi_message

@@ -51,6 +51,7 @@ namespace CYVEZO.Forms
 				quanjian quanjian = new quanjian(this.udi_Udi_Sc.udi_udi_sc_code);
 				quanjian.PrintRequested += new quanjian.PrintEventHandler(this.quanjian_PrintRequested);
 				quanjian.ShowDialog();
+				this.b_qjdyall = false;
 				return;
 			}
 			// An empty grid does nothing. No counts, print jobs or log rows are produced.

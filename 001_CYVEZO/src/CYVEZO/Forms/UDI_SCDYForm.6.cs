@@ -1,5 +1,6 @@
 using Entitys;
 using SqlSugar;
+using SqlSugar.Extensions;
 using Sunny.UI;
 using System;
 using System.Collections.Generic;

@@ -414,6 +414,7 @@ namespace CYVEZO.Forms
         /// </summary>
         public int open_mode { get; set; }
 
+        public delegate void RefreshDelegate();
         public event RefreshDelegate Refresh;
         public event Action<string> TranslateValueEvent;
 
@@ -447,6 +448,17 @@ namespace CYVEZO.Forms
 
         [DllImport("winspool.drv", EntryPoint = "EndDocPrinter", SetLastError = true)]
         public static extern bool EndDocPrinter(IntPtr hPrinter);
+
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
+        public struct DOCINFOA
+        {
+            [MarshalAs(UnmanagedType.LPStr)]
+            public string pDocName;
+            [MarshalAs(UnmanagedType.LPStr)]
+            public string pOutputFile;
+            [MarshalAs(UnmanagedType.LPStr)]
+            public string pDatatype;
+        }
 
         #endregion
         List<udi_udi_sc_detail> udi_list = new List<udi_udi_sc_detail>();
