@@ -1,5 +1,6 @@
 // Stand-in for Sunny.UI (not served by NuGet): UIUserControl, UIPanel and UIDropControl, bases of the composed controls.
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -7,7 +8,7 @@ namespace Sunny.UI
 {
     public class UIUserControl : UserControl
     {
-        public UIUserControl() { Font = new Font("微软雅黑", 12F); }
+        public UIUserControl() { Font = new Font("微软雅黑", 12F); MonoBindings.Follow(this); }
 
         public UIStyle Style { get; set; }
         public bool StyleCustomMode { get; set; }
@@ -16,6 +17,17 @@ namespace Sunny.UI
         public string TagString { get; set; }
         public virtual Color FillColor { get; set; } = Color.White;
         public virtual ContentAlignment TextAlignment { get; set; } = ContentAlignment.MiddleCenter;
+    }
+
+    // Mono's Binding reads an object's property again only on a <Name>Changed event, .NET also on INotifyPropertyChanged:
+    // the drawn controls re-read their bindings when the bound property changes, as they do on .NET.
+    static class MonoBindings
+    {
+        internal static void Follow(Control c) => c.DataBindings.CollectionChanged += (s, e) =>
+        {
+            if (e.Action == CollectionChangeAction.Add && e.Element is Binding b && b.DataSource is INotifyPropertyChanged n)
+                n.PropertyChanged += (o, a) => { if (a.PropertyName == b.BindingMemberInfo.BindingField && !c.IsDisposed) b.ReadValue(); };
+        };
     }
 
     public class UIPanel : UIUserControl
