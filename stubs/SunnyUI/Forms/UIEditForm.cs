@@ -66,7 +66,7 @@ namespace Sunny.UI
         public void AddCombobox(string key, string text, object dataSource, string textField, string valueField, object defaultvalue = null,
             bool required = false, bool enabled = true, bool editable = true)
         {
-            var info = Add(EditType.ComboBox, key, text, defaultvalue, required, enabled && editable);
+            var info = Add(EditType.ComboBox, key, text, defaultvalue, required, enabled);
             info.Items = dataSource is IListSource ls ? ls.GetList() : (IList)dataSource;
             info.DisplayMember = textField;
             info.ValueMember = valueField;
@@ -172,7 +172,7 @@ namespace Sunny.UI
                     case ComboBox cb: v = info.ValueMember == null ? (object)cb.SelectedIndex : cb.SelectedIndex < 0 ? null : Member(info.Items[cb.SelectedIndex], info.ValueMember); break;
                     default: v = pair.Value.Text; break;
                 }
-                if (info.CheckEmpty && (v == null || v.ToString() == "" || (info.ValueMember == null && v is int i && i < 0 && pair.Value is ComboBox)))
+                if (info.CheckEmpty && (v == null || (v.ToString() == "" && !(pair.Value is ComboBox)) || (info.ValueMember == null && v is int i && i < 0 && pair.Value is ComboBox)))
                 {
                     ShowWarningTip(info.Text + "不能为空");
                     pair.Value.Focus();

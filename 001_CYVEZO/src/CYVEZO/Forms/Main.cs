@@ -61,6 +61,8 @@ namespace CYVEZO.Forms
         {
             switch (pageIndex)
             {
+                case 101: return new UDI_SC();
+                case 102: return new UDI_SC_SP();
                 case 103: return new UDI_CX();
                 case 106: return new UDI_SMYZ();
                 case 108: return new DI_STATISTICS();
