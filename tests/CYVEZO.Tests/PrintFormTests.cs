@@ -100,7 +100,7 @@ namespace CYVEZO.Tests
             var before = Jobs();
             foreach (var button in new[] { "uiSymbolButton1", "uiSymbolButton4" })
             {
-                Dialogs.When<bar_preview>(p => { shown.Add(p.Controls.Find("printControl1", true).Single().Controls[0].Text); p.Close(); });
+                Dialogs.When<bar_preview>(p => { shown.Add(p.Controls.Find("printControl1", true).Single().Controls[0].Text); p.Close(); }, p => p.Modal);
                 Get<UISymbolButton>(form, button).PerformClick();
             }
             Assert.Equal(1, Pages(shown[0]));

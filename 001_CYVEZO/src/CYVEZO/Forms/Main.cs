@@ -80,6 +80,7 @@ namespace CYVEZO.Forms
                 case 412: return new UDI_UDIPrint();
                 case 413: return new RFID_SCAN();
                 case 414: return new UDI_UDICDY_REVIEW();
+                case 504: return new UDI_CHECK_4();
                 case 601: return new ScannerSetting();
                 case 1417: return new _UDI_HIS_NEW();
                 case 1418: return new _UDI_HIS1();

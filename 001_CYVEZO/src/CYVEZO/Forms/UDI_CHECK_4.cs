@@ -95,7 +95,7 @@ namespace CYVEZO.Forms
                 T2.Text = details.Count.ToString();
                 // Counts only details whose camera_flag equals the literal exactly; any other
                 // value, including null, counts as not passed.
-                T3.Text = details.Where(x => x.camera_flag == "合格").Count().ToString();
+                T3.Text = details.Where(x => x.camera_flag == "OK").Count().ToString();
             }
         }
 
@@ -112,7 +112,7 @@ namespace CYVEZO.Forms
             var details = db.Queryable<udi_udi_sc_detail>().ToList();
             T1.Text = tasklist.Count.ToString();
             T2.Text = details.Count.ToString();
-            T3.Text = details.Where(x => x.camera_flag == "合格").Count().ToString();
+            T3.Text = details.Where(x => x.camera_flag == "OK").Count().ToString();
         }
 
         private void 设置地址_Click(object sender, EventArgs e)

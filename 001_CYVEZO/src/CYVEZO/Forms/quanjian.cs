@@ -89,7 +89,8 @@ namespace CYVEZO.Forms
                 txt_端口号.Text = System.Configuration.ConfigurationManager.AppSettings["txt_端口号"].ToString();
             }
 
-            config.Save(ConfigurationSaveMode.Modified);
+            // Full: Mono writes an unchanged appSettings section empty under Modified.
+            config.Save(ConfigurationSaveMode.Full);
             System.Configuration.ConfigurationManager.RefreshSection("appSettings");
 
             //加载打印单信息
@@ -399,7 +400,7 @@ namespace CYVEZO.Forms
                 // raw-command pause is sent only when the 得实 box is ticked.
                 if (uiSwitch1.Active)
                 {
-                    printSerialPort1.Write("~PP//r//n");
+                    printSerialPort1.Write("~PP\r\n");
                     if (得实.Checked)
                     {
                         stopToDeShi();
@@ -497,7 +498,7 @@ namespace CYVEZO.Forms
                     uiButton1.Visible = true;
                     if (uiSwitch1.Active)
                     {
-                        printSerialPort1.Write("~PP//r//n");
+                        printSerialPort1.Write("~PP\r\n");
                         if (得实.Checked)
                         {
                             stopToDeShi();
@@ -551,7 +552,7 @@ namespace CYVEZO.Forms
             }
 
             //关闭网络
-            if (!开启网口.Active && isNetworkConnected)
+            if (isNetworkConnected)
             {
                 but_网口连接_Click(null, null);
             }
