@@ -13,9 +13,11 @@ stubs/devices/scanner.sh --mono-config "$DB/mono.config"
 [ -d "$DB/data" ] || mariadb-install-db --no-defaults --user=root --datadir="$DB/data" --auth-root-authentication-method=normal > "$DB/install.log"
 mariadbd --no-defaults --user=root --datadir="$DB/data" --socket="$DB/mysqld.sock" --port=$PORT --bind-address=127.0.0.1 --lower-case-table-names=1 > "$DB/mariadb.log" 2>&1 &
 DBPID=$!
-trap 'kill $DBPID ${XPID:-} 2>/dev/null; wait' EXIT
+python3 stubs/devices/nmpa.py 16030 "$DB/nmpa.json" > /dev/null & NPID=$!
+trap 'kill $DBPID $NPID ${XPID:-} 2>/dev/null; wait' EXIT
 for i in $(seq 60); do mariadb-admin --no-defaults --socket="$DB/mysqld.sock" -uroot ping >/dev/null 2>&1 && break; sleep 0.5; done
 mariadb --no-defaults --socket="$DB/mysqld.sock" -uroot -e 'USE udi_cer' 2>/dev/null || mariadb --no-defaults --socket="$DB/mysqld.sock" -uroot < db/schema.sql
+sed -i 's#key="udi_nmpa_url" value="[^"]*"#key="udi_nmpa_url" value="http://127.0.0.1:16030/api/v3"#' "$BIN/CYVEZO.exe.config"
 echo "server=127.0.0.1;port=$PORT;database=udi_cer;uid=root;pwd=;SslMode=none;charset=utf8mb4" > "$BIN/CERNAME.txt"
 if [ -z "$DISPLAY" ]; then
   N=90; while [ -e /tmp/.X11-unix/X$N ]; do N=$((N+1)); done

@@ -64,6 +64,7 @@ namespace CYVEZO.Forms
                 case 101: return new UDI_SC();
                 case 102: return new UDI_SC_SP();
                 case 103: return new UDI_CX();
+                case 105: return new UDI_TBXZ();
                 case 106: return new UDI_SMYZ();
                 case 108: return new DI_STATISTICS();
                 case 109: return new UDI_ZS();
