@@ -53,13 +53,20 @@ namespace CYVEZO
             MethodInfo raise = typeof(SerialPort).GetMethod("OnDataReceived", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(SerialDataReceivedEventArgs) }, null);
             object args = Activator.CreateInstance(typeof(SerialDataReceivedEventArgs), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { SerialData.Chars }, null);
             SerialPort port = serialPort;
-            while (port.IsOpen)
+            try
             {
-                if (port.BytesToRead > 0)
+                while (port.IsOpen)
                 {
-                    raise.Invoke(port, new[] { args });
+                    if (port.BytesToRead > 0)
+                    {
+                        raise.Invoke(port, new[] { args });
+                    }
+                    Thread.Sleep(50);
                 }
-                Thread.Sleep(50);
+            }
+            catch (Exception)
+            {
+                // the device went away (port closed or unplugged): nothing more to raise
             }
         }
 
