@@ -31,7 +31,7 @@ namespace CYVEZO.Tests
         CertificateForm Open()
         {
             Assert.True(Dialogs.LogIn("admin", "123456").IsLogin);
-            var handled = new HashSet<Form>();
+            var handled = new HashSet<Form>(Application.OpenForms.Cast<Form>()); // forms left open by other tests are not this test's
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
