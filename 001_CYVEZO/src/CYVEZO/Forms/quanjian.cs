@@ -841,8 +841,8 @@ namespace CYVEZO.Forms
                 catch (Exception ex)
                 {
                     // On a receive error, the connection is shut through the button handler and
-                    // the thread exits. Reconnecting needs another click.
-                    this.Invoke(new MethodInvoker(() =>
+                    // the thread exits. Reconnecting needs another click. A closed window shut it already.
+                    if (IsHandleCreated) this.Invoke(new MethodInvoker(() =>
                     {
                         MessageBox.Show("网口接收错误：" + ex.Message);
                         if (isNetworkConnected)
