@@ -266,6 +266,31 @@ namespace CYVEZO
             uiPagination1.ActivePage = 1;
         }
 
+        //分页加载生产单，按批号或生产日期片段过滤；供应商账号只看指派给自己的单
+        private void uiPagination1_PageChanged(object sender, object pagingSource, int pageIndex, int count)
+        {
+            var db = new SqlSugarClient(new ConnectionConfig() { ConnectionString = ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(), DbType = SqlSugar.DbType.MySql, IsAutoCloseConnection = true });
+            var query = db.Queryable<Entitys.udi_udi_sc>();
+            string filter = txtFilterData.Text.Trim();
+            if (filter != "")
+                query = query.Where(it => it.udi_udi_sc_10.Contains(filter) || SqlFunc.ToString(it.udi_udi_sc_11).Contains(filter));
+            if (assign_flag)
+            {
+                var codes = GcmtbldatModule.GCM_InquiryList_1In1out("生产单指派表", "key_2", ConfigurationManager.AppSettings["UserName"].ToString(), "key_1");
+                query = query.Where(it => codes.Contains(it.udi_udi_sc_code));
+            }
+            uiPagination1.TotalCount = query.Count();
+            udi_Udi_ScList = query.OrderBy(it => it.udi_udi_sc_id, OrderByType.Desc).Skip((pageIndex - 1) * uiPagination1.PageSize).Take(uiPagination1.PageSize).ToList();
+            uiDataGridView1.DataSource = udi_Udi_ScList;
+            foreach (DataGridViewRow row in uiDataGridView1.Rows)
+            {
+                string di = udi_Udi_ScList[row.Index].udi_udi_sc_01;
+                dynamic product = selectDi(di) ?? selectDi(selectDiPackage(di)) ?? selectDi(selectDownloadDiPackage(di));
+                row.Cells["产品名称"].Value = product?.CPMCTYMC;
+                row.Cells["规格型号"].Value = product?.GGXH;
+            }
+        }
+
         /// <summary>
         /// Returns an anonymous object with CPMCTYMC and GGXH. The code may be the smallest unit,
         /// the usage unit or the direct-marking identifier. The local udi_di table is tried first,
@@ -441,8 +466,7 @@ namespace CYVEZO
         }
 
         /// <summary>
-        /// Exports every order in the table, not only the current page. As a side effect it
-        /// replaces udi_Udi_ScList, so double-click and delete then index into the full list.
+        /// Exports every order in the table, not only the current page.
         /// </summary>
         private void uiSymbolButton2_Click(object sender, EventArgs e)
         {
@@ -457,7 +481,7 @@ namespace CYVEZO
             dt.Columns.Add("产品名称", typeof(string));
             dt.Columns.Add("规格型号", typeof(string));
             var db = new SqlSugarClient(new ConnectionConfig() { ConnectionString = ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(), DbType = SqlSugar.DbType.MySql, IsAutoCloseConnection = true });
-            udi_Udi_ScList = db.Queryable<Entitys.udi_udi_sc>().ToList();
+            var udi_Udi_ScList = db.Queryable<Entitys.udi_udi_sc>().ToList();
             foreach (var udi_Udi_Sc in udi_Udi_ScList)
             {
                 // The export uses yyyyMMdd dates, while the grid and the deletion history use
@@ -652,7 +676,7 @@ namespace CYVEZO
             try
             {
 
-                var httpWebRequest = (HttpWebRequest)WebRequest.Create("https://po.erp-partner.example/RESTAdapter/ZUDI_RFC_ECC_PMXX_GET_SIO_MH2ERP002");
+                var httpWebRequest = (HttpWebRequest)WebRequest.Create(ConfigurationManager.AppSettings["sap_order_url"] ?? "https://po.erp-partner.example/RESTAdapter/ZUDI_RFC_ECC_PMXX_GET_SIO_MH2ERP002");
                 httpWebRequest.Method = "POST";
                 httpWebRequest.ContentType = "application/json;charset=UTF-8";
                 string auth_str = "MH_CONNECT:YOUR_PASSWORD"; //授权
@@ -1059,10 +1083,13 @@ namespace CYVEZO
                         item.udi_udi_sc_detail_11 = date;
                         item.udi_udi_sc_detail_17 = new_date;
                         // Each UDI is assumed to start with "01" plus a 14-digit DI, which is 16
-                        // characters. The new 11 and 17 segments are inserted right after the DI,
-                        // and the rest of the stored code is kept as it was. A code shorter than
-                        // 16 characters throws and rolls back all changes.
-                        item.udi_udi_sc_detail_udi = item.udi_udi_sc_detail_udi.Substring(0, 16) + udi_11_code + udi_17_code + item.udi_udi_sc_detail_udi.Substring(16);
+                        // characters. The new 11 and 17 segments replace the old ones right after
+                        // the DI, and the rest of the stored code is kept as it was. A code shorter
+                        // than 16 characters throws and rolls back all changes.
+                        string rest = item.udi_udi_sc_detail_udi.Substring(16);
+                        if (rest.StartsWith("11")) rest = rest.Substring(8);
+                        if (rest.StartsWith("17")) rest = rest.Substring(8);
+                        item.udi_udi_sc_detail_udi = item.udi_udi_sc_detail_udi.Substring(0, 16) + udi_11_code + udi_17_code + rest;
                     }
                     db.Updateable<Entitys.udi_udi_sc_detail>(updateList).ExecuteCommand();
                     db.Ado.CommitTran();

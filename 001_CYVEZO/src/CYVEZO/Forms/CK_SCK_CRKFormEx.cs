@@ -806,8 +806,6 @@ namespace CYVEZO.Forms
                 {
                     if (flag==-1)
                     {
-                        // txtAmount holds the sum of Count over all detail rows, so fee below is
-                        // total quantity × price, the same value on every group row.
                         int amount = int.Parse(txtAmount.Text);
                         double price = double.Parse(txtPrice.Text);
                         string sheet_idex = "";
@@ -864,7 +862,7 @@ namespace CYVEZO.Forms
                                 order_id = txtOrder.Text,
                                 amount = udiList00.Count().ToString(),
                                 price = txtPrice.Text,
-                                fee = (amount * price).ToString(),
+                                fee = (udiList00.Count() * price).ToString(),
                                 sheet_idex = sheet_idex,
                                 user1 = cbUser1.Text,
                                 user2 = cbUser2.Text,
@@ -889,8 +887,7 @@ namespace CYVEZO.Forms
                     ShowSuccessTip("成功");
                     if (this != null && !this.IsDisposed)
                     {
-                        // Raises the public Refresh event. It throws if no handler is attached.
-                        Refresh();
+                        Refresh?.Invoke();
                     }
                     // Setting DialogResult closes a form shown with ShowDialog.
                     DialogResult = DialogResult.OK;
@@ -903,7 +900,7 @@ namespace CYVEZO.Forms
             }
             // Reached when the list is empty or the save affected no rows. Refresh is raised and
             // the form closes either way.
-            Refresh();
+            Refresh?.Invoke();
             Close();
         }
 
@@ -1217,20 +1214,20 @@ namespace CYVEZO.Forms
 
         /// <summary>
         /// Looks x up as a BZCPBS, first in udi_di_devicepackage, then in
-        /// udi_download_di_devicepackage, and returns that row's di. A code that is not a package
-        /// identifier is returned unchanged.
+        /// udi_download_di_devicepackage, and resolves that row's di the same way, up to the product
+        /// DI. A code that is not a package identifier is returned unchanged.
         /// </summary>
         private string queryDI(string x)
         {
             if (db.Queryable<udi_di_devicepackage>().Where(it => it.BZCPBS == x).Count() != 0)
             {
-                queryDI(db.Queryable<udi_di_devicepackage>().Where(it => it.BZCPBS == x).First().di);
+                return queryDI(db.Queryable<udi_di_devicepackage>().Where(it => it.BZCPBS == x).First().di);
 
                 x = db.Queryable<udi_di_devicepackage>().Where(it => it.BZCPBS == x).First().di;
             }
             else if (db.Queryable<udi_download_di_devicepackage>().Where(it => it.BZCPBS == x).Count() != 0)
             {
-                queryDI(db.Queryable<udi_download_di_devicepackage>().Where(it => it.BZCPBS == x).First().di);
+                return queryDI(db.Queryable<udi_download_di_devicepackage>().Where(it => it.BZCPBS == x).First().di);
 
                 x = db.Queryable<udi_download_di_devicepackage>().Where(it => it.BZCPBS == x).First().di;
             }

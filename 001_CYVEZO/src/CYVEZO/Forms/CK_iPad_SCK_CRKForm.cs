@@ -203,6 +203,10 @@ namespace CYVEZO.Forms
             // Customer mode is turned on by a company attribute. On outbound it swaps the customer
             // list for a locked drop-down.
             wld_flag = AttributeModule.GetCompanyAttrValue("功能权限", "伟勒德") == "Y";
+            if (!wld_flag)
+            {
+                uiTextBox_RWD.Text = (flag == 1 ? "SC" : "TH") + DateTime.Now.ToString("yyMMddHHmmss");
+            }
 
             if (flag == -1)
             {
@@ -1597,7 +1601,6 @@ namespace CYVEZO.Forms
                     {
                         tempSuccess = UpdateCK_STORE_SCK_DetailDataGrid(scannerUtility);
                     }));
-                    scannerUtility.serialPort.DiscardInBuffer();
                     if (tempSuccess)
                     {
                         Thread thread = new Thread(new ThreadStart(this.player));

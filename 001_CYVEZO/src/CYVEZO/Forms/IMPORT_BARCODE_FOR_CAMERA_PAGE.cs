@@ -918,10 +918,9 @@ namespace CYVEZO.Forms
 
                 row["公司内部信息(91)"] = barcodes[i].ex91;
                 row["公司内部信息(92)"] = barcodes[i].ex92;
-                // PI is everything after the first 14 characters of the barcode. For "01" +
-                // 14-digit DI + "21ABC", it gives "901" + "21ABC"… that is, the cut falls at index
-                // 14 and not 16. A barcode shorter than 14 characters throws here.
-                row["PI"] = barcodes[i].barcode.Substring(14);
+                // PI is everything after "01" and the 14-digit DI. A barcode shorter than 16
+                // characters throws here.
+                row["PI"] = barcodes[i].barcode.Substring(16);
                 dt.Rows.Add(row);
             }
 
@@ -938,8 +937,6 @@ namespace CYVEZO.Forms
         {
             if (rb1.Checked)
             {
-                // In TCP mode, ip2 and then port2 are both written into cbPort, so the port wins
-                // whenever it is set.
                 if (!ConfigurationManager.AppSettings["csvcam_input_port1"].IsNullOrEmpty())
                 {
                     cbPort.Text = ConfigurationManager.AppSettings["csvcam_input_port1"];
@@ -949,7 +946,7 @@ namespace CYVEZO.Forms
             {
                 if (!ConfigurationManager.AppSettings["csvcam_input_ip2"].IsNullOrEmpty())
                 {
-                    cbPort.Text = ConfigurationManager.AppSettings["csvcam_input_ip2"];
+                    txtIP2.Text = ConfigurationManager.AppSettings["csvcam_input_ip2"];
                 }
                 if (!ConfigurationManager.AppSettings["csvcam_input_port2"].IsNullOrEmpty())
                 {

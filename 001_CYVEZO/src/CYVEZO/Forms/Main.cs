@@ -70,6 +70,7 @@ namespace CYVEZO.Forms
                 case 109: return new UDI_ZS();
                 case 301: return new UDI_LXKF();
                 case 302: return new UDI_NOTICE();
+                case 401: return new UDI_UDISC();
                 case 402: return new bar_template();
                 case 403: return new UDI_PRINT_REVIEW();
                 case 404: return new UDI_UDICDY();
@@ -78,13 +79,19 @@ namespace CYVEZO.Forms
                 case 408: return new UDI_UDICDY_PRINT();
                 case 409: return new firstcheckform();
                 case 410: return new UDI_UDICDY_OUTLABEL();
+                case 411: return new UDI_SN_PRINT();
                 case 412: return new UDI_UDIPrint();
                 case 413: return new RFID_SCAN();
                 case 414: return new UDI_UDICDY_REVIEW();
                 case 504: return new UDI_CHECK_4();
                 case 601: return new ScannerSetting();
+                case 1411: return new CK_SCK_CRKFormEx(1);
+                case 1412: return new CK_SCK_CRKFormEx(-1);
+                case 1414: return new OFFSHELF_HIS();
                 case 1417: return new _UDI_HIS_NEW();
                 case 1418: return new _UDI_HIS1();
+                case 1419: return new _UDI_STORE(1);
+                case 1420: return new CK_iPad_SCK_CRKForm(1);
                 case 1501: return new JINDIE_INFO_HIS();
                 default: return null;
             }

@@ -163,9 +163,7 @@ namespace CYVEZO.Forms
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 dt.Rows[i]["seq"] = i + 1; //流水号
-                // Only the first 8 characters of the culture-formatted create_time text are kept.
-                // Text shorter than 8 characters throws.
-                dt.Rows[i]["create_time"] = dt.Rows[i]["create_time"].ToString().Substring(0, 8);
+                dt.Rows[i]["create_time"] = ((DateTime)dt.Rows[i]["create_time"]).Date;
                 string sDPI = dt.Rows[i]["dpi"].ToString();
                 string sDI = dt.Rows[i]["di"].ToString();
                 var model = db.Queryable<Entitys.udi_download_di>()
@@ -323,14 +321,14 @@ namespace CYVEZO.Forms
             worksheet.Name = "信息表";
 
             // 复制列标题到Excel
-            for (int i = 0; i < dt.Columns.Count - 2; i++)
+            for (int i = 0; i < udv1.Columns.Count - 2; i++)
             {
                 worksheet.Cells[1, i + 1] = udv1.Columns[i].HeaderText;
             }
             // 复制数据
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                for (int j = 0; j < dt.Columns.Count - 2; j++)
+                for (int j = 0; j < udv1.Columns.Count - 2; j++)
                 {
                     // The leading apostrophe makes Excel store every value as text, which keeps
                     // leading zeros in codes and numbers.

@@ -1421,7 +1421,6 @@ namespace CYVEZO.Forms
                     {
                         tempSuccess = UpdateCK_STORE_SCK_DetailDataGrid(scannerUtility);
                     }));
-                    scannerUtility.serialPort.DiscardInBuffer();//清理接收区
                     if (tempSuccess)
                     {
                         //开启声音播放

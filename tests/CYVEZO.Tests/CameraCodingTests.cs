@@ -1,0 +1,72 @@
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+using CYVEZO.Forms;
+using Sunny.UI;
+using Xunit;
+
+namespace CYVEZO.Tests
+{
+    /// <summary>相机喷码 (IMPORT_BARCODE_FOR_CAMERA_PAGE, from UDI生成) with the coder/camera stand-in stubs/devices/inkjet.py.</summary>
+    public class CameraCodingTests : IClassFixture<DbFixture>
+    {
+        readonly DbFixture db;
+
+        public CameraCodingTests(DbFixture db) { this.db = db; Ui.Run(() => Assert.True(Dialogs.LogIn("admin", "123456").IsLogin)); }
+
+        static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
+
+        static void Until(Func<bool> done) { for (int i = 0; i < 100 && !done(); i++) { Application.DoEvents(); Thread.Sleep(50); } }
+
+        static Process Devices(string coder, string camera, [CallerFilePath] string here = "")
+        {
+            var p = Process.Start(new ProcessStartInfo("python3", $"\"{Path.Combine(Path.GetDirectoryName(here), "../../stubs/devices/inkjet.py")}\" {coder} {camera} BAD") { UseShellExecute = false, RedirectStandardOutput = true });
+            Assert.Equal("ready", p.StandardOutput.ReadLine());
+            return p;
+        }
+
+        [Fact]
+        public void ImportedCodesAreSentToTheCoderAndTheCameraReadsMarkThemCoded() => Ui.Run(() =>
+        {
+            string csv = Path.Combine(Path.GetTempPath(), "cam-batch1.csv"), gs = "\u001D";
+            File.WriteAllLines(csv, new[] { "010697000000001021S001" + gs + "91X1", "010697000000001021S002" });
+            string coder = ConfigurationManager.AppSettings["csvcam_output_port1"], camera = ConfigurationManager.AppSettings["csvcam_input_port2"];
+            var devices = Devices(coder, camera);
+            try
+            {
+                var page = new IMPORT_BARCODE_FOR_CAMERA_PAGE();
+                page.Show();
+                Dialogs.When<Form>(f =>
+                {
+                    var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = csv;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                }, f => f.GetType().Name == "DialogForm");
+                Find<UISymbolButton>(page, "btnImport").PerformClick();
+                Assert.Equal(2, Find<UIListBox>(page, "lb2").Items.Count);
+                Assert.Equal("S001|X1|0", Convert.ToString(db.Scalar(db.Company, "SELECT CONCAT(sn, '|', ex91, '|', is_print) FROM IMPORT_BARCODE_FOR_CAMERA_DETAIL WHERE file_name = 'cam-batch1' AND di = '06970000000010' ORDER BY sn LIMIT 1")));
+
+                Find<UIRadioButton>(page, "rb2").Checked = true;
+                Find<UITextBox>(page, "txtIP2").Text = "127.0.0.1";
+                Find<UIComboBox>(page, "cbPort").Text = camera;
+                Find<UISymbolButton>(page, "btnPort").PerformClick();
+                Find<UITextBox>(page, "txtIP").Text = "127.0.0.1";
+                Find<UITextBox>(page, "txtPort").Text = coder;
+                Thread.Sleep(200);
+                Application.DoEvents();
+                Find<UISymbolButton>(page, "btnPrint2").PerformClick();
+                Until(() => Find<UIListBox>(page, "lb1").Items.Count == 2);
+                Assert.Equal(0, Find<UIListBox>(page, "lb2").Items.Count);
+                Assert.Equal("2", Convert.ToString(db.Scalar(db.Company, "SELECT COUNT(*) FROM IMPORT_BARCODE_FOR_CAMERA_DETAIL WHERE file_name = 'cam-batch1' AND is_print = 1")));
+                page.Close();
+            }
+            finally { devices.Kill(); }
+        });
+    }
+}

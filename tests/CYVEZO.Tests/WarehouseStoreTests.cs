@@ -1,0 +1,167 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using CYVEZO.Forms;
+using Sunny.UI;
+using Xunit;
+
+namespace CYVEZO.Tests
+{
+    // 扫码出入库单 (_UDI_STORE, 1419), 平板扫码入库 (CK_iPad_SCK_CRKForm, 1420) with the serial scanner stand-in,
+    // and 库存记录 (CK_iPad_Store_SCK_DetailForm).
+    public class WarehouseStoreTests : IClassFixture<DbFixture>
+    {
+        const string Port = "/tmp/h8b-store-scanner", Gs = "\\x1d";
+        readonly DbFixture db;
+
+        public WarehouseStoreTests(DbFixture db)
+        {
+            this.db = db;
+            Labels.SetSetting("udi_cer_company_sqlconnection", db.Company);
+            Labels.SetSetting("udi_cer_company_sqlconnection_erp", db.Company);
+            Labels.SetSetting("UserName", "admin");
+            Labels.SetSetting("udi_store_net_ip", "");
+            Labels.SetSetting("udi_store_net_port", "");
+        }
+
+        /// <summary>The scanner stand-in ends when the form closes its port, so each form gets a fresh one.</summary>
+        static int opened;
+
+        static string Here([System.Runtime.CompilerServices.CallerFilePath] string file = "") => file;
+
+        static Process Scanner()
+        {
+            string port = Port + ++opened;
+            Labels.SetSetting("udi_store_port", port);
+            var p = Process.Start(new ProcessStartInfo("bash", "\"" + Path.Combine(Path.GetDirectoryName(Here()), "../../stubs/devices/scanner.sh") + "\" " + port) { UseShellExecute = false, RedirectStandardInput = true });
+            for (int i = 0; i < 50 && !File.Exists(port); i++) Thread.Sleep(100);
+            return p;
+        }
+
+        static void Until(Func<bool> done, int n = 100) { for (int i = 0; i < n && !done(); i++) { Application.DoEvents(); Thread.Sleep(100); } }
+
+        static void Scan(Process scanner, string code) { Until(() => false, 5); scanner.StandardInput.WriteLine(code); scanner.StandardInput.Flush(); }
+
+        static string Udi(string di, string exp, string sn) => "01" + di + "112401051" + "7" + exp + "10B1" + Gs + "21" + sn;
+
+        static List<string> Said()
+        {
+            var said = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "UIMessageForm").ToList())
+                { said.Add(f.Controls.Find("lblMessage", true).Single().Text); ((Button)f.Controls.Find("btnOK", true).Single()).PerformClick(); }
+            };
+            timer.Start();
+            return said;
+        }
+
+        int Rows(string where) => Convert.ToInt32(db.Scalar(db.Company, "SELECT COUNT(*) FROM hy_ck_store_sck_detail WHERE " + where));
+
+        void Seed()
+        {
+            if (Convert.ToInt32(db.Scalar(db.Company, "SELECT COUNT(*) FROM udi_di WHERE ZXXSDYCPBS = '06970000000024'")) > 0) return;
+            db.Scalar(db.Company, "INSERT INTO udi_di (ZXXSDYCPBS, CPMCTYMC, GGXH) VALUES ('06970000000024', '输液器', 'B型');"
+                + "INSERT INTO udi_di_devicepackage (di, BZCPBS, BZNHXYJBZCPBS, BZNHXYJCPBSSL) VALUES ('06970000000024', '16970000000021', '06970000000024', 2);"
+                + "INSERT INTO udi_udi_sc_detail (udi_udi_sc_detail_udi, udi_udi_sc_detail_udi_parent, callback_flag) VALUES "
+                + "(CONCAT('0106970000000024112401051729123110B1', CHAR(29), '21C1'), CONCAT('0116970000000021112401051729123110B1', CHAR(29), '21P1'), 0),"
+                + "(CONCAT('0106970000000024112401051729123110B1', CHAR(29), '21C2'), CONCAT('0116970000000021112401051729123110B1', CHAR(29), '21P1'), 0),"
+                + "(CONCAT('0106970000000024112401051729123110B1', CHAR(29), '21R1'), NULL, 1);"
+                + "INSERT INTO hy_ck_store_sck_detail (HY_CK_STORE_SCK_DETAIL_DI, HY_CK_STORE_SCK_DETAIL_UDI, HY_CK_STORE_SCK_DETAIL_21, HY_CK_STORE_SCK_DETAIL_INOUT, HY_CK_STORE_SCK_DETAIL_Count, HY_CK_STORE_SCK_DETAIL_RWD) VALUES "
+                + "('06970000000024', CONCAT('0106970000000024112401051729123110B1', CHAR(29), '21S2'), 'S2', 1, 1, 'SC0'),"
+                + "('06970000000024', CONCAT('0106970000000024112401051729123110B1', CHAR(29), '21R1'), 'R1', 1, 1, 'SC0')");
+        }
+
+        [Fact]
+        public void StockInByScan() => Ui.Run(() =>
+        {
+            Seed();
+            var scanner = Scanner();
+            var form = new _UDI_STORE(1);
+            form.Show();
+            var items = Labels.Find<UIDataGridView>(form, "uiDataGridView2");
+            Scan(scanner, Udi("06970000000024", "291231", "S1"));
+            Until(() => items.Rows.Count == 1);
+            Scan(scanner, Udi("16970000000021", "291231", "P1"));
+            Until(() => items.Rows.Count == 3);
+            Scan(scanner, Udi("06970000000024", "200101", "X1"));
+            Until(() => UIMessageTip.LastText == "UDI失效日期已过，请检查");
+            Assert.Equal(3, items.Rows.Count);
+            Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();
+            form.Close();
+            Assert.Equal(3, Rows("HY_CK_STORE_SCK_DETAIL_INOUT = 1 AND HY_CK_STORE_SCK_DETAIL_Name = '输液器' AND UserNameCRK = 'admin' AND HY_CK_STORE_SCK_DETAIL_Type = '生产入库'"));
+            Assert.Equal(2, Rows("HY_CK_STORE_SCK_DETAIL_UDI LIKE '%21C_'"));
+        });
+
+        [Fact]
+        public void StockOutByScan() => Ui.Run(() =>
+        {
+            Seed();
+            var scanner = Scanner();
+            var form = new _UDI_STORE(-1);
+            form.Show();
+            var items = Labels.Find<UIDataGridView>(form, "uiDataGridView2");
+            Labels.Find<UITextBox>(form, "txtCustID").Text = "C001";
+            Scan(scanner, Udi("06970000000024", "291231", "S2"));
+            Until(() => items.Rows.Count == 1);
+            Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();
+            form.Close();
+            Assert.Equal(1, Rows("HY_CK_STORE_SCK_DETAIL_INOUT = -1 AND HY_CK_STORE_SCK_DETAIL_21 = 'S2' AND HY_CK_STORE_SCK_DETAIL_KHMC = 'C001' AND HY_CK_STORE_SCK_DETAIL_Type = '销售出库'"));
+        });
+
+        [Fact]
+        public void StockOutRefusesRecalledCode() => Ui.Run(() =>
+        {
+            Seed();
+            var said = Said();
+            var scanner = Scanner();
+            var form = new _UDI_STORE(-1);
+            form.Show();
+            var items = Labels.Find<UIDataGridView>(form, "uiDataGridView2");
+            Scan(scanner, Udi("06970000000024", "291231", "R1"));
+            Until(() => items.Rows.Count == 1);
+            Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();
+            Until(() => said.Count == 1);
+            form.Close();
+            Assert.StartsWith("存在召回产品，无法出库！", said.Single());
+            Assert.Equal(0, Rows("HY_CK_STORE_SCK_DETAIL_INOUT = -1 AND HY_CK_STORE_SCK_DETAIL_21 = 'R1'"));
+        });
+
+        [Fact]
+        public void TabletStockInByScan() => Ui.Run(() =>
+        {
+            db.Scalar(db.Company, "INSERT INTO udi_di (ZXXSDYCPBS, CPMCTYMC, GGXH) VALUES ('06970000000031', '导管', 'C型')");
+            using (var scanner = Scanner())
+            {
+                var form = new CK_iPad_SCK_CRKForm(1);
+                form.Show();
+                Labels.Find<UIIntegerUpDown>(form, "numScan").Value = 1;
+                var items = Labels.Find<UIDataGridView>(form, "uiDataGridView2");
+                Scan(scanner, Udi("06970000000031", "291231", "T1"));
+                Until(() => items.Rows.Count == 1);
+                Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();
+                form.Close();
+                Assert.Equal(1, Rows("HY_CK_STORE_SCK_DETAIL_INOUT = 1 AND HY_CK_STORE_SCK_DETAIL_21 = 'T1' AND HY_CK_STORE_SCK_DETAIL_RWD LIKE 'SC%' AND HY_CK_STORE_SCK_DETAIL_Name = '导管'"));
+                scanner.StandardInput.Close();
+                scanner.WaitForExit(5000);
+            }
+        });
+
+        [Fact]
+        public void StockHistoryListsTheRecordsOfADi() => Ui.Run(() =>
+        {
+            db.Scalar(db.Company, "INSERT INTO hy_ck_store_sck_detail (HY_CK_STORE_SCK_DETAIL_DI, HY_CK_STORE_SCK_DETAIL_21, HY_CK_STORE_SCK_DETAIL_INOUT, HY_CK_STORE_SCK_DETAIL_Count, HY_CK_STORE_SCK_DETAIL_Time, UserNameCRK) VALUES "
+                + "('06970000000048', 'H1', 1, 1, '2025-01-01 08:00:00', 'admin'), ('06970000000048', 'H1', -1, 1, '2025-01-02 08:00:00', 'admin'), ('06970000000055', 'Z1', 1, 1, '2025-01-03 08:00:00', 'admin')");
+            var form = new CK_iPad_Store_SCK_DetailForm("06970000000048");
+            form.Show();
+            var grid = Labels.Find<UIDataGridView>(form, "uiDataGridView1");
+            Assert.Equal(new object[] { "出库", "入库" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["出入库标记"].Value));
+            form.Close();
+        });
+    }
+}

@@ -1,0 +1,140 @@
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+using CYVEZO.Forms;
+using NPOI.XSSF.UserModel;
+using Sunny.UI;
+using Xunit;
+
+namespace CYVEZO.Tests
+{
+    // 扫码入库 / 扫码出库 (CK_SCK_CRKFormEx, 1411/1412) by the serial scanner stand-in, and 出库单查询 (OFFSHELF_HIS, 1414).
+    public class WarehouseTests : IClassFixture<DbFixture>
+    {
+        const string Lot = "0106970000000031112401011729123110L1", Box = "0116970000000038112401011729123110L1";
+        static readonly string S = Lot + "\u001d21S001", P = Box + "\u001d21P001", N = Lot + "\u001d21S999";
+        readonly DbFixture db;
+
+        public WarehouseTests(DbFixture db)
+        {
+            this.db = db;
+            foreach (var key in new[] { "udi_cer_company_sqlconnection", "udi_cer_company_sqlconnection_erp" }) Labels.SetSetting(key, db.Company);
+            Labels.SetSetting("UserName", "admin");
+        }
+
+        static Process Scanner(string port, [CallerFilePath] string here = "")
+        {
+            var p = Process.Start(new ProcessStartInfo("bash", $"\"{Path.Combine(Path.GetDirectoryName(here), "../../stubs/devices/scanner.sh")}\" \"{port}\"") { UseShellExecute = false, RedirectStandardInput = true });
+            for (int i = 0; i < 50 && !File.Exists(port); i++) Thread.Sleep(100);
+            return p;
+        }
+
+        static void Until(Func<bool> done) { for (int i = 0; i < 80 && !done(); i++) { Application.DoEvents(); Thread.Sleep(100); } }
+
+        static string dialog;
+        static void AnswerDialog()
+        {
+            dialog = null;
+            Dialogs.When<Form>(f => { dialog = f.Controls.Find("lblMessage", true)[0].Text; ((Button)f.Controls.Find("btnOK", true)[0]).PerformClick(); },
+                f => f.Controls.Find("btnOK", true).Any());
+        }
+
+        // One scan at a time, at a person's pace: the form drops what arrives while it handles a scan.
+        static void Scan(Process scanner, string code, Func<bool> done)
+        {
+            for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(100); }
+            scanner.StandardInput.WriteLine(code.Replace("\u001d", @"\x1d"));
+            scanner.StandardInput.Flush();
+            Until(done);
+        }
+
+        [Fact]
+        public void StockInAndOutByScanUnpackingAPackage() => Ui.Run(() =>
+        {
+            db.Scalar(db.Company, "INSERT INTO udi_di (ZXXSDYCPBS, CPMCTYMC, GGXH) VALUES ('06970000000031', '针头', 'G1');"
+                + "INSERT INTO udi_di_devicepackage (di, BZCPBS) VALUES ('06970000000031', '16970000000038');"
+                + $"INSERT INTO udi_udi_sc_detail (udi_udi_sc_detail_udi, udi_udi_sc_detail_udi_parent) VALUES (CONCAT('{Lot}', CHAR(29), '21C001'), CONCAT('{Box}', CHAR(29), '21P001')), (CONCAT('{Lot}', CHAR(29), '21C002'), CONCAT('{Box}', CHAR(29), '21P001')), (CONCAT('{Lot}', CHAR(29), '21S001'), NULL);"
+                + "INSERT INTO mgcmtbldat (table_name, key_1, key_2, key_3, key_4, key_5, key_6, key_7, key_8, key_9, key_10, data_1) VALUES ('DI等级配置表', '16970000000038', '', '', '', '', '', '', '', '', '', '2')");
+            using (var scanner = Scanner(ConfigurationManager.AppSettings["ScannerPortName"]))
+            {
+                var form = new CK_SCK_CRKFormEx(1);
+                form.Show();
+                var rows = Labels.Find<UIDataGridView>(form, "uiDataGridView2").Rows;
+                Scan(scanner, S, () => rows.Count == 1);
+                Scan(scanner, P, () => rows.Count == 3);
+                Assert.Equal("3", Labels.Find<UITextBox>(form, "txtAmount").Text);
+                Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();
+                Assert.Equal("成功", UIMessageTip.LastText);
+                form.Close();
+                Assert.Equal(3L, Convert.ToInt64(db.Scalar(db.Company, "SELECT SUM(HY_CK_STORE_SCK_DETAIL_Count) FROM hy_ck_store_sck_detail WHERE HY_CK_STORE_SCK_DETAIL_INOUT = 1")));
+
+                form = new CK_SCK_CRKFormEx(1);
+                form.Show();
+                AnswerDialog();
+                Scan(scanner, S, () => dialog != null);
+                if (dialog == null) Scan(scanner, S, () => dialog != null); // the first scan after a port reopens is sometimes lost on the pty
+                Assert.Equal("库存内已存在相同UDI产品，请检查", dialog);
+                form.Close();
+
+                form = new CK_SCK_CRKFormEx(-1);
+                form.Show();
+                rows = Labels.Find<UIDataGridView>(form, "uiDataGridView2").Rows;
+                AnswerDialog();
+                Scan(scanner, N, () => dialog != null);
+                Assert.Equal("该产品无库存，请检查", dialog);
+                Scan(scanner, P, () => rows.Count == 2);
+                Scan(scanner, S, () => rows.Count == 3);
+                Labels.Find<UIComboBox>(form, "cbCustName").Text = "医院A";
+                Labels.Find<UITextBox>(form, "txtPrice").Text = "2.5";
+                Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();
+                Assert.Equal("成功", UIMessageTip.LastText);
+                form.Close();
+                scanner.StandardInput.Close();
+                scanner.WaitForExit(5000);
+            }
+            Assert.Equal(0L, Convert.ToInt64(db.Scalar(db.Company, "SELECT SUM(HY_CK_STORE_SCK_DETAIL_Count * HY_CK_STORE_SCK_DETAIL_INOUT) FROM hy_ck_store_sck_detail")));
+            Assert.Equal("3|2.5|7.5|医院A|S001|P001", db.Scalar(db.Company, "SELECT CONCAT_WS('|', amount, price, fee, cust_name, inbox_list, outbox_list) FROM UDI_SCK_EX WHERE sheet_id <> 'CK-H1'"));
+        });
+
+        [Fact]
+        public void OutboundHistoryListsEditsPriceAndExportsTheDeliveryNote() => Ui.Run(() =>
+        {
+            db.Scalar(db.Company, "INSERT INTO udi_download_di (ZXXSDYCPBS, CPMCTYMC, GGXH, unit, ZCZBHHZBAPZBH, TSCCHCZTJ) VALUES ('06970000000048', '敷料', 'F2', '盒', '械注准2024', '常温');"
+                + "INSERT INTO UDI_SCK_EX (sheet_id, dpi, di, type, order_id, amount, price, fee, sheet_idex, cust_name, create_user, create_time, enterprise, product_company) VALUES "
+                + "('CK-H1', '0106970000000048112401151726011410B7', '06970000000048', '销售', 'SO-9', '4', '1', '4', '2099010101', '医院B', 'admin', NOW(), '经营甲', '厂家乙')");
+            AnswerDialog();
+            var form = new OFFSHELF_HIS();
+            form.Show();
+            Assert.Null(dialog);
+            var grid = Labels.Find<UIDataGridView>(form, "udv1");
+            var row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["订单号"].Value) == "SO-9");
+            Assert.Equal(new object[] { "敷料", "F2", "盒", "B7", "240115", "260114", DateTime.Today },
+                new[] { "名称", "规格", "单位", "生产批号", "生产日期", "失效日期", "操作日期" }.Select(c => row.Cells[c].Value));
+
+            var order = Labels.Find<UIComboBox>(form, "cbOrder");
+            order.SelectedIndex = order.Items.IndexOf("SO-9");
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+            Labels.Find<UITextBox>(form, "txtPrice").Text = "2.5";
+            Labels.Find<UISymbolButton>(form, "btnModify1").PerformClick();
+            Assert.Equal("2.5|10.0", db.Scalar(db.Company, "SELECT CONCAT(price, '|', fee) FROM UDI_SCK_EX WHERE sheet_id = 'CK-H1'"));
+
+            string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "成品出库");
+            var before = Directory.Exists(dir) ? Directory.GetFiles(dir) : new string[0];
+            Labels.Find<UISymbolButton>(form, "btnExport2").PerformClick();
+            // The note is saved; opening it then fails under Mono (shell execute of a file: Access denied), so the code reports that.
+            Until(() => dialog != null);
+            Assert.Equal("生成Excel文件时出错：Access denied", dialog);
+            form.Close();
+            string file = Directory.GetFiles(dir).Except(before).Single();
+            var sheet = new XSSFWorkbook(file).GetSheetAt(0);
+            Assert.Equal("医院B", sheet.GetRow(3).GetCell(9).StringCellValue);
+            Assert.Equal("敷料", sheet.GetRow(6).GetCell(0).StringCellValue);
+            Assert.Equal("械注准2024", sheet.GetRow(6).GetCell(10).StringCellValue);
+        });
+    }
+}
