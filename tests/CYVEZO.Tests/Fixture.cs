@@ -64,7 +64,7 @@ namespace CYVEZO.Tests
         public static void Run(Action action)
         {
             Exception error = null;
-            var done = ui.BeginInvoke((Action)(() => { try { action(); } catch (Exception e) { error = e; } }));
+            var done = ui.BeginInvoke((Action)(() => { try { action(); } catch (Exception e) { error = e; } finally { Dialogs.Pending.ForEach(t => t.Dispose()); Dialogs.Pending.Clear(); } }));
             Assert.True(done.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(1)), "UI thread did not finish");
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
 using System.Windows.Forms;
@@ -104,6 +105,7 @@ namespace CYVEZO.Tests
         public static void When<T>(Action<T> act, Func<T, bool> match = null) where T : Form
         {
             var timer = new Timer { Interval = 100 };
+            Pending.Add(timer);
             timer.Tick += (s, e) =>
             {
                 var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (match == null || match(f)));
@@ -113,5 +115,8 @@ namespace CYVEZO.Tests
             };
             timer.Start();
         }
+
+        /// <summary>Timers of a test that never met their form; Ui.Run stops them when the test ends.</summary>
+        public static readonly List<Timer> Pending = new List<Timer>();
     }
 }

@@ -838,10 +838,10 @@ namespace CYVEZO.Forms
                         Thread.Sleep(50);
                     }
                 }
-                catch (Exception ex)
+                catch (Exception ex) when (!(ex is ThreadAbortException))
                 {
                     // On a receive error, the connection is shut through the button handler and
-                    // the thread exits. Reconnecting needs another click. A closed window shut it already.
+                    // the thread exits. Reconnecting needs another click. 断开 and a closed window abort it.
                     if (IsHandleCreated) this.Invoke(new MethodInvoker(() =>
                     {
                         MessageBox.Show("网口接收错误：" + ex.Message);
