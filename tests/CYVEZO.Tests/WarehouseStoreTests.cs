@@ -52,6 +52,7 @@ namespace CYVEZO.Tests
         {
             var said = new List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            Dialogs.Pending.Add(timer);
             timer.Tick += (s, e) =>
             {
                 foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "UIMessageForm").ToList())

@@ -483,6 +483,7 @@ namespace CYVEZO
                 // Storageable inserts when the id is 0 and updates otherwise, so a pass is saved
                 // on every accepted scan without a button press.
                 db.Storageable(udi_Udi_Cjsm_Detail).ExecuteCommand();
+                udi_Udi_Cjsm_Detail.udi_udi_cjsm_detail_id = db.Queryable<udi_udi_cjsm_detail>().Where(it => it.udi_udi_cjsm_detail_udi == codeTmp).First().udi_udi_cjsm_detail_id;
                 // Each check on a code gets the next sequence number in the history table. For
                 // example, after sequences 1 and 2 the next is 3. The result text is taken from
                 // the switch label.
@@ -985,9 +986,6 @@ namespace CYVEZO
                         t.IsBackground = true;
                         t.Start();
                     }
-                    // This uses the serial port of the shared scanner, which was closed when the
-                    // network was opened.
-                    Main.scannerUtilityStatic.serialPort.DiscardInBuffer();//清空SerialPort控件的Buffer
                 }
             }
             catch (Exception ex)

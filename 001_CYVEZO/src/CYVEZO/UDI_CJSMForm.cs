@@ -189,7 +189,7 @@ namespace CYVEZO
                 data = queryable2.Select(it => new { it.CPMCTYMC, it.GGXH }).FirstOrDefault();
                 if (data == null)
                 {
-                    data = null;
+                    return null;
                 }
             }
             var list = new List<string>();
@@ -507,6 +507,7 @@ namespace CYVEZO
                 // Saved before the history insert, so the history entry always follows a saved
                 // sample.
                 db.Storageable(udi_Udi_Cjsm_Detail).ExecuteCommand();
+                udi_Udi_Cjsm_Detail.udi_udi_cjsm_detail_id = db.Queryable<udi_udi_cjsm_detail>().Where(it => it.udi_udi_cjsm_detail_udi == codeTmp).First()?.udi_udi_cjsm_detail_id ?? 0;
 
                 // The history sequence runs per UDI. With entries 1 and 2 already present, this
                 // scan is written as 3.

@@ -54,10 +54,8 @@ namespace CYVEZO.Forms
                 DbType = SqlSugar.DbType.MySql,
                 IsAutoCloseConnection = true
             });
-            // The join to UserModel has no condition on b, so every user row pairs with every
-            // detail row and a record may appear once per user. Rows come newest first, and later
-            // filtering keeps that order.
-            viewCK_Store_SCK_DetailList = db.Queryable<CK_STORE_SCK_DetailModel, UserModel>((a, b) => a.HY_CK_STORE_SCK_DETAIL_DI == DI).OrderBy((a, b) => a.HY_CK_STORE_SCK_DETAIL_Time, OrderByType.Desc).Select<ViewCK_Store_SCK_Detail>().ToList();
+            // Rows come newest first, and later filtering keeps that order.
+            viewCK_Store_SCK_DetailList = db.Queryable<CK_STORE_SCK_DetailModel>().LeftJoin<UserModel>((a, b) => a.HY_CK_STORE_SCK_DETAIL_User_Id == b.HY_User_Id).Where((a, b) => a.HY_CK_STORE_SCK_DETAIL_DI == DI).OrderBy((a, b) => a.HY_CK_STORE_SCK_DETAIL_Time, OrderByType.Desc).Select<ViewCK_Store_SCK_Detail>().ToList();
             // On an empty result the grid keeps no data source and every filter box does nothing,
             // since RefreshData checks the same list.
             if (viewCK_Store_SCK_DetailList != null && viewCK_Store_SCK_DetailList.Count() > 0)

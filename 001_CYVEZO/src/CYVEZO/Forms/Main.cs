@@ -83,11 +83,14 @@ namespace CYVEZO.Forms
                 case 412: return new UDI_UDIPrint();
                 case 413: return new RFID_SCAN();
                 case 414: return new UDI_UDICDY_REVIEW();
+                case 501: return new UDI_CJSM();
                 case 504: return new UDI_CHECK_4();
                 case 601: return new ScannerSetting();
                 case 1411: return new CK_SCK_CRKFormEx(1);
                 case 1412: return new CK_SCK_CRKFormEx(-1);
                 case 1414: return new OFFSHELF_HIS();
+                case 1415: return new UDI_iPad_CKGL();
+                case 1416: { var chooser = new DI_CHOOSE(); chooser.ShowDialog(); return chooser.isSet ? new CK_iPad_Store_SCK_DetailForm(chooser.DI) : null; }
                 case 1417: return new _UDI_HIS_NEW();
                 case 1418: return new _UDI_HIS1();
                 case 1419: return new _UDI_STORE(1);

@@ -1,3 +1,4 @@
+using Entitys;
 using Sunny.UI;
 using SqlSugar;
 using System;
@@ -5,6 +6,7 @@ using System.ComponentModel;
 using System.Configuration;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 namespace CYVEZO.iPad
 {
@@ -97,6 +99,20 @@ namespace CYVEZO.iPad
         private void uiButton_close_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        // 出库记录按出库单号、产品、批号汇总，日期含结束当天
+        private void RefreshForm()
+        {
+            DateTime start = uiDatePicker1.Value.Date, end = uiDatePicker2.Value.Date.AddDays(1);
+            string text = uiTextBox1.Text;
+            uiDataGridView1.DataSource = db2.Queryable<CK_STORE_SCK_DetailModel>()
+                .Where(it => it.HY_CK_STORE_SCK_DETAIL_INOUT == -1 && it.HY_CK_STORE_SCK_DETAIL_Time >= start && it.HY_CK_STORE_SCK_DETAIL_Time < end
+                    && (it.HY_CK_STORE_SCK_DETAIL_RWD.Contains(text) || it.HY_CK_STORE_SCK_DETAIL_10.Contains(text)))
+                .ToList()
+                .GroupBy(it => new { it.HY_CK_STORE_SCK_DETAIL_RWD, it.HY_CK_STORE_SCK_DETAIL_Name, it.HY_CK_STORE_SCK_DETAIL_GGXH, it.HY_CK_STORE_SCK_DETAIL_10 })
+                .Select(g => new { ckdh = g.Key.HY_CK_STORE_SCK_DETAIL_RWD, cpmc = g.Key.HY_CK_STORE_SCK_DETAIL_Name, cpgg = g.Key.HY_CK_STORE_SCK_DETAIL_GGXH, batch = g.Key.HY_CK_STORE_SCK_DETAIL_10, cksj = g.Max(it => it.HY_CK_STORE_SCK_DETAIL_Time), sl = g.Sum(it => it.HY_CK_STORE_SCK_DETAIL_Count) })
+                .OrderByDescending(it => it.cksj).ToList();
         }
 
         protected override void Dispose(bool disposing)
