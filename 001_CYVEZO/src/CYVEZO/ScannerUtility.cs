@@ -47,26 +47,27 @@ namespace CYVEZO
             return serialPort.IsOpen;
         }
 
-        // Mono raises no DataReceived on Linux: while the port is open, raise it whenever bytes wait to be read.
+        // Mono raises no DataReceived on Linux: until Close() or a fresh port, raise it whenever bytes wait to be read
+        // (pages that close and reopen serialPort themselves around a dialog keep their scans).
         private void RaiseDataReceived()
         {
             MethodInfo raise = typeof(SerialPort).GetMethod("OnDataReceived", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(SerialDataReceivedEventArgs) }, null);
             object args = Activator.CreateInstance(typeof(SerialDataReceivedEventArgs), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { SerialData.Chars }, null);
             SerialPort port = serialPort;
-            try
+            while (!closed && serialPort == port)
             {
-                while (port.IsOpen)
+                try
                 {
-                    if (port.BytesToRead > 0)
+                    if (port.IsOpen && port.BytesToRead > 0)
                     {
                         raise.Invoke(port, new[] { args });
                     }
-                    Thread.Sleep(50);
                 }
-            }
-            catch (Exception)
-            {
-                // the device went away (port closed or unplugged): nothing more to raise
+                catch (Exception)
+                {
+                    // the device went away (port closed or unplugged): wait for a reopen
+                }
+                Thread.Sleep(50);
             }
         }
 

@@ -326,7 +326,6 @@ namespace CYVEZO
                     }
                     else
                     {
-                        ShowErrorTip("该一级码已关联！");
                         return;
                     }
 
@@ -359,10 +358,11 @@ namespace CYVEZO
                     try
                     {
                         // DPI检查
-                        if (!CheckBindDPI())
-                            return;
-                        updateGlgx();
-                        ShowSuccessTip("关联成功！");
+                        if (CheckBindDPI())
+                        {
+                            updateGlgx();
+                            ShowSuccessTip("关联成功！");
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -390,10 +390,11 @@ namespace CYVEZO
                     try
                     {
                         // DPI检查
-                        if (!CheckBindDPI())
-                            return;
-                        updateGlgx();
-                        ShowSuccessTip("关联成功！");
+                        if (CheckBindDPI())
+                        {
+                            updateGlgx();
+                            ShowSuccessTip("关联成功！");
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -419,9 +420,15 @@ namespace CYVEZO
                 // 已有上级码则不可再绑定
                 mySqlCommand.CommandText = "SELECT udi_udi_sc_detail_udi_parent FROM udi_udi_sc_detail WHERE udi_udi_sc_detail_udi = @udi";
                 mySqlCommand.Parameters.AddWithValue("@udi", strIncoming);
-                string temp = mySqlCommand.ExecuteScalar().ToString();
-                if (!mySqlCommand.ExecuteScalar().IsEmpty())
+                object temp = mySqlCommand.ExecuteScalar();
+                if (temp == null)
                 {
+                    ShowErrorTip("该码不存在！");
+                    return false;
+                }
+                if (!temp.IsEmpty())
+                {
+                    ShowErrorTip("该一级码已关联！");
                     return false;
                 }
                 else
@@ -837,11 +844,7 @@ namespace CYVEZO
             {
                 for (int j = 0; j < dataTable.Columns.Count; j++)
                 {
-                    if (i < 1)
-                    {
-                        ws.Cells[i + 2, j + 1] = dataTable.Rows[i][j].ToString();
-                    }
-                    else break;
+                    ws.Cells[i + 2, j + 1] = dataTable.Rows[i][j].ToString();
                 }
                 ws.Cells[i + 2, 3] = dataTable.Rows[i][2].ToString();
             }

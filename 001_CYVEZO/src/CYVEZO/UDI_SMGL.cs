@@ -318,7 +318,6 @@ namespace CYVEZO
                     }
                     else
                     {
-                        ShowErrorTip("该一级码已关联！");
                         return;
                     }
                 }
@@ -349,9 +348,11 @@ namespace CYVEZO
                             treeView1.Nodes[0].Text = strIncoming;
                             try
                             {
-                                if (!CheckBindDPI()) return;
-                                updateGlgx();
-                                ShowSuccessTip("关联成功！");
+                                if (CheckBindDPI())
+                                {
+                                    updateGlgx();
+                                    ShowSuccessTip("关联成功！");
+                                }
                             }
                             catch (Exception ex)
                             {
@@ -378,9 +379,11 @@ namespace CYVEZO
                 {
                     try
                     {
-                        if (!CheckBindDPI()) return;
-                        updateGlgx();
-                        ShowSuccessTip("关联成功！");
+                        if (CheckBindDPI())
+                        {
+                            updateGlgx();
+                            ShowSuccessTip("关联成功！");
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -406,9 +409,15 @@ namespace CYVEZO
                 // 检查一级绑定二级有没有
                 cmd.CommandText = "SELECT udi_udi_sc_detail_udi_parent FROM udi_udi_sc_detail WHERE udi_udi_sc_detail_udi = @udi";
                 cmd.Parameters.AddWithValue("@udi", strIncoming);
-                string parent = cmd.ExecuteScalar().ToString();
-                if (!Ext.IsEmpty(cmd.ExecuteScalar()))
+                object parent = cmd.ExecuteScalar();
+                if (parent == null)
                 {
+                    ShowErrorTip("该码不存在！");
+                    return false;
+                }
+                if (!Ext.IsEmpty(parent))
+                {
+                    ShowErrorTip("该一级码已关联！");
                     return false;
                 }
 
@@ -814,19 +823,13 @@ namespace CYVEZO
                 workSheet.Cells[1, i + 1] = dt.Columns[i].ColumnName;
             }
 
-            // Only the first data row gets all three columns. Later rows get column 3 only, so
-            // their parent and UDI cells stay blank.
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 //外循环 ：每行
 
                 for (int j = 0; j < dt.Columns.Count; j++) //内循环 每列
                 {
-                    if (i < 1)
-                        workSheet.Cells[i + 2, j + 1] = dt.Rows[i][j].ToString();//对单元格进行赋值
-
-                    else //行数转列数
-                        break;
+                    workSheet.Cells[i + 2, j + 1] = dt.Rows[i][j].ToString();//对单元格进行赋值
                 }
                 workSheet.Cells[i + 2, 3] = dt.Rows[i][2].ToString();
             }

@@ -68,6 +68,9 @@ namespace CYVEZO.Forms
                 case 106: return new UDI_SMYZ();
                 case 108: return new DI_STATISTICS();
                 case 109: return new UDI_ZS();
+                case 201: return new UDI_BIND();
+                case 202: return new UDI_SMGL();
+                case 203: return new UDI_BIND_HIS();
                 case 301: return new UDI_LXKF();
                 case 302: return new UDI_NOTICE();
                 case 401: return new UDI_UDISC();

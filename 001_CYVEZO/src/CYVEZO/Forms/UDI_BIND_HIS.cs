@@ -370,16 +370,7 @@ namespace CYVEZO.Forms
             {
                 for (int j = 0; j < dt1.Columns.Count; j++)
                 {
-
-                    if (i < 1)
-                    {
-                        worksheet.Cells[i + 2, j + 1] = dt1.Rows[i][j].ToString();
-                    }
-                    else
-                    {
-                        break;
-
-                    }
+                    worksheet.Cells[i + 2, j + 1] = dt1.Rows[i][j].ToString();
                 }
                 worksheet.Cells[i + 2, 3] = dt1.Rows[i][2].ToString();
             }
