@@ -62,7 +62,8 @@ namespace CYVEZO.Forms
                 config.AppSettings.Settings.Add("Res_Port1", "");
             else
                 txtPort1.Text = ConfigurationManager.AppSettings["Res_Port1"].ToString();
-            config.Save(ConfigurationSaveMode.Modified);
+            // Full: Mono writes an unchanged appSettings section empty under Modified.
+            config.Save(ConfigurationSaveMode.Full);
             ConfigurationManager.RefreshSection("appSettings");
             #endregion
             // The queue of serial numbers that are written to tags and sent to the printing

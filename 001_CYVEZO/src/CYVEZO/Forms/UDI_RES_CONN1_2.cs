@@ -99,7 +99,8 @@ namespace CYVEZO.Forms
             else
                 btnMode3.Text = ConfigurationManager.AppSettings["Res_Mode3"].ToString();
             // Save writes any keys just added, so later Value assignments find them.
-            config.Save(ConfigurationSaveMode.Modified);
+            // Full: Mono writes an unchanged appSettings section empty under Modified.
+            config.Save(ConfigurationSaveMode.Full);
             ConfigurationManager.RefreshSection("appSettings");
 
             udv.AddColumn("序号", "id", 100, DataGridViewContentAlignment.MiddleCenter, true);
@@ -260,6 +261,7 @@ namespace CYVEZO.Forms
             stream3?.Close();
             client3?.Close();
             plc?.ConnectClose();
+            plc = null; // ends the PLC polling loop
             timer?.Stop();
             synth.Dispose();
         }
@@ -703,7 +705,7 @@ namespace CYVEZO.Forms
                 if (cdgvIP01.Text== "")
                     plc.CommunicationPipe = new PipeTcpNet(txtIP0.Text, Sunny.UI.StringEx.ToInt(txtPort0.Text)) { ConnectTimeOut = 5000, ReceiveTimeOut = 10000, SleepTime = 0, SocketKeepAliveTime = -1, IsPersistentConnection = true, };
                 else
-                    plc.CommunicationPipe = new PipeTcpNet(txtIP0.Text, Sunny.UI.StringEx.ToInt(txtPort0.Text)) { ConnectTimeOut = 5000, ReceiveTimeOut = 10000, SleepTime = 0, SocketKeepAliveTime = -1, IsPersistentConnection = true, LocalBinding = new IPEndPoint(IPAddress.Parse(cdgvIP01.Text), 0) };
+                    plc.CommunicationPipe = new PipeTcpNet(txtIP0.Text, Sunny.UI.StringEx.ToInt(txtPort0.Text)) { ConnectTimeOut = 5000, ReceiveTimeOut = 10000, SleepTime = 0, SocketKeepAliveTime = -1, IsPersistentConnection = true, LocalBinding = new IPEndPoint(IPAddress.Parse(GetIp(cdgvIP01.Text)), 0) };
 
                 OperateResult connectResult = plc.ConnectServer();
 

@@ -124,9 +124,9 @@ namespace CYVEZO.Forms
 				// has no codes.
 				f.module = this.module;
 				f.ShowDialog();
-				// This path keeps this form's own list and appends one empty string instead of
-				// taking the marking screen's results.
-				this.strIncomingAllS.Add("");
+				// Serial-less rows match the one empty string, added only when the marking screen marked codes.
+				if (f.strIncomingAllS.Count > 0)
+					this.strIncomingAllS.Add("");
 			}else{
 				UDI_RES_CONN1_2 f = new UDI_RES_CONN1_2();
 				f.strIncomingAll2 = this.strIncomingAll2;

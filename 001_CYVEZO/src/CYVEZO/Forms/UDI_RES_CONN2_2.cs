@@ -122,7 +122,8 @@ namespace CYVEZO.Forms
             else cdgvIP41.Text = ConfigurationManager.AppSettings["Res_IP41"].ToString();
             // Saving and refreshing lets ConfigurationManager.AppSettings see keys that were just
             // added.
-            config.Save(ConfigurationSaveMode.Modified);
+            // Full: Mono writes an unchanged appSettings section empty under Modified.
+            config.Save(ConfigurationSaveMode.Full);
             ConfigurationManager.RefreshSection("appSettings");
 
             udv.AddColumn("序号", "id");//增加列的时候允许单元格不赋值
@@ -300,6 +301,7 @@ namespace CYVEZO.Forms
             stream4?.Close();
             client4?.Close();
             plc?.ConnectClose();
+            plc = null; // ends the PLC polling loop
             timer?.Stop();
             synth.Dispose();
         }
@@ -899,7 +901,7 @@ namespace CYVEZO.Forms
                         SleepTime = 0,
                         SocketKeepAliveTime = -1, // socket 长连接
                         IsPersistentConnection = true, // 设置为长连接
-                        LocalBinding = new IPEndPoint(IPAddress.Parse(cdgvIP01.Text), 0)
+                        LocalBinding = new IPEndPoint(IPAddress.Parse(GetIp(cdgvIP01.Text)), 0)
                     };
 
                 // 连接PLC

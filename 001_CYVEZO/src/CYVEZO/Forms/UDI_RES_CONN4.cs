@@ -146,7 +146,8 @@ namespace CYVEZO.Forms
 
             // RefreshSection makes ConfigurationManager.AppSettings reread the saved file instead
             // of serving cached values.
-            config.Save(ConfigurationSaveMode.Modified);
+            // Full: Mono writes an unchanged appSettings section empty under Modified.
+            config.Save(ConfigurationSaveMode.Full);
             ConfigurationManager.RefreshSection("appSettings");
 
             RT1.ForeColor = Color.PaleVioletRed;         
@@ -165,6 +166,7 @@ namespace CYVEZO.Forms
             client4?.Close();
 
             plc?.ConnectClose();//关闭PLC连接
+            plc = null; // ends the PLC polling loop
         }
 
 

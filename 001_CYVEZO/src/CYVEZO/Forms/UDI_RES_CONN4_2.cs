@@ -146,7 +146,8 @@ namespace CYVEZO.Forms
 
             // Missing keys are added empty and saved first, so the Connect handlers can assign
             // Settings[...].Value without creating entries.
-            config.Save(ConfigurationSaveMode.Modified);
+            // Full: Mono writes an unchanged appSettings section empty under Modified.
+            config.Save(ConfigurationSaveMode.Full);
             ConfigurationManager.RefreshSection("appSettings");
 
 
@@ -347,6 +348,7 @@ namespace CYVEZO.Forms
             stream4?.Close();
             client4?.Close();
             plc?.ConnectClose();
+            plc = null; // ends the PLC polling loop
 
             // 停止定时器
             timer?.Stop();
@@ -1375,7 +1377,7 @@ namespace CYVEZO.Forms
                         SleepTime = 0,
                         SocketKeepAliveTime = -1,
                         IsPersistentConnection = true,
-                        LocalBinding = new IPEndPoint(IPAddress.Parse(cdgvIP01.Text), 0)
+                        LocalBinding = new IPEndPoint(IPAddress.Parse(GetIp(cdgvIP01.Text)), 0)
                     };
                 var connectResult = plc.ConnectServer();//连接
                 if (connectResult.IsSuccess)
