@@ -24,5 +24,7 @@ if [ -z "$DISPLAY" ]; then
   Xvfb :$N -screen 0 1366x768x24 >/dev/null 2>&1 & XPID=$!
   export DISPLAY=:$N; sleep 1; echo "Xvfb on DISPLAY=:$N"
 fi
+# with no sound card, Mono's SoundPlayer spins on a missing ALSA device: give it ALSA's null device
+[ -e /proc/asound/card0 ] || { echo 'pcm.!default { type null }' > "$DB/asound.conf"; export ALSA_CONFIG_PATH=/usr/share/alsa/alsa.conf:$DB/asound.conf; }
 cd "$BIN"
 MONO_IOMAP=all MONO_CONFIG="$DB/mono.config" mono CYVEZO.exe

@@ -56,8 +56,12 @@ namespace Modbus.Device
         {
             var frame = new[] { slave, function }.Concat(data).ToList();
             frame.Add(Lrc(frame));
-            port.Write(":" + string.Concat(frame.Select(b => b.ToString("X2"))) + "\r\n");
-            string line = port.ReadLine().Trim();
+            string line;
+            lock (port) // one request at a time on the port, as NModbus's transport does
+            {
+                port.Write(":" + string.Concat(frame.Select(b => b.ToString("X2"))) + "\r\n");
+                line = port.ReadLine().Trim();
+            }
             if (!line.StartsWith(":") || line.Length < 7 || line.Length % 2 == 0) throw new IOException("Message frame must start with ':'.");
             var a = Enumerable.Range(0, (line.Length - 1) / 2).Select(i => Convert.ToByte(line.Substring(1 + 2 * i, 2), 16)).ToArray();
             if (Lrc(a.Take(a.Length - 1)) != a[a.Length - 1]) throw new IOException("Checksum LRC failed.");

@@ -134,7 +134,7 @@ namespace SqlSugar
         public IStorageable<T> Storageable<T>(T data) where T : class, new() => new IStorageable<T>(this, new List<T> { data });
         public IStorageable<T> Storageable<T>(List<T> dataList) where T : class, new() => new IStorageable<T>(this, dataList);
 
-        public void BeginTran() => Dc.BeginTransaction();
+        public void BeginTran() { if (Dc.Transaction == null) Dc.BeginTransaction(); } // as SqlSugar: an open transaction goes on
         public void CommitTran() => Run(() => { Dc.CommitTransaction(); return 0; });
         public void RollbackTran() => Run(() => { Dc.RollbackTransaction(); return 0; });
         public void Open() => Dc.OpenDbConnection();

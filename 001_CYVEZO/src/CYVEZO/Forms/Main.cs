@@ -71,6 +71,7 @@ namespace CYVEZO.Forms
                 case 201: return new UDI_BIND();
                 case 202: return new UDI_SMGL();
                 case 203: return new UDI_BIND_HIS();
+                case 207: return new AUTO_BIND_PRINT_M();
                 case 301: return new UDI_LXKF();
                 case 302: return new UDI_NOTICE();
                 case 401: return new UDI_UDISC();
@@ -87,6 +88,7 @@ namespace CYVEZO.Forms
                 case 413: return new RFID_SCAN();
                 case 414: return new UDI_UDICDY_REVIEW();
                 case 501: return new UDI_CJSM();
+                case 503: return new UDI_REPORT();
                 case 504: return new UDI_CHECK_4();
                 case 601: return new ScannerSetting();
                 case 1411: return new CK_SCK_CRKFormEx(1);

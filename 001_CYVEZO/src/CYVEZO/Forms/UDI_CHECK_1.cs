@@ -731,9 +731,7 @@ namespace CYVEZO.Forms
             string udi_rule = C2.Text;
 
             string udi_result = "";
-            // The codeType values "DM-GS1" and "GS1-128" are logged as 码制错误 no matter how the
-            // parse went.
-            if (udi_result == "") udi_result = (udi_rule == "DM-GS1" || udi_rule == "GS1-128") ? "码制错误" : "";
+            if (udi_result == "") udi_result = (udi_rule == "DM-GS1" || udi_rule == "GS1-128") ? "" : "码制错误";
             // When parsing fails, C1 is set to the raw code, so C1 equal to udi0 means 解析错误. A
             // successful parse rewrites C1 as "(01)…(11)…", which never equals the raw text.
             if (udi_result == "") udi_result = udi0 == udi ? "解析错误" : "检验成功";

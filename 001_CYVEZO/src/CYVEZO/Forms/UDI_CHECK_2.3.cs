@@ -226,7 +226,8 @@ namespace CYVEZO.Forms
             {
                 config.AppSettings.Settings.Add("uc_report_version", "1.0.0");
             }
-            config.Save(ConfigurationSaveMode.Modified);
+            // Full: Mono writes an unchanged appSettings section empty under Modified.
+            config.Save(ConfigurationSaveMode.Full);
             ConfigurationManager.RefreshSection("appSettings");
             string report_version = ConfigurationManager.AppSettings["uc_report_version"].ToString();
 
