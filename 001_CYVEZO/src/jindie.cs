@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using System.Net;
 using System.Security.Cryptography;
@@ -21,6 +22,7 @@ public class jindie
     private readonly string _clientSecret;
     private readonly string _clientId;
     private static readonly log4net.ILog log = log4net.LogManager.GetLogger("金蝶调用");
+    private static string baseUrl => ConfigurationManager.AppSettings["jdy_api_url"];
 
 
     public jindie(string appKey, string clientSecret, string clientId)
@@ -439,7 +441,7 @@ public class jindie
 
             //正式地址
             string url =
-                $"https://api.kingdee.com/jdyconnector/app_management/push_app_authorize";
+                $"{baseUrl}/jdyconnector/app_management/push_app_authorize";
 
            
 
@@ -489,7 +491,7 @@ public class jindie
 
             //正式地址
             string url =
-                $"https://api.kingdee.com/jdyconnector/app_management/kingdee_auth_token";
+                $"{baseUrl}/jdyconnector/app_management/kingdee_auth_token";
 
             // 构建请求参数
             var parameters = new Dictionary<string, string>();
@@ -604,7 +606,7 @@ public class jindie
   
             //正式地址
             string url =
-                $"https://api.kingdee.com/jdy/v2/pm/mo_taskbill";
+                $"{baseUrl}/jdy/v2/pm/mo_taskbill";
 
 
             // 构建请求参数
@@ -695,7 +697,7 @@ public class jindie
 
             //正式地址
             string url =
-                $"https://api.kingdee.com/jdy/v2/pm/mo_taskbill_detail";
+                $"{baseUrl}/jdy/v2/pm/mo_taskbill_detail";
 
 
             // 构建请求参数
@@ -753,7 +755,7 @@ public class jindie
 
             //正式地址
             string url =
-                $"https://api.kingdee.com/jdy/v2/scm/sal_order";
+                $"{baseUrl}/jdy/v2/scm/sal_order";
 
 
             // 构建请求参数
@@ -831,7 +833,7 @@ public class jindie
 
             //正式地址
             string url =
-                $"https://api.kingdee.com/jdy/v2/scm/sal_order_detail";
+                $"{baseUrl}/jdy/v2/scm/sal_order_detail";
 
 
             // 构建请求参数
@@ -886,7 +888,7 @@ public class jindie
 
             //正式地址
             string url =
-                $"https://api.kingdee.com/jdy/v2/scm/inv_product";
+                $"{baseUrl}/jdy/v2/scm/inv_product";
 
 
             // 构建请求参数
@@ -942,7 +944,7 @@ public class jindie
 
             //正式地址
             string url =
-                $"https://api.kingdee.com/jdy/v2/scm/inv_product_detail";
+                $"{baseUrl}/jdy/v2/scm/inv_product_detail";
 
 
             // 构建请求参数
@@ -997,7 +999,7 @@ public class jindie
 
             //正式地址
             string url =
-                $"https://api.kingdee.com/jdy/v2/scm/sal_out_bound_detail";
+                $"{baseUrl}/jdy/v2/scm/sal_out_bound_detail";
 
 
             // 构建请求参数
@@ -1347,7 +1349,7 @@ Dictionary<string, string> headers,
 
             //正式地址
             string url =
-                $"https://api.kingdee.com/jdy/v2/scm/inv_product";
+                $"{baseUrl}/jdy/v2/scm/inv_product";
 
 
             // 使用 SendRequestAsync 方法发起请求
@@ -1397,7 +1399,7 @@ Dictionary<string, string> headers,
 
             //正式地址
             string url =
-                $"https://api.kingdee.com/jdy/v2/scm/sal_out_bound";
+                $"{baseUrl}/jdy/v2/scm/sal_out_bound";
 
             var response = SendRequestAsync(
                 method,          // 请求方法作为第一个参数
@@ -1443,7 +1445,7 @@ Dictionary<string, string> headers,
 
             //正式地址
             string url =
-                $"https://api.kingdee.com/jdy/v2/sys/bill_push";
+                $"{baseUrl}/jdy/v2/sys/bill_push";
 
             var response = SendRequestAsync(
                 method,          // 请求方法作为第一个参数

@@ -116,6 +116,21 @@ namespace CYVEZO.Tests
             timer.Start();
         }
 
+        /// <summary>Answers every message box with OK until the test ends, keeping what they said.</summary>
+        public static List<string> Said()
+        {
+            var said = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            Pending.Add(timer);
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "UIMessageForm").ToList())
+                { said.Add(f.Controls.Find("lblMessage", true).Single().Text); ((Button)f.Controls.Find("btnOK", true).Single()).PerformClick(); }
+            };
+            timer.Start();
+            return said;
+        }
+
         /// <summary>Timers of a test that never met their form; Ui.Run stops them when the test ends.</summary>
         public static readonly List<Timer> Pending = new List<Timer>();
     }

@@ -48,19 +48,6 @@ namespace CYVEZO.Tests
 
         static string Udi(string di, string exp, string sn) => "01" + di + "112401051" + "7" + exp + "10B1" + Gs + "21" + sn;
 
-        static List<string> Said()
-        {
-            var said = new List<string>();
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            Dialogs.Pending.Add(timer);
-            timer.Tick += (s, e) =>
-            {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "UIMessageForm").ToList())
-                { said.Add(f.Controls.Find("lblMessage", true).Single().Text); ((Button)f.Controls.Find("btnOK", true).Single()).PerformClick(); }
-            };
-            timer.Start();
-            return said;
-        }
 
         int Rows(string where) => Convert.ToInt32(db.Scalar(db.Company, "SELECT COUNT(*) FROM hy_ck_store_sck_detail WHERE " + where));
 
@@ -119,7 +106,7 @@ namespace CYVEZO.Tests
         public void StockOutRefusesRecalledCode() => Ui.Run(() =>
         {
             Seed();
-            var said = Said();
+            var said = Dialogs.Said();
             var scanner = Scanner();
             var form = new _UDI_STORE(-1);
             form.Show();

@@ -21,6 +21,11 @@ namespace CYVEZO
 
         public bool SupportsUserConfig => false;
 
-        public static void Use() => typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static)?.Invoke(null, new object[] { new MonoConfig() });
+        // System.Web puts its own configuration system in place on first use (jindie's HttpUtility): it is used once first.
+        public static void Use()
+        {
+            System.Web.HttpUtility.UrlEncode("/");
+            typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static)?.Invoke(null, new object[] { new MonoConfig() });
+        }
     }
 }

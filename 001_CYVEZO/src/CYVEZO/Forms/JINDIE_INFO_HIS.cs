@@ -459,8 +459,8 @@ namespace CYVEZO.Forms
         /// </summary>
         private void btnSearch_Click(object sender, EventArgs e) //商品编码查询
         {
-            // Returns without a lookup when the product code field txt1 is empty.
-            if (txt1.Text == "") { return; }
+            // Returns without a lookup when the DI field txtDI is empty.
+            if (txtDI.Text == "") { return; }
             Entitys.di_number di_number = db.Queryable<Entitys.di_number>().Where(x => x.di == txtDI.Text).First();
             if (di_number != null)
             {
@@ -734,6 +734,7 @@ namespace CYVEZO.Forms
                 } 
                 PageData<ProductionOrderRow> pd = response.Data;
                 List<Entitys.production_order> polist = new List<Entitys.production_order>();
+                txt21.Text = "";
                 foreach (var por in pd.Rows)
                 {
                     if (por.Id == null || por.Id == "") continue;
@@ -773,7 +774,7 @@ namespace CYVEZO.Forms
                     po.empid_number = mtd.EmpIdNumber;
                     po.id = mtd.Id;
                     // Only set while txt21 is empty. The first order loaded keeps its id, and
-                    // later rows or later queries do not replace it.
+                    // later rows do not replace it.
                     if (txt21.Text == "")
                     {
                         txt21.Text = mtd.Id;
@@ -1135,6 +1136,8 @@ namespace CYVEZO.Forms
                 }
                 SalePageData<SaleOrderInquiryRow> soi = response.Data;
                 List<SaleOrderDetail> sodlist = new List<SaleOrderDetail>();
+                txt41.Text = "";
+                txt42.Text = "";
                 foreach (var sr in soi.Rows)
                 {
                     if (sr.Id == null || sr.Id == "") continue;
@@ -1152,8 +1155,7 @@ namespace CYVEZO.Forms
                     // The new instance is replaced by the fetched one, so sodlist holds the
                     // objects the API returned.
                     sod = so;
-                    // Only the first order fills txt41 and txt42. Both keep their values until
-                    // they are cleared.
+                    // Only the first order of this query fills txt41 and txt42.
                     if (txt41.Text == "")
                     {
                         txt41.Text = so.Id;

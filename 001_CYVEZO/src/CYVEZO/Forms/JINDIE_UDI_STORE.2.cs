@@ -21,25 +21,9 @@ namespace CYVEZO.Forms
     public partial class JINDIE_UDI_STORE : UIForm
     {
         #region 成员变量
-        /// <summary>
-        /// 设备
-        /// </summary>
-        ScannerUtility scannerUtility;
 
-        /// <summary>
-        /// 通用名称
-        /// </summary>
-        string Name;
 
-        /// <summary>
-        /// 规格型号
-        /// </summary>
-        string GGXH;
 
-        /// <summary>
-        /// 备注
-        /// </summary>
-        string Remark;
         #endregion
 
         #region 窗体连接
@@ -77,28 +61,13 @@ namespace CYVEZO.Forms
         private UIComboDataGridView cdgvJDSheet;
         #endregion
 
-        /// <summary>
-        /// 库存明细
-        /// </summary>
-        private DataTable ckDT;
 
-        /// <summary>
-        /// 入库标记
-        /// </summary>
-        private int flag;
 
-        List<CK_STORE_SCK_DetailModel> cK_STORE_SCK_DetailModelList;
 
 
         #region DataGridView数据更新
 
-        /// <summary>
-        /// When true, cartons are expanded down to their innermost codes instead of only their
-        /// direct children.
-        /// </summary>
-        bool bOverideMode = false;
        
-        SqlSugarClient db;
 
         /// <summary>
         /// 更新DataGridView数据
@@ -120,6 +89,11 @@ namespace CYVEZO.Forms
                 return false;
             }
             UDIModel scanModel = CYVEZO.Utilities.AnalysisUDI.AnalysisUDIString(scannerUtility.Code);
+            if (scanModel == null)
+            {
+                ShowErrorTip("扫码错误");
+                return false;
+            }
             if (!isBrilanixCode)
             {
                 if (udv1_data_list.Count > 0)
@@ -179,11 +153,6 @@ namespace CYVEZO.Forms
                     this.Name = di1.CPMCTYMC;
                     this.GGXH = di1.GGXH;
                 }
-            }
-            if (scanModel == null)
-            {
-                ShowErrorTip("扫码错误");
-                return false;
             }
             //判断失效日期
             if (scanModel.UID_17 != null && DateTime.ParseExact(scanModel.UID_17, "yyMMdd", CultureInfo.InvariantCulture).Date < DateTime.Now.Date)
@@ -540,16 +509,6 @@ namespace CYVEZO.Forms
             return true;
         }
 
-        /// <summary>
-        /// The task-order material lines. When the list is empty, a scan's DI is not checked
-        /// against the task order.
-        /// </summary>
-        List<SaleMaterialEntity> udv1_data_list = new List<SaleMaterialEntity>();
-        /// <summary>
-        /// Used only for stock-ledger queries on CK_STORE_SCK_DetailModel. All DI and carton-tree
-        /// lookups go through db.
-        /// </summary>
-        SqlSugarClient db2 = null;
 
 
 

@@ -407,6 +407,11 @@ namespace CYVEZO.Forms
             };
         
         }
+        // A carton code is one that codes in udi_udi_sc_detail name as their parent.
+        private bool isBrilanix(string str)
+        {
+            return isFuji(str);
+        }
         private bool isFuji(string str)
         {
             using (MySqlConnection conn = new MySqlConnection(ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString()))
@@ -545,7 +550,6 @@ namespace CYVEZO.Forms
                         tempSuccess = UpdateCK_STORE_SCK_DetailDataGrid(scannerUtility);
                     }));
 
-                    scannerUtility.serialPort.DiscardInBuffer();
                     if(tempSuccess)
                     {
                         Thread thread = new Thread(player);

@@ -101,6 +101,7 @@ namespace CYVEZO.Forms
                 case 1419: return new _UDI_STORE(1);
                 case 1420: return new CK_iPad_SCK_CRKForm(1);
                 case 1501: return new JINDIE_INFO_HIS();
+                case 1502: return new JINDIE_UDI_STORE(1);
                 default: return null;
             }
         }
