@@ -68,7 +68,7 @@ namespace CYVEZO.Tests
         [Fact]
         public void SpotCheckPassesTaskCodesFromSerialAndNetworkScannersAndExportsThem()
         {
-            var net = Process.Start(new ProcessStartInfo("python3", $"\"{Here()}netscanner.py\" 0") { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            var net = Process.Start(new ProcessStartInfo("python3", $"\"{Here()}linefeed.py\" 0 cr") { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
             string netPort = net.StandardOutput.ReadLine(), oldPort = ConfigurationManager.AppSettings["cjsm_net_port"];
             string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "抽检记录"), dialog = null;
             Labels.SetSetting("cjsm_net_port", netPort);
