@@ -1,120 +1,15 @@
-using System;
-using System.Configuration;
-using System.Windows.Forms;
 using Entitys;
-using SqlSugar;
-using Sunny.UI;
 
 namespace CYVEZO.Forms
 {
     /// <summary>
     /// 存储或操作信息 of one DI (udi_di_devicestorage rows keyed by di), opened from the DI生成 grid's context menu.
     /// </summary>
-    public class DI_DeviceStorage : UIForm
+    public class DI_DeviceStorage : DI_DeviceRows<udi_di_devicestorage>
     {
-        private string di;
-
-        private SqlSugarClient db = new SqlSugarClient(new ConnectionConfig()
+        public DI_DeviceStorage(string di) : base(di, "存储或操作信息",
+            ("CCHCZTJ", "储存或操作条件", false), ("ZDZ", "最低值", true), ("ZGZ", "最高值", true), ("JLDW", "计量单位", false))
         {
-            ConnectionString = ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(),
-            DbType = SqlSugar.DbType.MySql,
-            IsAutoCloseConnection = true
-        });
-
-        public DI_DeviceStorage(string di)
-        {
-            InitializeComponent();
-            this.di = di;
-            this.Load += (s, e) => RefreshForm();
         }
-
-        private void RefreshForm()
-        {
-            uiDataGridView1.DataSource = db.Queryable<udi_di_devicestorage>().Where(it => it.di == di).ToList();
-        }
-
-        private void uiSymbolButton1_Click(object sender, EventArgs e)
-        {
-            UIEditOption options = new UIEditOption();
-            options.AutoLabelWidth = true;
-            options.Text = "新增存储或操作信息";
-            options.AddText("CCHCZTJ", "储存或操作条件", null, true);
-            options.AddInteger("ZDZ", "最低值", 0, true);
-            options.AddInteger("ZGZ", "最高值", 0, true);
-            options.AddText("JLDW", "计量单位", null, true);
-            UIEditForm frm = new UIEditForm(options);
-            frm.Render();
-            frm.ShowDialog();
-            if (frm.IsOK)
-            {
-                db.Insertable(new udi_di_devicestorage()
-                {
-                    di = di,
-                    CCHCZTJ = options.Dictionary["CCHCZTJ"].Value.ToString(),
-                    ZDZ = (int)options.Dictionary["ZDZ"].Value,
-                    ZGZ = (int)options.Dictionary["ZGZ"].Value,
-                    JLDW = options.Dictionary["JLDW"].Value.ToString()
-                }).ExecuteCommand();
-                RefreshForm();
-            }
-        }
-
-        private void uiSymbolButton2_Click(object sender, EventArgs e)
-        {
-            if (uiDataGridView1.SelectedIndex < 0)
-            {
-                ShowErrorTip("请点击一行数据进行操作.");
-                return;
-            }
-            int id = ((udi_di_devicestorage)uiDataGridView1.SelectedRows[0].DataBoundItem).id;
-            if (ShowAskDialog("是否确认删除？"))
-            {
-                db.Deleteable<udi_di_devicestorage>().Where(it => it.id == id).ExecuteCommand();
-                RefreshForm();
-            }
-        }
-
-        private void InitializeComponent()
-        {
-            this.uiDataGridView1 = new UIDataGridView();
-            this.uiSymbolButton1 = new UISymbolButton();
-            this.uiSymbolButton2 = new UISymbolButton();
-            this.panel1 = new Panel();
-            this.SuspendLayout();
-            this.uiDataGridView1.Init();
-            this.uiDataGridView1.AddColumn("储存或操作条件", "CCHCZTJ", 100, DataGridViewContentAlignment.MiddleCenter, true);
-            this.uiDataGridView1.AddColumn("最低值", "ZDZ", 100, DataGridViewContentAlignment.MiddleCenter, true);
-            this.uiDataGridView1.AddColumn("最高值", "ZGZ", 100, DataGridViewContentAlignment.MiddleCenter, true);
-            this.uiDataGridView1.AddColumn("计量单位", "JLDW", 100, DataGridViewContentAlignment.MiddleCenter, true);
-            this.uiDataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.uiDataGridView1.Dock = DockStyle.Fill;
-            this.uiDataGridView1.Name = "uiDataGridView1";
-            this.uiSymbolButton1.Location = new System.Drawing.Point(10, 8);
-            this.uiSymbolButton1.Name = "uiSymbolButton1";
-            this.uiSymbolButton1.Size = new System.Drawing.Size(100, 35);
-            this.uiSymbolButton1.Text = "新增";
-            this.uiSymbolButton1.Click += new EventHandler(this.uiSymbolButton1_Click);
-            this.uiSymbolButton2.Location = new System.Drawing.Point(120, 8);
-            this.uiSymbolButton2.Name = "uiSymbolButton2";
-            this.uiSymbolButton2.Size = new System.Drawing.Size(100, 35);
-            this.uiSymbolButton2.Text = "删除";
-            this.uiSymbolButton2.Click += new EventHandler(this.uiSymbolButton2_Click);
-            this.panel1.Controls.Add(this.uiSymbolButton1);
-            this.panel1.Controls.Add(this.uiSymbolButton2);
-            this.panel1.Dock = DockStyle.Top;
-            this.panel1.Height = 50;
-            this.AutoScaleMode = AutoScaleMode.None;
-            this.ClientSize = new System.Drawing.Size(600, 400);
-            this.Controls.Add(this.uiDataGridView1);
-            this.Controls.Add(this.panel1);
-            this.Name = "DI_DeviceStorage";
-            this.Text = "存储或操作信息";
-            this.ResumeLayout(false);
-        }
-
-        private UIDataGridView uiDataGridView1;
-        private UISymbolButton uiSymbolButton1;
-        private UISymbolButton uiSymbolButton2;
-        private Panel panel1;
     }
 }
