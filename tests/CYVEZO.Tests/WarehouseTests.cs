@@ -37,11 +37,13 @@ namespace CYVEZO.Tests
         static void Until(Func<bool> done) { for (int i = 0; i < 80 && !done(); i++) { Application.DoEvents(); Thread.Sleep(100); } }
 
         static string dialog;
+        // Answers every dialog until the test ends (a repeated scan may raise a second one), keeping the first one's text.
         static void AnswerDialog()
         {
             dialog = null;
-            Dialogs.When<Form>(f => { dialog = f.Controls.Find("lblMessage", true)[0].Text; ((Button)f.Controls.Find("btnOK", true)[0]).PerformClick(); },
+            void Next() => Dialogs.When<Form>(f => { dialog = dialog ?? f.Controls.Find("lblMessage", true)[0].Text; ((Button)f.Controls.Find("btnOK", true)[0]).PerformClick(); Next(); },
                 f => f.Controls.Find("btnOK", true).Any());
+            Next();
         }
 
         // One scan at a time, at a person's pace: the form drops what arrives while it handles a scan.

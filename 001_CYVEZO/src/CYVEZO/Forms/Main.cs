@@ -90,6 +90,7 @@ namespace CYVEZO.Forms
                 case 501: return new UDI_CJSM();
                 case 503: return new UDI_REPORT();
                 case 504: return new UDI_CHECK_4();
+                case 505: return new UDI_CHECK_spr();
                 case 601: return new ScannerSetting();
                 case 1411: return new CK_SCK_CRKFormEx(1);
                 case 1412: return new CK_SCK_CRKFormEx(-1);

@@ -291,7 +291,7 @@ namespace CYVEZO.Forms
                     }
                     if (C25.Visible)
                     {
-                        rowcnt = 22;
+                        rowcnt++;
                     }
                     if (C26.Visible)
                     {

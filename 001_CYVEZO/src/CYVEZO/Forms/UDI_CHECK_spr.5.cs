@@ -45,10 +45,10 @@ namespace CYVEZO.Forms
                 if (UDI.Length > 0)
                 {
                     UDI原 = UDI[0]["value"].ToString();
-                    tempCode1 = UDI原.Replace("\x1d01", "01");
-                    tempCode1 = tempCode1.Replace("\x1d11", "11");
-                    tempCode1 = tempCode1.Replace("\x1d17", "17");
-                    tempCode1 = tempCode1.Replace("\x1d10", "10");//原始文本处理(包括正确性判断)
+                    tempCode1 = UDI原.Replace("\u001d01", "01");
+                    tempCode1 = tempCode1.Replace("\u001d11", "11");
+                    tempCode1 = tempCode1.Replace("\u001d17", "17");
+                    tempCode1 = tempCode1.Replace("\u001d10", "10");//原始文本处理(包括正确性判断)
                     // If any of the replacements above changed the text, the raw code differed
                     // from its normalized form, and spCode is marked "F". The space and bracket
                     // stripping below comes after this comparison, so it never affects that

@@ -210,14 +210,14 @@ namespace CYVEZO.Forms
             db1.Insertable<UDI_CHECK_1.UDI_CHECK_HIS>(entity).ExecuteCommand();
             // Max over an empty set may throw or return 0, depending on SqlSugar. The new seq is
             // that maximum plus one, so the first record for a code depends on that behaviour.
-            int num1 = db1.Queryable<CHECK_HIS.UDI_SC_CHECK_HIS>().Where(it => it.udi == udi).Max<int>(it => it.seq);
+            int num1 = db1.Queryable<CHECK_HIS.UDI_SC_CHECK_HIS>().Where(it => it.udi == udi0).Max<int>(it => it.seq);
             // Requires a matching detail row. First() over no rows leaves sc_code without a code.
-            string first = db1.Queryable<Entitys.udi_udi_sc_detail>().Where(it => it.udi_udi_sc_detail_udi == udi).Select<string>(it => it.udi_udi_sc_detail_code).First();
+            string first = db1.Queryable<Entitys.udi_udi_sc_detail>().Where(it => it.udi_udi_sc_detail_udi == udi0).Select<string>(it => it.udi_udi_sc_detail_code).First();
             // seq is read and then inserted without a transaction, so two concurrent checks of the
             // same code can get the same seq.
             db1.Insertable<CHECK_HIS.UDI_SC_CHECK_HIS>(new CHECK_HIS.UDI_SC_CHECK_HIS()
             {
-                udi = udi,
+                udi = udi0,
                 seq = num1 + 1,
                 sc_code = first,
                 check_type = "抽检",

@@ -698,9 +698,9 @@ namespace CYVEZO.Forms
             if (config.AppSettings.Settings["uc_report_version"] == null)
             {
                 config.AppSettings.Settings.Add("uc_report_version", "1.0.0");
+                config.Save(System.Configuration.ConfigurationSaveMode.Modified);
+                System.Configuration.ConfigurationManager.RefreshSection("appSettings");
             }
-            config.Save(System.Configuration.ConfigurationSaveMode.Modified);
-            System.Configuration.ConfigurationManager.RefreshSection("appSettings");
             string currentVersion = System.Configuration.ConfigurationManager.AppSettings["uc_report_version"].ToString();
 
             // Only these two report formats exist; the saved version picks the default entry in
@@ -759,147 +759,6 @@ namespace CYVEZO.Forms
             }
         }
 
-        #region UI控件声明
-
-        private UILabel lblUDI;
-        private UISymbolButton btnExport;
-        private UIListBox lbBarcode;
-        private UILabel lblBarcode;
-        private UITextBox txtUDI;
-        private UIPanel pnlUDIInfo3;
-        private UILabel T3;
-        private UILabel R8;
-        private UILabel R7;
-        private UILabel R6;
-        private UILabel R5;
-        private UILabel R4;
-        private UILabel T2;
-        private UILabel R3;
-        private UILabel R2;
-        private UILabel R1;
-        private UILabel R9;
-        private UILabel R10;
-        private UILabel R11;
-        private UILabel R12;
-        private UILabel R13;
-        private UILabel R14;
-        private UILabel R15;
-        private UILabel R16;
-        private UILabel R17;
-        private UILabel R18;
-        private UILabel R19;
-        private UILabel R21;
-        private UILabel R20;
-        private UILabel C21;
-        private UILabel C20;
-        private UILabel C19;
-        private UILabel C18;
-        private UILabel C17;
-        private UILabel C16;
-        private UILabel C15;
-        private UILabel C14;
-        private UILabel C13;
-        private UILabel C12;
-        private UILabel C11;
-        private UILabel C10;
-        private UILabel C9;
-        private UILabel C8;
-        private UILabel C7;
-        private UILabel C6;
-        private UILabel C5;
-        private UILabel C4;
-        private UILabel C3;
-        private UILabel C2;
-        private UILabel C1;
-        private UIPanel pnlUDIInfo1;
-        private UIPanel pnlUDIInfo2;
-        private UISymbolButton btnClose;
-        private UILabel T0;
-        private UIPanel uiPanel1;
-        private UILabel T5;
-        private UILabel S2;
-        private UILabel S1;
-        private UIIntegerUpDown numPercent;
-        private UIIntegerUpDown numTotal;
-        private UILabel C22;
-        private UILabel C23;
-        private UILabel R23;
-        private UILabel R22;
-        private UIPanel pnlOutbox;
-        private UILabel C24;
-        private UILabel C28;
-        private UILabel R28;
-        private UILabel C27;
-        private UILabel R27;
-        private UILabel C26;
-        private UILabel R26;
-        private UILabel C25;
-        private UILabel R25;
-        private UILabel S4;
-        private UILabel S3;
-        private UITextBox SS3;
-        private UITextBox SS4;
-        private UIPanel pnlUDIInfo4;
-        private UILabel T4;
-        private UIRichTextBox TC;
-        private UISymbolButton btnStopVoice;
-        private UISymbolButton btnSS4;
-        private UISymbolButton txtTest;
-        private UISymbolButton btnDelete;
-        private UILabel S5;
-        private UITextBox SS5;
-        private UISymbolButton btnSetImagePath;
-        private UIIntegerUpDown numScan;
-        private UILabel S6;
-        private UISymbolButton btnSetNetPort;
-        private UILabel S7;
-        private UISymbolButton btnOpenNetPort;
-        private UILabel C30;
-        private UILabel R29;
-        private UILabel C29;
-        private UILabel R30;
-        private UIButton TCP客户端连接;
-        private UIButton TCP客户端配置;
-        private UIButton 相机配置;
-        private UIButton 打开相机;
-        private UIButton 尺寸设置;
-        private UILabel uiLabel2;
-        private UILabel labResult;
-        private UILabel uiLabel1;
-        private UILabel C31;
-        private UILabel C36;
-        private UILabel R37;
-        private UILabel C37;
-        private UILabel R36;
-        private UILabel C35;
-        private UILabel R35;
-        private UILabel C34;
-        private UILabel R34;
-        private UILabel C33;
-        private UILabel R33;
-        private UILabel C32;
-        private UILabel R32;
-        private UILabel R43;
-        private UILabel R42;
-        private UILabel R41;
-        private UILabel R44;
-        private UISymbolButton 查询生产单;
-        private UIButton 相机返回格式配置;
-        private UIButton login;
-        private UIButton 模拟测试;
-        private UILabel R46;
-        private UILabel R45;
-        private UILabel R49;
-        private UILabel R48;
-        private UILabel R47;
-        private UILabel C38;
-        private UILabel C40;
-        private UILabel C39;
-        private UILabel R40;
-        private UILabel R39;
-        private UILabel R38;
-
-        #endregion
         /// <summary>
         /// 其他相机返回数据解析
         /// </summary>
@@ -924,6 +783,5 @@ namespace CYVEZO.Forms
         private string photo_level = "";
         private string photo_width_height = "";
 
-        private IContainer components = null;
     }
 }

@@ -160,6 +160,7 @@ namespace CYVEZO.Utilities
                                 // '?'. JSON is decoded as UTF-8.
                                 string textData = System.Text.Encoding.ASCII.GetString(packet.BinaryData);
                                 OnRawDataReceived?.Invoke(textData);
+                                ParseAndNotify(textData);
                             }
                         }
                     }
