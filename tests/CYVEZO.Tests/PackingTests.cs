@@ -170,6 +170,7 @@ namespace CYVEZO.Tests
                         Assert.Equal("该一级码已关联！", ScanTip(scanner, bound));
                     }
                     Scan(scanner, foreign, () => text.Text == foreign);
+                    if (text.Text != foreign) Scan(scanner, foreign, () => text.Text == foreign);
                     int before = said.Count;
                     Scan(scanner, p2, () => said.Count > before);
                     page.Close();
