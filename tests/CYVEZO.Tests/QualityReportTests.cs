@@ -72,7 +72,7 @@ namespace CYVEZO.Tests
         [Fact]
         public void SingleScanShowsTheProductAndLogsTheCheck()
         {
-            int before = Count("SELECT COUNT(*) FROM udi_check_his WHERE mode = 1");
+            int before = Count("SELECT COUNT(*) FROM UDI_SC_CHECK_HIS");
             var scanner = Scanner();
             string[] shown = null, history = null;
             try
@@ -86,7 +86,7 @@ namespace CYVEZO.Tests
                     Dialogs.When<UDI_CHECK_1>(f =>
                     {
                         Send(scanner, "DM-GS1:" + Code1);
-                        WaitFor(() => Count("SELECT COUNT(*) FROM udi_check_his WHERE mode = 1") == before + 1);
+                        WaitFor(() => Count("SELECT COUNT(*) FROM UDI_SC_CHECK_HIS") == before + 1); // written after udi_check_his
                         shown = new[] { "C1", "C2", "C9", "C10", "C12" }.Select(n => Labels.Find<UILabel>(f, n).Text).ToArray();
                         f.Close();
                     });
@@ -104,7 +104,7 @@ namespace CYVEZO.Tests
             finally { Stop(scanner); }
             Assert.Equal(new[] { "(01)06970000000017(11)240105(17)260104(10)B001(21)0001", "DM-GS1", "注射器", "A型", "2024年01月05日" }, shown);
             Assert.Equal(new[] { "DM-GS1", "检验成功", "admin" }, history);
-            Assert.Equal("质检:检验成功", Convert.ToString(db.Scalar(db.Company, "SELECT CONCAT(check_type, ':', result) FROM UDI_SC_CHECK_HIS ORDER BY create_time DESC LIMIT 1")));
+            Assert.Equal("质检:检验成功", Convert.ToString(db.Scalar(db.Company, "SELECT CONCAT(check_type, ':', result) FROM UDI_SC_CHECK_HIS WHERE udi LIKE 'DM-GS1:%' ORDER BY create_time DESC, seq DESC LIMIT 1")));
         }
 
         [Fact]
