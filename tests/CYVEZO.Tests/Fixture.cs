@@ -45,7 +45,8 @@ namespace CYVEZO.Tests
     }
 
     /// <summary>Runs test code on one UI thread (STA, with a message loop, like the program's);
-    /// rethrows what fails there.</summary>
+    /// rethrows what fails there. The forms a test left are finalized while the UI thread waits
+    /// (libgdiplus frees fonts unsafely when the finalizer and the UI thread do so at once).</summary>
     public static class Ui
     {
         static readonly Control ui = Start();
@@ -64,7 +65,7 @@ namespace CYVEZO.Tests
         public static void Run(Action action)
         {
             Exception error = null;
-            var done = ui.BeginInvoke((Action)(() => { try { action(); } catch (Exception e) { error = e; } finally { Dialogs.Pending.ForEach(t => t.Dispose()); Dialogs.Pending.Clear(); } }));
+            var done = ui.BeginInvoke((Action)(() => { try { action(); } catch (Exception e) { error = e; } finally { Dialogs.Pending.ForEach(t => t.Dispose()); Dialogs.Pending.Clear(); GC.Collect(); GC.WaitForPendingFinalizers(); } }));
             Assert.True(done.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(1)), "UI thread did not finish");
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }

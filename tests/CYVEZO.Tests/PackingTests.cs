@@ -124,6 +124,7 @@ namespace CYVEZO.Tests
                 Scan(scanner, a1, () => Labels.Find<UITextBox>(page, "TextBox3").Text == a1);
                 if (Labels.Find<UITextBox>(page, "TextBox3").Text != a1) Scan(scanner, a1, () => Labels.Find<UITextBox>(page, "TextBox3").Text == a1); // the first scan after a port opens is sometimes lost on the pty
                 Scan(scanner, a2, () => Labels.Find<UITextBox>(page, "TextBox3").Text == a2);
+                if (Labels.Find<UITextBox>(page, "TextBox3").Text != a2) Scan(scanner, a2, () => Labels.Find<UITextBox>(page, "TextBox3").Text == a2);
                 Assert.Equal("关联成功！", ScanTip(scanner, p1));
                 Assert.Equal(p1, Parent(a1));
                 Assert.Equal(p1, Parent(a2));
