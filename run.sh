@@ -27,4 +27,5 @@ fi
 # with no sound card, Mono's SoundPlayer spins on a missing ALSA device: give it ALSA's null device
 [ -e /proc/asound/card0 ] || { echo 'pcm.!default { type null }' > "$DB/asound.conf"; export ALSA_CONFIG_PATH=/usr/share/alsa/alsa.conf:$DB/asound.conf; }
 cd "$BIN"
-MONO_IOMAP=all MONO_CONFIG="$DB/mono.config" mono CYVEZO.exe
+# Mono's X input method crashed in XFilterEvent (seen on aarch64): no input method
+MONO_WINFORMS_XIM_STYLE=disabled MONO_IOMAP=all MONO_CONFIG="$DB/mono.config" mono CYVEZO.exe

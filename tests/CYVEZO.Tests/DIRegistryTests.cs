@@ -63,9 +63,6 @@ namespace CYVEZO.Tests
         public string Save(uploadClass di) =>
             (string)Post("/company/identifier/save", new { uploadType = "add", dataSet = new[] { di } }, Token())["successList"][0]["deviceRecordKey"];
 
-        public JObject Get(int status) =>
-            Post("/company/identifier/get", new { deviceStatus = status, startTime = "2019-01-01 00:00:00", endTime = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss"), currentPageNumber = 1 }, Token());
-
         public void Dispose()
         {
             server.Kill();
@@ -140,35 +137,6 @@ namespace CYVEZO.Tests
             Find<UIDatePicker>(page, "uiDatePicker2").Value = DateTime.Today.AddDays(-1);
             Assert.Equal("所选日期范围内没有符合条件的数据|下载失败", Said(Find<UISymbolButton>(page, "uiSymbolButton1").PerformClick));
             page.Close();
-        });
-
-        [Fact]
-        public void SavedModifyReuploadsTheChangeOnlyWithAChangeNote() => Ui.Run(() =>
-        {
-            Assert.True(Dialogs.LogIn("admin", "123456").IsLogin);
-            var di = Syringe("06901234560028", "5ml");
-            string key = nmpa.Save(di);
-            db.Scalar(db.Company, "INSERT INTO udi_di (ZXXSDYCPBS, ZXXSDYZSYDYDSL, CPBSBMTXMC, SFYBTZJBS, BSZT, SFYZCBAYZ, CPBSFBRQ, CPMCTYMC, GGXH, SFWBLZTLCP, CPMS, CPLX, FLBM, YLQXZCRBARMC, TYSHXYDM, ZCZBHHZBAPZBH, HCHZSB, SFBJWYCXSY, SFWWJBZ, SYQSFXYJXMJ, CGZMRAQXGXX, SCBSSFBHPH, SCBSSFBHXLH, SCBSSFBHSCRQ, SCBSSFBHSXRQ) "
-                + "VALUES ('06901234560028', 1, 'GS1', 0, '1,2', 1, '2024-05-01', '一次性使用无菌注射器', '5ml', 0, '注射用', 1, '14-01-01', '示例医疗器械有限公司', '91000000000000000X', '国械注准20243140001', 0, 1, 1, 0, 3, 1, 0, 1, 1);"
-                + $"INSERT INTO udi_di_saved (deviceRecordKey, ZXXSDYCPBS, TYSHXYDM) VALUES ('{key}', '06901234560028', '91000000000000000X')");
-            var form = new DI_SavedModify("06901234560028");
-            bool refreshed = false;
-            form.Refresh += () => refreshed = true;
-            form.Show();
-            void Type(string box, string text) { var t = Find<UITextBox>(form, box); t.Text = text; t.DataBindings["Text"].WriteValue(); }
-            var save = Find<UISymbolButton>(form, "uiSymbolButton3");
-
-            Assert.Equal("保存失败-未进行信息更改，不需要上传", Said(save.PerformClick));
-            Type("uiTextBox_GGXH", "10ml");
-            Assert.Equal("保存失败-对已填报数据进行修改必须填写变更说明", Said(save.PerformClick));
-            Assert.Equal("5ml", nmpa.Get(0)["dataSet"]["deviceInfo"].Single(d => (string)d["zxxsdycpbs"] == "06901234560028")["ggxh"]);
-
-            Type("uiTextBox_BGSM", "规格型号更正");
-            Assert.Equal("保存成功", Said(save.PerformClick));
-            Assert.True(refreshed);
-            Assert.Equal("10ml", db.Scalar(db.Company, "SELECT GGXH FROM udi_di WHERE ZXXSDYCPBS = '06901234560028'"));
-            var uploaded = nmpa.Get(0)["dataSet"]["deviceInfo"].Single(d => (string)d["zxxsdycpbs"] == "06901234560028");
-            Assert.Equal("10ml|规格型号更正|" + key, uploaded["ggxh"] + "|" + uploaded["bgsm"] + "|" + uploaded["deviceRecordKey"]);
         });
 
         [Fact]

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -46,18 +48,21 @@ namespace CYVEZO.Tests
 
     /// <summary>Runs test code on one UI thread (STA, with a message loop, like the program's);
     /// rethrows what fails there. The forms a test left are finalized while the UI thread waits
-    /// (libgdiplus frees fonts unsafely when the finalizer and the UI thread do so at once).</summary>
+    /// (libgdiplus frees fonts unsafely when the finalizer and the UI thread do so at once).
+    /// A test that misses a dialog or a device line fails alone: the forms it opened are closed (a
+    /// dialog's own loop runs that), and a UI thread that still does not come free is replaced.</summary>
     public static class Ui
     {
-        static readonly Control ui = Start();
+        static Thread thread;
+        static Control ui = Start();
 
         static Control Start()
         {
             var ready = new ManualResetEvent(false);
             Control c = null;
-            var t = new Thread(() => { c = new Control(); c.CreateControl(); ready.Set(); Application.Run(); }) { IsBackground = true };
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
+            thread = new Thread(() => { c = new Control(); c.CreateControl(); ready.Set(); Application.Run(); }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
             ready.WaitOne();
             return c;
         }
@@ -65,8 +70,16 @@ namespace CYVEZO.Tests
         public static void Run(Action action)
         {
             Exception error = null;
-            var done = ui.BeginInvoke((Action)(() => { try { action(); } catch (Exception e) { error = e; } finally { Dialogs.Pending.ForEach(t => t.Dispose()); Dialogs.Pending.Clear(); GC.Collect(); GC.WaitForPendingFinalizers(); } }));
-            Assert.True(done.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(1)), "UI thread did not finish");
+            HashSet<Form> before = null;
+            var done = ui.BeginInvoke((Action)(() => { before = new HashSet<Form>(Application.OpenForms.Cast<Form>()); try { action(); } catch (Exception e) { error = e; } finally { Dialogs.Pending.ForEach(t => t.Dispose()); Dialogs.Pending.Clear(); GC.Collect(); GC.WaitForPendingFinalizers(); } }));
+            bool late = !done.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(1));
+            for (int i = 0; i < 10 && !done.IsCompleted; i++)
+            {
+                ui.BeginInvoke((Action)(() => Application.OpenForms.Cast<Form>().Where(f => before?.Contains(f) != true).Reverse().ToList().ForEach(f => f.Close())));
+                done.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(3));
+            }
+            if (!done.IsCompleted) { thread.Abort(); ui = Start(); }
+            Assert.False(late, "UI thread did not finish");
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
     }

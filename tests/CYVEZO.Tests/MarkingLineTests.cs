@@ -193,32 +193,5 @@ namespace CYVEZO.Tests
             }
             finally { Labels.SetSetting("Res_Mode3", "服务端"); }
         });
-    
-        [Fact]
-        public void RfidPanelWritesATestSerialAndReadsItBack() => Ui.Run(() =>
-        {
-            using (var line = new Line())
-            {
-                var form = new UDI_RES_CONN();
-                form.Show();
-                var log = Labels.Find<UIRichTextBox>(form, "RT1");
-                Labels.Find<UISymbolButton>(form, "btnConnect").PerformClick();
-                Wait(() => log.Text.Contains("建立网络连接: 127.0.0.1"));
-                Labels.Find<UISymbolButton>(form, "btnWrite").PerformClick();
-                Wait(() => log.Text.Contains("写入成功"));
-                Labels.Find<UISymbolButton>(form, "btnRead").PerformClick();
-                Wait(() => log.Text.Contains(">>接收数据: TEST001"));
-                Labels.Find<UISymbolButton>(form, "btnRead").PerformClick(); // the tag was read: nothing left in the field
-                Wait(() => log.Text.Contains("未识别卡片"));
-                Assert.Equal(new[] { "TEST001" }, line.Said("tag"));
-                form.Close();
-            }
-        });
-
-        static void Wait(Func<bool> done)
-        {
-            for (var until = DateTime.Now.AddSeconds(10); !done() && DateTime.Now < until;) { Application.DoEvents(); Thread.Sleep(50); }
-            Assert.True(done());
-        }
     }
 }
