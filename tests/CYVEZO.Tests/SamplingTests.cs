@@ -126,7 +126,7 @@ namespace CYVEZO.Tests
                 Labels.SetSetting("cjsm_net_port", oldPort);
             }
             Assert.Equal("0001:2:1|0002:1:1|0003:1:0", db.Scalar(db.Company, "SELECT GROUP_CONCAT(CONCAT_WS(':', udi_udi_cjsm_detail_21, udi_udi_cjsm_detail_count, udi_udi_cjsm_detail_iscer) ORDER BY udi_udi_cjsm_detail_21 SEPARATOR '|') FROM udi_udi_cjsm_detail WHERE udi_udi_cjsm_detail_code = 'SC-J' AND create_user = 'admin'"));
-            Assert.Equal("0001:1|0001:2|0002:1|0003:1", db.Scalar(db.Company, "SELECT GROUP_CONCAT(CONCAT(RIGHT(udi, 4), ':', seq) ORDER BY udi, seq SEPARATOR '|') FROM UDI_SC_CHECK_HIS WHERE sc_code = 'SC-J' AND check_type = '抽检'"));
+            Assert.Equal("0001:1:合格|0001:2:合格|0002:1:合格|0003:1:合格", db.Scalar(db.Company, "SELECT GROUP_CONCAT(CONCAT(RIGHT(udi, 4), ':', seq, ':', result) ORDER BY udi, seq SEPARATOR '|') FROM UDI_SC_CHECK_HIS WHERE sc_code = 'SC-J' AND check_type = '抽检'"));
             // The workbook is saved; opening it then fails under Mono (shell execute of a file), so the code reports that.
             Assert.StartsWith("生成Excel文件时出错：", dialog);
             var sheet = new XSSFWorkbook(Path.Combine(dir, "SC-J抽检记录.xlsx")).GetSheet("SC-J抽检记录");

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -56,6 +57,13 @@ namespace CYVEZO.Tests
                 var text = Labels.Find<UITextBox>(form, "uiTextBox1");
                 text.Text = "Q";
                 listed = Column(grid, "出库单号");
+                // The designer's 24pt cells are drawn (Mono draws no text taller than its row): the first cell holds dark text.
+                using (var shot = new Bitmap(grid.Width, grid.Height))
+                {
+                    grid.DrawToBitmap(shot, new Rectangle(Point.Empty, grid.Size));
+                    var cell = grid.GetCellDisplayRectangle(0, 0, false);
+                    Assert.Contains(Enumerable.Range(cell.Left, cell.Width).SelectMany(x => Enumerable.Range(cell.Top, cell.Height).Select(y => shot.GetPixel(x, y))), c => c.R < 100);
+                }
                 row = new[] { "批号", "出库数量" }.Select(c => grid.Rows[0].Cells[c].Value).ToArray();
                 text.Text = "CK-Q0";
                 none = Column(grid, "出库单号");

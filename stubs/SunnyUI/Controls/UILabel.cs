@@ -10,6 +10,16 @@ namespace Sunny.UI
 
         public UIStyle Style { get; set; }
         public bool StyleCustomMode { get; set; }
+
+        // Mono draws no line taller than the label (Windows clips it): such a label's text is drawn here.
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (Font.Height <= ClientSize.Height) { base.OnPaint(e); return; }
+            int a = (int)TextAlign;
+            var f = TextFormatFlags.WordBreak | ((a & 0x444) != 0 ? TextFormatFlags.Right : (a & 0x222) != 0 ? TextFormatFlags.HorizontalCenter : 0)
+                | ((a & 0xF00) != 0 ? TextFormatFlags.Bottom : (a & 0x0F0) != 0 ? TextFormatFlags.VerticalCenter : 0);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, f);
+        }
     }
 
     public class UILinkLabel : LinkLabel { }

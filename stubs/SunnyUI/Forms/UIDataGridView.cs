@@ -77,6 +77,20 @@ namespace Sunny.UI
             }
         }
 
+        // Mono draws no cell text taller than its row (Windows clips it): new rows, added or bound, grow to fit their cell font.
+        protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e) { base.OnRowsAdded(e); Fit(e.RowIndex, e.RowCount); }
+
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e) { base.OnDataBindingComplete(e); Fit(0, Rows.Count); }
+
+        void Fit(int first, int count)
+        {
+            foreach (var row in Rows.Cast<DataGridViewRow>().Skip(first).Take(count))
+            {
+                int h = row.Cells.Cast<DataGridViewCell>().Select(c => c.InheritedStyle.Font.Height + 4).DefaultIfEmpty(0).Max();
+                if (row.Height < h) row.Height = h;
+            }
+        }
+
         protected override void OnCellClick(DataGridViewCellEventArgs e)
         {
             base.OnCellClick(e);
