@@ -134,7 +134,6 @@ INSERT INTO udi_cer_menu (udi_cer_menu_Code, udi_cer_menu_Name, udi_cer_menu_Par
 (1415,'出库查询',14),
 (1416,'库存查询',14),
 (1417,'UDI追溯',14),
-(1418,'仓库追溯明细',14),
 (1419,'扫码出入库单',14),
 (1420,'平板扫码入库',14),
 (15,'销售管理',NULL),

@@ -39,6 +39,24 @@ namespace CYVEZO.Tests
         });
 
         [Fact]
+        public void ClosingAPageTabRunsItsHandlersAndTheMenuOpensItAnew() => Ui.Run(() =>
+        {
+            var main = OpenMain("admin");
+            var tabs = main.Controls.OfType<TabControl>().Single();
+            main.uiNavMenu1_MenuItemClick(null, null, 408);
+            var page = (UDI_UDICDY_PRINT)tabs.SelectedTab.Controls[0];
+            bool closed = false;
+            page.FormClosed += (s, e) => closed = true;
+            tabs.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "关闭").PerformClick();
+            Assert.True(closed);
+            Assert.Single(tabs.TabPages);
+            main.uiNavMenu1_MenuItemClick(null, null, 408);
+            Assert.NotSame(page, tabs.SelectedTab.Controls[0]);
+            Assert.IsType<UDI_UDICDY_PRINT>(tabs.SelectedTab.Controls[0]);
+            main.Close();
+        });
+
+        [Fact]
         public void UserSeesOnlyHisMenuAndIsRefusedOtherTiles() => Ui.Run(() =>
         {
             db.Scalar(db.Auth, "INSERT INTO udi_cer_userinfo (udi_cer_userinfo_id, udi_cer_userinfo_companyid, udi_cer_userinfo_username, udi_cer_userinfo_pwd, udi_cer_userinfo_duedate) VALUES (3, 1, 'clerk', '123456', '2099-12-31');"

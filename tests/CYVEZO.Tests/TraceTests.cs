@@ -10,7 +10,7 @@ using Xunit;
 namespace CYVEZO.Tests
 {
     // 出库查询 (UDI_iPad_CKGL, 1415) with its order detail, 库存查询 (CK_iPad_Store_SCK_DetailForm, 1416),
-    // UDI追溯 (_UDI_HIS_NEW, 1417, HTML by _UDI_HIS_NEW1) and 仓库追溯明细 (_UDI_HIS1, 1418).
+    // and UDI追溯 (_UDI_HIS_NEW, 1417, HTML by _UDI_HIS_NEW1).
     public class TraceTests : IClassFixture<DbFixture>
     {
         const string Udi = "0106970000000079112402011727013110T7\u001d210007";
@@ -135,17 +135,6 @@ namespace CYVEZO.Tests
             Labels.Find<UIButton>(form, "btnSearch").PerformClick();
             form.Close();
             Assert.Equal("UDI查询失败！系统不存在该UDI！", dialog);
-        });
-
-        [Fact]
-        public void WarehouseTraceDetailHidesItsEmptyFields() => Ui.Run(() =>
-        {
-            var main = OpenMain();
-            bool[] shown = null;
-            Dialogs.When<_UDI_HIS1>(f => { shown = new[] { "lbl", "txt", "lbl1", "txt1" }.Select(n => f.Controls.Find(n, true).Single().Visible).ToArray(); Labels.Find<UIButton>(f, "btnClose").PerformClick(); });
-            main.uiNavMenu1_MenuItemClick(null, null, 1418);
-            main.Close();
-            Assert.Equal(new[] { true, true, false, false }, shown);
         });
     }
 }

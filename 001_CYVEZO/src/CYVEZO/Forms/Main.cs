@@ -27,6 +27,10 @@ namespace CYVEZO.Forms
             this.uiNavMenu1.Width = 220;
             this.uiNavMenu1.MenuItemClick += this.uiNavMenu1_MenuItemClick;
             this.tabControl1.Dock = DockStyle.Fill;
+            this.tabControl1.ContextMenuStrip = new ContextMenuStrip();
+            this.tabControl1.ContextMenuStrip.Items.Add("关闭", null, (s, e) => ClosePage(tabControl1.SelectedTab));
+            this.tabControl1.ContextMenuStrip.Opening += (s, e) => e.Cancel = tabControl1.SelectedTab?.Tag as int? == 0;
+            this.tabControl1.MouseDown += TabControl1_MouseDown;
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.uiNavMenu1);
             this.Text = "示例-UDI应用系统软件";
@@ -98,7 +102,6 @@ namespace CYVEZO.Forms
                 case 1415: return new UDI_iPad_CKGL();
                 case 1416: { var chooser = new DI_CHOOSE(); chooser.ShowDialog(); return chooser.isSet ? new CK_iPad_Store_SCK_DetailForm(chooser.DI) : null; }
                 case 1417: return new _UDI_HIS_NEW();
-                case 1418: return new _UDI_HIS1();
                 case 1419: return new _UDI_STORE(1);
                 case 1420: return new CK_iPad_SCK_CRKForm(1);
                 case 1501: return new JINDIE_INFO_HIS();
@@ -139,6 +142,24 @@ namespace CYVEZO.Forms
             tabControl1.TabPages.Add(tabPage);
             tabControl1.SelectedTab = tabPage;
             page.Show();
+        }
+
+        //右键选中鼠标下的页签，菜单"关闭"关掉它（首页除外）
+        private void TabControl1_MouseDown(object sender, MouseEventArgs e)
+        {
+            for (int i = 0; i < tabControl1.TabCount; i++)
+            {
+                if (e.Button == MouseButtons.Right && tabControl1.GetTabRect(i).Contains(e.Location)) tabControl1.SelectedIndex = i;
+            }
+        }
+
+        //关闭页面：先走页面自己的FormClosing/FormClosed，再移除页签，菜单再点时重新打开
+        private void ClosePage(TabPage tabPage)
+        {
+            ((Form)tabPage.Controls[0]).Close();
+            tabControl1.SelectedIndex = tabControl1.TabPages.IndexOf(tabPage) - 1;
+            tabControl1.TabPages.Remove(tabPage);
+            tabPage.Dispose();
         }
     }
 }
