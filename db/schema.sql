@@ -52,6 +52,14 @@ CREATE TABLE hy_ck_store_ck (id INT AUTO_INCREMENT PRIMARY KEY, lhr VARCHAR(10),
 CREATE TABLE udi_di_companycode_detail (companyCode TEXT, ZCZBHHZBAPZBH TEXT);
 CREATE TABLE SAP_TRAN_LOG (order_id TEXT, box_type TEXT, di TEXT, sale_barcode TEXT, udi_10 TEXT, udi_11 TEXT, udi_17 TEXT, udi_code TEXT, udi_qty TEXT, create_user_id TEXT, create_time DATETIME);
 INSERT INTO hy_user VALUES (1, 'admin');
+-- the sample company's 厂商代码 with its 注册证, a few 器械目录分类代码 and one 质检 inspector (qc / 123456)
+INSERT INTO udi_di_companycode (id, companycode, isPrimary, ZCRBARMC, TYSHXYDM) VALUES (1, '6970000', 1, '示例医疗器械有限公司', '91000000000000000X');
+INSERT INTO udi_di_companycode_detail VALUES ('6970000', '国械注准20240001');
+INSERT INTO udi_qxfl VALUES
+('14-01-01', '14', '注输、护理和防护器械', '01', '注射、穿刺器械', '01', '注射泵'),
+('14-14-01', '14', '注输、护理和防护器械', '14', '医护人员防护用品', '01', '防护口罩'),
+('14-14-02', '14', '注输、护理和防护器械', '14', '医护人员防护用品', '02', '防护服');
+INSERT INTO udi_checkuser VALUES (1, 'qc', '123456');
 INSERT INTO udi_gencode VALUES ('401', 'SC', 'yyyyMMdd', 4, '2000-01-01', 0);
 -- label field catalogue (bar_template adds the further fields itself)
 INSERT INTO ysdtemplateinfo (ID, TemplateId, TmpFL) VALUES

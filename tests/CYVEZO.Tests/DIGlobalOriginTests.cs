@@ -109,29 +109,29 @@ namespace CYVEZO.Tests
             Find<UITextBox>(form, "uiTextBox_CPMS").Text = "非无菌";
             Find<UIComboDataGridView>(form, "uiComboDataGridView_FLBM").Text = "14-14-01";
             ((UICheckBox)Find<UICheckBoxGroup>(form, "uiCheckBoxGroup_BSZT").Controls[1]).Checked = true;
-            var box = "1691234567001";
-            var fill = new Dictionary<string, string> { ["PKG12"] = "箱", ["PKG13"] = "20", ["PKG14"] = di,
+            string box = "1691234567001", box1 = box + GenJyw(box), crate = "2691234567001", wrong = crate + (GenJyw(crate) + 1) % 10;
+            var fill = new Dictionary<string, string> { ["PKG11"] = box1, ["PKG12"] = "箱", ["PKG13"] = "20", ["PKG14"] = di, ["PKG22"] = "件", ["PKG23"] = "4", ["PKG24"] = box1,
                 ["STR11"] = "温度", ["STR12"] = "-20", ["STR13"] = "40", ["STR14"] = "℃", ["DCL11"] = "长度", ["DCL12"] = "175", ["DCL13"] = "mm" };
             foreach (var kv in fill) Find<Control>(form, kv.Key).Text = kv.Value;
             form.ValidateChildren();
 
-            // a package code whose check digit is wrong is refused and nothing is kept
-            Find<Control>(form, "PKG11").Text = box + "0";
+            // a package code whose check digit is wrong is refused and nothing is kept, not even the code of the package before it
+            Find<Control>(form, "PKG21").Text = wrong;
             Click(form, "uiSymbolButton3");
-            Assert.Equal($"包装产品标识{box}0校验位不正确！", said.Last());
-            Assert.Equal(0L, Company($"SELECT COUNT(*) FROM udi_di WHERE ZXXSDYCPBS = '{di}'"));
+            Assert.Equal($"包装产品标识{wrong}校验位不正确！", said.Last());
+            Assert.Equal(0L, Company($"SELECT (SELECT COUNT(*) FROM udi_di WHERE ZXXSDYCPBS = '{di}') + (SELECT COUNT(*) FROM udi_di_gen WHERE CSDM = '691234567')"));
 
-            Find<Control>(form, "PKG11").Text = box + GenJyw(box);
+            Find<Control>(form, "PKG21").Text = crate + GenJyw(crate);
             Click(form, "uiSymbolButton3");
             Assert.Equal("保存成功", UIMessageTip.LastText);
             Assert.True(refreshed && form.IsDisposed);
             Assert.Equal("医用外科口罩|2|14-14-01|某医疗器械有限公司|国械注准20240001",
                 Company($"SELECT CONCAT_WS('|', CPMCTYMC, BSZT, FLBM, YLQXZCRBARMC, ZCZBHHZBAPZBH) FROM udi_di WHERE ZXXSDYCPBS = '{di}'"));
-            Assert.Equal($"{box}{GenJyw(box)}|箱|20|{di}", Company($"SELECT CONCAT_WS('|', BZCPBS, CPBZJB, BZNHXYJCPBSSL, BZNHXYJBZCPBS) FROM udi_di_devicepackage WHERE di = '{di}'"));
+            Assert.Equal($"{box1}|箱|20|{di},{crate}{GenJyw(crate)}|件|4|{box1}", Company($"SELECT GROUP_CONCAT(CONCAT_WS('|', BZCPBS, CPBZJB, BZNHXYJCPBSSL, BZNHXYJBZCPBS) ORDER BY BZCPBS) FROM udi_di_devicepackage WHERE di = '{di}'"));
             Assert.Equal("温度|-20|40|℃", Company($"SELECT CONCAT_WS('|', CCHCZTJ, ZDZ, ZGZ, JLDW) FROM udi_di_devicestorage WHERE di = '{di}'"));
             Assert.Equal("长度|175|mm", Company($"SELECT CONCAT_WS('|', LCSYCCLX, CCZ, CCDW) FROM udi_di_deviceclinical WHERE di = '{di}'"));
             Assert.Equal("admin 新建", Company($"SELECT CONCAT(username, ' ', action) FROM udi_actionlog WHERE di = '{di}'"));
-            Assert.Equal("0-001,1-001", Company("SELECT GROUP_CONCAT(CONCAT(BZZSF, '-', XMDM) ORDER BY BZZSF) FROM udi_di_gen WHERE CSDM = '691234567'"));
+            Assert.Equal("0-001,1-001,2-001", Company("SELECT GROUP_CONCAT(CONCAT(BZZSF, '-', XMDM) ORDER BY BZZSF) FROM udi_di_gen WHERE CSDM = '691234567'"));
         });
 
         static int GenJyw(string first13) => CYVEZO.Utilities.GenDIUtility.GenDIJYW(first13);

@@ -1,15 +1,17 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CYVEZO.Forms;
 using HZH_Controls.Controls;
+using NPOI.XSSF.UserModel;
 using Sunny.UI;
 using Xunit;
 
 namespace CYVEZO.Tests
 {
-    // DI生成 (UDI_SC, 101) and DI生成审批 (UDI_SC_SP, 102) with DI_SingleCreate; company prefix 6970000.
+    // DI生成 (UDI_SC, 101) and DI生成审批 (UDI_SC_SP, 102) with DI_SingleCreate; company prefix 6970000 and its 注册证 from db/schema.sql.
     public class DiCreateTests : IClassFixture<DbFixture>
     {
         readonly DbFixture db;
@@ -17,7 +19,6 @@ namespace CYVEZO.Tests
         public DiCreateTests(DbFixture db)
         {
             this.db = db;
-            db.Scalar(db.Company, "INSERT IGNORE INTO udi_di_companycode (id, companycode, isPrimary, ZCRBARMC, TYSHXYDM) VALUES (1, '6970000', 1, '示例医疗器械有限公司', '91000000000000000X')");
             Assert.True(Dialogs.LogIn("admin", "123456").IsLogin);
         }
 
@@ -63,7 +64,6 @@ namespace CYVEZO.Tests
             Find<UITextBox>(f, "uiTextBox_GGXH").Text = "B型";
             Find<UITextBox>(f, "uiTextBox_CPMS").Text = "一次性使用无菌注射器";
             Find<UIComboDataGridView>(f, "uiComboDataGridView_FLBM").Text = "14-01-01";
-            Find<UIComboBox>(f, "uiTextBox_ZCZBHHZBAPZBH").Text = "国械注准20240002";
             Find<UIComboBox>(f, "uiComboBox_CPLX").SelectedIndex = 0;
             Find<UIDatePicker>(f, "uiDatePicker_CPBSFBRQ").Value = new DateTime(2024, 5, 6);
             ((UICheckBox)Find<UICheckBoxGroup>(f, "uiCheckBoxGroup_BSZT").Controls[0]).Checked = true;
@@ -77,7 +77,7 @@ namespace CYVEZO.Tests
             var page = Open<UDI_SC>();
             Dialogs.When(Create("1", "注射器"));
             Find<UISymbolButton>(page, "uiSymbolButton1").PerformClick();
-            Assert.Equal("注射器", Scalar("SELECT CPMCTYMC FROM udi_di WHERE ZXXSDYCPBS = '16970000000014'"));
+            Assert.Equal("注射器|国械注准20240001", Scalar("SELECT CONCAT(CPMCTYMC, '|', ZCZBHHZBAPZBH) FROM udi_di WHERE ZXXSDYCPBS = '16970000000014'"));
             Assert.Equal("0", Scalar("SELECT status FROM udi_di_status WHERE code = '16970000000014'"));
 
             Click(page, "16970000000014");
@@ -95,6 +95,28 @@ namespace CYVEZO.Tests
             Menu(page, "增加下级包装");
             Assert.Equal("16970000000014|10|箱", Scalar("SELECT CONCAT(BZNHXYJBZCPBS, '|', BZNHXYJCPBSSL, '|', CPBZJB) FROM udi_di_devicepackage WHERE BZCPBS = '26970000000011'"));
             Click(page, "26970000000011");
+            page.Close();
+        });
+
+        [Fact]
+        public void ImportGivesEachRowOfOneCompanyCodeItsOwnDi() => Ui.Run(() =>
+        {
+            string file = Path.Combine(Path.GetTempPath(), "di-import.xlsx");
+            var book = new XSSFWorkbook();
+            var sheet = book.CreateSheet("Sheet1");
+            foreach (var row in new[] { new[] { "包装标识符", "厂商代码", "产品名称" }, new[] { "5", "6970000", "导入甲" }, new[] { "5", "6970000", "导入乙" } })
+            {
+                var r = sheet.CreateRow(sheet.PhysicalNumberOfRows);
+                for (int i = 0; i < row.Length; i++) r.CreateCell(i).SetCellValue(row[i]);
+            }
+            using (var f = File.Create(file)) book.Write(f);
+            var page = Open<UDI_SC>();
+            var said = Dialogs.Said();
+            Dialogs.ChooseFile(file);
+            Find<UISymbolButton>(page, "uiSymbolButton7").PerformClick();
+            Assert.Equal("导入成功，请及时更新！", said.Single());
+            Assert.Equal("56970000000012|导入甲,56970000000029|导入乙", Scalar("SELECT GROUP_CONCAT(CONCAT(ZXXSDYCPBS, '|', CPMCTYMC) ORDER BY ZXXSDYCPBS) FROM udi_di WHERE ZXXSDYCPBS LIKE '5697%'"));
+            Assert.Equal("00001,00002", Scalar("SELECT GROUP_CONCAT(XMDM ORDER BY XMDM) FROM udi_di_gen WHERE BZZSF = 5 AND CSDM = '6970000'"));
             page.Close();
         });
 

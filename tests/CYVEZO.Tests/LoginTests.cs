@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CYVEZO.Forms;
 using Sunny.UI;
@@ -115,6 +116,14 @@ namespace CYVEZO.Tests
             };
             timer.Start();
         }
+
+        /// <summary>Answers the next open or save file dialog with path.</summary>
+        public static void ChooseFile(string path) => When<Form>(f =>
+        {
+            var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = path;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+        }, f => f.GetType().Name == "DialogForm");
 
         /// <summary>Answers every message box with OK until the test ends, keeping what they said.</summary>
         public static List<string> Said()

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Configuration;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CYVEZO.Forms;
@@ -123,12 +122,7 @@ namespace CYVEZO.Tests
 
             string txt = Path.Combine(Path.GetTempPath(), "print-form-codes.txt");
             File.Delete(txt);
-            Dialogs.When<Form>(f =>
-            {
-                var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = txt;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
-            }, f => f.GetType().Name == "DialogForm");
+            Dialogs.ChooseFile(txt);
             Get<UISymbolButton>(form, "uiSymbolButton8").PerformClick();
             Assert.Equal(new[] { "001", "002", "003" }.Select(n => "(01)06901234567892(11)250101(17)270101(10)B01(21)" + n), File.ReadAllLines(txt));
             form.Close();

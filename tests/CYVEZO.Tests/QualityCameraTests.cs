@@ -24,8 +24,7 @@ namespace CYVEZO.Tests
         {
             this.db = db;
             if (Convert.ToInt32(db.Scalar(db.Company, "SELECT COUNT(*) FROM udi_udi_sc WHERE udi_udi_sc_code = 'SC-SPR'")) == 0)
-                db.Scalar(db.Company, "INSERT INTO udi_checkuser (id, username, password) VALUES (63, 'qc', 'qc1');"
-                    + "INSERT INTO udi_udi_sc (udi_udi_sc_code, udi_udi_sc_01, udi_udi_sc_10, udi_udi_sc_count, create_time) VALUES ('SC-SPR', '06970000000116', 'K001', 3, NOW());"
+                db.Scalar(db.Company, "INSERT INTO udi_udi_sc (udi_udi_sc_code, udi_udi_sc_01, udi_udi_sc_10, udi_udi_sc_count, create_time) VALUES ('SC-SPR', '06970000000116', 'K001', 3, NOW());"
                     + "INSERT INTO udi_udi_sc_detail (udi_udi_sc_detail_code, udi_udi_sc_detail_01, udi_udi_sc_detail_10, udi_udi_sc_detail_21, udi_udi_sc_detail_udi) VALUES "
                     + "('SC-SPR', '06970000000116', 'K001', '0001', CONCAT('0106970000000116112412011729113010K001', CHAR(29), '210001')),"
                     + "('SC-SPR', '06970000000116', 'K001', '0002', CONCAT('0106970000000116112412011729113010K001', CHAR(29), '210002')),"
@@ -66,7 +65,7 @@ namespace CYVEZO.Tests
                     Find<UIIntegerUpDown>(page, "numScan").Value = scansPerRead;
                     page.Show();
                     Application.DoEvents();
-                    Dialogs.When<UIEditForm>(f => { Find<TextBox>(f, "username").Text = "qc"; Find<TextBox>(f, "password").Text = "qc1"; Find<Button>(f, "btnOK").PerformClick(); });
+                    Dialogs.When<UIEditForm>(f => { Find<TextBox>(f, "username").Text = "qc"; Find<TextBox>(f, "password").Text = "123456"; Find<Button>(f, "btnOK").PerformClick(); });
                     Find<UIButton>(page, "login").PerformClick();
                     Dialogs.When<UDI_ChoosePrintTaskForm>(f =>
                     {

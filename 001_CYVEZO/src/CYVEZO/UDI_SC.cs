@@ -869,6 +869,7 @@ namespace CYVEZO
                         string xmdm = Utilities.GenDIUtility.GetDIXMDM(bzzsf, csdm);
                         int di;
                         Utilities.GenDIUtility.GenDI(bzzsf, csdm, xmdm, out di);
+                        Utilities.GenDIUtility.InsertGenDI(bzzsf, csdm, xmdm);
                         // Only the product name comes from the file; the other required fields get
                         // placeholder text, one item per package, all four carrier types and a
                         // default classification code, to be corrected after import.

@@ -750,6 +750,7 @@ namespace CYVEZO
                         string xmdm = GenDIUtility.GetDIXMDM(bzbsf, cs);
                         int serialNumber = 0;
                         GenDIUtility.GenDI(bzbsf, cs, xmdm, out serialNumber);
+                        GenDIUtility.InsertGenDI(bzbsf, cs, xmdm);
                         udi_di udi_Ditmp = new udi_di()
                         {
                             ZXXSDYCPBS = bzbsf.ToString() + cs + xmdm + serialNumber.ToString(),

@@ -156,7 +156,7 @@ namespace CYVEZO.Forms
 
                                 // The combination is recorded as used only after the format, check
                                 // digit and duplicate checks pass for this package.
-                                GenDIUtility.InsertGenDI(udi_di_gen.BZZSF, udi_di_gen.CSDM, udi_di_gen.XMDM);
+                                sqlSugarClient.Storageable(udi_di_gen).ExecuteCommand();
                                 string nr1 = "(官方版)DI" + one1.BZCPBS;
                                 string id1 = "";
                                 //磁盘序列号
