@@ -4,11 +4,13 @@ using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using CYVEZO.Forms;
 using HZH_Controls.Controls;
+using NPOI.XSSF.UserModel;
 using Sunny.UI;
 using Xunit;
 
@@ -46,6 +48,29 @@ namespace CYVEZO.Tests
             Assert.Equal("06901234500028 审核完成", string.Join(",", approved.Select(d => d.ZXXSDYCPBS + " " + d.statustext)));
             Assert.Equal("16901234500025×10", string.Join(",", approved[0].Childrens.Select(c => c.ZXXSDYCPBS + "×" + c.ZXXSDYZSYDYDSL)));
             Assert.Equal("共1条", Find<UILabel>(page, "uiLabel2").Text);
+            page.Close();
+        });
+
+        [Fact]
+        public void DiQueryExportWritesTheListOfItsTab() => Ui.Run(() =>
+        {
+            Di("udi_di", "06901234500110", "止血带", "J1");
+            var page = new UDI_CX();
+            page.Show();
+            string xlsx = Path.Combine(Path.GetTempPath(), "di-query-export.xlsx");
+            File.Delete(xlsx);
+            Dialogs.When<Form>(f =>
+            {
+                var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = xlsx;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+            }, f => f.GetType().Name == "DialogForm");
+            Click(page, "uiSymbolButton1");
+            var sheet = new XSSFWorkbook(xlsx).GetSheetAt(0);
+            Assert.Equal("最小销售单元产品标识,数量,产品名称,规格型号,审批状态", string.Join(",", sheet.GetRow(0).Cells));
+            var rows = Enumerable.Range(1, sheet.LastRowNum).Select(i => string.Join(",", sheet.GetRow(i).Cells)).ToList();
+            Assert.Contains("06901234500110,1,止血带,J1,未审核", rows);
+            Assert.Equal(((List<View_udi_di>)Find<UCDataGridView>(page, "ucDataGridView1").DataSource).Count, rows.Count);
             page.Close();
         });
 

@@ -187,33 +187,62 @@ namespace CYVEZO
             }
         }
 
+        /// <summary>
+        /// 将页签的列表导出到Excel
+        /// </summary>
+        private void ExportGrid(HZH_Controls.Controls.UCDataGridView grid)
+        {
+            SaveFileDialog fileDialog = new SaveFileDialog();
+            fileDialog.Title = "导出Excel文件";
+            fileDialog.Filter = "Excel 文件(*.xls)|*.xls|Excel 文件(*.xlsx)|*.xlsx|所有文件(*.*)|*.*";
+            fileDialog.FilterIndex = 1;
+            fileDialog.AddExtension = true;
+            fileDialog.RestoreDirectory = true;
+            fileDialog.FileName = DateTime.Now.ToString("yyyyMMddHHmmss");
+            if (fileDialog.ShowDialog() == DialogResult.OK)
+            {
+                System.Data.DataTable data = new System.Data.DataTable();
+                grid.Columns.ForEach(c => data.Columns.Add(c.HeadText));
+                foreach (View_udi_di vd in (List<View_udi_di>)grid.DataSource)
+                {
+                    data.Rows.Add(grid.Columns.Select(c => typeof(View_udi_di).GetProperty(c.DataField).GetValue(vd)).ToArray());
+                }
+                if (Utilities.CommonUtility.ExportExcelWithAspose(data, fileDialog.FileName))
+                {
+                    ShowSuccessTip("导出成功");
+                }
+                else
+                {
+                    ShowErrorTip("导出失败");
+                }
+            }
+        }
+
         #region Event 事件
 
         private void uiSymbolButton1_Click(object sender, EventArgs e)
         {
-
+            ExportGrid(ucDataGridView1);
         }
 
         private void uiSymbolButton2_Click(object sender, EventArgs e)
         {
-
+            ExportGrid(ucDataGridView2);
         }
 
         private void uiSymbolButton3_Click(object sender, EventArgs e)
         {
-
+            ExportGrid(ucDataGridView3);
         }
 
         private void uiSymbolButton4_Click(object sender, EventArgs e)
         {
-
-        
+            ExportGrid(ucDataGridView4);
         }
 
         private void uiSymbolButton5_Click(object sender, EventArgs e)
         {
-
-
+            ExportGrid(ucDataGridView5);
         }
 
         #endregion
