@@ -93,6 +93,36 @@ namespace CYVEZO.Tests
         });
 
         [Fact]
+        public void InnerPrintOfACodeWithNoOuterPackagePrintsTheInnerLabel() => Ui.Run(() =>
+        {
+            db.Scalar(db.Company, "INSERT INTO udi_udi_sc_detail (udi_udi_sc_detail_code, udi_udi_sc_detail_01, udi_udi_sc_detail_11, udi_udi_sc_detail_17, udi_udi_sc_detail_10, udi_udi_sc_detail_21, udi_udi_sc_detail_udi, udi_udi_sc_detail_reprint_count) "
+                + "VALUES ('SC-N', '06970000000048', '2024-01-05', '2026-01-04', 'N01', 'N0002', CONCAT('" + Inner + "', CHAR(29), '21N0002'), 0)");
+            using (var scanner = Scanner())
+            {
+                var main = OpenMain();
+                var before = Labels.Printed();
+                var said = Dialogs.Said();
+                Dialogs.When<UDI_SN_PRINT>(f =>
+                {
+                    Scan(scanner, "N0002");
+                    Until(() => Labels.Find<UITextBox>(f, "txt2").Text != "");
+                    Labels.Find<UISymbolButton>(f, "btnPrint1").PerformClick();
+                    Until(() => Labels.Printed().Except(before).Any());
+                    f.Close();
+                });
+                main.uiNavMenu1_MenuItemClick(null, null, 411);
+                main.Close();
+                scanner.StandardInput.Close();
+                scanner.WaitForExit(5000);
+                Assert.Empty(said);
+                var job = Labels.PrintedSince(before).Single();
+                Assert.StartsWith("report=内标签N\r\nprinter=LabelPrinter\r\ncopies=1\r\npage=1\r\n", job);
+                Assert.Contains("UDI码=" + Inner + "#21N0002\r\n", job);
+                Assert.Equal("1,1,0", Counts());
+            }
+        });
+
+        [Fact]
         public void ReprintRefusesAnUnknownSerialAndPrintsNothing() => Ui.Run(() =>
         {
             using (var scanner = Scanner())

@@ -192,7 +192,7 @@ namespace CYVEZO.Tests
         }
     }
 
-    // 捞取SAP on UDI生成 (company attribute 金发SAP).
+    // 捞取SAP on UDI生成 (company attribute 金发SAP), 审核首检 on.
     public class SapImportTests : IClassFixture<DbFixture>, IClassFixture<SapFixture>
     {
         readonly DbFixture db;
@@ -200,7 +200,7 @@ namespace CYVEZO.Tests
         public SapImportTests(DbFixture db, SapFixture sap)
         {
             this.db = db;
-            db.Scalar(db.Auth, "INSERT IGNORE INTO mbasatrsts (attr_type, attr_group, attr_name, attr_key, attr_value) VALUES ('客户权限', '功能权限', '1', '金发SAP', 'Y')");
+            db.Scalar(db.Auth, "INSERT IGNORE INTO mbasatrsts (attr_type, attr_group, attr_name, attr_key, attr_value) VALUES ('客户权限', '功能权限', '1', '金发SAP', 'Y'), ('客户权限', '功能权限', '1', '审核首检', 'Y')");
             Assert.True(Dialogs.LogIn("admin", "123456").IsLogin);
         }
 
@@ -218,8 +218,14 @@ namespace CYVEZO.Tests
             var page = new UDI_UDISC();
             page.Show();
             Assert.Equal("未找到订单信息！", UdiGenerationTests.Said(() => Fetch(page, "999")));
+            var said = Dialogs.Said();
             Fetch(page, "1000001");
             Assert.Equal("生产单创建成功", UIMessageTip.LastText);
+            Assert.Equal("未审核,未审核", Scalar("SELECT GROUP_CONCAT(udi_udi_sc_sh_stus) FROM udi_udi_sc"));
+            var grid = UdiGenerationTests.Find<UIDataGridView>(page, "uiDataGridView1");
+            foreach (DataGridViewRow row in grid.Rows) grid.SelectedIndex = row.Index;
+            Assert.Equal("审核", UdiGenerationTests.Find<UISymbolButton>(page, "btnReview").Text);
+            Assert.Empty(said);
             Assert.Equal("2", Scalar("SELECT COUNT(*) FROM SAP_TRAN_LOG WHERE order_id = '1000001'"));
             Assert.Equal("SAP导入", Scalar("SELECT BGSM FROM udi_di WHERE ZXXSDYCPBS = '06970000000027'"));
             Assert.Equal("06970000000027", Scalar("SELECT BZNHXYJBZCPBS FROM udi_di_devicepackage WHERE BZCPBS = '16970000000024'"));

@@ -866,6 +866,7 @@ namespace CYVEZO
                         obj.udi_udi_sc_17 = string.IsNullOrEmpty(inbox_dr["udi_17"].ToString()) ? (DateTime?)null : inbox_dr["udi_17"].ToString().ToDateTime("yyyyMMdd");
                         obj.udi_udi_sc_10 = inbox_dr["udi_10"].ToString();
                         obj.udi_udi_sc_count = 1;
+                        obj.udi_udi_sc_sh_stus = "未审核";
                         obj.create_user_id = ConfigurationManager.AppSettings["UserName"].ToString();
                         obj.create_time = System.DateTime.Now;
                         // Storageable inserts the row, or updates it when the key already exists.
@@ -922,6 +923,7 @@ namespace CYVEZO
                         obj2.udi_udi_sc_17 = obj.udi_udi_sc_17;
                         obj2.udi_udi_sc_10 = obj.udi_udi_sc_10;
                         obj2.udi_udi_sc_count = 1;
+                        obj2.udi_udi_sc_sh_stus = obj.udi_udi_sc_sh_stus;
                         obj2.create_user_id = obj.create_user_id;
                         obj2.create_time = obj.create_time;
                         db.Storageable<Entitys.udi_udi_sc>(obj2).ExecuteCommand();

@@ -207,9 +207,9 @@ namespace CYVEZO.Forms
             // The first two characters of each UDI are skipped and the next 14 are taken as the DI
             // used to look up template bindings. For a code shaped "01" + 14-digit DI + more
             // fields, this returns the 14 digits. A stored UDI shorter than 16 characters throws
-            // here.
+            // here. A code with no outer package has no outer DI, so no outer template is bound.
             string di1 = txt2.Text.Substring(2, 14);
-            string di2 = txt3.Text.Substring(2, 14);
+            string di2 = txt3.Text == "" ? "" : txt3.Text.Substring(2, 14);
             // Binding rows map a DI (key_1) to a template name (key_2). A bound name appears in
             // the list only if it is also in dtmd, so when template audit is on, unapproved bound
             // templates stay hidden.
@@ -386,25 +386,25 @@ namespace CYVEZO.Forms
             List<udi_udi_sc_detail> udiInfos2 = new List<udi_udi_sc_detail>();
             // Single throws when more than one detail row carries the same UDI, and it returns
             // null when none does. Both the inner and the outer rows are re-read here, whatever
-            // the mode.
+            // the mode; a code with no outer package has no outer row and an empty outer label.
             var udiInfo1 = db.Queryable<udi_udi_sc_detail>().Where(it => it.udi_udi_sc_detail_udi == txt2.Text).Single();
             udiInfos1.Add(udiInfo1);
             var udiInfo2 = db.Queryable<udi_udi_sc_detail>().Where(it => it.udi_udi_sc_detail_udi == txt3.Text).Single();
-            udiInfos2.Add(udiInfo2);
+            if (udiInfo2 != null) udiInfos2.Add(udiInfo2);
             // Sterilisation date and batch come from the header found through the inner detail's
             // code. The outer label uses the same header values.
             var udiInfo = db.Queryable<udi_udi_sc>().Where(it => it.udi_udi_sc_code == udiInfo1.udi_udi_sc_detail_code).First();
-            // Both templates are fetched and loaded in every mode, so the name in each dropdown
-            // must match an existing template.
+            // Both templates are fetched in every mode, so the inner name must match an existing
+            // template; the outer one is loaded only when one is chosen.
             dtemplate dt = db.Queryable<dtemplate>().Where(it => it.DName == cdgvModule1.Text).First();
             System.IO.MemoryStream MyStream = new System.IO.MemoryStream(dt.data);
             XtraReport xtraReport = new XtraReport();
             xtraReport.LoadLayout(MyStream);
 
             dtemplate dtm2 = db.Queryable<dtemplate>().Where(it => it.DName == cdgvModule2.Text).First();
-            System.IO.MemoryStream MyStream2 = new System.IO.MemoryStream(dtm2.data);
+            System.IO.MemoryStream MyStream2 = new System.IO.MemoryStream(dtm2?.data ?? new byte[0]);
             XtraReport xtraReport2 = new XtraReport();
-            xtraReport2.LoadLayout(MyStream2);
+            if (dtm2 != null) xtraReport2.LoadLayout(MyStream2);
 
             System.Data.DataTable dt1 = new System.Data.DataTable();
             dt1.Columns.Add(new DataColumn("DI", typeof(string)));
@@ -575,7 +575,7 @@ namespace CYVEZO.Forms
                 dr["UDI码(无序列号)"] = udiInfos1[i].udi_udi_sc_detail_udi.Split('\u001d')[0];
                 dt1.Rows.Add(dr);
             }
-            var di_ex2 = db.Queryable<di_ex>().Where(it => it.di == udiInfo2.udi_udi_sc_detail_01).First();
+            var di_ex2 = udiInfo2 == null ? null : db.Queryable<di_ex>().Where(it => it.di == udiInfo2.udi_udi_sc_detail_01).First();
             var diex21 = di_ex2?.diex1 ?? "";
             var diex22 = di_ex2?.diex2 ?? "";
             var diex23 = di_ex2?.diex3 ?? "";
