@@ -32,10 +32,10 @@ namespace CYVEZO.Tests
         }
 
         [Fact]
-        public void ImportedCodesAreSentToTheCoderAndTheCameraReadsMarkThemCoded() => Ui.Run(() =>
+        public void ImportedCodesAreCodedFromTheCoderTemplateAndTheCameraReadsMarkThemCoded() => Ui.Run(() =>
         {
             string csv = Path.Combine(Path.GetTempPath(), "cam-batch1.csv"), gs = "\u001D";
-            File.WriteAllLines(csv, new[] { "010697000000001021S001" + gs + "91X1", "010697000000001021S002" });
+            File.WriteAllLines(csv, new[] { "010697000000001021S001" + gs + "91X1" + gs + "92Y1", "010697000000001021S002", "010697000000001021BAD3" });
             string coder = ConfigurationManager.AppSettings["csvcam_output_port1"], camera = ConfigurationManager.AppSettings["csvcam_input_port2"];
             var devices = Devices(coder, camera);
             try
@@ -49,8 +49,7 @@ namespace CYVEZO.Tests
                     ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
                 }, f => f.GetType().Name == "DialogForm");
                 Find<UISymbolButton>(page, "btnImport").PerformClick();
-                Assert.Equal(2, Find<UIListBox>(page, "lb2").Items.Count);
-                Assert.Equal("S001|X1|0", Convert.ToString(db.Scalar(db.Company, "SELECT CONCAT(sn, '|', ex91, '|', is_print) FROM IMPORT_BARCODE_FOR_CAMERA_DETAIL WHERE file_name = 'cam-batch1' AND di = '06970000000010' ORDER BY sn LIMIT 1")));
+                Assert.Equal(3, Find<UIListBox>(page, "lb2").Items.Count);
 
                 Find<UIRadioButton>(page, "rb2").Checked = true;
                 Find<UITextBox>(page, "txtIP2").Text = "127.0.0.1";
@@ -60,9 +59,11 @@ namespace CYVEZO.Tests
                 Find<UITextBox>(page, "txtPort").Text = coder;
                 Thread.Sleep(200);
                 Application.DoEvents();
-                Find<UISymbolButton>(page, "btnPrint2").PerformClick();
-                Until(() => Find<UIListBox>(page, "lb1").Items.Count == 2);
-                Assert.Equal(0, Find<UIListBox>(page, "lb2").Items.Count);
+                var said = Dialogs.Said();
+                Find<UISymbolButton>(page, "btnPrint3").PerformClick();
+                Until(() => Find<UIListBox>(page, "lb1").Items.Count == 2 && said.Count == 1);
+                Assert.Equal(new[] { "未扫到条码内容！NG" }, said);
+                Assert.Equal("010697000000001021BAD3", Assert.Single(Find<UIListBox>(page, "lb2").Items.Cast<string>()));
                 Assert.Equal("2", Convert.ToString(db.Scalar(db.Company, "SELECT COUNT(*) FROM IMPORT_BARCODE_FOR_CAMERA_DETAIL WHERE file_name = 'cam-batch1' AND is_print = 1")));
                 page.Close();
             }
