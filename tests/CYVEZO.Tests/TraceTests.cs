@@ -109,7 +109,8 @@ namespace CYVEZO.Tests
             string page = null;
             Dialogs.When<_UDI_HIS_NEW>(f =>
             {
-                Dialogs.When<_UDI_HIS_NEW1>(g => { page = System.Net.WebUtility.HtmlDecode(File.ReadAllText(Directory.GetFiles(web, "000udi_trace *.html").Except(before).Single())); g.Close(); });
+                // the window is drawn (DoEvents) before it closes, as a user sees it
+                Dialogs.When<_UDI_HIS_NEW1>(g => { Application.DoEvents(); page = System.Net.WebUtility.HtmlDecode(File.ReadAllText(Directory.GetFiles(web, "000udi_trace *.html").Except(before).Single())); g.Close(); });
                 Labels.Find<UITextBox>(f, "txtUDI").Text = Udi;
                 Labels.Find<UIButton>(f, "btnSearch").PerformClick();
                 f.Close();

@@ -17,7 +17,7 @@ namespace CYVEZO.Tests
     public class WarehouseTests : IClassFixture<DbFixture>
     {
         const string Lot = "0106970000000031112401011729123110L1", Box = "0116970000000038112401011729123110L1";
-        static readonly string S = Lot + "\u001d21S001", P = Box + "\u001d21P001", N = Lot + "\u001d21S999";
+        static readonly string S = Lot + "\u001d21S001", P = Box + "\u001d21P001", N = Lot + "\u001d21S999", T = Lot.Replace("L1", "L2") + "\u001d21S002";
         readonly DbFixture db;
 
         public WarehouseTests(DbFixture db)
@@ -60,7 +60,7 @@ namespace CYVEZO.Tests
         {
             db.Scalar(db.Company, "INSERT INTO udi_di (ZXXSDYCPBS, CPMCTYMC, GGXH) VALUES ('06970000000031', '针头', 'G1');"
                 + "INSERT INTO udi_di_devicepackage (di, BZCPBS) VALUES ('06970000000031', '16970000000038');"
-                + $"INSERT INTO udi_udi_sc_detail (udi_udi_sc_detail_udi, udi_udi_sc_detail_udi_parent) VALUES (CONCAT('{Lot}', CHAR(29), '21C001'), CONCAT('{Box}', CHAR(29), '21P001')), (CONCAT('{Lot}', CHAR(29), '21C002'), CONCAT('{Box}', CHAR(29), '21P001')), (CONCAT('{Lot}', CHAR(29), '21S001'), NULL);"
+                + $"INSERT INTO udi_udi_sc_detail (udi_udi_sc_detail_udi, udi_udi_sc_detail_udi_parent) VALUES (CONCAT('{Lot}', CHAR(29), '21C001'), CONCAT('{Box}', CHAR(29), '21P001')), (CONCAT('{Lot}', CHAR(29), '21C002'), CONCAT('{Box}', CHAR(29), '21P001')), (CONCAT('{Lot}', CHAR(29), '21S001'), NULL), (CONCAT('{Lot.Replace("L1", "L2")}', CHAR(29), '21S002'), NULL);"
                 + "INSERT INTO mgcmtbldat (table_name, key_1, key_2, key_3, key_4, key_5, key_6, key_7, key_8, key_9, key_10, data_1) VALUES ('DI等级配置表', '16970000000038', '', '', '', '', '', '', '', '', '', '2')");
             using (var scanner = Scanner(ConfigurationManager.AppSettings["ScannerPortName"]))
             {
@@ -69,11 +69,12 @@ namespace CYVEZO.Tests
                 var rows = Labels.Find<UIDataGridView>(form, "uiDataGridView2").Rows;
                 Scan(scanner, S, () => rows.Count == 1);
                 Scan(scanner, P, () => rows.Count == 3);
-                Assert.Equal("3", Labels.Find<UITextBox>(form, "txtAmount").Text);
+                Scan(scanner, T, () => rows.Count == 4);
+                Assert.Equal("4", Labels.Find<UITextBox>(form, "txtAmount").Text);
                 Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();
                 Assert.Equal("成功", UIMessageTip.LastText);
                 form.Close();
-                Assert.Equal(3L, Convert.ToInt64(db.Scalar(db.Company, "SELECT SUM(HY_CK_STORE_SCK_DETAIL_Count) FROM hy_ck_store_sck_detail WHERE HY_CK_STORE_SCK_DETAIL_INOUT = 1")));
+                Assert.Equal(4L, Convert.ToInt64(db.Scalar(db.Company, "SELECT SUM(HY_CK_STORE_SCK_DETAIL_Count) FROM hy_ck_store_sck_detail WHERE HY_CK_STORE_SCK_DETAIL_INOUT = 1")));
 
                 form = new CK_SCK_CRKFormEx(1);
                 form.Show();
@@ -91,6 +92,7 @@ namespace CYVEZO.Tests
                 Assert.Equal("该产品无库存，请检查", dialog);
                 Scan(scanner, P, () => rows.Count == 2);
                 Scan(scanner, S, () => rows.Count == 3);
+                Scan(scanner, T, () => rows.Count == 4); // a second batch: a second UDI_SCK_EX row of the sheet
                 Labels.Find<UIComboBox>(form, "cbCustName").Text = "医院A";
                 Labels.Find<UITextBox>(form, "txtPrice").Text = "2.5";
                 Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();
@@ -100,7 +102,7 @@ namespace CYVEZO.Tests
                 scanner.WaitForExit(5000);
             }
             Assert.Equal(0L, Convert.ToInt64(db.Scalar(db.Company, "SELECT SUM(HY_CK_STORE_SCK_DETAIL_Count * HY_CK_STORE_SCK_DETAIL_INOUT) FROM hy_ck_store_sck_detail")));
-            Assert.Equal("3|2.5|7.5|医院A|S001|P001", db.Scalar(db.Company, "SELECT CONCAT_WS('|', amount, price, fee, cust_name, inbox_list, outbox_list) FROM UDI_SCK_EX WHERE sheet_id <> 'CK-H1'"));
+            Assert.Equal("3|2.50|7.50|医院A|S001|P001;1|2.50|2.50|医院A|S002|", db.Scalar(db.Company, "SELECT GROUP_CONCAT(CONCAT_WS('|', amount, price, fee, cust_name, inbox_list, outbox_list) ORDER BY dpi SEPARATOR ';') FROM UDI_SCK_EX WHERE sheet_id <> 'CK-H1'"));
         });
 
         [Fact]
@@ -123,7 +125,7 @@ namespace CYVEZO.Tests
             grid.CurrentCell = grid.Rows[0].Cells[0];
             Labels.Find<UITextBox>(form, "txtPrice").Text = "2.5";
             Labels.Find<UISymbolButton>(form, "btnModify1").PerformClick();
-            Assert.Equal("2.5|10.0", db.Scalar(db.Company, "SELECT CONCAT(price, '|', fee) FROM UDI_SCK_EX WHERE sheet_id = 'CK-H1'"));
+            Assert.Equal("2.50|10.00", db.Scalar(db.Company, "SELECT CONCAT(price, '|', fee) FROM UDI_SCK_EX WHERE sheet_id = 'CK-H1'"));
 
             string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "成品出库");
             var before = Directory.Exists(dir) ? Directory.GetFiles(dir) : new string[0];
