@@ -92,6 +92,19 @@ namespace CYVEZO.Tests
         });
 
         [Fact]
+        public void NetworkDialogLeftUnchangedKeepsTheOtherSettings() => Ui.Run(() =>
+        {
+            var form = Open();
+            foreach (var answer in new[] { "btnCancel", "btnOK" })
+            {
+                Dialogs.When<UIEditForm>(f => Get<Button>(f, answer).PerformClick());
+                Get<UISymbolButton>(form, "btnYuYueConnect").PerformClick();
+                Assert.NotNull(ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"]);
+            }
+            form.Close();
+        });
+
+        [Fact]
         public void PreviewShowsTheTickedAndThenAllLabels() => Ui.Run(() =>
         {
             var form = Open();

@@ -130,6 +130,18 @@ namespace CYVEZO.Tests
         }
 
         [Fact]
+        public void SizeAndCameraDialogsLeftUnchangedKeepTheOtherSettings() => WithPage(1, (page, camera) =>
+        {
+            foreach (var button in new[] { "尺寸设置", "TCP客户端配置" })
+                foreach (var answer in new[] { "btnCancel", "btnOK" })
+                {
+                    Dialogs.When<UIEditForm>(f => Find<Button>(f, answer).PerformClick());
+                    Find<UIButton>(page, button).PerformClick();
+                    Assert.NotNull(ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"]);
+                }
+        });
+
+        [Fact]
         public void ReadsOfTheWrongCountAreRefusedAndAGroupSeparatorBeforeAFixedFieldFailsItemFive()
         {
             WithPage(2, (page, camera) =>

@@ -855,7 +855,8 @@ namespace CYVEZO.Forms
             {
                 configuration.AppSettings.Settings.Add("camera_port", "");
             }
-            configuration.Save(ConfigurationSaveMode.Modified);
+            // Full: Mono writes an unchanged appSettings section empty under Modified.
+            configuration.Save(ConfigurationSaveMode.Full);
             // RefreshSection is needed so ConfigurationManager.AppSettings reads the file just
             // saved and not the cached values.
             ConfigurationManager.RefreshSection("appSettings");

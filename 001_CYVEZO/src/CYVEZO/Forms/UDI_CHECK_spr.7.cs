@@ -275,7 +275,8 @@ namespace CYVEZO.Forms
                 cfa.AppSettings.Settings.Add("widthMIN", "");
             }
 
-            cfa.Save(ConfigurationSaveMode.Modified);
+            // Full: Mono writes an unchanged appSettings section empty under Modified.
+            cfa.Save(ConfigurationSaveMode.Full);
             ConfigurationManager.RefreshSection("appSettings");
             lengthMax = ConfigurationManager.AppSettings["lengthMAX"] ?? "";
             lengthMin = ConfigurationManager.AppSettings["lengthMIN"] ?? "";

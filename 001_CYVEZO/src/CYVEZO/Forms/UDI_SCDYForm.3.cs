@@ -524,7 +524,8 @@ namespace CYVEZO.Forms
 
             // The save and refresh are needed so ConfigurationManager sees keys that were just
             // added to the file.
-            config.Save(ConfigurationSaveMode.Modified);
+            // Full: Mono writes an unchanged appSettings section empty under Modified.
+            config.Save(ConfigurationSaveMode.Full);
             ConfigurationManager.RefreshSection("appSettings");
 
             UIEditOption option = new UIEditOption();
