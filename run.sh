@@ -21,7 +21,7 @@ sed -i 's#key="udi_nmpa_url" value="[^"]*"#key="udi_nmpa_url" value="http://127.
 echo "server=127.0.0.1;port=$PORT;database=udi_cer;uid=root;pwd=;SslMode=none;charset=utf8mb4" > "$BIN/CERNAME.txt"
 if [ -z "$DISPLAY" ]; then
   N=90; while [ -e /tmp/.X11-unix/X$N ]; do N=$((N+1)); done
-  Xvfb :$N -screen 0 1366x768x24 >/dev/null 2>&1 & XPID=$!
+  Xvfb :$N -screen 0 1920x1080x24 >/dev/null 2>&1 & XPID=$!
   export DISPLAY=:$N; sleep 1; echo "Xvfb on DISPLAY=:$N"
 fi
 # with no sound card, Mono's SoundPlayer spins on a missing ALSA device: give it ALSA's null device

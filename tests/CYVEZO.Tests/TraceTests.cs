@@ -117,8 +117,8 @@ namespace CYVEZO.Tests
             string page = null;
             Dialogs.When<_UDI_HIS_NEW>(f =>
             {
-                // the window is drawn (DoEvents) before it closes, as a user sees it
-                Dialogs.When<_UDI_HIS_NEW1>(g => { Application.DoEvents(); page = System.Net.WebUtility.HtmlDecode(File.ReadAllText(Directory.GetFiles(web, "000udi_trace *.html").Except(before).Single())); g.Close(); });
+                // the window is drawn (DoEvents) and closed by its title bar's close box, as a user does
+                Dialogs.When<_UDI_HIS_NEW1>(g => { Application.DoEvents(); page = System.Net.WebUtility.HtmlDecode(File.ReadAllText(Directory.GetFiles(web, "000udi_trace *.html").Except(before).Single())); Labels.Raise(g, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, g.Width - 10, 10, 0)); });
                 Labels.Find<UITextBox>(f, "txtUDI").Text = Udi;
                 Labels.Find<UIButton>(f, "btnSearch").PerformClick();
                 f.Close();

@@ -46,6 +46,27 @@ namespace Sunny.UI
         public bool ShowRect { get; set; } = true;
         public bool ShowDragStretch { get; set; }
         public Color ControlBoxCloseFillHoverColor { get; set; }
+
+        // A borderless top-level UIForm draws its own title bar (TitleHeight high) with its Text and a close box.
+        bool OwnTitle => TopLevel && FormBorderStyle == FormBorderStyle.None && ShowTitle;
+        Rectangle CloseBox => new Rectangle(Width - TitleHeight, 0, TitleHeight, TitleHeight);
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!OwnTitle) return;
+            using (var brush = new SolidBrush(TitleColor.IsEmpty ? Color.FromArgb(80, 160, 255) : TitleColor))
+                e.Graphics.FillRectangle(brush, 0, 0, Width, TitleHeight);
+            var fore = TitleForeColor.IsEmpty ? Color.White : TitleForeColor;
+            TextRenderer.DrawText(e.Graphics, Text, TitleFont ?? Font, new Rectangle(10, 0, Width - TitleHeight - 10, TitleHeight), fore, TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+            if (ControlBox) TextRenderer.DrawText(e.Graphics, "×", Font, CloseBox, fore, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
+
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            if (OwnTitle && ControlBox && CloseBox.Contains(e.Location)) Close();
+        }
     }
 
     // A page: a Form that Main hosts inside a TabPage (TopLevel = false).
