@@ -3,7 +3,6 @@ using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -42,12 +41,7 @@ namespace CYVEZO.Tests
             {
                 var page = new IMPORT_BARCODE_FOR_CAMERA_PAGE();
                 page.Show();
-                Dialogs.When<Form>(f =>
-                {
-                    var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = csv;
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
-                }, f => f.GetType().Name == "DialogForm");
+                Dialogs.ChooseFile(csv);
                 Find<UISymbolButton>(page, "btnImport").PerformClick();
                 Assert.Equal(3, Find<UIListBox>(page, "lb2").Items.Count);
 

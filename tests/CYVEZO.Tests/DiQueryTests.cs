@@ -4,7 +4,6 @@ using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -59,12 +58,7 @@ namespace CYVEZO.Tests
             page.Show();
             string xlsx = Path.Combine(Path.GetTempPath(), "di-query-export.xlsx");
             File.Delete(xlsx);
-            Dialogs.When<Form>(f =>
-            {
-                var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = xlsx;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
-            }, f => f.GetType().Name == "DialogForm");
+            Dialogs.ChooseFile(xlsx);
             Click(page, "uiSymbolButton1");
             var sheet = new XSSFWorkbook(xlsx).GetSheetAt(0);
             Assert.Equal("最小销售单元产品标识,数量,产品名称,规格型号,审批状态", string.Join(",", sheet.GetRow(0).Cells));
