@@ -17,8 +17,16 @@ for i in $(seq 60); do mariadb-admin --no-defaults --socket="$DB/mysqld.sock" -u
 [ -e /proc/asound/card0 ] || { echo 'pcm.!default { type null }' > "$DB/asound.conf"; export ALSA_CONFIG_PATH=/usr/share/alsa/alsa.conf:$DB/asound.conf; }
 export CYVEZO_TEST_DB="server=127.0.0.1;port=$PORT;uid=root;pwd=;SslMode=none;charset=utf8mb4" MONO_IOMAP=all MONO_CONFIG="$DB/mono.config" MONO_WINFORMS_XIM_STYLE=disabled
 cp "${RUNNER%/*}"/xunit.* "$BIN"/  # run from the output folder, so Application.StartupPath is CYVEZO's
-(cd "$BIN" && timeout -k 10 1800 xvfb-run -a mono xunit.console.exe CYVEZO.Tests.dll "$@") 2>&1 | tee "$DB/xunit.log"
-RC=${PIPESTATUS[0]}
-read TOTAL ERR FAIL SKIP < <(grep -oP 'Total: \K\d+|Errors: \K\d+|Failed: \K\d+|Skipped: \K\d+' "$DB/xunit.log" | tail -4 | tr '\n' ' ')
-echo "$((${TOTAL:-0} - ${FAIL:-0} - ${SKIP:-0})) passed, $((${ERR:-0} + ${FAIL:-0})) failed" | tee -a "$DB/xunit.log"
-[ "$RC" = 0 ] && [ "${TOTAL:-0}" -gt 0 ] && [ "$((${ERR:-0} + ${FAIL:-0}))" = 0 ]
+# Each test class runs in a Mono process of its own (or the arguments' run alone): what one class leaves behind in
+# Mono (threads, sockets, a stuck UI thread) cannot fail the classes after it.
+CLASSES=$(grep -ohP 'public (partial )?class \K\w+Tests\b' tests/CYVEZO.Tests/*.cs | sort -u | sed 's/^/-class CYVEZO.Tests./')
+: > "$DB/xunit.log"; RC=0; TOTAL=0; BAD=0
+while read -r ARGS; do
+  (cd "$BIN" && timeout -k 10 900 xvfb-run -a mono xunit.console.exe CYVEZO.Tests.dll $ARGS "$@") > "$DB/run.log" 2>&1
+  R=$?; cat "$DB/run.log" | tee -a "$DB/xunit.log"
+  read T E F S < <(grep -oP 'Total: \K\d+|Errors: \K\d+|Failed: \K\d+|Skipped: \K\d+' "$DB/run.log" | tail -4 | tr '\n' ' ')
+  [ -n "$T" ] || { T=1 E=1 F=0 S=0; }  # the run ended without its summary
+  TOTAL=$((TOTAL + T - S)); BAD=$((BAD + E + F)); [ "$R" = 0 ] || RC=$R
+done < <(if [ $# -gt 0 ]; then echo; else echo "$CLASSES"; fi)
+echo "$((TOTAL - BAD)) passed, $BAD failed" | tee -a "$DB/xunit.log"
+[ "$RC" = 0 ] && [ "$TOTAL" -gt 0 ] && [ "$BAD" = 0 ]
