@@ -56,6 +56,14 @@ namespace CYVEZO.Tests
         static Thread thread;
         static Control ui = Start();
 
+        // The runner unloads the tests' domain at the end, aborting a UI thread still in its loop (seen mid-paint, after
+        // which the domain's finalizers hung): the loop ends first, with the forms the tests left.
+        static Ui() => AppDomain.CurrentDomain.DomainUnload += (s, e) =>
+        {
+            ui.Invoke((Action)(() => { Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Dispose()); Application.ExitThread(); }));
+            thread.Join(TimeSpan.FromSeconds(10));
+        };
+
         static Control Start()
         {
             var ready = new ManualResetEvent(false);
