@@ -65,6 +65,17 @@ namespace CYVEZO.Tests
                 + "('06970000000024', CONCAT('0106970000000024112401051729123110B1', CHAR(29), '21R1'), 'R1', 1, 1, 'SC0')");
         }
 
+        // 删除选中记录 of the last scan (the selected row), then of the first: the bound list shrinks under the grid's current row.
+        static void DeleteLastThenFirst(Form form, UIDataGridView items, params string[] left)
+        {
+            var delete = Labels.Find<UIButton>(form, "uiButton2");
+            delete.PerformClick();
+            Labels.Find<UIDataGridView>(form, "uiDataGridView1").SelectedIndex = 0;
+            delete.PerformClick();
+            Assert.Equal(left, items.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["序列号"].Value));
+            Assert.Equal(left.Length.ToString(), Labels.Find<UITextBox>(form, "uiTextBox_SJRKSL").Text);
+        }
+
         [Fact]
         public void StockInByScan() => Ui.Run(() =>
         {
@@ -77,12 +88,14 @@ namespace CYVEZO.Tests
             Until(() => items.Rows.Count == 1);
             Scan(scanner, Udi("16970000000021", "291231", "P1"));
             Until(() => items.Rows.Count == 3);
+            Scan(scanner, Udi("06970000000024", "291231", "S3"));
+            Until(() => items.Rows.Count == 4);
             Scan(scanner, Udi("06970000000024", "200101", "X1"));
             Until(() => UIMessageTip.LastText == "UDI失效日期已过，请检查");
-            Assert.Equal(3, items.Rows.Count);
+            DeleteLastThenFirst(form, items, "C1", "C2");
             Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();
             form.Close();
-            Assert.Equal(3, Rows("HY_CK_STORE_SCK_DETAIL_INOUT = 1 AND HY_CK_STORE_SCK_DETAIL_Name = '输液器' AND UserNameCRK = 'admin' AND HY_CK_STORE_SCK_DETAIL_Type = '生产入库'"));
+            Assert.Equal(2, Rows("HY_CK_STORE_SCK_DETAIL_INOUT = 1 AND HY_CK_STORE_SCK_DETAIL_Name = '输液器' AND UserNameCRK = 'admin' AND HY_CK_STORE_SCK_DETAIL_Type = '生产入库'"));
             Assert.Equal(2, Rows("HY_CK_STORE_SCK_DETAIL_UDI LIKE '%21C_'"));
         });
 
@@ -128,13 +141,15 @@ namespace CYVEZO.Tests
             {
                 var form = new CK_iPad_SCK_CRKForm(1);
                 form.Show();
-                Labels.Find<UIIntegerUpDown>(form, "numScan").Value = 1;
+                Labels.Find<UIIntegerUpDown>(form, "numScan").Value = 3;
                 var items = Labels.Find<UIDataGridView>(form, "uiDataGridView2");
-                Scan(scanner, Udi("06970000000031", "291231", "T1"));
-                Until(() => items.Rows.Count == 1);
+                Scan(scanner, string.Join(";", new[] { "T1", "T2", "T3" }.Select(sn => Udi("06970000000031", "291231", sn))));
+                Until(() => items.Rows.Count == 3);
+                DeleteLastThenFirst(form, items, "T2");
                 Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();
                 form.Close();
-                Assert.Equal(1, Rows("HY_CK_STORE_SCK_DETAIL_INOUT = 1 AND HY_CK_STORE_SCK_DETAIL_21 = 'T1' AND HY_CK_STORE_SCK_DETAIL_RWD LIKE 'SC%' AND HY_CK_STORE_SCK_DETAIL_Name = '导管'"));
+                Assert.Equal(1, Rows("HY_CK_STORE_SCK_DETAIL_INOUT = 1 AND HY_CK_STORE_SCK_DETAIL_21 = 'T2' AND HY_CK_STORE_SCK_DETAIL_RWD LIKE 'SC%' AND HY_CK_STORE_SCK_DETAIL_Name = '导管'"));
+                Assert.Equal(0, Rows("HY_CK_STORE_SCK_DETAIL_21 IN ('T1', 'T3')"));
                 scanner.StandardInput.Close();
                 scanner.WaitForExit(5000);
             }

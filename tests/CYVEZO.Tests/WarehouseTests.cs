@@ -70,6 +70,14 @@ namespace CYVEZO.Tests
                 Scan(scanner, S, () => rows.Count == 1);
                 Scan(scanner, P, () => rows.Count == 3);
                 Scan(scanner, T, () => rows.Count == 4);
+                // 删除选中记录 of the last scan (selected), then of the first; both are scanned again.
+                var delete = Labels.Find<UIButton>(form, "uiButton2");
+                delete.PerformClick();
+                Labels.Find<UIDataGridView>(form, "uiDataGridView1").SelectedIndex = 0;
+                delete.PerformClick();
+                Assert.Equal("2", Labels.Find<UITextBox>(form, "txtAmount").Text);
+                Scan(scanner, S, () => rows.Count == 3);
+                Scan(scanner, T, () => rows.Count == 4);
                 Assert.Equal("4", Labels.Find<UITextBox>(form, "txtAmount").Text);
                 Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();
                 Assert.Equal("成功", UIMessageTip.LastText);

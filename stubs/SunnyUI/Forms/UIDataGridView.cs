@@ -80,7 +80,13 @@ namespace Sunny.UI
         // Mono draws no cell text taller than its row (Windows clips it): new rows, added or bound, grow to fit their cell font.
         protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e) { base.OnRowsAdded(e); Fit(e.RowIndex, e.RowCount); }
 
-        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e) { base.OnDataBindingComplete(e); Fit(0, Rows.Count); }
+        // Mono's CurrencyManager of a plain list (which tells no changes) keeps its position when the list shrinks, and binding it again
+        // moved the grid to that row (ArgumentOutOfRangeException): Refresh puts the position back on a row the list has.
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            if (DataSource != null && BindingContext[DataSource, DataMember] is CurrencyManager cm && cm.Position >= cm.Count) cm.Refresh();
+            base.OnDataBindingComplete(e); Fit(0, Rows.Count);
+        }
 
         void Fit(int first, int count)
         {
