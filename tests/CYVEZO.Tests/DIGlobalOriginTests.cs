@@ -113,6 +113,7 @@ namespace CYVEZO.Tests
             var fill = new Dictionary<string, string> { ["PKG11"] = box1, ["PKG12"] = "箱", ["PKG13"] = "20", ["PKG14"] = di, ["PKG22"] = "件", ["PKG23"] = "4", ["PKG24"] = box1,
                 ["STR11"] = "温度", ["STR12"] = "-20", ["STR13"] = "40", ["STR14"] = "℃", ["DCL11"] = "长度", ["DCL12"] = "175", ["DCL13"] = "mm" };
             foreach (var kv in fill) Find<Control>(form, kv.Key).Text = kv.Value;
+            Find<Control>(form, "uiTextBox_ZCZBHHZBAPZBH").CausesValidation = false; // the prefilled 注册证 is left alone, never entered
             form.ValidateChildren();
 
             // a package code whose check digit is wrong is refused and nothing is kept, not even the code of the package before it

@@ -67,6 +67,7 @@ namespace CYVEZO.Tests
             Find<UIComboBox>(f, "uiComboBox_CPLX").SelectedIndex = 0;
             Find<UIDatePicker>(f, "uiDatePicker_CPBSFBRQ").Value = new DateTime(2024, 5, 6);
             ((UICheckBox)Find<UICheckBoxGroup>(f, "uiCheckBoxGroup_BSZT").Controls[0]).Checked = true;
+            Find<UIComboBox>(f, "uiTextBox_ZCZBHHZBAPZBH").CausesValidation = false; // the prefilled 注册证 is left alone, never entered
             f.ValidateChildren();
             Find<UISymbolButton>(f, "uiSymbolButton3").PerformClick();
         };

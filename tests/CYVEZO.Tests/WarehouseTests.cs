@@ -17,7 +17,7 @@ namespace CYVEZO.Tests
     public class WarehouseTests : IClassFixture<DbFixture>
     {
         const string Lot = "0106970000000031112401011729123110L1", Box = "0116970000000038112401011729123110L1";
-        static readonly string S = Lot + "\u001d21S001", P = Box + "\u001d21P001", N = Lot + "\u001d21S999", T = Lot.Replace("L1", "L2") + "\u001d21S002";
+        static readonly string S = Lot + "\u001d21S001", P = Box + "\u001d21P001", N = Lot + "\u001d21S999", T = Lot.Replace("L1", "L10") + "\u001d21S002";
         readonly DbFixture db;
 
         public WarehouseTests(DbFixture db)
@@ -60,7 +60,7 @@ namespace CYVEZO.Tests
         {
             db.Scalar(db.Company, "INSERT INTO udi_di (ZXXSDYCPBS, CPMCTYMC, GGXH) VALUES ('06970000000031', '针头', 'G1');"
                 + "INSERT INTO udi_di_devicepackage (di, BZCPBS) VALUES ('06970000000031', '16970000000038');"
-                + $"INSERT INTO udi_udi_sc_detail (udi_udi_sc_detail_udi, udi_udi_sc_detail_udi_parent) VALUES (CONCAT('{Lot}', CHAR(29), '21C001'), CONCAT('{Box}', CHAR(29), '21P001')), (CONCAT('{Lot}', CHAR(29), '21C002'), CONCAT('{Box}', CHAR(29), '21P001')), (CONCAT('{Lot}', CHAR(29), '21S001'), NULL), (CONCAT('{Lot.Replace("L1", "L2")}', CHAR(29), '21S002'), NULL);"
+                + $"INSERT INTO udi_udi_sc_detail (udi_udi_sc_detail_udi, udi_udi_sc_detail_udi_parent) VALUES (CONCAT('{Lot}', CHAR(29), '21C001'), CONCAT('{Box}', CHAR(29), '21P001')), (CONCAT('{Lot}', CHAR(29), '21C002'), CONCAT('{Box}', CHAR(29), '21P001')), (CONCAT('{Lot}', CHAR(29), '21S001'), NULL), (CONCAT('{Lot.Replace("L1", "L10")}', CHAR(29), '21S002'), NULL);"
                 + "INSERT INTO mgcmtbldat (table_name, key_1, key_2, key_3, key_4, key_5, key_6, key_7, key_8, key_9, key_10, data_1) VALUES ('DI等级配置表', '16970000000038', '', '', '', '', '', '', '', '', '', '2')");
             using (var scanner = Scanner(ConfigurationManager.AppSettings["ScannerPortName"]))
             {
@@ -92,7 +92,7 @@ namespace CYVEZO.Tests
                 Assert.Equal("该产品无库存，请检查", dialog);
                 Scan(scanner, P, () => rows.Count == 2);
                 Scan(scanner, S, () => rows.Count == 3);
-                Scan(scanner, T, () => rows.Count == 4); // a second batch: a second UDI_SCK_EX row of the sheet
+                Scan(scanner, T, () => rows.Count == 4); // a second batch, L10, whose code begins with L1's: a second UDI_SCK_EX row of the sheet
                 Labels.Find<UIComboBox>(form, "cbCustName").Text = "医院A";
                 Labels.Find<UITextBox>(form, "txtPrice").Text = "2.5";
                 Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();

@@ -829,9 +829,7 @@ namespace CYVEZO.Forms
                         wbbs = bzcpsc.Select(it => it.Split('\u001D')[0]).Distinct().ToList();
                         foreach (var dpi in wbbs)
                         {
-                            // StartsWith is used for grouping. A dpi that is a prefix of another
-                            // dpi's text would also collect that group's codes.
-                            var udiList00 = bzcpsc.Where(it => it.StartsWith(dpi)).ToList();
+                            var udiList00 = bzcpsc.Where(it => it.Split('\u001D')[0] == dpi).ToList();
                             string outboxudi = "";
                             string inboxudi = "";
                             List<udi_udi_sc_detail> udi_udi_sc_details = db.Queryable<udi_udi_sc_detail>().Where(it => udiList00.Contains(it.udi_udi_sc_detail_udi)).ToList();

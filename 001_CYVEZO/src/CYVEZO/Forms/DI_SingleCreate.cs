@@ -225,7 +225,7 @@ namespace CYVEZO.Forms
             uiTextBox_YLQXZCRBARMC.DataBindings.Add("Text", udi_Di, "YLQXZCRBARMC");
             uiTextBox_YLQXZCRBARYWMC.DataBindings.Add("Text", udi_Di, "YLQXZCRBARYWMC");
             uiTextBox_TYSHXYDM.DataBindings.Add("Text", udi_Di, "TYSHXYDM");
-            uiTextBox_ZCZBHHZBAPZBH.DataBindings.Add("Text", udi_Di, "ZCZBHHZBAPZBH");
+            uiTextBox_ZCZBHHZBAPZBH.DataBindings.Add("Text", udi_Di, "ZCZBHHZBAPZBH", true, DataSourceUpdateMode.OnPropertyChanged);
             uiComboBox_HCHZSB.DataBindings.Add("SelectedValue", udi_Di, "HCHZSB", true, DataSourceUpdateMode.OnPropertyChanged);
             uiComboBox_SFBJWYCXSY.DataBindings.Add("SelectedValue", udi_Di, "SFBJWYCXSY", true, DataSourceUpdateMode.OnPropertyChanged);
             uiTextBox_ZDCFSYCS.DataBindings.Add("Text", udi_Di, "ZDCFSYCS");
