@@ -57,6 +57,8 @@ namespace CYVEZO.Tests
                 var text = Labels.Find<UITextBox>(form, "uiTextBox1");
                 text.Text = "Q";
                 listed = Column(grid, "出库单号");
+                // Init's columns fill the grid by their weights (100 px each left the 24pt text cut).
+                Assert.InRange(grid.Columns.Cast<DataGridViewColumn>().Sum(c => c.Width), grid.ClientSize.Width - 30, grid.ClientSize.Width + 10);
                 // The designer's 24pt cells are drawn (Mono draws no text taller than its row): the first cell holds dark text.
                 using (var shot = new Bitmap(grid.Width, grid.Height))
                 {

@@ -97,6 +97,8 @@ namespace CYVEZO.Tests
             Labels.Find<UITextBox>(form, "txtCustID").Text = "C001";
             Scan(scanner, Udi("06970000000024", "291231", "S2"));
             Until(() => items.Rows.Count == 1);
+            // Init's columns fill the grid, the button column hidden after it included.
+            Assert.InRange(items.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Sum(c => c.Width), items.ClientSize.Width - 30, items.ClientSize.Width + 10);
             Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();
             form.Close();
             Assert.Equal(1, Rows("HY_CK_STORE_SCK_DETAIL_INOUT = -1 AND HY_CK_STORE_SCK_DETAIL_21 = 'S2' AND HY_CK_STORE_SCK_DETAIL_KHMC = 'C001' AND HY_CK_STORE_SCK_DETAIL_Type = '销售出库'"));

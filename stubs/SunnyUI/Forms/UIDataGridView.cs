@@ -40,6 +40,11 @@ namespace Sunny.UI
             AllowUserToDeleteRows = false;
             AllowUserToResizeRows = false;
             RowHeadersVisible = false;
+            // Columns fill the grid by their FillWeight. Mono refills on a layout, a resize or a column added, not on this
+            // setting nor on a column hidden later: lay out now and once more after the caller's setup (e.g. its Load).
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            if (IsHandleCreated) BeginInvoke((MethodInvoker)PerformLayout);
+            PerformLayout();
         }
 
         public DataGridViewColumn AddColumn(string headerText, string dataPropertyName, int fillWeight = 100,
