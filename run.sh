@@ -26,9 +26,8 @@ if [ -z "$DISPLAY" ]; then
 fi
 # with no sound card, Mono's SoundPlayer spins on a missing ALSA device: give it ALSA's null device
 [ -e /proc/asound/card0 ] || { echo 'pcm.!default { type null }' > "$DB/asound.conf"; export ALSA_CONFIG_PATH=/usr/share/alsa/alsa.conf:$DB/asound.conf; }
-# the pages' font 微软雅黑 is not on Linux: fontconfig gives it the installed CJK sans (else DejaVu Sans, wider: dates in 24 pt grids were cut)
-printf '<fontconfig><include>/etc/fonts/fonts.conf</include><alias binding="same"><family>微软雅黑</family><prefer><family>WenQuanYi Micro Hei</family></prefer></alias></fontconfig>\n' > "$DB/fonts.conf"
-export FONTCONFIG_FILE=$DB/fonts.conf
+# the pages' font 微软雅黑 is not on Linux: fonts.conf gives it the installed CJK sans (else DejaVu Sans, wider: dates in 24 pt grids were cut)
+export FONTCONFIG_FILE=$ROOT/fonts.conf
 cd "$BIN"
 # Mono's X input method crashed in XFilterEvent (seen on aarch64): no input method
 MONO_WINFORMS_XIM_STYLE=disabled MONO_IOMAP=all MONO_CONFIG="$DB/mono.config" mono CYVEZO.exe

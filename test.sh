@@ -15,6 +15,7 @@ trap 'kill $DBPID 2>/dev/null; wait $DBPID' EXIT
 for i in $(seq 60); do mariadb-admin --no-defaults --socket="$DB/mysqld.sock" -uroot ping >/dev/null 2>&1 && break; sleep 0.5; done
 # with no sound card, Mono's SoundPlayer spins on a missing ALSA device: give it ALSA's null device
 [ -e /proc/asound/card0 ] || { echo 'pcm.!default { type null }' > "$DB/asound.conf"; export ALSA_CONFIG_PATH=/usr/share/alsa/alsa.conf:$DB/asound.conf; }
+export FONTCONFIG_FILE=$PWD/fonts.conf  # the fonts run.sh gives the pages
 export CYVEZO_TEST_DB="server=127.0.0.1;port=$PORT;uid=root;pwd=;SslMode=none;charset=utf8mb4" MONO_IOMAP=all MONO_CONFIG="$DB/mono.config" MONO_WINFORMS_XIM_STYLE=disabled
 cp "${RUNNER%/*}"/xunit.* "$BIN"/  # run from the output folder, so Application.StartupPath is CYVEZO's
 # Each test class runs in a Mono process of its own (or the arguments' run alone): what one class leaves behind in

@@ -132,8 +132,8 @@ namespace CYVEZO.Tests
                 Dialogs.When<UIEditForm>(e =>
                 {
                     Find<TextBox>(e, "CCHCZTJ").Text = "温度";
-                    Find<NumericUpDown>(e, "ZDZ").Value = 2;
-                    Find<NumericUpDown>(e, "ZGZ").Value = 8;
+                    Find<NumericUpDown>(e, "ZDZ").Text = "2"; // typed, and 确定 clicked with no Tab
+                    Find<NumericUpDown>(e, "ZGZ").Text = "8";
                     Find<TextBox>(e, "JLDW").Text = "℃";
                     Find<Button>(e, "btnOK").PerformClick();
                 }, e => e.Text == "新增存储或操作信息");

@@ -181,13 +181,25 @@ namespace CYVEZO.Tests
                 {
                     line.Send("smudge 002");
                     var form = Open("SC-L", 0, 1, 2);
-                    Dialogs.When<UDI_RES_CONN2_2>(f => line.Run(f, 6));
+                    var drawn = new List<bool>();
+                    Dialogs.When<UDI_RES_CONN2_2>(f =>
+                    {
+                        line.Run(f, 6);
+                        f.FormClosing += (s, e) =>
+                        {   // the status lines written into the grid, several a cell, are drawn, and so is 序号 beside them
+                            var udv = Labels.Find<UIDataGridView>(f, "udv");
+                            drawn.AddRange(udv.Rows.Cast<DataGridViewRow>().Where(r => r.Displayed && Convert.ToString(r.Cells["相机状态"].Value) != "")
+                                .SelectMany(r => new[] { Labels.Drawn(udv, r.Index, "序号"), Labels.Drawn(udv, r.Index, "相机状态") }));
+                        };
+                    });
                     Dialogs.When<Form>(f => ((Button)f.CancelButton).PerformClick(), f => f.GetType().Name == "UIMessageForm");
                     Spray(form);
                     Assert.Equal(new[] { "001", "002", "003" }, line.Said("mark"));
                     Assert.Equal(new[] { "001", "NG", "003" }, line.Said("seen"));
                     Assert.Equal(new[] { "M20.0 0", "M20.0 1", "M20.3 0", "M20.3 1", "M20.3 0" }, line.Said("W"));
                     Assert.Equal("已喷码,-,已喷码", Sprayed("SC-L"));
+                    Assert.NotEmpty(drawn);
+                    Assert.All(drawn, Assert.True);
                     form.Close();
                 }
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -45,6 +46,17 @@ namespace CYVEZO.Tests
             int i = box.DataGridView.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["名称"].Value) == value).Index;
             box.DataGridView.SelectedIndex = i;
             Raise(box.DataGridView, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, i));
+        }
+
+        /// <summary>Whether the grid draws anything inside a cell (Mono leaves out a text taller than its cell).</summary>
+        public static bool Drawn(DataGridView grid, int row, string column)
+        {
+            var cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+            using (var bmp = new Bitmap(grid.Width, grid.Height))
+            {
+                grid.DrawToBitmap(bmp, new Rectangle(Point.Empty, grid.Size));
+                return Enumerable.Range(cell.Left + 3, cell.Width - 6).SelectMany(x => Enumerable.Range(cell.Top + 3, cell.Height - 6).Select(y => bmp.GetPixel(x, y))).Distinct().Count() > 1;
+            }
         }
 
         public static void SetSetting(string key, string value)
@@ -93,6 +105,7 @@ namespace CYVEZO.Tests
                     for (var until = DateTime.Now.AddSeconds(20); !done() && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
                     Assert.True(done());
                     Assert.Equal(Labels.Udi2, grid.Rows[1].Cells["UDI"].Value);
+                    Assert.True(Labels.Drawn(grid, 1, "UDI")); // with its GS
                     Labels.Find<UISymbolButton>(form, "btnStop").PerformClick();
                     form.Close();
                 });

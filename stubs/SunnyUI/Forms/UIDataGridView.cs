@@ -82,8 +82,15 @@ namespace Sunny.UI
             }
         }
 
-        // Mono draws no cell text taller than its row (Windows clips it): new rows, added or bound, grow to fit their cell font.
+        // Mono draws no cell text taller than its row (Windows clips it): rows grow to fit their cells' text when they are added, bound,
+        // changed or resized (Mono's own AutoSizeRowsMode leaves them shorter than the text it draws).
         protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e) { base.OnRowsAdded(e); Fit(e.RowIndex, e.RowCount); }
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e) { base.OnCellValueChanged(e); if (e.RowIndex >= 0) Fit(e.RowIndex, 1); }
+        protected override void OnRowHeightChanged(DataGridViewRowEventArgs e)
+        {
+            base.OnRowHeightChanged(e);
+            if (AutoSizeRowsMode != DataGridViewAutoSizeRowsMode.None && e.Row.Index >= 0) Fit(e.Row.Index, 1);
+        }
 
         // Mono's CurrencyManager of a plain list (which tells no changes) keeps its position when the list shrinks, and binding it again
         // moved the grid to that row (ArgumentOutOfRangeException): Refresh puts the position back on a row the list has.
@@ -97,9 +104,21 @@ namespace Sunny.UI
         {
             foreach (var row in Rows.Cast<DataGridViewRow>().Skip(first).Take(count))
             {
-                int h = row.Cells.Cast<DataGridViewCell>().Select(c => c.InheritedStyle.Font.Height + 4).DefaultIfEmpty(0).Max();
+                int h = row.Cells.Cast<DataGridViewCell>().Where(c => c.Visible).Select(c => TextHeight(c) + 4).DefaultIfEmpty(0).Max();
                 if (row.Height < h) row.Height = h;
             }
+        }
+
+        // A line is measured where it may be taller than the font (a control character such as a UDI's GS takes a taller fallback glyph)
+        // and where the grid sizes its rows to their text, wrapped cells with all their lines.
+        int TextHeight(DataGridViewCell c)
+        {
+            var style = c.InheritedStyle;
+            string text = Convert.ToString(c.FormattedValue);
+            bool sized = AutoSizeRowsMode != DataGridViewAutoSizeRowsMode.None;
+            if (!sized && !text.Any(char.IsControl)) return style.Font.Height;
+            return Math.Max(style.Font.Height, TextRenderer.MeasureText(text, style.Font, new Size(c.OwningColumn.Width, 0),
+                sized && style.WrapMode == DataGridViewTriState.True ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine).Height);
         }
 
         protected override void OnCellClick(DataGridViewCellEventArgs e)
