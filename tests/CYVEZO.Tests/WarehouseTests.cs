@@ -114,6 +114,20 @@ namespace CYVEZO.Tests
         });
 
         [Fact]
+        public void PackageLevelIsAddedAndListedInItsTwoColumns() => Ui.Run(() =>
+        {
+            var form = new DI_LEVEL_SET(); // 扫码入库's 设置包装等级
+            form.Show();
+            Dialogs.When<UIEditForm>(f => { Labels.Find<TextBox>(f, "di").Text = "16970000000052"; Labels.Find<NumericUpDown>(f, "level").Text = "2"; Labels.Find<Button>(f, "btnOK").PerformClick(); });
+            Labels.Find<UISymbolButton>(form, "btnAdd").PerformClick();
+            Assert.Equal("2", db.Scalar(db.Company, "SELECT data_1 FROM mgcmtbldat WHERE table_name = 'DI等级配置表' AND key_1 = '16970000000052'"));
+            var grid = Labels.Find<UIDataGridView>(form, "uiDataGridView1");
+            Assert.Equal(new[] { "DI", "包装等级" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
+            Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["DI"].Value) == "16970000000052" && Convert.ToString(r.Cells["包装等级"].Value) == "2");
+            form.Close();
+        });
+
+        [Fact]
         public void OutboundHistoryListsEditsPriceAndExportsTheDeliveryNote() => Ui.Run(() =>
         {
             db.Scalar(db.Company, "INSERT INTO udi_download_di (ZXXSDYCPBS, CPMCTYMC, GGXH, unit, ZCZBHHZBAPZBH, TSCCHCZTJ) VALUES ('06970000000048', '敷料', 'F2', '盒', '械注准2024', '常温');"

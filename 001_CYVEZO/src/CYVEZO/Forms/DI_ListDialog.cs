@@ -18,6 +18,7 @@ namespace CYVEZO.Forms
             Text = title;
             ClientSize = new Size(600, 400);
             foreach (var c in columns) uiDataGridView1.AddColumn(c.Text, c.Field);
+            uiDataGridView1.Init();
             UISymbolButton btnAdd = new UISymbolButton { Name = "btnAdd", Text = "新增", Symbol = 61543 };
             UISymbolButton btnDelete = new UISymbolButton { Name = "btnDelete", Text = "删除", Symbol = 61544 };
             btnAdd.Click += (s, e) => Add();
