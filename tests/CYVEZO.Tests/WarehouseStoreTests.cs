@@ -93,9 +93,22 @@ namespace CYVEZO.Tests
             Scan(scanner, Udi("06970000000024", "200101", "X1"));
             Until(() => UIMessageTip.LastText == "UDI失效日期已过，请检查");
             DeleteLastThenFirst(form, items, "C1", "C2");
+            // 修改数量 of the first lot row while the second is selected: the click selects its row first, as on Windows.
+            Scan(scanner, "0106970000000024112401051729123110LOTC");
+            Until(() => items.Rows.Count == 3);
+            Scan(scanner, "0106970000000024112401051729123110LOTD");
+            Until(() => items.Rows.Count == 4);
+            var packs = Labels.Find<UIDataGridView>(form, "uiDataGridView1");
+            var cell = packs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString().EndsWith("LOTC")).Cells["修改数量"];
+            var rect = packs.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+            var click = new MouseEventArgs(MouseButtons.Left, 1, rect.X + rect.Width / 2, rect.Y + rect.Height / 2, 0);
+            Dialogs.When<UIEditForm>(f => { Labels.Find<NumericUpDown>(f, "数量").Value = 3; Labels.Find<Button>(f, "btnOK").PerformClick(); });
+            Labels.Raise(packs, "OnMouseDown", click);
+            Labels.Raise(packs, "OnMouseUp", click);
+            Assert.Equal(new object[] { 3, 1 }, items.Rows.Cast<DataGridViewRow>().Skip(2).Select(r => r.Cells["数量"].Value));
             Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();
             form.Close();
-            Assert.Equal(2, Rows("HY_CK_STORE_SCK_DETAIL_INOUT = 1 AND HY_CK_STORE_SCK_DETAIL_Name = '输液器' AND UserNameCRK = 'admin' AND HY_CK_STORE_SCK_DETAIL_Type = '生产入库'"));
+            Assert.Equal(4, Rows("HY_CK_STORE_SCK_DETAIL_INOUT = 1 AND HY_CK_STORE_SCK_DETAIL_Name = '输液器' AND UserNameCRK = 'admin' AND HY_CK_STORE_SCK_DETAIL_Type = '生产入库'"));
             Assert.Equal(2, Rows("HY_CK_STORE_SCK_DETAIL_UDI LIKE '%21C_'"));
         });
 

@@ -121,6 +121,19 @@ namespace Sunny.UI
                 sized && style.WrapMode == DataGridViewTriState.True ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine).Height);
         }
 
+        // Mono raises CellMouseDown and CellClick before it selects the clicked row (Windows selects it first): pages read
+        // SelectedRows[0] in CellClick. A plain left click selects the row here; ctrl/shift clicks of a MultiSelect grid are left to Mono.
+        protected override void OnCellMouseDown(DataGridViewCellMouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left && e.RowIndex >= 0 && SelectionMode == DataGridViewSelectionMode.FullRowSelect
+                && !(MultiSelect && (ModifierKeys & (Keys.Control | Keys.Shift)) != 0))
+            {
+                ClearSelection();
+                Rows[e.RowIndex].Selected = true;
+            }
+            base.OnCellMouseDown(e);
+        }
+
         protected override void OnCellClick(DataGridViewCellEventArgs e)
         {
             base.OnCellClick(e);
