@@ -38,10 +38,13 @@ namespace CYVEZO.Tests
             Find<UITextBox>(f, "uiTextBox1").Text = batch;
             Find<UIDatePicker>(f, "uiDatePicker1").Value = new DateTime(2024, 5, 6);
             Find<UIDatePicker>(f, "uiDatePicker2").Value = new DateTime(2026, 5, 5);
-            Find<UIIntegerUpDown>(f, "uiIntegerUpDown2").Value = digits;
-            Find<UIIntegerUpDown>(f, "uiIntegerUpDown3").Value = count;
+            Type(Find<UIIntegerUpDown>(f, "uiIntegerUpDown2"), digits);
+            Type(Find<UIIntegerUpDown>(f, "uiIntegerUpDown3"), count);
             Click(f, "uiSymbolButton1");
         }
+
+        // typed into the box, and 生成 clicked with no Tab
+        static void Type(UIIntegerUpDown box, int n) => box.Controls.OfType<NumericUpDown>().Single().Text = n.ToString();
 
         // 新增 on the page, the order form filled and 生成 pressed.
         static void Add(UDI_UDISC page, string batch) { Dialogs.When<UDI_SCFormEx>(f => Fill(f, Di, batch, 4, 3)); Click(page, "uiSymbolButton1"); }

@@ -55,6 +55,8 @@ namespace Sunny.UI
     {
         readonly NumericUpDown num = new NumericUpDown { BorderStyle = BorderStyle.None, Minimum = int.MinValue, Maximum = int.MaxValue };
 
+        bool raising;
+
         public delegate void OnValueChanged(object sender, int value);
 
         public event OnValueChanged ValueChanged;
@@ -66,8 +68,13 @@ namespace Sunny.UI
             Controls.Add(num);
             num.ValueChanged += (s, e) =>
             {
-                foreach (Binding b in DataBindings) if (b.PropertyName == "Value" && b.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged) b.WriteValue();
-                ValueChanged?.Invoke(this, Value);
+                raising = true; // Mono raises it before it writes the new value's text, which Value reads
+                try
+                {
+                    foreach (Binding b in DataBindings) if (b.PropertyName == "Value" && b.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged) b.WriteValue();
+                    ValueChanged?.Invoke(this, Value);
+                }
+                finally { raising = false; }
             };
         }
 
@@ -83,8 +90,11 @@ namespace Sunny.UI
             set { base.TextAlignment = value; num.TextAlign = value.ToString().EndsWith("Center") ? HorizontalAlignment.Center : HorizontalAlignment.Left; }
         }
 
-        public int Value { get => (int)num.Value; set => num.Value = Math.Max(num.Minimum, Math.Min(num.Maximum, value)); }
+        public int Value { get => raising ? (int)num.Value : Shown(num); set => num.Value = Math.Max(num.Minimum, Math.Min(num.Maximum, value)); }
         public int Minimum { get => (int)num.Minimum; set => num.Minimum = value; }
         public int Maximum { get => (int)num.Maximum; set => num.Maximum = value; }
+
+        // Mono's Value takes typed text only when focus leaves by Tab (.NET's getter reads it first): take what the box shows
+        internal static int Shown(NumericUpDown n) => decimal.TryParse(n.Text, out var typed) ? (int)Math.Max(n.Minimum, Math.Min(n.Maximum, typed)) : (int)n.Value;
     }
 }

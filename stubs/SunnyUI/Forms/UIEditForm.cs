@@ -166,8 +166,7 @@ namespace Sunny.UI
                 object v;
                 switch (pair.Value)
                 {
-                    // Mono's Value takes typed text only when focus leaves by Tab (.NET's getter reads it first): take what the box shows
-                    case NumericUpDown n: v = decimal.TryParse(n.Text, out var typed) ? (int)Math.Max(n.Minimum, Math.Min(n.Maximum, typed)) : (int)n.Value; break;
+                    case NumericUpDown n: v = UIIntegerUpDown.Shown(n); break;
                     case DateTimePicker d: v = d.Value.Date; break;
                     case CheckBox b: v = b.Checked; break;
                     case ComboBox cb: v = info.ValueMember == null ? (object)cb.SelectedIndex : cb.SelectedIndex < 0 ? null : Member(info.Items[cb.SelectedIndex], info.ValueMember); break;
