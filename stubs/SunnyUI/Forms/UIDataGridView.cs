@@ -85,7 +85,7 @@ namespace Sunny.UI
         // Mono draws no cell text taller than its row (Windows clips it): rows grow to fit their cells' text when they are added, bound,
         // changed or resized (Mono's own AutoSizeRowsMode leaves them shorter than the text it draws).
         protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e) { base.OnRowsAdded(e); Fit(e.RowIndex, e.RowCount); }
-        protected override void OnCellValueChanged(DataGridViewCellEventArgs e) { base.OnCellValueChanged(e); if (e.RowIndex >= 0) Fit(e.RowIndex, 1); }
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e) { base.OnCellValueChanged(e); if (e.RowIndex >= 0) Fit(e.RowIndex, 1, e.ColumnIndex); }
         protected override void OnRowHeightChanged(DataGridViewRowEventArgs e)
         {
             base.OnRowHeightChanged(e);
@@ -100,22 +100,31 @@ namespace Sunny.UI
             base.OnDataBindingComplete(e); Fit(0, Rows.Count);
         }
 
-        void Fit(int first, int count)
+        // column: only that cell changed, the row's others fit already (a page numbering its rows after binding measured every cell again).
+        // Rows by index (Skip walked all rows before them); bound values straight from the list (Mono's cell.Value looks the
+        // CurrencyManager up several times a cell).
+        void Fit(int first, int count, int column = -1)
         {
-            foreach (var row in Rows.Cast<DataGridViewRow>().Skip(first).Take(count))
+            var cm = DataSource == null ? null : BindingContext?[DataSource, DataMember] as CurrencyManager;
+            var props = cm?.GetItemProperties();
+            for (int i = first; i < Math.Min(first + count, Rows.Count); i++)
             {
-                int h = row.Cells.Cast<DataGridViewCell>().Where(c => c.Visible).Select(c => TextHeight(c) + 4).DefaultIfEmpty(0).Max();
+                var row = Rows[i];
+                object item = cm != null && i < cm.Count ? cm.List[i] : null;
+                int h = row.Cells.Cast<DataGridViewCell>().Where(c => c.Visible && (column < 0 || c.ColumnIndex == column))
+                    .Select(c => TextHeight(c, item == null ? null : props.Find(c.OwningColumn.DataPropertyName ?? "", false), item) + 4).DefaultIfEmpty(0).Max();
                 if (row.Height < h) row.Height = h;
             }
         }
 
         // A line is measured where it may be taller than the font (a control character such as a UDI's GS takes a taller fallback glyph)
-        // and where the grid sizes its rows to their text, wrapped cells with all their lines.
-        int TextHeight(DataGridViewCell c)
+        // and where the grid sizes its rows to their text, wrapped cells with all their lines. Unsized, only a string value can hold a
+        // control character, and it shows as itself (Mono formats a value slowly).
+        int TextHeight(DataGridViewCell c, PropertyDescriptor bound, object item)
         {
             var style = c.InheritedStyle;
-            string text = Convert.ToString(c.FormattedValue);
             bool sized = AutoSizeRowsMode != DataGridViewAutoSizeRowsMode.None;
+            string text = sized ? Convert.ToString(c.FormattedValue) : (bound != null ? bound.GetValue(item) : c.Value) as string ?? "";
             if (!sized && !text.Any(char.IsControl)) return style.Font.Height;
             return Math.Max(style.Font.Height, TextRenderer.MeasureText(text, style.Font, new Size(c.OwningColumn.Width, 0),
                 sized && style.WrapMode == DataGridViewTriState.True ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine).Height);
