@@ -83,7 +83,7 @@ namespace Sunny.UI
             StartPosition = FormStartPosition.Manual;
             Location = corner ? new Point(area.Right - Width - 10, area.Bottom - Height - 10) : new Point(area.Left + (area.Width - Width) / 2, area.Top + (area.Height - Height) / 2);
             timer.Interval = delay > 0 ? delay : 1000;
-            timer.Tick += (s, e) => Close();
+            timer.Tick += (s, e) => Dispose(); // Mono ignores Close while another form is the active modal one (the menu's pages)
             timer.Start();
         }
 
@@ -131,7 +131,7 @@ namespace Sunny.UI
 
         internal static void Shut(Control owner) => UIThread.Run(owner, () =>
         {
-            current?.Close();
+            current?.Dispose(); // not Close: see UITipForm
             current = null;
             return 0;
         });
