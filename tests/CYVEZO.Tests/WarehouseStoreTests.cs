@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using CYVEZO.Forms;
@@ -106,6 +107,18 @@ namespace CYVEZO.Tests
             Labels.Raise(packs, "OnMouseDown", click);
             Labels.Raise(packs, "OnMouseUp", click);
             Assert.Equal(new object[] { 3, 1 }, items.Rows.Cast<DataGridViewRow>().Skip(2).Select(r => r.Cells["数量"].Value));
+            // A shift or a ctrl click (Mono's X11 key state: 16 shift, 17 ctrl) of the single-select grid selects just the clicked row.
+            var keys = (byte[])typeof(Control).Assembly.GetType("System.Windows.Forms.X11Keyboard").GetField("key_state_table", BindingFlags.Instance | BindingFlags.NonPublic)
+                .GetValue(typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
+            rect = packs.GetCellDisplayRectangle(0, 2, false);
+            click = new MouseEventArgs(MouseButtons.Left, 1, rect.X + rect.Width / 2, rect.Y + rect.Height / 2, 0);
+            foreach (int key in new[] { 16, 17 })
+            {
+                packs.SelectedIndex = 0;
+                keys[key] = 0x80;
+                try { Labels.Raise(packs, "OnMouseDown", click); Labels.Raise(packs, "OnMouseUp", click); } finally { keys[key] = 0; }
+                Assert.Equal(new[] { 2 }, packs.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
+            }
             Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();
             form.Close();
             Assert.Equal(4, Rows("HY_CK_STORE_SCK_DETAIL_INOUT = 1 AND HY_CK_STORE_SCK_DETAIL_Name = '输液器' AND UserNameCRK = 'admin' AND HY_CK_STORE_SCK_DETAIL_Type = '生产入库'"));

@@ -131,7 +131,7 @@ namespace Sunny.UI
         }
 
         // Mono raises CellMouseDown and CellClick before it selects the clicked row (Windows selects it first): pages read
-        // SelectedRows[0] in CellClick. A plain left click selects the row here; ctrl/shift clicks of a MultiSelect grid are left to Mono.
+        // SelectedRows[0] in CellClick. A left click selects the row here; ctrl/shift clicks of a MultiSelect grid are left to Mono.
         protected override void OnCellMouseDown(DataGridViewCellMouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left && e.RowIndex >= 0 && SelectionMode == DataGridViewSelectionMode.FullRowSelect
@@ -141,6 +141,20 @@ namespace Sunny.UI
                 Rows[e.RowIndex].Selected = true;
             }
             base.OnCellMouseDown(e);
+        }
+
+        // Mono's own ctrl/shift selection, after CellClick, ignores MultiSelect (ctrl toggled the row off, shift selected a run):
+        // a single-select grid selects just the clicked row again.
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            var hit = HitTest(e.X, e.Y);
+            if (e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.Cell && SelectionMode == DataGridViewSelectionMode.FullRowSelect
+                && !MultiSelect && (ModifierKeys & (Keys.Control | Keys.Shift)) != 0)
+            {
+                ClearSelection();
+                Rows[hit.RowIndex].Selected = true;
+            }
         }
 
         protected override void OnCellClick(DataGridViewCellEventArgs e)
