@@ -94,7 +94,8 @@ namespace Sunny.UI
         internal static void Popup(Control owner, string text, int delay, Color color, bool corner = false)
         {
             UIMessageTip.LastText = text;
-            UIThread.Run(owner, () => { new UITipForm(text, delay, color, corner).Show(); return 0; });
+            // Not shown on a pool thread that has no open form to hand it to: no message loop there would ever close it.
+            UIThread.Run(owner, () => { if (!System.Threading.Thread.CurrentThread.IsThreadPoolThread) new UITipForm(text, delay, color, corner).Show(); return 0; });
         }
     }
 
