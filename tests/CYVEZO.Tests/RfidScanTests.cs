@@ -41,6 +41,15 @@ namespace CYVEZO.Tests
         public static void Raise(Control c, string method, EventArgs e) =>
             c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
 
+        /// <summary>A left click in the middle of a cell, through the grid's own mouse path.</summary>
+        public static void Click(DataGridView grid, int column, int row)
+        {
+            var rect = grid.GetCellDisplayRectangle(column, row, false);
+            var click = new MouseEventArgs(MouseButtons.Left, 1, rect.X + rect.Width / 2, rect.Y + rect.Height / 2, 0);
+            Raise(grid, "OnMouseDown", click);
+            Raise(grid, "OnMouseUp", click);
+        }
+
         public static void Pick(UIComboDataGridView box, string value)
         {
             int i = box.DataGridView.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["名称"].Value) == value).Index;

@@ -101,22 +101,17 @@ namespace CYVEZO.Tests
             Until(() => items.Rows.Count == 4);
             var packs = Labels.Find<UIDataGridView>(form, "uiDataGridView1");
             var cell = packs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString().EndsWith("LOTC")).Cells["修改数量"];
-            var rect = packs.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
-            var click = new MouseEventArgs(MouseButtons.Left, 1, rect.X + rect.Width / 2, rect.Y + rect.Height / 2, 0);
             Dialogs.When<UIEditForm>(f => { Labels.Find<NumericUpDown>(f, "数量").Value = 3; Labels.Find<Button>(f, "btnOK").PerformClick(); });
-            Labels.Raise(packs, "OnMouseDown", click);
-            Labels.Raise(packs, "OnMouseUp", click);
+            Labels.Click(packs, cell.ColumnIndex, cell.RowIndex);
             Assert.Equal(new object[] { 3, 1 }, items.Rows.Cast<DataGridViewRow>().Skip(2).Select(r => r.Cells["数量"].Value));
             // A shift or a ctrl click (Mono's X11 key state: 16 shift, 17 ctrl) of the single-select grid selects just the clicked row.
             var keys = (byte[])typeof(Control).Assembly.GetType("System.Windows.Forms.X11Keyboard").GetField("key_state_table", BindingFlags.Instance | BindingFlags.NonPublic)
                 .GetValue(typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
-            rect = packs.GetCellDisplayRectangle(0, 2, false);
-            click = new MouseEventArgs(MouseButtons.Left, 1, rect.X + rect.Width / 2, rect.Y + rect.Height / 2, 0);
             foreach (int key in new[] { 16, 17 })
             {
                 packs.SelectedIndex = 0;
                 keys[key] = 0x80;
-                try { Labels.Raise(packs, "OnMouseDown", click); Labels.Raise(packs, "OnMouseUp", click); } finally { keys[key] = 0; }
+                try { Labels.Click(packs, 0, 2); } finally { keys[key] = 0; }
                 Assert.Equal(new[] { 2 }, packs.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
             }
             Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();
