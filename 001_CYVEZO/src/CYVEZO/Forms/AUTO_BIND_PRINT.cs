@@ -320,11 +320,17 @@ namespace CYVEZO.Forms
             // row is read as headers.
             string strExcel = "SELECT [序列号] as serialNumber FROM [Sheet1$]";
             conn.Open();
-            OleDbDataAdapter ada = new OleDbDataAdapter(strExcel, conn);
-            DataSet set = new DataSet();
-            ada.Fill(set, "[序列号$]");
-            conn.Close();
-            return set;
+            try
+            {
+                OleDbDataAdapter ada = new OleDbDataAdapter(strExcel, conn);
+                DataSet set = new DataSet();
+                ada.Fill(set, "[序列号$]");
+                return set;
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         private void Sp_Receiving(object sender, EventArgs e)
@@ -530,8 +536,9 @@ namespace CYVEZO.Forms
                     // n1 is advanced once per carton, when the first item of a new carton is
                     // accepted, so the outer code is reserved before the carton is full. n1
                     // therefore counts cartons started, and stays in step with p2 only while every
-                    // started carton is completed.
-                    next_udi = udi_Udi_Sc_DetailList[n1++].udi_udi_sc_detail_udi;
+                    // started carton is completed. Without serials the one outer code serves
+                    // every carton.
+                    next_udi = udi_Udi_Sc_DetailList[udi_Udi_Sc_DetailList[0].udi_udi_sc_detail_21 == null ? 0 : n1++].udi_udi_sc_detail_udi;
                     txtOUDI.Text = next_udi;
                     // Shows the outer code from character 15 onward; for a code starting "01"+14
                     // digits that cuts off the "01" tag and the first 13 DI digits, leaving the
@@ -798,15 +805,19 @@ namespace CYVEZO.Forms
                 else if (rb2.Checked)
                 {
                     Random rand = new Random();
+                    HashSet<string> usedSn = new HashSet<string>();
                     for (int i = 0; i < iud2.Value; i++)
                     {
                         int length = iud1.Value;
                         int minValue = 0;
-                        // rand.Next excludes its upper bound, so serials range from 0 to 10^width
-                        // - 2. Duplicates within the run are not prevented here;
-                        // CheckGenerateUDIExists only compares against rows already stored.
-                        int maxValue = (int)Math.Pow(10, length) - 1;
-                        string sn = rand.Next(minValue, maxValue).ToString(new string('0', length));
+                        // Serials are drawn digit by digit, so they range from 0 to 10^width - 1 for
+                        // any width. A serial already drawn in this run is drawn again;
+                        // CheckGenerateUDIExists compares against rows already stored.
+                        string sn;
+                        do
+                        {
+                            sn = string.Concat(Enumerable.Range(0, length).Select(k => rand.Next(minValue, 10)));
+                        } while (!usedSn.Add(sn));
                         string pur_sn = txtPrvData.Text + sn + txtNxtData.Text;
                         // In random mode the code itself carries only the bare random digits,
                         // while the stored serial field holds prefix + digits + suffix, so the two
@@ -1209,7 +1220,15 @@ namespace CYVEZO.Forms
                 if (fdlg.ShowDialog() == DialogResult.OK)
                 {
                     path = fdlg.FileName;
-                    dt_serial = GetExcelData(path).Tables["[序列号$]"];
+                    try
+                    {
+                        dt_serial = GetExcelData(path).Tables["[序列号$]"];
+                    }
+                    catch (Exception ex)
+                    {
+                        ShowErrorDialog("导入失败：" + ex.Message);
+                        return;
+                    }
                     iud1.Enabled = false;
                     txtPrvData.Enabled = false;
                     txtNxtData.Enabled = false;
@@ -1243,7 +1262,7 @@ namespace CYVEZO.Forms
                 if (sw1.Active)
                 {
                     // Counts the decimal digits of the label count, e.g. 250 gives 3, to check the
-                    // sequential serial width against it.
+                    // sequential or random serial width against it.
                     int dividend = iud2.Value;
                     int numOfDigits = 1;
 
@@ -1253,7 +1272,7 @@ namespace CYVEZO.Forms
                         dividend /= 10;
                         numOfDigits++;
                     }
-                    if (rb1.Checked)
+                    if (rb1.Checked || rb2.Checked)
                     {
                         if (numOfDigits > iud1.Value)
                         {
@@ -1362,6 +1381,7 @@ namespace CYVEZO.Forms
 
             p2 = 1;
             n1 = 0;
+            lbUDI.Items.Clear();
             udi_Udi_Sc_DetailList = new List<udi_udi_sc_detail>();
             cdgvPrintModule.Enabled = true;
             cdgvDI.Enabled = true;
@@ -1501,9 +1521,10 @@ namespace CYVEZO.Forms
                     string data = stringBuilder.ToString();
                     stringBuilder.Clear();
 
+                    while (!waitPrint) Thread.Sleep(100);
                     Invoke(new Action(() =>
                     {
-                        ProcessReceivedData(data);
+                        if (!ProcessReceivedData(data)) AlarmOnScanFailure();
                     }));
                 }
             }
@@ -1521,12 +1542,35 @@ namespace CYVEZO.Forms
             }
         }
 
+        private void AlarmOnScanFailure()
+        {
+            var t = new Thread(player2);
+            t.IsBackground = true;
+            t.Start();
+            try
+            {
+                if (isLightAlarm)
+                {
+                    if (!alarmSerialPort3.IsOpen) alarmSerialPort3.Open();
+                    string byteString = "FE 05 00 00 FF 00 98 35";
+                    byte[] byteArray = byteString.Split(' ').Select(s => Convert.ToByte(s, 16)).ToArray();
+                    alarmSerialPort3.Write(byteArray, 0, byteArray.Length);
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("接收数据时出错: " + ex.Message);
+            }
+            btnCancelLightAlarm.Visible = true;
+        }
+
         #region 三级码+
         private void btnExchange_Click(object sender, EventArgs e)
         {
             // Coil 1280 on unit 1 selects the diverter position; writing the inverse of rdBlock1
             // flips it, and ReadData then reads the new state back into the radio buttons.
-            master.WriteMultipleCoils(1, 1280, new bool[] { !rdBlock1.Checked });
+            if (btnOpenCom.Text == "关闭串口")
+                master.WriteMultipleCoils(1, 1280, new bool[] { !rdBlock1.Checked });
         }
         #endregion
         #region 清空计数
