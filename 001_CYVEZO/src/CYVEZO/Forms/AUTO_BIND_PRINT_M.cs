@@ -634,8 +634,8 @@ namespace CYVEZO.Forms
             // never written, because the update runs only inside the try.
             model.udi_udi_sc_detail_print_count = model.udi_udi_sc_detail_print_count + 1;
             model.udi_udi_sc_detail_udi_parent = oudi;
-            // oudi_list, lbUDI and txtOUDI are filled before the transaction, so they keep the
-            // entry even when the update or print fails and rolls back.
+            // oudi_list, lbUDI and txtOUDI are filled before the transaction, because PrintUDI
+            // reads them. The list entries are taken back out when the transaction rolls back.
             oudi_list.Add(oudi);
             txtUDI.Text = strIncoming;
             txtOUDI.Text = udi;
@@ -710,6 +710,9 @@ namespace CYVEZO.Forms
             catch (Exception ex)
             {
                 db.Ado.RollbackTran();
+                oudi_list.Remove(oudi);
+                lbUDI.Items.Remove(udi);
+                udi_Udi_Sc_DetailList.Clear();
                 ShowErrorDialog("网络连接异常，请稍后重试！" + ex, true);
             }
         }
