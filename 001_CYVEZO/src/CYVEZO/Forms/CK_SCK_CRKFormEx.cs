@@ -374,6 +374,11 @@ namespace CYVEZO.Forms
                 if (udi_di == null)
                 {
                     var udi_download_di = db.Queryable<udi_download_di>().First(it => it.ZXXSDYCPBS == di);
+                    if (udi_download_di == null)
+                    {
+                        ShowErrorTip("此码未关联，请检查");
+                        return false;
+                    }
                     Name = udi_download_di.CPMCTYMC;
                     GGXH = udi_download_di.GGXH;
                 }
@@ -400,7 +405,12 @@ namespace CYVEZO.Forms
                 // UID_17 is parsed as yyMMdd. A code that expires today is still accepted, because
                 // only a date strictly before today is rejected. A value that is not six digits in
                 // this format throws FormatException.
-                if (DateTime.ParseExact(_UDIModel.UID_17, "yyMMdd", CultureInfo.InvariantCulture).Date < DateTime.Now.Date)
+                // Day 00 stands for the last day of that month.
+                string uid17 = _UDIModel.UID_17;
+                DateTime expiry = uid17.Length == 6 && uid17.EndsWith("00")
+                    ? DateTime.ParseExact(uid17.Substring(0, 4) + "01", "yyMMdd", CultureInfo.InvariantCulture).AddMonths(1).AddDays(-1)
+                    : DateTime.ParseExact(uid17, "yyMMdd", CultureInfo.InvariantCulture);
+                if (expiry.Date < DateTime.Now.Date)
                 {
                     ShowErrorTip("UDI失效日期已过，请检查");
                     return false;
@@ -794,6 +804,13 @@ namespace CYVEZO.Forms
                     if (udi_udi_sc_details.Count > 0)
                     {
                         ShowErrorDialog("存在召回产品，无法出库！" + udi_udi_sc_details[0].udi_udi_sc_detail_udi);
+                        return;
+                    }
+
+                    double priceCheck;
+                    if (!double.TryParse(txtPrice.Text, out priceCheck))
+                    {
+                        ShowErrorTip("请输入正确的单价");
                         return;
                     }
 
