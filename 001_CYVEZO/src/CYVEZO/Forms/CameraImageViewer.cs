@@ -59,10 +59,11 @@ namespace CYVEZO.Forms
             {
                 Image newImage;
                 using (var ms = new MemoryStream(rawJpeg))
+                // useEmbeddedColorManagement: false 避免色彩转换开销
+                // validateImageData: true 验证 JPEG 格式
+                using (var decoded = Image.FromStream(ms, false, true))
                 {
-                    // useEmbeddedColorManagement: false 避免色彩转换开销
-                    // validateImageData: true 验证 JPEG 格式
-                    newImage = Image.FromStream(ms, false, true);
+                    newImage = new Bitmap(decoded);
                 }
 
                 // 先赋新图像，再释放旧图像
