@@ -105,9 +105,12 @@ namespace CYVEZO.Forms
                 txt效期.Text = strs[3].ToString();
                 txt序列号数量.Text = strs[4].ToString();
 
-                // This is a substring match, so a short product code can match several records,
-                // and those are reported as an error rather than picking one.
+                // This is a substring match, so a short product code can match several records;
+                // an exact match among them is preferred, otherwise they are reported as an error.
+                txtDI.Text = "";
                 List<udi_di_others> list = db.Queryable<udi_di_others>().Where(it => it.productCode.Contains(txt产品编码.Text.Trim())).ToList();
+                if (list != null && list.Count > 1 && list.Any(it => it.productCode == txt产品编码.Text.Trim()))
+                    list = list.Where(it => it.productCode == txt产品编码.Text.Trim()).ToList();
                 if (list == null || list.Count == 0)
                 {
                     this.ShowErrorDialog("未找到与产品编码对应的DI码！", false);
