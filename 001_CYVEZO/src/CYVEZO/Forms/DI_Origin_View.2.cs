@@ -160,13 +160,15 @@ namespace CYVEZO.Forms
                     // uiCheckBoxGroup_BSZT. For example, "一维码,RFID" becomes "1,3" and checks the
                     // boxes at index 0 and 2. The group's checkbox order must stay 一维码, 二维码, RFID,
                     // 其它.
-                    List<string> strlist = udi_Download_Di.BSZT.Replace("一维码", "1").Replace("二维码", "2").Replace("RFID", "3").Replace("其它", "4").Split(',').ToList();
+                    List<string> strlist = udi_Download_Di.BSZT.Replace("一维码", "1").Replace("二维码", "2").Replace("RFID", "3").Replace("其它", "4").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
                     if (strlist != null && strlist.Count > 0)
                     {
                         foreach (string ste in strlist)
                         {
 
-                            ((UICheckBox)this.uiCheckBoxGroup_BSZT.Controls[ste.ToInt(0) - 1]).Checked = true;
+                            int index = ste.Trim().ToInt(0) - 1;
+                            if (index >= 0 && index < this.uiCheckBoxGroup_BSZT.Controls.Count)
+                                ((UICheckBox)this.uiCheckBoxGroup_BSZT.Controls[index]).Checked = true;
                         }
                     }
                 }
