@@ -193,7 +193,7 @@ namespace CYVEZO.Forms {
         {
             ConnectionString = ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(),//连接符字串
             DbType = SqlSugar.DbType.MySql,
-            IsAutoCloseConnection = false//不自动释放
+            IsAutoCloseConnection = true//自动释放
         });
         private System.ComponentModel.IContainer components = null;
         private void DI_Origin_View_Load(object sender,EventArgs e) {
