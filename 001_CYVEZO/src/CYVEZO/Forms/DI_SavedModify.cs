@@ -363,7 +363,7 @@ namespace CYVEZO.Forms
                 }
                 // Checked after the change test, so an unchanged record reports "no change" rather
                 // than a missing note.
-                if (udi_Di.BGSM == null || StringEx.IsNullOrEmpty(udi_Di.BGSM.ToString()))
+                if (udi_Di.id > 0 && (udi_Di.BGSM == null || StringEx.IsNullOrEmpty(udi_Di.BGSM.ToString())))
                 {
                     throw new System.ComponentModel.DataAnnotations.ValidationException("对已填报数据进行修改必须填写变更说明");
                 }
