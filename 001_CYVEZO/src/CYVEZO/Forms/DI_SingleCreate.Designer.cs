@@ -1141,7 +1141,8 @@ namespace CYVEZO.Forms
             this.uiComboBox_SCBSSFBHXLH.FillColor = System.Drawing.Color.White;
             this.uiComboBox_SCBSSFBHXLH.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.uiComboBox_SCBSSFBHXLH.Items.AddRange(new object[] {
-            "是否"});
+            "是",
+            "否"});
             this.uiComboBox_SCBSSFBHXLH.Location = new System.Drawing.Point(486, 800);
             this.uiComboBox_SCBSSFBHXLH.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.uiComboBox_SCBSSFBHXLH.MinimumSize = new System.Drawing.Size(63, 0);
