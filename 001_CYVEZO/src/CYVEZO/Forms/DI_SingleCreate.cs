@@ -589,7 +589,8 @@ namespace CYVEZO.Forms
 
         /// <summary>
         /// One generator instance serves both the body code and the use-unit code. While it is
-        /// open, a new request does not create another one or subscribe another handler.
+        /// open, a body-code or label request does not create another one or subscribe another
+        /// handler; a use-unit request from the quantity field closes it and opens a new one.
         /// </summary>
         UDI_GenForm udi_GenForm;
 
@@ -729,6 +730,7 @@ namespace CYVEZO.Forms
                             // current company prefix.
                             GenDIUtility.RecoverDI(udi_Di.SYDYCPBS.Substring(0, 1).ToInt(), this.uiTextBox_csdm.Text.ToString(), udi_Di.SYDYCPBS.Substring(this.uiTextBox_csdm.Text.ToString().Length + 1, 14 - this.uiTextBox_csdm.Text.ToString().Length - 2));
                         }
+                        udi_Di.SYDYCPBS = string.Empty;
                     }
                     else if (x == 1)
                     {
@@ -746,7 +748,10 @@ namespace CYVEZO.Forms
                         {
                             GenDIUtility.RecoverDI(udi_Di.SYDYCPBS.Substring(0, 1).ToInt(), this.uiTextBox_csdm.Text.ToString(), udi_Di.SYDYCPBS.Substring(this.uiTextBox_csdm.Text.ToString().Length + 1, 14 - this.uiTextBox_csdm.Text.ToString().Length - 2));
                         }
-                        if (udi_GenForm == null || udi_GenForm.IsDisposed)
+                        if (udi_GenForm != null && !udi_GenForm.IsDisposed)
+                        {
+                            udi_GenForm.Close();
+                        }
                         {
                             udi_GenForm = new UDI_GenForm();
                             udi_GenForm.TranslateValueEvent += (text) =>
