@@ -618,6 +618,10 @@ namespace CYVEZO.Forms
                         {
                             zxxsdycpbs = row2[0]["最小销售单元产品标识"].ToString();
                         }
+                        else
+                        {
+                            continue;
+                        }
                         // All deletes run in a first pass before any insert, so a DI with several
                         // packaging rows keeps every row inserted below. Deleting inside the
                         // insert loop would wipe the rows already written for the same DI.
@@ -634,6 +638,10 @@ namespace CYVEZO.Forms
                         if (row2.Length > 0)
                         {
                             zxxsdycpbs = row2[0]["最小销售单元产品标识"].ToString();
+                        }
+                        else
+                        {
+                            continue;
                         }
 
                         sql = "insert into udi_di_devicepackage(di,BZCPBS,BZNHXYJBZCPBS,BZNHXYJCPBSSL,CPBZJB) values(@di,@包装产品标识,@包装内含小一级包装产品标识,@本级包装内包含小一级相同产品标识的包装数量,@产品包装级别)";
