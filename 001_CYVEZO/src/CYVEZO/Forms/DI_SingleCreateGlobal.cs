@@ -34,9 +34,9 @@ namespace CYVEZO.Forms
         private DataTable dtFLBM = new DataTable();
         private bool isFirstPostBack = true;
         private bool isGened = false;
-        private string host = "203.0.113.10";
-        private string username = "administrator";
-        private string password = "<password>";
+        private string host = ConfigurationManager.AppSettings["remoteHost"];
+        private string username = ConfigurationManager.AppSettings["remoteUsername"];
+        private string password = ConfigurationManager.AppSettings["remotePassword"];
         private string remoteDirectory = "D:/detail";
         private IContainer components = null;
 
