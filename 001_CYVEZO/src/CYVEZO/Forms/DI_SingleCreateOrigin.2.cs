@@ -351,12 +351,15 @@ namespace CYVEZO.Forms
             #endregion
             // This is cleared only when the load reaches this point.
             isFirstPostBack = false;
-            // These four flags are set to 1 (yes) on every load that gets this far, after the
-            // bindings are in place, including for existing records whose stored values differ.
-            udi_Di.SCBSSFBHPH = 1;
-            udi_Di.SCBSSFBHXLH = 1;
-            udi_Di.SCBSSFBHSCRQ = 1;
-            udi_Di.SCBSSFBHSXRQ = 1;
+            // These four flags are set to 1 (yes) for records without a saved id, after the
+            // bindings are in place. Existing records keep their stored values.
+            if (udi_Di.id <= 0)
+            {
+                udi_Di.SCBSSFBHPH = 1;
+                udi_Di.SCBSSFBHXLH = 1;
+                udi_Di.SCBSSFBHSCRQ = 1;
+                udi_Di.SCBSSFBHSXRQ = 1;
+            }
 }
         /// <summary>
         /// The generator builds an identifier from the package indicator, company code and item
