@@ -336,6 +336,10 @@ namespace CYVEZO.Forms
                 sqlSugarClient.Ado.RollbackTran();
                 ShowErrorTip("保存失败" + ex.Message, 1000, true);
             }
+            finally
+            {
+                sqlSugarClient.Dispose();
+            }
         }
 
         private void uiComboDataGridView_FLBM_ValueChanged(object sender, object value)
@@ -523,6 +527,7 @@ namespace CYVEZO.Forms
                         {
                             GenDIUtility.RecoverDI(udi_Di.SYDYCPBS.Substring(0, 1).ToInt(0), uiTextBox_csdm.Text.ToString(), udi_Di.SYDYCPBS.Substring(uiTextBox_csdm.Text.ToString().Length + 1, 14 - uiTextBox_csdm.Text.ToString().Length - 2));
                         }
+                        udi_Di.SYDYCPBS = string.Empty;
                     }
                     else if (zxxsdyzsydydsl == 1)
                     {
