@@ -525,10 +525,14 @@ namespace CYVEZO.Forms
                     if (bsztids != null && bsztids.Count > 0)
                     {
                         // The same code-to-checkbox rule as the local path: code n checks child
-                        // n-1, so only 1 to 4 is valid.
+                        // n-1, so only 1 to 4 is valid. Entries outside that range are skipped.
                         foreach (string bsztid in bsztids)
                         {
-                            ((UICheckBox)uiCheckBoxGroup_BSZT.Controls[bsztid.ToInt() - 1]).Checked = true;
+                            int bsztcode = bsztid.ToInt();
+                            if (bsztcode >= 1 && bsztcode <= uiCheckBoxGroup_BSZT.Controls.Count)
+                            {
+                                ((UICheckBox)uiCheckBoxGroup_BSZT.Controls[bsztcode - 1]).Checked = true;
+                            }
                         }
                     }
                 }
