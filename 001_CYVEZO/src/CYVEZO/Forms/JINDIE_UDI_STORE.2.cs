@@ -144,6 +144,11 @@ namespace CYVEZO.Forms
                 if (di1 == null)
                 {
                     var di2 = db.Queryable<udi_download_di>().First(it => it.ZXXSDYCPBS == di);
+                    if (di2 == null)
+                    {
+                        ShowErrorTip("此码未关联，请检查");
+                        return false;
+                    }
 
                     this.Name = di2.CPMCTYMC;
                     this.GGXH = di2.GGXH;
@@ -366,7 +371,8 @@ namespace CYVEZO.Forms
                 }
 
                 // Each child is parsed and checked on its own. The first child that fails ends the
-                // scan, but children already added to the list stay there.
+                // scan, and no child of the carton is added to the list.
+                var cartonItems = new List<CK_STORE_SCK_DetailModel>();
                 foreach (DataRow row in tc.Rows)
                 {
                     //箱码
@@ -466,6 +472,7 @@ namespace CYVEZO.Forms
                                 }
                             }
                         
+                        cK_STORE_SCK_DetailModelList.AddRange(cartonItems);
                         uiDataGridView1.AddRow(new object[] { scannerUtility.Code, scanModel.UID_01, containItemCount, 1, "" });
                         UpdateQty(scannerUtility.Code);
                         return true;
@@ -473,8 +480,9 @@ namespace CYVEZO.Forms
                     }
                     // Only children that reach this point are added. The whole carton is added to
                     // the first grid only once, after the loop.
-                    cK_STORE_SCK_DetailModelList.Add(item2);
+                    cartonItems.Add(item2);
                 }
+                cK_STORE_SCK_DetailModelList.AddRange(cartonItems);
                 //刷新数据列表
                 uiDataGridView2.DataSource = null;
                 uiDataGridView2.DataSource = cK_STORE_SCK_DetailModelList;
