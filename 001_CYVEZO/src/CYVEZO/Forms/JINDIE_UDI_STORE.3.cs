@@ -52,9 +52,9 @@ namespace CYVEZO.Forms
 
                         //判断销售数量是否大于库存
                         List<CK_STORE_SCK_DetailModel> cK_STORE_SCK_DetailModelListTmp = db2.Queryable<CK_STORE_SCK_DetailModel>().Where(it => it.HY_CK_STORE_SCK_DETAIL_UDI == item.HY_CK_STORE_SCK_DETAIL_UDI).ToList();
-                        // A UDI with no history at all passes this check, so a first-ever outbound
-                        // line is never blocked here.
-                        if (cK_STORE_SCK_DetailModelListTmp != null && cK_STORE_SCK_DetailModelListTmp.Count > 0)
+                        // A UDI with no history has a stock of zero, so an outbound line for it
+                        // is blocked here.
+                        if (cK_STORE_SCK_DetailModelListTmp != null)
                         {
                             // Stock on hand is the signed sum of every recorded line for this UDI:
                             // each Count is multiplied by its INOUT sign. For example, inbound 10
@@ -534,12 +534,12 @@ namespace CYVEZO.Forms
                     stringBuilder.Append(temp);
                     string content = stringBuilder.ToString();
                     stringBuilder.Clear();
-                    // Scans are refused until an order number exists. The loop then exits, so the
-                    // port must be reopened to scan again.
+                    // Scans are refused until an order number exists. The loop keeps reading, so
+                    // later scans are handled once the number is set.
                     if (uiTextBox_RWD.Text == "")
                     {
                         ShowErrorDialog("请先扫描单号");
-                        return;
+                        continue;
                     }
                     scannerUtility.Code = content;
                     bool tempSuccess = false;
