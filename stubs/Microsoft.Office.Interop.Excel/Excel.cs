@@ -24,6 +24,7 @@ namespace Microsoft.Office.Interop.Excel
         bool visible;
         public Application() { Workbooks = new Workbooks(this); }
         public int SheetsInNewWorkbook { get; set; } = 1;
+        public bool DisplayAlerts { get; set; }
         public Workbooks Workbooks { get; }
         public Workbook ActiveWorkbook => Books.LastOrDefault();
         public bool Visible

@@ -235,6 +235,10 @@ namespace CYVEZO.Forms
                 return;
 
             DataTable dt = new DataTable();
+            Microsoft.Office.Interop.Excel.Application excel = null;
+            Microsoft.Office.Interop.Excel.Workbook workbook = null;
+            Microsoft.Office.Interop.Excel.Worksheet worksheet = null;
+            bool quit = false;
 
             //查询Mysql数据库
             SqlSugarClient db = new SqlSugarClient(new ConnectionConfig()
@@ -263,9 +267,10 @@ namespace CYVEZO.Forms
                 dt = db.Queryable<udi_udi_sc_detail>().Where(it => it.udi_udi_sc_detail_01 == sDi && it.udi_udi_sc_detail_10 == sBatch && it.udi_udi_sc_detail_udi_parent != null).Select(it => new { it.udi_udi_sc_detail_udi_parent, it.udi_udi_sc_detail_udi }).OrderBy(liFild).ToDataTable();
 
                 //创建Excel
-                Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
-                Microsoft.Office.Interop.Excel.Workbook workbook = excel.Workbooks.Add(true);
-                Microsoft.Office.Interop.Excel.Worksheet worksheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Worksheets.Add();
+                excel = new Microsoft.Office.Interop.Excel.Application();
+                excel.DisplayAlerts = false;
+                workbook = excel.Workbooks.Add(true);
+                worksheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Worksheets.Add();
                 // The sheet name is built from the DI and batch text, so characters Excel rejects
                 // in sheet names, or a name that is too long, make this throw and end up in the
                 // catch below.
@@ -402,6 +407,7 @@ namespace CYVEZO.Forms
 
                 // 关闭应用程序
                 excel.Quit();
+                quit = true;
 
                 // UseShellExecute opens the file with its associated program. It runs after
                 // excel.Quit, so it opens in a new instance rather than the one created here.
@@ -418,6 +424,23 @@ namespace CYVEZO.Forms
             }
             catch (Exception ex)
             {
+                if (excel != null && !quit)
+                {
+                    try
+                    {
+                        if (workbook != null)
+                            workbook.Close(false, Type.Missing, Type.Missing);
+                        excel.Quit();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    if (worksheet != null)
+                        ReleaseObject(worksheet);
+                    if (workbook != null)
+                        ReleaseObject(workbook);
+                    ReleaseObject(excel);
+                }
                 ShowErrorDialog("生成Excel文件时出错：" + ex.Message);
             }
         }
