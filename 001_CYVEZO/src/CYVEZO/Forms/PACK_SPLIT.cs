@@ -63,14 +63,14 @@ namespace CYVEZO.Forms
 
                 //2.查询一级码
                 var parentudi = webClient.Queryable<udi_udi_sc_detail>().Where(it => it.udi_udi_sc_detail_udi_parent == txtBarcode.Text).OrderBy(it => it.udi_udi_sc_detail_udi).ToList();
-                // An empty result leaves the previous list on screen, because the clear below is
-                // only reached on a hit.
+                // The previous list is cleared before the result is checked, so an empty result
+                // leaves the list empty.
+                lbBarcodeList.Items.Clear();
                 if (parentudi.Count == 0)
                 {
                     ShowErrorTip("该条码不存在包装关系！", 2000);
                     return;
                 }
-                lbBarcodeList.Items.Clear();
                 foreach (var item in parentudi)
                 {
                     // Only non-null rows are listed, so the list can be shorter than the query
@@ -132,6 +132,8 @@ namespace CYVEZO.Forms
             // Nothing is cleared unless a lookup found children for the code shown.
             if (lbBarcodeList.Items.Count == 0)
                 return;
+            try
+            {
             using (MySqlConnection conn = new MySqlConnection(ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString()))
             {
                 conn.Open();
@@ -169,6 +171,11 @@ namespace CYVEZO.Forms
                     txtBarcode.Text = "";
                     lbBarcodeList.Items.Clear();
                 }
+            }
+            }
+            catch (Exception)
+            {
+                ShowErrorDialog("网络连接异常，请稍后重试！");
             }
         }
         private void PACK_SPLIT_FormClosed(object sender, FormClosedEventArgs e)
