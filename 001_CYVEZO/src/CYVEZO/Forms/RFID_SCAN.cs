@@ -60,6 +60,7 @@ namespace CYVEZO.Forms
         bool b_ZCZBHHZBAPZBH = false;
         bool b_BZNHXYJCPBSSL = false;
         List<RFID标签> RFID标签列表 = new List<RFID标签>();
+        bool printed = false;
         #endregion
         #endregion
         private IContainer components = null;
@@ -161,7 +162,17 @@ namespace CYVEZO.Forms
                     // Print runs only for a tag's first sighting and runs on the UI thread, so the
                     // database queries and the print job block further tag updates until they
                     // finish.
-                    Print();
+                    try
+                    {
+                        printed = false;
+                        Print();
+                    }
+                    catch (Exception ex)
+                    {
+                        // A tag whose label came out stays listed, so it is not printed twice.
+                        if (!printed) RFID标签列表.Remove(找到的标签);
+                        ShowErrorTip("打印失败:" + ex.Message);
+                    }
                 }
                 else
                 {
@@ -418,16 +429,15 @@ namespace CYVEZO.Forms
                     dr["生产批次(无标识符)"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_10;
                     // The bracketed date uses yyMMdd; 2024-03-05 becomes "(11)240305".
                     dr["生产日期"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : "(11)" + Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyMMdd");
-                    // These formatted columns call Convert.ToDateTime without an empty check,
-                    // unlike the bracketed and yyyyMMdd columns; Convert.ToDateTime turns null
-                    // into DateTime.MinValue.
-                    dr["生产日期(yyyy.MM.dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
-                    dr["生产日期(yyyy-MM-dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
-                    dr["生产日期(年月日)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
+                    // These formatted columns are left empty when the date is missing, like the
+                    // bracketed and yyyyMMdd columns.
+                    dr["生产日期(yyyy.MM.dd)"] = string.IsNullOrEmpty(Convert.ToString(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11)) ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
+                    dr["生产日期(yyyy-MM-dd)"] = string.IsNullOrEmpty(Convert.ToString(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11)) ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
+                    dr["生产日期(年月日)"] = string.IsNullOrEmpty(Convert.ToString(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11)) ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
                     dr["失效日期"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : "(17)" + Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17).ToString("yyMMdd");
-                    dr["失效日期(yyyy.MM.dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
-                    dr["失效日期(yyyy-MM-dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
-                    dr["失效日期(年月日)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
+                    dr["失效日期(yyyy.MM.dd)"] = string.IsNullOrEmpty(Convert.ToString(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17)) ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
+                    dr["失效日期(yyyy-MM-dd)"] = string.IsNullOrEmpty(Convert.ToString(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17)) ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
+                    dr["失效日期(年月日)"] = string.IsNullOrEmpty(Convert.ToString(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17)) ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
                     dr["序列号"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_21 == null ? "" : "(21)" + udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_21;
                     dr["序列号(无标识符)"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_21;
                     dr["生产日期(yyyyMMdd)"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyyyMMdd");
@@ -477,6 +487,7 @@ namespace CYVEZO.Forms
                 pt.PrinterSettings.Copies = 1;
                 //直接打印
                 pt.Print();
+                printed = true;
                 DataTable dtudi_sc = new DataTable();
                 dtudi_sc = db.Queryable<udi_udi_sc_detail>().Where(it => it.udi_udi_sc_detail_udi == udi_Udi_Sc_DetailList[0].udi_udi_sc_detail_udi).ToDataTable();
                 if (dtudi_sc != null)
