@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace CYVEZO.Forms
@@ -136,17 +137,9 @@ namespace CYVEZO.Forms
             
             // 支持多种NG信号格式
             string upperData = data.ToUpper();
-            // Matching is by substring after ToUpper, so any text holding one of these words
-            // anywhere, in any letter case, counts as NG. For example, a code containing "ng"
-            // inside a longer run of characters is rejected.
-            return upperData.Contains("NG") || 
-                   upperData.Contains("FAIL") || 
-                   upperData.Contains("ERROR") ||
-                   upperData.Contains("FAILED") ||
-                   upperData.Contains("INVALID") ||
-                   upperData.Contains("REJECT") ||
-                   upperData.Contains("BAD") ||
-                   upperData.Contains("NOK") ||
+            // The English words count as NG, in any letter case, only as whole tokens not joined
+            // to other letters or digits, so letters inside a longer code field do not count.
+            return Regex.IsMatch(upperData, @"(?<![A-Z0-9])(NG|FAIL|ERROR|FAILED|INVALID|REJECT|BAD|NOK)(?![A-Z0-9])") ||
                    upperData.Contains("不合格") ||  // 中文支持
                    upperData.Contains("失败") ||    // 中文支持
                    upperData.Contains("错误");      // 中文支持
