@@ -277,7 +277,7 @@ namespace CYVEZO.Forms
                                 SCBSSFBHXLH = di2.SCBSSFBHXLH,
                                 SCBSSFBHSCRQ = di2.SCBSSFBHSCRQ,
                                 SCBSSFBHSXRQ = di2.SCBSSFBHSXRQ
-                            }).First(it => it.ZXXSDYCPBS == UDIModel.UID_01);
+                            }).First(it => it.ZXXSDYCPBS == di2.ZXXSDYCPBS);
                         }
                     }
                     if (this.di == null)
@@ -302,7 +302,7 @@ namespace CYVEZO.Forms
                                 SCBSSFBHXLH = di2.SCBSSFBHXLH,
                                 SCBSSFBHSCRQ = di2.SCBSSFBHSCRQ,
                                 SCBSSFBHSXRQ = di2.SCBSSFBHSXRQ
-                            }).First(it => it.ZXXSDYCPBS == UDIModel.UID_01);
+                            }).First(it => it.ZXXSDYCPBS == di2.ZXXSDYCPBS);
                         }
                     }
                     if (this.di == null)
@@ -568,16 +568,16 @@ namespace CYVEZO.Forms
                     // itself is still at the front and becomes the "$" for the loop below.
                     if (udi.IndexOf("\x001D") >= 0 || udi.IndexOf("#") >= 0)
                     {
-                        UDIModel.UID_10 = udi.Substring(2, udi.IndexOf("\x001D") - 2);
+                        UDIModel.UID_10 = udi.Substring(2, (udi.IndexOf("\x001D") >= 0 ? udi.IndexOf("\x001D") : udi.IndexOf("#")) - 2);
                         udi = udi.Remove(0, UDIModel.UID_10.Length + 2);
                     }
                     else if (udi.IndexOf("<GS>") >= 0)
                     {
-                        // A literal "<GS>" text separator is four characters long. It is removed
-                        // fully here, so any fields after it do not start with "$".
+                        // A literal "<GS>" text separator is four characters long. It is replaced
+                        // with "$" here, so any fields after it are read by the loop below.
                         UDIModel.UID_10 = udi.Substring(2, udi.IndexOf("<GS>") - 2);
                         udi = udi.Remove(0, UDIModel.UID_10.Length + 2);
-                        udi = udi.Remove(0, 4);
+                        udi = udi.Replace("<GS>", "$");
                     }
                     else
                     {
