@@ -242,7 +242,7 @@ namespace CYVEZO.Forms
                                         SCBSSFBHSXRQ = ee.SCBSSFBHSXRQ,
                                         SCBSSFBHPH = ee.SCBSSFBHPH,
                                         SCBSSFBHXLH = ee.SCBSSFBHXLH,
-                                    }).First(it => it.ZXXSDYCPBS == uDIModel.UID_01);
+                                    }).First(it => it.ZXXSDYCPBS == ee.ZXXSDYCPBS);
                                     di_type = "使用单元";
                                 }
                             }
@@ -270,7 +270,7 @@ namespace CYVEZO.Forms
                                         SCBSSFBHSXRQ = ee.SCBSSFBHSXRQ,
                                         SCBSSFBHPH = ee.SCBSSFBHPH,
                                         SCBSSFBHXLH = ee.SCBSSFBHXLH,
-                                    }).First(it => it.ZXXSDYCPBS == uDIModel.UID_01);
+                                    }).First(it => it.ZXXSDYCPBS == ee.ZXXSDYCPBS);
                                     di_type = "本体单元";
                                 }
                             }
