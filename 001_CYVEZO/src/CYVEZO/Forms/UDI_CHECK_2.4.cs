@@ -597,7 +597,7 @@ namespace CYVEZO.Forms
                 // With several scans per label, the whole group containing the selected row is
                 // removed. For example, with numScan 3 and row 7, rows 6 to 8 are deleted.
                 int begRow = row / scanNum * scanNum;
-                int endRow = begRow + scanNum - 1;
+                int endRow = Math.Min(begRow + scanNum - 1, lbBarcode.Items.Count - 1);
                 // Deleting from the highest index down keeps the lower indexes valid. The four
                 // lists must stay parallel row for row.
                 for (int i = endRow; i >= begRow; i--)
