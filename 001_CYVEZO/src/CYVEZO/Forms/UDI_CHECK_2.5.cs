@@ -142,6 +142,8 @@ namespace CYVEZO.Forms
         }
         private async void StartServer(string ip,string port)
         {
+            try
+            {
             // Parse throws on malformed IP or port text before any listener is created or the old
             // one is stopped.
             IPAddress ipa = IPAddress.Parse(ip);
@@ -153,7 +155,14 @@ namespace CYVEZO.Forms
             // 设置SO_REUSEADDR选项
             listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             listener.Start();
+            }
+            catch (Exception ex)
+            {
+                ShowErrorDialog("服务错误: " + ex.Message);
+                return;
+            }
             ShowSuccessTip("服务已启动，等待连接...");
+            TcpListener ownListener = listener;
             isRunning = true;
             // 进入接收数据的循环
             new Thread(() =>
@@ -191,10 +200,9 @@ namespace CYVEZO.Forms
                                 if (!uc_net_mode)
                                 {
                                     NewFunction(strIncoming0);
-                                    // Returning here leaves the whole listener thread, not just
-                                    // this read, so the finally block stops the server after the
-                                    // first photo message.
-                                    return;
+                                    // Only this read is finished here; the listener keeps
+                                    // receiving further photo messages.
+                                    continue;
                                 }
                                 else
                                 {
@@ -225,10 +233,9 @@ namespace CYVEZO.Forms
                                         if (datalist.Count != numScan.Value)
                                         {
                                             this.ShowErrorDialog("扫码数量与预设值不一致！");
-                                            // A count mismatch also returns out of the listener
-                                            // thread, so the finally block stops the server and
-                                            // the barcodes from this read are not passed on.
-                                            return;
+                                            // On a count mismatch the barcodes from this read are
+                                            // not passed on; the next read is awaited.
+                                            continue;
                                         }
                                     }
                                     foreach (var strIncoming1 in datalist)
@@ -260,7 +267,8 @@ namespace CYVEZO.Forms
                 }
                 finally
                 {
-                    StopServer();
+                    if (listener == ownListener)
+                        StopServer();
                 }
             }).Start();
 
@@ -279,11 +287,11 @@ namespace CYVEZO.Forms
                 // For "A,12.346,6.7" the level is "A" and the size is "12.35*6.70". double.Parse
                 // uses the current culture's decimal separator.
                 photo_width_height = Math.Round(double.Parse(strIncoming.Split(',')[1]), 2).ToString("0.00") + "*" + Math.Round(double.Parse(strIncoming.Split(',')[2]), 2).ToString("0.00");
-                Task.Run(() =>
+                this.BeginInvoke(new Action(() =>
                 {
                     C29.Text = photo_level;
                     C30.Text = photo_width_height;
-                });
+                }));
             }
         }
         private void Sp_ReceivingAsync()
