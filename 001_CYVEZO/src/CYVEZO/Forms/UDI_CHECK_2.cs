@@ -442,13 +442,13 @@ namespace CYVEZO.Forms
 
 
             //第二项
-            ss = "第二项。本UDI与生产单DI相比对，内容" + (dt_sheet.Rows[0]["产品标识（01）"].ToString() == SS4.Text ? "相符；\n\n" : "不相符；\n\n");
-            TC.SelectionBackColor = (dt_sheet.Rows[0]["产品标识（01）"].ToString() == SS4.Text) == true ? Color.White : Color.PaleVioletRed;
+            ss = "第二项。本UDI与生产单DI相比对，内容" + (dt_sheet.Rows[dt_sheet.Rows.Count - 1]["产品标识（01）"].ToString() == SS4.Text ? "相符；\n\n" : "不相符；\n\n");
+            TC.SelectionBackColor = (dt_sheet.Rows[dt_sheet.Rows.Count - 1]["产品标识（01）"].ToString() == SS4.Text) == true ? Color.White : Color.PaleVioletRed;
             if (TC.SelectionBackColor == Color.PaleVioletRed) result = false;
             TC.AppendText(ss);
 
             //第三项
-            var codetypes = dt_sheet.Rows[0]["码制"].ToString();
+            var codetypes = dt_sheet.Rows[dt_sheet.Rows.Count - 1]["码制"].ToString();
             if (codetypes == "DM-GS1" || codetypes == "GS1-128")
             {
                 ss = "第三项。经检测UDI码的发码机构为GS1，为药监局指定的发码机构之一，符合药监法规要求；\n";
@@ -457,7 +457,7 @@ namespace CYVEZO.Forms
             {
                 ss = "第三项。经检测UDI码的发码机构非GS1，不合规；\n";
             }
-            var cccodes = dt_sheet.Rows[0]["UDI码"].ToString().Replace("(", "").Replace(")", "");
+            var cccodes = dt_sheet.Rows[dt_sheet.Rows.Count - 1]["UDI码"].ToString().Replace("(", "").Replace(")", "");
             if (codetypes == "GS1-128")
             {
                 // Length is taken after removing the parentheses around AIs. For example
@@ -520,9 +520,11 @@ namespace CYVEZO.Forms
                 ss += "该产品为召回产品。";
             if (C6.Text != "")
             {
-                // C6 must be yyMMdd. Any other non-empty text makes ParseExact throw, and that
-                // aborts the report inside Invoke.
-                DateTime outDate = DateTime.ParseExact(C6.Text, "yyMMdd", CultureInfo.InvariantCulture);
+                // C6 must be yyMMdd, where day 00 stands for the last day of the month. Any other
+                // non-empty text makes ParseExact throw, and that aborts the report inside Invoke.
+                DateTime outDate = (C6.Text.Length == 6 && C6.Text.EndsWith("00"))
+                    ? DateTime.ParseExact(C6.Text.Substring(0, 4), "yyMM", CultureInfo.InvariantCulture).AddMonths(1).AddDays(-1)
+                    : DateTime.ParseExact(C6.Text, "yyMMdd", CultureInfo.InvariantCulture);
                 if (outDate < DateTime.Now)
                     ss += "该产品为超期产品。";
             }
