@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -198,16 +198,16 @@ namespace CYVEZO.Forms
                     // gets marked.
                     if(C1.Text != udi.TOP_UDI) return false;
                     // Items are matched to rows by product name, and the first E row starting with
-                    // PROC_NAME wins. Marking a row only removes the missing suffix, so the name
-                    // prefix stays. A second item with the same name therefore lands on the same
-                    // row again.
+                    // PROC_NAME that is still missing wins. An item already shown in a W row is
+                    // not marked again.
+                    if (Enumerable.Range(1, 10).Any(n => (pnlUDIInfo2.Controls.Find("W" + n, true).FirstOrDefault() as UILabel)?.Text == udi.UDI1)) return true;
                     for (int i = 1; i <= 10; i++)
                     {
                         string ctr11 = "E" + i;
                         UILabel ctrl3 = pnlUDIInfo2.Controls.Find(ctr11, true).FirstOrDefault() as UILabel ?? null;
-                        // A row left empty by ClearData gets StartsWith("") only when PROC_NAME is
-                        // empty, so an item with an empty name marks the first row.
-                        if (ctrl3.Text.StartsWith(udi.PROC_NAME))
+                        // A row left empty by ClearData has no missing suffix, so it is never
+                        // marked.
+                        if (ctrl3.Text.StartsWith(udi.PROC_NAME) && ctrl3.Text.Contains("缺失"))
                         {
                             ctrl3.Text = ctrl3.Text.Replace("缺失", "");
                             ctrl3.BackColor = Color.Green;
@@ -232,10 +232,9 @@ namespace CYVEZO.Forms
                         ShowErrorDialog("请先扫描外箱码！");
                         return false;
                     }
-                    // C1 keeps the raw scanned text, not udi.UDI1. Later items are compared
-                    // against this text, so a carton scanned by its alias only accepts items whose
-                    // TOP_UDI holds that alias.
-                    C1.Text = strIncoming;
+                    // C1 keeps udi.UDI1, whichever code was scanned. Later items are compared
+                    // against it, so a carton scanned by its alias accepts the same items.
+                    C1.Text = udi.UDI1;
                     C2.Text = udi.PROC_NAME;
                     C3.Text = udi.MODEL;
                     C4.Text = udi.UDI1;
@@ -464,6 +463,7 @@ namespace CYVEZO.Forms
             listener.Start();
             ShowSuccessTip("服务已启动，等待连接...");
             isRunning = true;
+            TcpListener server = listener;
             // 在后台线程处理客户端连接
             new Thread(() =>
             {
@@ -472,9 +472,9 @@ namespace CYVEZO.Forms
                     while (isRunning)
                     {
                         // 非阻塞轮询检查是否有客户端连接
-                        if (listener.Pending())
+                        if (server.Pending())
                         {
-                            client = listener.AcceptTcpClient();
+                            client = server.AcceptTcpClient();
                             stream = client.GetStream();
 
                             IPAddress clientIP = ((IPEndPoint)client.Client.RemoteEndPoint).Address;
@@ -497,17 +497,15 @@ namespace CYVEZO.Forms
                                 stringBuilder.Append(receivedData);
                                 string strIncoming = stringBuilder.ToString();
                                 stringBuilder.Clear();
-                                // These returns end the whole listener thread, not just this
-                                // message. The finally block then calls StopServer, so noise on
-                                // the socket stops the server.
+                                // These skip only this message, and the server keeps reading.
                                 if (strIncoming == "\0" || strIncoming == "?")
-                                    return;
+                                    continue;
                                 if (strIncoming.Length == 1)
-                                    return;
+                                    continue;
                                 if (strIncoming.Trim().Replace("\r", "").Replace("\n", "") == "")
-                                    return;
+                                    continue;
                                 if (!strIncoming.Contains("epc\":\""))
-                                    return;
+                                    continue;
                                 // Takes the value of the first "epc" key. For example,
                                 // {"epc":"E200AB"} yields "E200AB".
                                 strIncoming = strIncoming.Split("epc\":\"", false)[1].Split("\"", false)[0];
@@ -525,12 +523,12 @@ namespace CYVEZO.Forms
                 }
                 catch (Exception ex)
                 {
-                    ShowErrorDialog("服务错误: " + ex.Message);
+                    if (isRunning && listener == server) this.BeginInvoke(new MethodInvoker(() => ShowErrorDialog("服务错误: " + ex.Message)));
                 }
                 finally
                 {
                     // 关闭服务器
-                    StopServer();
+                    if (listener == server) StopServer();
                 }
             }).Start();
         }
@@ -683,7 +681,15 @@ namespace CYVEZO.Forms
                 udi.TOP_UDI = op.Dictionary["TOP_UDI"].Value.ToString();
                 // UDI1 is the primary key, so a duplicate makes the insert throw. The success tip
                 // and the log entry only follow a successful insert.
-                db.Insertable(udi).ExecuteCommand();
+                try
+                {
+                    db.Insertable(udi).ExecuteCommand();
+                }
+                catch (Exception ex)
+                {
+                    ShowErrorTip(ex.Message, 3000);
+                    return;
+                }
                 ShowSuccessTip("新增成功");
                 string detail = "新增物料，UDI" + udi.UDI1;
                 string disk_id = AttributeModule.getDiskId();
