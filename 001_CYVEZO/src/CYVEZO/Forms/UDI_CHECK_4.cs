@@ -132,6 +132,7 @@ namespace CYVEZO.Forms
             var f = new UIEditForm(uIEditOption);
             f.Render();
             f.ShowDialog();
+            if (!f.IsOK) return;
             // The value is read from the option dictionary after the dialog closes, then added or
             // updated under the same key.
             xsmaddress = uIEditOption.Dictionary["xsmaddress"].Value.ToString();
