@@ -138,10 +138,14 @@ namespace CYVEZO.Forms
                     string data = Encoding.ASCII.GetString(dataBuffer, 0, bytesRead);
                     stringBuilder.Append(data);
 
-                    // The buffer is emptied on every read, so a line split across two reads is
-                    // handed on as two fragments rather than joined.
-                    string message = stringBuilder.ToString();
+                    // Only complete lines are handed on; an unfinished tail stays in the buffer
+                    // until the rest of the line arrives.
+                    string buffered = stringBuilder.ToString();
+                    int lastBreak = buffered.LastIndexOf("\r\n");
+                    if (lastBreak < 0) continue;
+                    string message = buffered.Substring(0, lastBreak + 2);
                     stringBuilder.Clear();
+                    stringBuilder.Append(buffered.Substring(lastBreak + 2));
 
 
                     // 在UI线程处理数据
@@ -206,6 +210,7 @@ namespace CYVEZO.Forms
                     udi_Detail.camera_user = ConfigurationManager.AppSettings["UserName"].ToString();
                     udi_Detail.camera_time = (DateTime.Now).ToString("yyyy-MM-dd HH:mm:ss");
                     udi_Detail.exdata_1 = result == "OK" ? "已质检" : "不合格";
+                    if (result != "OK") udi_fail_list.Add(udi_Detail);
                     
                     // seq2 only advances on a match, so the detected sequence number can fall
                     // behind the expected one in D1.
