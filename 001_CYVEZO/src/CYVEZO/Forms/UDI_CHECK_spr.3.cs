@@ -191,11 +191,15 @@ namespace CYVEZO.Forms
                     string expiryDateStr = dt_sheet.Rows[j]["失效日期（17）"].ToString();
                     if (expiryDateStr != "")
                     {
-                        // The expiry date must be in yyMMdd form; any other non-empty value
-                        // throws, and the error is reported for the whole report.
-                        DateTime expiryDate = DateTime.ParseExact(expiryDateStr,
+                        // The expiry date must be in yyMMdd form, where day 00 means the last day
+                        // of the month; any other non-empty value throws, and the error is
+                        // reported for the whole report.
+                        bool endOfMonth = expiryDateStr.Length == 6 && expiryDateStr.EndsWith("00");
+                        DateTime expiryDate = DateTime.ParseExact(endOfMonth ? expiryDateStr.Substring(0, 4) + "01" : expiryDateStr,
                                      "yyMMdd",
                                      System.Globalization.CultureInfo.InvariantCulture);
+                        if (endOfMonth)
+                            expiryDate = expiryDate.AddMonths(1).AddDays(-1);
                         if (expiryDate < DateTime.Now)
                             textToAdd += "该产品为超期产品。";
                     }
