@@ -363,7 +363,7 @@ namespace CYVEZO.Forms
                                     SCBSSFBHSXRQ = downloadDI.SCBSSFBHSXRQ,
                                     SCBSSFBHPH = downloadDI.SCBSSFBHPH,
                                     SCBSSFBHXLH = downloadDI.SCBSSFBHXLH
-                                }).First(it => it.ZXXSDYCPBS == udiModel.UID_01);
+                                }).First(it => it.ZXXSDYCPBS == downloadDI.ZXXSDYCPBS);
                                 di_type = "使用单元";
                             }
                         }
@@ -389,7 +389,7 @@ namespace CYVEZO.Forms
                                     SCBSSFBHSXRQ = downloadDI.SCBSSFBHSXRQ,
                                     SCBSSFBHPH = downloadDI.SCBSSFBHPH,
                                     SCBSSFBHXLH = downloadDI.SCBSSFBHXLH
-                                }).First(it => it.ZXXSDYCPBS == udiModel.UID_01);
+                                }).First(it => it.ZXXSDYCPBS == downloadDI.ZXXSDYCPBS);
                                 di_type = "本体单元";
                             }
                         }
@@ -560,10 +560,9 @@ namespace CYVEZO.Forms
                             C22.Text = boxDi.CPBZJB;
                             C23.Text = "DI：" + boxDi.BZNHXYJBZCPBS;
                             C24.Text = "数量：" + boxDi.BZNHXYJCPBSSL;
-                            // In the local branch, up_di is first set to the first parent package
-                            // DI and then has the full list appended, so that first DI appears
-                            // twice.
-                            up_di = itemDb.Queryable<Entitys.udi_di_devicepackage>().Where(it => it.BZNHXYJBZCPBS == udiModel.UID_01).Select(it => it.BZCPBS).First() ?? "";
+                            // In the local branch, up_di is first cleared and then has the full
+                            // list appended.
+                            up_di = "";
                             var boxDis = itemDb.Queryable<Entitys.udi_di_devicepackage>().Where(it => it.BZNHXYJBZCPBS == udiModel.UID_01).ToList();
                             foreach (var item in boxDis)
                             {
@@ -585,10 +584,9 @@ namespace CYVEZO.Forms
                         }
                     }
                     callback_flag = false;
-                    // The lookup uses the raw incoming string, with CR and LF already removed, not
-                    // tempCode. It only shows a callback flag when the detail row exists and its
-                    // flag is set.
-                    var edt = itemDb.Queryable<Entitys.udi_udi_sc_detail>().Where(it => it.udi_udi_sc_detail_udi == strIncoming).First();
+                    // The lookup uses the parsed UDI code, as the job-membership check does. It
+                    // only shows a callback flag when the detail row exists and its flag is set.
+                    var edt = itemDb.Queryable<Entitys.udi_udi_sc_detail>().Where(it => it.udi_udi_sc_detail_udi == UDI原).First();
                     if (edt != null)
                     {
                         if (edt.callback_flag)
