@@ -116,9 +116,11 @@ namespace CYVEZO.Forms
             }
             if (this.C6.Text != "")
             {
-                // C6 must hold exactly six digits in yyMMdd form. Any other non-empty text makes
-                // ParseExact throw and the report stops here.
-                DateTime exact = DateTime.ParseExact(this.C6.Text, "yyMMdd", System.Globalization.CultureInfo.InvariantCulture);
+                // C6 must hold exactly six digits in yyMMdd form, where day 00 means the last day of
+                // the month. Any other non-empty text makes ParseExact throw and the report stops here.
+                DateTime exact = this.C6.Text.Length == 6 && this.C6.Text.EndsWith("00")
+                    ? DateTime.ParseExact(this.C6.Text.Substring(0, 4), "yyMM", System.Globalization.CultureInfo.InvariantCulture).AddMonths(1).AddDays(-1)
+                    : DateTime.ParseExact(this.C6.Text, "yyMMdd", System.Globalization.CultureInfo.InvariantCulture);
                 // An expiry date is read as midnight of that day, so a product that expires today
                 // is already reported as expired.
                 if (exact < DateTime.Now)
@@ -508,8 +510,8 @@ namespace CYVEZO.Forms
           
 
             // The hyphenated field is counted separately because it has no level-1 row of its own.
-            // A reply with no "-" is expected to match the level-1 count exactly.
-            int resultLength = code.Contains("-") ? resultArray.Length - 1 : resultArray.Length;
+            // With no sub-field group configured, the reply is expected to match the level-1 count exactly.
+            int resultLength = originalTb.Select("level=2").Length > 0 ? resultArray.Length - 1 : resultArray.Length;
 
             // 比较数量是否相同
             if (resultLength != firstLevelCount)
@@ -698,7 +700,8 @@ namespace CYVEZO.Forms
                 {
                     if (udi.IndexOf("\u001D") >= 0 || udi.IndexOf("#") >= 0)
                     {
-                        model.UID_10 = udi.Substring(2, udi.IndexOf("\u001D") - 2);
+                        int sepIndex = udi.IndexOf("\u001D") >= 0 ? udi.IndexOf("\u001D") : udi.IndexOf("#");
+                        model.UID_10 = udi.Substring(2, sepIndex - 2);
                         udi = udi.Remove(0, model.UID_10.Length + 2);
                     }
                     else if (udi.IndexOf("<GS>") >= 0)
