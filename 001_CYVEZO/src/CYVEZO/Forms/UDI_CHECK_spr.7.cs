@@ -85,7 +85,7 @@ namespace CYVEZO.Forms
                 if (!ShowAskDialog("是否确认删除同标签全部条码记录？")) return;
                 int scanqty = numScan.Value;
                 int startIndex = (index / scanqty) * scanqty;
-                int endIndex = startIndex + scanqty - 1;
+                int endIndex = Math.Min(startIndex + scanqty, lbBarcode.Items.Count) - 1;
                 for (int i = endIndex; i >= startIndex; i--)
                 {
                     if (sucrowList[i]) sucrow--;
