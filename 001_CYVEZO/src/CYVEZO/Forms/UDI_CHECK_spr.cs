@@ -536,7 +536,7 @@ namespace CYVEZO.Forms
                     i++;
                     if (!string.IsNullOrWhiteSpace(str))
                     {
-                        if (i != ary.Length)
+                        if (i != ary.Length && str.EndsWith(","))
                         {
                             str1 = str.Substring(0, str.Length - 1);
                         }
