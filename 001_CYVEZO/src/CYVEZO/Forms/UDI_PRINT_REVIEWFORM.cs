@@ -383,6 +383,7 @@ namespace CYVEZO.Forms
             // A new report is loaded each time so earlier previews leave nothing behind. It reads
             // the same stream ms that LoadLayout already read in D1_ValueChanged.
             DevExpress.XtraReports.UI.XtraReport xtraReport = new DevExpress.XtraReports.UI.XtraReport();
+            this.ms.Position = 0;
             xtraReport.LoadLayout(this.ms);
             xtraReport.DataSource = this.dt;
             // Every control is forced visible so the preview shows all template elements, whatever
