@@ -105,10 +105,6 @@ namespace CYVEZO.Forms
                 ConfigurationManager.RefreshSection("appSettings");
             }
             StartToServer();
-            // The button's fill colour serves as the "connected" flag that the Request, Read and
-            // Write buttons compare against, so this exact colour must stay in sync with those
-            // checks.
-            this.btnConnect.FillColor = Color.FromArgb(110, 190, 40);
         }
 
         /// <summary>
@@ -128,6 +124,10 @@ namespace CYVEZO.Forms
                         txtPort1.Text.ToInt(0));
                     stream = client.GetStream();
                     LogMessage($"建立网络连接: {txtIP1.Text}");
+                    // The button's fill colour serves as the "connected" flag that the Request, Read and
+                    // Write buttons compare against, so this exact colour must stay in sync with those
+                    // checks.
+                    this.btnConnect.FillColor = Color.FromArgb(110, 190, 40);
                     // The receive loop runs on the thread pool so that it does not block the UI
                     // thread.
                     await Task.Run(() => Sp_ReceivingAsync());
@@ -190,8 +190,9 @@ namespace CYVEZO.Forms
 
         /// <summary>
         /// Polls the stream every 100 ms instead of blocking on Read. Each chunk read is passed on
-        /// as if it were one complete frame. Any exception inside the loop logs a disconnect and
-        /// ends the loop, so receiving stops until a new connection is made.
+        /// as if it were one complete frame. A parse error is logged and the loop goes on; any
+        /// other exception inside the loop logs a disconnect and ends the loop, so receiving stops
+        /// until a new connection is made.
         /// </summary>
         private void Sp_ReceivingAsync()
         {
@@ -210,7 +211,14 @@ namespace CYVEZO.Forms
                             {
                                 byte[] receivedData = new byte[bytesRead];
                                 Array.Copy(buffer, receivedData, bytesRead);
-                                ProcessReceivedData(receivedData);
+                                try
+                                {
+                                    ProcessReceivedData(receivedData);
+                                }
+                                catch (Exception ex)
+                                {
+                                    LogMessage("数据解析错误: " + ex.Message);
+                                }
                             }
                         }
                         Thread.Sleep(100); // 防止CPU过载
@@ -292,7 +300,7 @@ namespace CYVEZO.Forms
         /// <summary>
         /// Tag reply layout as read here: byte 8 holds the string length, and the ASCII text starts
         /// at byte 9. A length byte larger than the bytes received makes Array.Copy throw, and the
-        /// receive loop treats that as a disconnect.
+        /// receive loop logs that as a parse error.
         /// </summary>
         private void ReadData(byte[] data)
         {
@@ -538,8 +546,8 @@ namespace CYVEZO.Forms
                 this.ShowErrorDialog("请先连接设备", false);
                 return;
             }
-            // Sends 15 zero bytes.
-            byte[] response = new byte[15];
+            // Sends the fixed request frame.
+            byte[] response = BuildResponsePacket();
             stream.Write(response, 0, response.Length);
         }
 
