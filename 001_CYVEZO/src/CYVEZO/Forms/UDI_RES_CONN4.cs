@@ -162,6 +162,7 @@ namespace CYVEZO.Forms
             client2?.Close();
             stream3?.Close();
             client3?.Close();
+            StopServer3();
             stream4?.Close();
             client4?.Close();
 
@@ -344,9 +345,6 @@ namespace CYVEZO.Forms
             ConfigurationManager.RefreshSection("appSettings");
 
             StartToServer1();
-            // The button turns green as soon as the async connect has started, not when it has
-            // finished. The other handlers test this fill colour as their "connected" flag.
-            this.btnConnect1.FillColor = Color.FromArgb(110, 190, 40);
         }
 
         //连接服务器
@@ -364,6 +362,9 @@ namespace CYVEZO.Forms
                          IPAddress.Parse(txtIP1.Text),
                          txtPort1.Text.ToInt(0));           
                     stream1 = client1.GetStream();
+                    // The button turns green only once the connect has finished. The other
+                    // handlers test this fill colour as their "connected" flag.
+                    this.btnConnect1.FillColor = Color.FromArgb(110, 190, 40);
 
                     LogMessage("建立网络连接: " + txtIP1.Text,1);
 
@@ -458,10 +459,8 @@ namespace CYVEZO.Forms
                 this.ShowErrorDialog("请先连接设备1", false);
                 return;
             }
-            // Index 0 always passes this check, so the first write is attempted even before
-            // anything has been sent. After that, writing stops once every queued SN has been
-            // sent.
-            if (currentIndex1 >= strIncomingAll1.Count && currentIndex1 != 0)
+            // Writing stops once every queued SN has been sent, or when nothing is queued.
+            if (currentIndex1 >= strIncomingAll1.Count)
             {
                 this.ShowInfoDialog("内容已全部发送完毕",false);
                 return;
@@ -722,15 +721,23 @@ namespace CYVEZO.Forms
         //启动 TCP 服务器
         private void StartServer3()
         {
-            IPAddress ip = IPAddress.Parse(txtIP3.Text);
-            int port = int.Parse(txtPort3.Text);
-            // Any earlier listener, client and stream are closed before the port is bound again.
-            StopServer3(); // 确保之前的服务已停止
-            listener3 = new TcpListener(ip, port);
-            // ReuseAddress lets the listener bind again right after a restart while the old socket
-            // is still closing.
-            listener3.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
-            listener3.Start();
+            try
+            {
+                IPAddress ip = IPAddress.Parse(txtIP3.Text);
+                int port = int.Parse(txtPort3.Text);
+                // Any earlier listener, client and stream are closed before the port is bound again.
+                StopServer3(); // 确保之前的服务已停止
+                listener3 = new TcpListener(ip, port);
+                // ReuseAddress lets the listener bind again right after a restart while the old socket
+                // is still closing.
+                listener3.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                listener3.Start();
+            }
+            catch
+            {
+                this.ShowErrorDialog("网口配置错误，请检查！", false);
+                return;
+            }
             LogMessage("服务已启动，等待连接...", 3);
             isRunning3 = true;
 
@@ -827,6 +834,11 @@ namespace CYVEZO.Forms
                 this.ShowErrorDialog("请先连接设备3", false);
                 return;
             }
+            if (currentIndex3 >= strIncomingAll2.Count)
+            {
+                LogMessage("内容已全部发送完毕", 3);
+                return;
+            }
             byte[] responsPacket = BuildResponsePacket();
             stream3.Write(responsPacket, 0, responsPacket.Length);
 
@@ -873,11 +885,11 @@ namespace CYVEZO.Forms
 
         private async void StartServer4()
         {
-            IPAddress ip4 = IPAddress.Parse(txtIP4.Text);
-            int port4 = int.Parse(txtPort4.Text);
-
             try
             {
+                IPAddress ip4 = IPAddress.Parse(txtIP4.Text);
+                int port4 = int.Parse(txtPort4.Text);
+
                 // 正确异步连接模式
                 if (client4 == null || !client4.Connected)
                 {
@@ -1007,6 +1019,7 @@ namespace CYVEZO.Forms
             try
             {
                 // 创建 S7 连接
+                plc?.ConnectClose();
                 plc = new HslCommunication.Profinet.Siemens.SiemensS7Net(HslCommunication.Profinet.Siemens.SiemensPLCS.S200Smart);
                 // The connection is persistent, so repeated ReadBool calls reuse one socket. A
                 // connect times out after 5 s and a receive after 10 s.
@@ -1040,12 +1053,13 @@ namespace CYVEZO.Forms
         {
             try
             {
-                // The loop ends only on an exception or when plc is set to null.
-                while (plc!=null)
+                // The loop ends only on an exception or when plc is set to null or replaced.
+                var pollPlc = plc;
+                while (plc!=null && plc == pollPlc)
                 {
                     try
                     {
-                        var m20Data = plc.ReadBool("M20.1"); // M20.1 值
+                        var m20Data = pollPlc.ReadBool("M20.1"); // M20.1 值
                         if (m20Data.IsSuccess)
                         {
                             // 检查 M20.1 的上升沿
