@@ -181,20 +181,19 @@ namespace CYVEZO.Forms
                                 // The AI-prefixed date uses the six-digit yyMMdd form and is empty
                                 // when the date is missing.
                                 dataRow["生产日期"] = ls[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : "(11)" + Convert.ToDateTime(ls[i].udi_udi_sc_detail_11).ToString("yyMMdd");
-                                // Unlike the prefixed column, the plain date formats do not test
-                                // for a missing value. Convert.ToDateTime turns null into
-                                // DateTime.MinValue.
-                                dataRow["生产日期(yyyy.MM.dd)"] = Convert.ToDateTime(ls[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
-                                dataRow["生产日期(yyyy-MM-dd)"] = Convert.ToDateTime(ls[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
-                                dataRow["生产日期(年月日)"] = Convert.ToDateTime(ls[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
+                                // Like the prefixed column, the plain date formats are empty
+                                // when the date is missing.
+                                dataRow["生产日期(yyyy.MM.dd)"] = ls[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(ls[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
+                                dataRow["生产日期(yyyy-MM-dd)"] = ls[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(ls[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
+                                dataRow["生产日期(年月日)"] = ls[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(ls[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
                                 dataRow["失效日期"] = ls[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : "(17)" + Convert.ToDateTime(ls[i].udi_udi_sc_detail_17).ToString("yyMMdd");
-                                dataRow["失效日期(yyyy.MM.dd)"] = Convert.ToDateTime(ls[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
-                                dataRow["失效日期(yyyy-MM-dd)"] = Convert.ToDateTime(ls[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
-                                dataRow["失效日期(年月日)"] = Convert.ToDateTime(ls[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
+                                dataRow["失效日期(yyyy.MM.dd)"] = ls[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(ls[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
+                                dataRow["失效日期(yyyy-MM-dd)"] = ls[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(ls[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
+                                dataRow["失效日期(年月日)"] = ls[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(ls[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
                                 dataRow["序列号"] = ls[i].udi_udi_sc_detail_21 == null ? "" : "(21)" + ls[i].udi_udi_sc_detail_21;
                                 dataRow["序列号(无标识符)"] = ls[i].udi_udi_sc_detail_21;
-                                dataRow["生产日期(yyyyMMdd)"] = Convert.ToDateTime(ls[i].udi_udi_sc_detail_11).ToString("yyyyMMdd");
-                                dataRow["失效日期(yyyyMMdd)"] = Convert.ToDateTime(ls[i].udi_udi_sc_detail_17).ToString("yyyyMMdd");
+                                dataRow["生产日期(yyyyMMdd)"] = ls[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(ls[i].udi_udi_sc_detail_11).ToString("yyyyMMdd");
+                                dataRow["失效日期(yyyyMMdd)"] = ls[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(ls[i].udi_udi_sc_detail_17).ToString("yyyyMMdd");
                                 // Sterilisation date and lot come from the order header, so they
                                 // are identical on every label.
                                 dataRow["灭菌日期(yyyyMMdd)"] = Convert.ToDateTime(udi_Udi_Sc.udi_udi_sc_mjrq).ToString("yyyyMMdd");
@@ -254,17 +253,17 @@ namespace CYVEZO.Forms
                                     dataRow["生产批次"] = ls[j].udi_udi_sc_detail_10 == null ? "" : "(10)" + ls[j].udi_udi_sc_detail_10;
                                     dataRow["生产批次(无标识符)"] = ls[j].udi_udi_sc_detail_10;
                                     dataRow["生产日期"] = ls[j].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : "(11)" + Convert.ToDateTime(ls[j].udi_udi_sc_detail_11).ToString("yyMMdd");
-                                    dataRow["生产日期(yyyy.MM.dd)"] = Convert.ToDateTime(ls[j].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
-                                    dataRow["生产日期(yyyy-MM-dd)"] = Convert.ToDateTime(ls[j].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
-                                    dataRow["生产日期(年月日)"] = Convert.ToDateTime(ls[j].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
+                                    dataRow["生产日期(yyyy.MM.dd)"] = ls[j].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(ls[j].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
+                                    dataRow["生产日期(yyyy-MM-dd)"] = ls[j].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(ls[j].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
+                                    dataRow["生产日期(年月日)"] = ls[j].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(ls[j].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
                                     dataRow["失效日期"] = ls[j].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : "(17)" + Convert.ToDateTime(ls[j].udi_udi_sc_detail_17).ToString("yyMMdd");
-                                    dataRow["失效日期(yyyy.MM.dd)"] = Convert.ToDateTime(ls[j].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
-                                    dataRow["失效日期(yyyy-MM-dd)"] = Convert.ToDateTime(ls[j].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
-                                    dataRow["失效日期(年月日)"] = Convert.ToDateTime(ls[j].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
+                                    dataRow["失效日期(yyyy.MM.dd)"] = ls[j].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(ls[j].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
+                                    dataRow["失效日期(yyyy-MM-dd)"] = ls[j].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(ls[j].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
+                                    dataRow["失效日期(年月日)"] = ls[j].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(ls[j].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
                                     dataRow["序列号"] = ls[j].udi_udi_sc_detail_21 == null ? "" : "(21)" + ls[j].udi_udi_sc_detail_21;
                                     dataRow["序列号(无标识符)"] = ls[j].udi_udi_sc_detail_21;
-                                    dataRow["生产日期(yyyyMMdd)"] = Convert.ToDateTime(ls[j].udi_udi_sc_detail_11).ToString("yyyyMMdd");
-                                    dataRow["失效日期(yyyyMMdd)"] = Convert.ToDateTime(ls[j].udi_udi_sc_detail_17).ToString("yyyyMMdd");
+                                    dataRow["生产日期(yyyyMMdd)"] = ls[j].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(ls[j].udi_udi_sc_detail_11).ToString("yyyyMMdd");
+                                    dataRow["失效日期(yyyyMMdd)"] = ls[j].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(ls[j].udi_udi_sc_detail_17).ToString("yyyyMMdd");
                                     dataRow["灭菌日期(yyyyMMdd)"] = Convert.ToDateTime(udi_Udi_Sc.udi_udi_sc_mjrq).ToString("yyyyMMdd");
                                     dataRow["灭菌批号"] = udi_Udi_Sc.udi_udi_sc_mjph;
                                     dataRow["项目数量(30)"] = CYVEZO.Utilities.AnalysisUDI.GetUDIExtStringPart(ls[j].udi_udi_sc_detail_udi, "30");
