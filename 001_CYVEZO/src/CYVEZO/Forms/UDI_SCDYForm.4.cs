@@ -95,9 +95,12 @@ namespace CYVEZO.Forms
 
                     // 实时处理
                     string data = stringBuilder.ToString();
-                    // Each read's text is handled at once and the builder is emptied. A reply
-                    // split across two reads is handled as two messages.
-                    stringBuilder.Clear();
+                    // Only text up to the last CRLF is handled; an unfinished tail stays in the
+                    // builder until the rest of the reply arrives.
+                    int end = data.LastIndexOf("\r\n");
+                    if (end < 0) continue;
+                    stringBuilder.Remove(0, end + 2);
+                    data = data.Substring(0, end);
                     // Invoke moves parsing to the UI thread because ProcessReceivedData touches
                     // the grid and dialogs.
                     this.Invoke(new Action(() =>
@@ -151,11 +154,12 @@ namespace CYVEZO.Forms
                 if (socket_ret_code != "OK")
                 {
                     var find_xuqiu_mod_1 = udi_list.Find(it => it.udi_udi_sc_detail_udi == udi);
-                    udi_fail_list.Add(find_xuqiu_mod_1);
+                    if (find_xuqiu_mod_1 != null)
+                        udi_fail_list.Add(find_xuqiu_mod_1);
 
 
                     // 发送打印异常暂停指令
-                    string printerName = new PrinterSettings().PrinterName;
+                    string printerName = cbPrinter.Text == "" ? new PrinterSettings().PrinterName : cbPrinter.Text;
                     string hexCommand = "1A0d01001A000000190001";
                     byte[] zanting_code = new byte[] { 0x1A, 0x0D, 0x01, 0x00, 0x1A, 0x00, 0x00, 0x00, 0x19, 0x00, 0x01 };
                     IntPtr hPrinter = IntPtr.Zero;
