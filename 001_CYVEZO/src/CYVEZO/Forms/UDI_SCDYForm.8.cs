@@ -149,14 +149,14 @@ namespace CYVEZO.Forms
 
 
                 dataRow["失效日期"] = udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : "(17)" + Convert.ToDateTime(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_17).ToString("yyMMdd");
-                dataRow["失效日期(yyyy.MM.dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
-                dataRow["失效日期(yyyy-MM-dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
-                dataRow["失效日期(年月日)"] = Convert.ToDateTime(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
+                dataRow["失效日期(yyyy.MM.dd)"] = udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
+                dataRow["失效日期(yyyy-MM-dd)"] = udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
+                dataRow["失效日期(年月日)"] = udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
 
                 dataRow["序列号"] = udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_21 == null ? "" : "(21)" + udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_21;
                 dataRow["序列号(无标识符)"] = udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_21;
                 dataRow["生产日期(yyyyMMdd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_11).ToString("yyyyMMdd");
-                dataRow["失效日期(yyyyMMdd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_17).ToString("yyyyMMdd");
+                dataRow["失效日期(yyyyMMdd)"] = udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_17).ToString("yyyyMMdd");
                 dataRow["灭菌日期(yyyyMMdd)"] = Convert.ToDateTime(udi_Udi_Sc.udi_udi_sc_mjrq).ToString("yyyyMMdd");
                 dataRow["灭菌批号"] = udi_Udi_Sc.udi_udi_sc_mjph;
                 dataRow["项目数量(30)"] = AnalysisUDI.GetUDIExtStringPart(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_udi, "30");
