@@ -334,8 +334,8 @@ namespace CYVEZO.Forms
                 dr["序列号"] = selectedData[i].udi_udi_sc_detail_21 == null ? "" : "(21)" + selectedData[i].udi_udi_sc_detail_21;
                 dr["序列号(无标识符)"] = selectedData[i].udi_udi_sc_detail_21;
                 // Removing the dashes gives the full-year form: "2023-09-04" becomes "20230904".
-                dr["生产日期(yyyyMMdd)"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_11.Replace("-", "");
-                dr["失效日期(yyyyMMdd)"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_17.Replace("-", "");
+                dr["生产日期(yyyyMMdd)"] = selectedData[i].udi_udi_sc_detail_11.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_11.Replace("-", "");
+                dr["失效日期(yyyyMMdd)"] = selectedData[i].udi_udi_sc_detail_17.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_17.Replace("-", "");
                 // When the sterilisation date's ToString is empty, as for null, this field stays
                 // blank. Any other value is parsed and written as yyyyMMdd.
                 dr["灭菌日期(yyyyMMdd)"] = udi_Udi_Sc.udi_udi_sc_mjrq.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udi_Udi_Sc.udi_udi_sc_mjrq).ToString("yyyyMMdd");
@@ -500,8 +500,8 @@ namespace CYVEZO.Forms
                 dr["失效日期(年月日)"] = selectedData[i].udi_udi_sc_detail_17.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_17.Substring(0, 4) + "年" + selectedData[i].udi_udi_sc_detail_17.Substring(5, 2) + "月" + selectedData[i].udi_udi_sc_detail_17.Substring(8, 2) + "日";
                 dr["序列号"] = selectedData[i].udi_udi_sc_detail_21 == null ? "" : "(21)" + selectedData[i].udi_udi_sc_detail_21;
                 dr["序列号(无标识符)"] = selectedData[i].udi_udi_sc_detail_21;
-                dr["生产日期(yyyyMMdd)"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_11.Replace("-", "");
-                dr["失效日期(yyyyMMdd)"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_17.Replace("-", "");
+                dr["生产日期(yyyyMMdd)"] = selectedData[i].udi_udi_sc_detail_11.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_11.Replace("-", "");
+                dr["失效日期(yyyyMMdd)"] = selectedData[i].udi_udi_sc_detail_17.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_17.Replace("-", "");
                 dr["灭菌日期(yyyyMMdd)"] = Convert.ToDateTime(udi_Udi_Sc.udi_udi_sc_mjrq).ToString("yyyyMMdd");
                 dr["灭菌批号"] = udi_Udi_Sc.udi_udi_sc_mjph;
                 dr["项目数量(30)"] = Utilities.AnalysisUDI.GetUDIExtStringPart(selectedData[i].udi_udi_sc_detail_udi, "30");
@@ -651,8 +651,8 @@ namespace CYVEZO.Forms
                 dr["失效日期(年月日)"] = selectedData[i].udi_udi_sc_detail_17.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_17.Substring(0, 4) + "年" + selectedData[i].udi_udi_sc_detail_17.Substring(5, 2) + "月" + selectedData[i].udi_udi_sc_detail_17.Substring(8, 2) + "日";
                 dr["序列号"] = selectedData[i].udi_udi_sc_detail_21 == null ? "" : "(21)" + selectedData[i].udi_udi_sc_detail_21;
                 dr["序列号(无标识符)"] = selectedData[i].udi_udi_sc_detail_21;
-                dr["生产日期(yyyyMMdd)"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_11.Replace("-", "");
-                dr["失效日期(yyyyMMdd)"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_17.Replace("-", "");
+                dr["生产日期(yyyyMMdd)"] = selectedData[i].udi_udi_sc_detail_11.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_11.Replace("-", "");
+                dr["失效日期(yyyyMMdd)"] = selectedData[i].udi_udi_sc_detail_17.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_17.Replace("-", "");
                 dr["灭菌日期(yyyyMMdd)"] = Convert.ToDateTime(udi_Udi_Sc.udi_udi_sc_mjrq).ToString("yyyyMMdd");
                 dr["灭菌批号"] = udi_Udi_Sc.udi_udi_sc_mjph;
                 dr["项目数量(30)"] = Utilities.AnalysisUDI.GetUDIExtStringPart(selectedData[i].udi_udi_sc_detail_udi, "30");
@@ -799,8 +799,8 @@ namespace CYVEZO.Forms
                 dr["失效日期(年月日)"] = selectedData[i].udi_udi_sc_detail_17.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_17.Substring(0, 4) + "年" + selectedData[i].udi_udi_sc_detail_17.Substring(5, 2) + "月" + selectedData[i].udi_udi_sc_detail_17.Substring(8, 2) + "日";
                 dr["序列号"] = selectedData[i].udi_udi_sc_detail_21 == null ? "" : "(21)" + selectedData[i].udi_udi_sc_detail_21;
                 dr["序列号(无标识符)"] = selectedData[i].udi_udi_sc_detail_21;
-                dr["生产日期(yyyyMMdd)"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_11.Replace("-", "");
-                dr["失效日期(yyyyMMdd)"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_17.Replace("-", "");
+                dr["生产日期(yyyyMMdd)"] = selectedData[i].udi_udi_sc_detail_11.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_11.Replace("-", "");
+                dr["失效日期(yyyyMMdd)"] = selectedData[i].udi_udi_sc_detail_17.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_17.Replace("-", "");
                 dr["灭菌日期(yyyyMMdd)"] = Convert.ToDateTime(udi_Udi_Sc.udi_udi_sc_mjrq).ToString("yyyyMMdd");
                 dr["灭菌批号"] = udi_Udi_Sc.udi_udi_sc_mjph;
                 dr["项目数量(30)"] = Utilities.AnalysisUDI.GetUDIExtStringPart(selectedData[i].udi_udi_sc_detail_udi, "30");
@@ -910,8 +910,8 @@ namespace CYVEZO.Forms
                 dr["失效日期(年月日)"] = selectedData[i].udi_udi_sc_detail_17.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_17.Substring(0, 4) + "年" + selectedData[i].udi_udi_sc_detail_17.Substring(5, 2) + "月" + selectedData[i].udi_udi_sc_detail_17.Substring(8, 2) + "日";
                 dr["序列号"] = selectedData[i].udi_udi_sc_detail_21 == null ? "" : "(21)" + selectedData[i].udi_udi_sc_detail_21;
                 dr["序列号(无标识符)"] = selectedData[i].udi_udi_sc_detail_21;
-                dr["生产日期(yyyyMMdd)"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_11.Replace("-", "");
-                dr["失效日期(yyyyMMdd)"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_17.Replace("-", "");
+                dr["生产日期(yyyyMMdd)"] = selectedData[i].udi_udi_sc_detail_11.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_11.Replace("-", "");
+                dr["失效日期(yyyyMMdd)"] = selectedData[i].udi_udi_sc_detail_17.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_17.Replace("-", "");
                 dr["灭菌日期(yyyyMMdd)"] = Convert.ToDateTime(udi_Udi_Sc.udi_udi_sc_mjrq).ToString("yyyyMMdd");
                 dr["灭菌批号"] = udi_Udi_Sc.udi_udi_sc_mjph;
                 dr["项目数量(30)"] = Utilities.AnalysisUDI.GetUDIExtStringPart(selectedData[i].udi_udi_sc_detail_udi, "30");
@@ -1037,8 +1037,8 @@ namespace CYVEZO.Forms
                 dr["失效日期(年月日)"] = selectedData[i].udi_udi_sc_detail_17.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_17.Substring(0, 4) + "年" + selectedData[i].udi_udi_sc_detail_17.Substring(5, 2) + "月" + selectedData[i].udi_udi_sc_detail_17.Substring(8, 2) + "日";
                 dr["序列号"] = selectedData[i].udi_udi_sc_detail_21 == null ? "" : "(21)" + selectedData[i].udi_udi_sc_detail_21;
                 dr["序列号(无标识符)"] = selectedData[i].udi_udi_sc_detail_21;
-                dr["生产日期(yyyyMMdd)"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_11.Replace("-", "");
-                dr["失效日期(yyyyMMdd)"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_17.Replace("-", "");
+                dr["生产日期(yyyyMMdd)"] = selectedData[i].udi_udi_sc_detail_11.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_11.Replace("-", "");
+                dr["失效日期(yyyyMMdd)"] = selectedData[i].udi_udi_sc_detail_17.IsNullOrEmpty() ? "" : selectedData[i].udi_udi_sc_detail_17.Replace("-", "");
                 dr["灭菌日期(yyyyMMdd)"] = Convert.ToDateTime(udi_Udi_Sc.udi_udi_sc_mjrq).ToString("yyyyMMdd");
                 dr["灭菌批号"] = udi_Udi_Sc.udi_udi_sc_mjph;
                 dr["项目数量(30)"] = Utilities.AnalysisUDI.GetUDIExtStringPart(selectedData[i].udi_udi_sc_detail_udi, "30");
@@ -1221,6 +1221,7 @@ namespace CYVEZO.Forms
                     }
                     catch (Exception exp)
                     {
+                        ShowErrorTip(exp.Message);
                     }
                     finally
                     {
