@@ -194,13 +194,13 @@ namespace CYVEZO.Forms
                     // The bracketed forms carry the application identifier plus a six-digit date.
                     // A production date of 2024-03-05 becomes "(11)240305".
                     row["生产日期"] = retList[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : "(11)" + Convert.ToDateTime(retList[i].udi_udi_sc_detail_11).ToString("yyMMdd");
-                    row["生产日期(yyyy.MM.dd)"] = Convert.ToDateTime(retList[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
-                    row["生产日期(yyyy-MM-dd)"] = Convert.ToDateTime(retList[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
-                    row["生产日期(年月日)"] = Convert.ToDateTime(retList[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
+                    row["生产日期(yyyy.MM.dd)"] = retList[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(retList[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
+                    row["生产日期(yyyy-MM-dd)"] = retList[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(retList[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
+                    row["生产日期(年月日)"] = retList[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(retList[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
                     row["失效日期"] = retList[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : "(17)" + Convert.ToDateTime(retList[i].udi_udi_sc_detail_17).ToString("yyMMdd");
-                    row["失效日期(yyyy.MM.dd)"] = Convert.ToDateTime(retList[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
-                    row["失效日期(yyyy-MM-dd)"] = Convert.ToDateTime(retList[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
-                    row["失效日期(年月日)"] = Convert.ToDateTime(retList[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
+                    row["失效日期(yyyy.MM.dd)"] = retList[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(retList[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
+                    row["失效日期(yyyy-MM-dd)"] = retList[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(retList[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
+                    row["失效日期(年月日)"] = retList[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(retList[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
                     row["序列号"] = retList[i].udi_udi_sc_detail_21 == null ? "" : "(21)" + retList[i].udi_udi_sc_detail_21;
                     row["序列号(无标识符)"] = retList[i].udi_udi_sc_detail_21;
                     row["生产日期(yyyyMMdd)"] = retList[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(retList[i].udi_udi_sc_detail_11).ToString("yyyyMMdd");
@@ -266,7 +266,9 @@ namespace CYVEZO.Forms
             ms = new MemoryStream(template.data.ToArray());
             // The layout must be loaded before CreateDocument. Loading it after generation would
             // leave the printed pages built from the old layout.
+            object dataSource = xtra.DataSource;
             xtra.LoadLayout(ms);
+            xtra.DataSource = dataSource;
             xtra.CreateDocument();
             // Suppresses the margin prompt so printing goes straight to the printer without a
             // dialog.
