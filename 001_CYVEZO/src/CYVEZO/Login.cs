@@ -155,7 +155,7 @@ namespace CYVEZO
                 ProcessStartInfo psi = new ProcessStartInfo
                 {
                     FileName = "cmd.exe",
-                    Arguments = "/c curl ifconfig.me",
+                    Arguments = "/c curl -4 ifconfig.me",
                     RedirectStandardOutput = true,
                     UseShellExecute = false,
                     CreateNoWindow = true
