@@ -67,8 +67,7 @@ namespace CYVEZO
         float originalHeight = 769;
         private void MainPage_Resize(object sender, EventArgs e)
         {
-            // A minimized page reports zero width. Scaling then would shrink every tile to zero
-            // and store 0, so the next ratio would divide by zero.
+            // A minimized page reports zero width. Scaling then would shrink every tile to zero.
             if (this.Width == 0)
             {
                 return;
@@ -76,11 +75,12 @@ namespace CYVEZO
             this.ScaleControls(this); //缩放窗体的子控件
             first = false;
         }
+        private readonly Dictionary<Control, Rectangle> originalBounds = new Dictionary<Control, Rectangle>();
         private void ScaleControls(Control control)
         {
 
-            // Ratios are taken against the size from the previous resize, not the design size, so
-            // each call applies only the change since then. For example, 1275 to 2550 wide gives
+            // Ratios are taken against the design size and applied to each tile's design bounds,
+            // so repeated resizes do not compound. For example, 1275 to 2550 wide gives
             // 2.0, and a tile at Left 99 moves to 198.
             var scaleWidth = this.Width / originalWidth;
             var scaleHeight = this.Height / originalHeight;
@@ -88,15 +88,17 @@ namespace CYVEZO
             foreach (Control subControl in control.Controls)
             {
 
-                subControl.Left = (int)(subControl.Left * scaleWidth);
-                subControl.Top = (int)(subControl.Top * scaleHeight);
-                subControl.Height = (int)(subControl.Height * scaleHeight);
-                subControl.Width = (int)(subControl.Width * scaleWidth);
+                Rectangle b;
+                if (!originalBounds.TryGetValue(subControl, out b))
+                {
+                    b = subControl.Bounds;
+                    originalBounds[subControl] = b;
+                }
+                subControl.Left = (int)(b.Left * scaleWidth);
+                subControl.Top = (int)(b.Top * scaleHeight);
+                subControl.Height = (int)(b.Height * scaleHeight);
+                subControl.Width = (int)(b.Width * scaleWidth);
             }
-            // Storing the current size makes the next resize scale from here; casting to int
-            // truncates at every step.
-            originalWidth = this.Width;
-            originalHeight = this.Height;
         }
 
         private void AddPage(int pageIndex)
