@@ -256,15 +256,15 @@ namespace CYVEZO.Pages
                 dr["生产批次"] = detail.udi_udi_sc_detail_10 == null ? "" : "(10)" + detail.udi_udi_sc_detail_10;
                 dr["生产批次(无标识符)"] = detail.udi_udi_sc_detail_10;
                 // The short form keeps the two-digit year, so 2024-03-05 becomes "(11)240305". The
-                // three formatted variants that follow are not guarded against an empty date.
+                // three formatted variants that follow are left empty when the date is empty.
                 dr["生产日期"] = (detail.udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : ("(11)" + Convert.ToDateTime(detail.udi_udi_sc_detail_11).ToString("yyMMdd")));
-                dr["生产日期(yyyy.MM.dd)"] = Convert.ToDateTime(detail.udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
-                dr["生产日期(yyyy-MM-dd)"] = Convert.ToDateTime(detail.udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
-                dr["生产日期(年月日)"] = Convert.ToDateTime(detail.udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
+                dr["生产日期(yyyy.MM.dd)"] = detail.udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(detail.udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
+                dr["生产日期(yyyy-MM-dd)"] = detail.udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(detail.udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
+                dr["生产日期(年月日)"] = detail.udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(detail.udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
                 dr["失效日期"] = (detail.udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : ("(17)" + Convert.ToDateTime(detail.udi_udi_sc_detail_17).ToString("yyMMdd")));
-                dr["失效日期(yyyy.MM.dd)"] = Convert.ToDateTime(detail.udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
-                dr["失效日期(yyyy-MM-dd)"] = Convert.ToDateTime(detail.udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
-                dr["失效日期(年月日)"] = Convert.ToDateTime(detail.udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
+                dr["失效日期(yyyy.MM.dd)"] = detail.udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(detail.udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
+                dr["失效日期(yyyy-MM-dd)"] = detail.udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(detail.udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
+                dr["失效日期(年月日)"] = detail.udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(detail.udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
                 dr["序列号"] = detail.udi_udi_sc_detail_21 == null ? "" : "(21)" + detail.udi_udi_sc_detail_21;
                 dr["序列号(无标识符)"] = detail.udi_udi_sc_detail_21;
                 dr["生产日期(yyyyMMdd)"] = (detail.udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(detail.udi_udi_sc_detail_11).ToString("yyyyMMdd"));
@@ -273,7 +273,7 @@ namespace CYVEZO.Pages
                 dr["灭菌批号"] = udi_Udi_Sc.udi_udi_sc_mjph;
                 // The default spec value comes from the order header that the current UDI belongs
                 // to. When b_GGXH is on, it is replaced below with the product data value.
-                dr["规格型号"] = db.Queryable<udi_udi_sc_detail>().LeftJoin<udi_udi_sc>((a, b) => a.udi_udi_sc_detail_code == b.udi_udi_sc_code).Where((a, b) => a.udi_udi_sc_detail_udi == detail.udi_udi_sc_detail_udi).Select((a, b) => b.udi_udi_sc_GGXH).First();
+                dr["规格型号"] = db.Queryable<udi_udi_sc_detail>().LeftJoin<udi_udi_sc>((a, b) => a.udi_udi_sc_detail_code == b.udi_udi_sc_code && a.udi_udi_sc_detail_01 == b.udi_udi_sc_01).Where((a, b) => a.udi_udi_sc_detail_udi == detail.udi_udi_sc_detail_udi).Select((a, b) => b.udi_udi_sc_GGXH).First();
                 dr["项目数量(30)"] = CYVEZO.Utilities.AnalysisUDI.GetUDIExtStringPart(detail.udi_udi_sc_detail_udi, "30");
                 dr["软件版本号(8012)"] = CYVEZO.Utilities.AnalysisUDI.GetUDIExtStringPart(detail.udi_udi_sc_detail_udi, "8012");
                 dr["公司内部信息(91)"] = CYVEZO.Utilities.AnalysisUDI.GetUDIExtStringPart(detail.udi_udi_sc_detail_udi, "91");
@@ -355,6 +355,7 @@ namespace CYVEZO.Pages
             // A separate report instance is used so the visibility changes below affect only the
             // preview and not the report sent to the printer.
             XtraReport xtra = new XtraReport();
+            ms.Position = 0;
             xtra.LoadLayout(ms);
             xtra.DataSource = dt;
 
