@@ -121,9 +121,9 @@ namespace CYVEZO.Pages
             // the 1st of the current month, e.g. on 17 March it goes back 16 days to 1 March
             // 00:00.
             dpStartDate.Value = DateTime.Now.Date.AddDays(-DateTime.Now.Day + 1);//获取本月的第一天
-            // The end is tomorrow at midnight because GetData uses an exclusive upper bound
-            // (sjtime < end), so every record from today, up to the last second, is included.
-            dpEndDate.Value = DateTime.Now.Date.AddDays(1);
+            // The end is today; GetData uses the following midnight as an exclusive upper bound,
+            // so every record from today, up to the last second, is included.
+            dpEndDate.Value = DateTime.Now.Date;
             GetData();
 
 
@@ -135,9 +135,10 @@ namespace CYVEZO.Pages
 
         private void GetData()
         {
-            // The range is half-open: start is inclusive, end is exclusive. A picked end date at
-            // midnight therefore leaves out records from that day itself.
-            var query = db.Queryable<udi_firstchecklist>().Where(it => it.sjtime >= dpStartDate.Value && it.sjtime < dpEndDate.Value);
+            // The range is half-open: start is inclusive, end is exclusive. The end bound is the
+            // midnight after the picked end date, so records from that day itself are included.
+            var endDate = dpEndDate.Value.Date.AddDays(1);
+            var query = db.Queryable<udi_firstchecklist>().Where(it => it.sjtime >= dpStartDate.Value && it.sjtime < endDate);
 
             if (!string.IsNullOrWhiteSpace(txtDI.Text))
             {
