@@ -400,14 +400,16 @@ namespace CYVEZO
                 // box's format, e.g. "240315" becomes "2024-03-15". A code without this date skips
                 // the check.
                 if (udiModel.UID_11 != null && 
-                    !uiTextBox_pre_udi_udi_sc_11.Text.Equals(DateTime.ParseExact(udiModel.UID_11, "yyMMdd", CultureInfo.InvariantCulture).Date.ToString("yyyy-MM-dd")))
+                    (!DateTime.TryParseExact(udiModel.UID_11, "yyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime d11) ||
+                     !uiTextBox_pre_udi_udi_sc_11.Text.Equals(d11.Date.ToString("yyyy-MM-dd"))))
                 {
                     ShowErrorTip("扫描结果与当前任务单不匹配，请检查。");
                     return false;
                 }
 
                 if (udiModel.UID_17 != null && 
-                    !uiTextBox_pre_udi_udi_sc_17.Text.Equals(DateTime.ParseExact(udiModel.UID_17, "yyMMdd", CultureInfo.InvariantCulture).Date.ToString("yyyy-MM-dd")))
+                    (!DateTime.TryParseExact(udiModel.UID_17, "yyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime d17) ||
+                     !uiTextBox_pre_udi_udi_sc_17.Text.Equals(d17.Date.ToString("yyyy-MM-dd"))))
                 {
                     ShowErrorTip("扫描结果与当前任务单不匹配，请检查。");
                     return false;
@@ -424,6 +426,11 @@ namespace CYVEZO
 
                 var udi_udi_sc_detail = db.Queryable<udi_udi_sc_detail>().Where(it => it.udi_udi_sc_detail_udi.Equals(codeTmp)).First();
 
+                if (udi_udi_sc_detail == null)
+                {
+                    ShowErrorTip("扫描结果与当前任务单不匹配，请检查。");
+                    return false;
+                }
                 if (udi_udi_sc_detail != null)
                 {
                     udi_Udi_Cjsm_Detail.udi_udi_cjsm_detail_code = udi_udi_sc_detail.udi_udi_sc_detail_code;
