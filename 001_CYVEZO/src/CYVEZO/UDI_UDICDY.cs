@@ -488,6 +488,7 @@ namespace CYVEZO
                     // The old preview is removed before the new one is added, so only one preview
                     // is ever shown.
                     uiPanel3.Controls.Clear();
+                    if (print_Preview != null) print_Preview.Dispose();
                     print_Preview = new bar_preview(ms, table);
                     // A form must stop being top-level before it can be hosted inside a panel.
                     print_Preview.TopLevel = false; //将子窗体设置为控件(内嵌) 
