@@ -84,6 +84,8 @@ namespace CYVEZO.Utilities
         // printable character.
         if (udi.Contains(char.ToString((char) 29)))
           udi = udi.Replace(char.ToString((char) 29), "$");
+        if (udi.StartsWith("21"))
+          udi = "$" + udi;
         // Each pass removes one "$" and then one field up to the next "$". If the text after a "$"
         // matches none of the known prefixes, nothing more is consumed and the loop ends, so any
         // fields after it are ignored.
@@ -395,9 +397,8 @@ namespace CYVEZO.Utilities
         if (udiDi1 == null)
         {
           udi_download_di udiDownloadDi = sqlSugarClient.Queryable<udi_download_di>().First((it => it.ZXXSDYCPBS == udiModel.UID_01));
-          // The row found by the first query is the one copied. The second query's First filter is
-          // applied to the projected ZXXSDYCPBS, and that value is the same on every row, so
-          // whenever the row exists this returns it.
+          // The row found by the first query is the one copied. The second query projects only
+          // that row's values, so whenever the row exists this returns it.
           if (udiDownloadDi != null)
             udiDi1 = sqlSugarClient.Queryable<udi_download_di>().Select((it => new udi_di()
             {
@@ -438,7 +439,7 @@ namespace CYVEZO.Utilities
                 SCBSSFBHXLH = udiDownloadDi.SCBSSFBHXLH,
                 SCBSSFBHSCRQ = udiDownloadDi.SCBSSFBHSCRQ,
                 SCBSSFBHSXRQ = udiDownloadDi.SCBSSFBHSXRQ
-              })).First((it => it.ZXXSDYCPBS == udiModel.UID_01));
+              })).First();
           }
           if (udiDi1 == null)
           {
@@ -461,7 +462,7 @@ namespace CYVEZO.Utilities
                 SCBSSFBHXLH = udiDownloadDi.SCBSSFBHXLH,
                 SCBSSFBHSCRQ = udiDownloadDi.SCBSSFBHSCRQ,
                 SCBSSFBHSXRQ = udiDownloadDi.SCBSSFBHSXRQ
-              })).First((it => it.ZXXSDYCPBS == udiModel.UID_01));
+              })).First();
           }
           if (udiDi1 == null)
             udiDi1 = sqlSugarClient.Queryable<udi_download_di, udi_download_di_devicepackage>((a, b) => a.ZXXSDYCPBS == b.di && b.BZCPBS == udiModel.UID_01).Select((a, b) => new udi_di()
@@ -607,7 +608,7 @@ namespace CYVEZO.Utilities
                 SCBSSFBHXLH = udiDownloadDi.SCBSSFBHXLH,
                 SCBSSFBHSCRQ = udiDownloadDi.SCBSSFBHSCRQ,
                 SCBSSFBHSXRQ = udiDownloadDi.SCBSSFBHSXRQ
-              })).First((it => it.ZXXSDYCPBS == di0));
+              })).First();
             str1 = "使用单元";
           }
           if (udiDi1 == null)
@@ -631,7 +632,7 @@ namespace CYVEZO.Utilities
                 SCBSSFBHXLH = udiDownloadDi.SCBSSFBHXLH,
                 SCBSSFBHSCRQ = udiDownloadDi.SCBSSFBHSCRQ,
                 SCBSSFBHSXRQ = udiDownloadDi.SCBSSFBHSXRQ
-              })).First((it => it.ZXXSDYCPBS == di0));
+              })).First();
             str1 = "本体单元";
           }
           if (udiDi1 == null)
@@ -668,12 +669,15 @@ namespace CYVEZO.Utilities
 
     /// <summary>
     /// Removes spaces and parentheses and keeps the text after the first colon. For
-    /// "UDI:(01)069...(10)A1", that leaves "01069...10A1". Anything after a second colon is
+    /// "UDI:(01)069...(10)A1", that leaves "01069...10A1". "(21)" first becomes a GS separator
+    /// and "21", so the serial stays apart from the batch. Anything after a second colon is
     /// dropped.
     /// </summary>
     private static string HandleUDI(string code)
     {
       code = code.Replace(" ", "");
+      code = code.Replace("<GS>(21)", "(21)");
+      code = code.Replace("(21)", char.ToString((char) 29) + "21");
       code = code.Replace("(", "");
       code = code.Replace(")", "");
       if (code.Contains(":"))
