@@ -187,10 +187,12 @@ namespace CYVEZO.Utilities
                 DataColumn dataColumn = new DataColumn(dataGridView.Columns[count].Name.ToString());
                 dataTable.Columns.Add(dataColumn);
             }
-            // Rows.Count includes the new-row placeholder when AllowUserToAddRows is on, which
-            // adds a row of empty strings.
+            // Rows.Count includes the new-row placeholder when AllowUserToAddRows is on; that
+            // row is skipped.
             for (int count = 0; count < dataGridView.Rows.Count; count++)
             {
+                if (dataGridView.Rows[count].IsNewRow)
+                    continue;
                 DataRow dataRow = dataTable.NewRow();
                 for (int countsub = 0; countsub < dataGridView.Columns.Count; countsub++)
                 {
@@ -240,12 +242,12 @@ namespace CYVEZO.Utilities
                     if (pi.Name.ToLower() == dc.ColumnName.ToLower())
                     {
                         // DBNull becomes DateTime.MinValue for DateTime columns and a single space
-                        // otherwise. The space throws on non-string properties.
+                        // for properties that accept a string. Other properties keep their defaults.
                         if (dr[dc.ColumnName] == DBNull.Value)
                         {
                             if (dc.DataType.Name == "DateTime")
                                 pi.SetValue(t, DateTime.MinValue, null);
-                            else
+                            else if (pi.PropertyType.IsAssignableFrom(typeof(string)))
                                 pi.SetValue(t, " ", null);
                         }
                         else
@@ -354,9 +356,17 @@ namespace CYVEZO.Utilities
         public static byte[] StreamToBytes(Stream stream)
         {
             byte[] bytes = new byte[stream.Length];
-            // A single Read call may return fewer bytes than Length. Reading starts at the current
-            // position, not at 0. The stream must support Length and Seek.
-            stream.Read(bytes, 0, bytes.Length);
+            // Reads repeat until Length bytes are read or the stream ends. Reading starts at 0.
+            // The stream must support Length and Seek.
+            stream.Seek(0, SeekOrigin.Begin);
+            int offset = 0;
+            while (offset < bytes.Length)
+            {
+                int read = stream.Read(bytes, offset, bytes.Length - offset);
+                if (read == 0)
+                    break;
+                offset += read;
+            }
             // 设置当前流的位置为流的开始 
             stream.Seek(0, SeekOrigin.Begin);
             return bytes;
