@@ -60,9 +60,8 @@ namespace CYVEZO.Utilities
             bool isSucceed = false;
             try
             {
-                // OpenOrCreate does not truncate, so writing shorter content over a longer
-                // existing file leaves the old tail bytes. No BOM is written.
-                FileStream fs_new = new FileStream(filePath, FileMode.OpenOrCreate, FileAccess.Write);
+                // Create replaces any existing file at this path. No BOM is written.
+                FileStream fs_new = new FileStream(filePath, FileMode.Create, FileAccess.Write);
                 int leg = Encoding.UTF8.GetBytes(content).Length;
                 fs_new.Write(Encoding.UTF8.GetBytes(content), 0, leg);
                 fs_new.Close();
