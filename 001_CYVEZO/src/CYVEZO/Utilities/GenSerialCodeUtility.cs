@@ -85,6 +85,8 @@ namespace CYVEZO.Utilities
             );
             //开启事务
             db.BeginTran();
+            try
+            {
 
             List<SerialCode> serialCodeList = db.Queryable<SerialCode>()
                 .TranLock(DbLockType.Wait)
@@ -129,6 +131,16 @@ namespace CYVEZO.Utilities
             db.CommitTran();
             db.Close();
             return result;
+            }
+            catch
+            {
+                db.RollbackTran();
+                throw;
+            }
+            finally
+            {
+                db.Close();
+            }
         }
 
         /// <summary>
@@ -150,6 +162,8 @@ namespace CYVEZO.Utilities
     );
             //开启事务
             db.BeginTran();
+            try
+            {
 
             List<batchserialnumber> batchserialnumberList = db.Queryable<batchserialnumber>()
                 .TranLock(DbLockType.Wait)
@@ -184,6 +198,16 @@ namespace CYVEZO.Utilities
             db.CommitTran();
             db.Close();
             return result;
+            }
+            catch
+            {
+                db.RollbackTran();
+                throw;
+            }
+            finally
+            {
+                db.Close();
+            }
         }
     }
 }
