@@ -288,6 +288,8 @@ namespace CYVEZO.Utilities
         private Thread _imgThread;
         private volatile bool _shouldStop;
         private int _disconnectFired;
+        private volatile Thread _connectThread;
+        private readonly object _sessionLock = new object();
 
         public event EventHandler Connected;
         public event EventHandler<DisconnectEventArgs> Disconnected;
@@ -301,16 +303,20 @@ namespace CYVEZO.Utilities
         {
             // Closing any earlier session and resetting both flags lets one instance reconnect and
             // report a disconnect again.
-            Disconnect();
-            _shouldStop = false;
-            _disconnectFired = 0;
-
-            var connectThread = new Thread(() => OpenBothChannels(ip, commandPort, imagePort))
+            lock (_sessionLock)
             {
-                IsBackground = true,
-                Name = "SV-connect"
-            };
-            connectThread.Start();
+                Disconnect();
+                _shouldStop = false;
+                _disconnectFired = 0;
+
+                var connectThread = new Thread(() => OpenBothChannels(ip, commandPort, imagePort))
+                {
+                    IsBackground = true,
+                    Name = "SV-connect"
+                };
+                _connectThread = connectThread;
+                connectThread.Start();
+            }
         }
 
         public void Disconnect()
@@ -355,18 +361,23 @@ namespace CYVEZO.Utilities
             {
                 CloseClient(ref cmd);
                 CloseClient(ref img);
-                RaiseDisconnected("连接失败: " + ex.Message);
+                if (Thread.CurrentThread == _connectThread)
+                    RaiseDisconnected("连接失败: " + ex.Message);
                 return;
             }
 
-            _cmdClient = cmd;
-            _imgClient = img;
+            lock (_sessionLock)
+            {
+                if (_shouldStop || Thread.CurrentThread != _connectThread) { CloseClient(ref cmd); CloseClient(ref img); return; }
+                _cmdClient = cmd;
+                _imgClient = img;
+            }
 
             Connected?.Invoke(this, EventArgs.Empty);
 
-            _cmdThread = new Thread(() => ReadLoop(_cmdClient, "cmd"))
+            _cmdThread = new Thread(() => ReadLoop(cmd, "cmd"))
             { IsBackground = true, Name = "SV-cmd-rx" };
-            _imgThread = new Thread(() => ReadLoop(_imgClient, "img"))
+            _imgThread = new Thread(() => ReadLoop(img, "img"))
             { IsBackground = true, Name = "SV-img-rx" };
             _cmdThread.Start();
             _imgThread.Start();
@@ -412,7 +423,7 @@ namespace CYVEZO.Utilities
             }
             catch (Exception) { }
 
-            if (!_shouldStop)
+            if (!_shouldStop && (client == _cmdClient || client == _imgClient))
                 RaiseDisconnected($"{channelName} 通道断开");
         }
 
