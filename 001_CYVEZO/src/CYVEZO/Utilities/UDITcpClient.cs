@@ -121,12 +121,13 @@ namespace CYVEZO.Utilities
         {
             SVPacketParser parser = new SVPacketParser();
             byte[] buffer = new byte[4096];
+            TcpClient ownClient = tcpClient;
 
             // The loop stops as soon as Disconnect clears either flag or drops the client. Because
             // networkStream is read without a local copy, a Disconnect from another thread can
             // null it mid-iteration; the resulting exception is reported through OnError and ends
             // the loop.
-            while (isReceiving && isConnected && tcpClient != null && tcpClient.Connected)
+            while (isReceiving && isConnected && tcpClient != null && tcpClient == ownClient && tcpClient.Connected)
                     {
                         try
                         {
@@ -165,6 +166,10 @@ namespace CYVEZO.Utilities
                         }
                     }
                 }
+                else if (ownClient.Client.Poll(0, SelectMode.SelectRead) && ownClient.Client.Available == 0)
+                {
+                    break;
+                }
                 else
                 {
                     System.Threading.Thread.Sleep(50);
@@ -180,7 +185,7 @@ namespace CYVEZO.Utilities
             // Disconnect clears isReceiving, so a loop stopped by Disconnect exits quietly. Only a
             // loop that ended on its own (peer closed, Connected went false, or a read error)
             // reports the drop and cleans up, which raises two status events in a row.
-            if (isReceiving)
+            if (isReceiving && tcpClient == ownClient)
             {
                 OnConnectionStatusChanged?.Invoke("连接已断开");
                 Disconnect();
