@@ -490,6 +490,7 @@ namespace CYVEZO.Utilities
             // For nested levels, the di column holds the parent package's BZCPBS, not the device
             // DI.
             List<udi_di_devicepackage> udiDevicePackages = db.Queryable<udi_di_devicepackage>().Where(it => it.di == di).ToList();
+            db.Dispose();
             List<JObject> lowerList = new List<JObject>();
 
             if (udiDevicePackages != null
