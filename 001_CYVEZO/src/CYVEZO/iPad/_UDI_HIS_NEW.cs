@@ -286,7 +286,7 @@ namespace CYVEZO.iPad
                                 SCBSSFBHSXRQ = info.SCBSSFBHSXRQ
                                 ,
                                 TSRQ = info.TSRQ
-                            }).First(it => it.ZXXSDYCPBS == model.UID_01);
+                            }).First(it => it.ZXXSDYCPBS == info.ZXXSDYCPBS);
                         }
                     }
                     if (diInfo == null)
@@ -328,7 +328,7 @@ namespace CYVEZO.iPad
                                 SCBSSFBHSXRQ = info.SCBSSFBHSXRQ
                                 ,
                                 TSRQ = info.TSRQ
-                            }).First(it => it.ZXXSDYCPBS == model.UID_01);
+                            }).First(it => it.ZXXSDYCPBS == info.ZXXSDYCPBS);
                         }
                     }
                     if (diInfo == null)
