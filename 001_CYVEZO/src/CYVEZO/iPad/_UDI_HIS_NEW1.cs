@@ -66,7 +66,8 @@ namespace CYVEZO.iPad
             {
                 // The tip is shown for 1000 ms before the demo record is rendered.
                 ShowInfoTip("正在读取演示数据",1000);
-                LoadUdiData(GetTestUdiData());
+                data = GetTestUdiData();
+                LoadUdiData(data);
             }
 
         }
