@@ -272,7 +272,11 @@ namespace CYVEZO
                 IsAutoCloseConnection = true                           //不设成true要手动close             
             });
             // Keeps the 14 characters after the first two. A 20-character read keeps characters 3
-            // to 16. Reads shorter than 16 characters throw ArgumentOutOfRangeException.
+            // to 16. Reads shorter than 16 characters are ignored.
+            if (scannerUtility.Code.Length < 16)
+            {
+                return;
+            }
             var code = scannerUtility.Code.Substring(2, 14);
 
             var lst_LOG = queryLOG.Queryable<udi_actionlog>().Where(it => it.di == code).ToList();
