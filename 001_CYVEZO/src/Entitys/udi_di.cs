@@ -140,11 +140,11 @@ namespace Entitys
             }
         }
         /// <summary>
-        /// Range is inclusive 0 to 1000, so 0 passes even though the message speaks of 1 to 1000.
+        /// Range is inclusive 1 to 1000, matching the message, so 0 fails.
         /// 1001 fails.
         /// </summary>
         [Required(ErrorMessage = "最小销售单元中使用单元的数量必填.")]
-        [Range(0, 1000, ErrorMessage = "最小销售单元中使用单元的数量需要在1-1000之间.")]
+        [Range(1, 1000, ErrorMessage = "最小销售单元中使用单元的数量需要在1-1000之间.")]
         [Description("最小销售单元中使用单元的数量")]
         public int ZXXSDYZSYDYDSL
         {
