@@ -772,7 +772,7 @@ public class jindie
                 {"dept_number", ""},
                 { "emp_id", "" },
                 {"emp_number", ""},
-                {"end_bill_date", ""},
+                {"end_bill_date", endTime ?? ""},
                 {"io_status", ""},
                 {"material_model", "" },
                 {"material_name", "" },
@@ -783,7 +783,7 @@ public class jindie
                 {"page_size", "100"},
                 {"real_io_status", ""},
                 {"show_material_total", ""},
-                {"start_bill_date", ""},
+                {"start_bill_date", startTime ?? ""},
                 {"total_fields", ""},
             };
            
