@@ -1022,21 +1022,19 @@ namespace CYVEZO.Forms
                 dataRow["UDI码"] = printList[i].udi_udi_sc_detail_udi.Replace('\u001d', '#');
                 dataRow["生产批次"] = printList[i].udi_udi_sc_detail_10 == null ? "" : "(10)" + printList[i].udi_udi_sc_detail_10;
                 dataRow["生产批次(无标识符)"] = printList[i].udi_udi_sc_detail_10;
-                // Date fields with no value give an empty string for the AI-prefixed column, but
-                // the reformatted columns pass null to Convert.ToDateTime, which yields
-                // DateTime.MinValue, printed as 0001-01-01.
+                // Date fields with no value give an empty string in every date column.
                 dataRow["生产日期"] = printList[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : "(11)" + Convert.ToDateTime(printList[i].udi_udi_sc_detail_11).ToString("yyMMdd");
-                dataRow["生产日期(yyyy.MM.dd)"] = Convert.ToDateTime(printList[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
-                dataRow["生产日期(yyyy-MM-dd)"] = Convert.ToDateTime(printList[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
-                dataRow["生产日期(年月日)"] = Convert.ToDateTime(printList[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
+                dataRow["生产日期(yyyy.MM.dd)"] = printList[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(printList[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
+                dataRow["生产日期(yyyy-MM-dd)"] = printList[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(printList[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
+                dataRow["生产日期(年月日)"] = printList[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(printList[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
                 dataRow["失效日期"] = printList[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : "(17)" + Convert.ToDateTime(printList[i].udi_udi_sc_detail_17).ToString("yyMMdd");
-                dataRow["失效日期(yyyy.MM.dd)"] = Convert.ToDateTime(printList[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
-                dataRow["失效日期(yyyy-MM-dd)"] = Convert.ToDateTime(printList[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
-                dataRow["失效日期(年月日)"] = Convert.ToDateTime(printList[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
+                dataRow["失效日期(yyyy.MM.dd)"] = printList[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(printList[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
+                dataRow["失效日期(yyyy-MM-dd)"] = printList[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(printList[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
+                dataRow["失效日期(年月日)"] = printList[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(printList[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
                 dataRow["序列号"] = printList[i].udi_udi_sc_detail_21 == null ? "" : "(21)" + printList[i].udi_udi_sc_detail_21;
                 dataRow["序列号(无标识符)"] = printList[i].udi_udi_sc_detail_21;
-                dataRow["生产日期(yyyyMMdd)"] = Convert.ToDateTime(printList[i].udi_udi_sc_detail_11).ToString("yyyyMMdd");
-                dataRow["失效日期(yyyyMMdd)"] = Convert.ToDateTime(printList[i].udi_udi_sc_detail_17).ToString("yyyyMMdd");
+                dataRow["生产日期(yyyyMMdd)"] = printList[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(printList[i].udi_udi_sc_detail_11).ToString("yyyyMMdd");
+                dataRow["失效日期(yyyyMMdd)"] = printList[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(printList[i].udi_udi_sc_detail_17).ToString("yyyyMMdd");
                 dataRow["灭菌日期(yyyyMMdd)"] = Convert.ToDateTime(udi_Udi_Sc.udi_udi_sc_mjrq).ToString("yyyyMMdd");
                 dataRow["灭菌批号"] = udi_Udi_Sc.udi_udi_sc_mjph;
 
