@@ -92,6 +92,9 @@ namespace CYVEZO.Tests
         public void EachNewTagPrintsOneLabelWithTheChosenTemplate()
         {
             Labels.Seed(db, "RFID标签");
+            const string undated = "010697000000001710B009\u001d210009"; // a record without production and expiry dates
+            db.Scalar(db.Company, "INSERT INTO udi_udi_sc_detail (udi_udi_sc_detail_code, udi_udi_sc_detail_01, udi_udi_sc_detail_10, udi_udi_sc_detail_21, udi_udi_sc_detail_udi) "
+                + "VALUES ('SC-N', '06970000000017', 'B009', '0009', CONCAT('010697000000001710B009', CHAR(29), '210009'))");
             var reader = Process.Start(new ProcessStartInfo("python3", $"\"{Path.Combine(Path.GetDirectoryName(Here()), "../../stubs/devices/rfid.py")}\" 0")
                 { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
             string old = ConfigurationManager.AppSettings["rfid_reader_address"];
@@ -107,10 +110,10 @@ namespace CYVEZO.Tests
                     Application.DoEvents();
                     Labels.Pick(Labels.Find<UIComboDataGridView>(form, "cbModule"), "RFID标签");
                     Labels.Find<UISymbolButton>(form, "btnStart").PerformClick();
-                    foreach (var udi in new[] { Labels.Udi1, Labels.Udi1, Labels.Udi2 }) reader.StandardInput.WriteLine(Hex(udi));
+                    foreach (var udi in new[] { Labels.Udi1, Labels.Udi1, Labels.Udi2, undated }) reader.StandardInput.WriteLine(Hex(udi));
                     reader.StandardInput.Flush();
                     var grid = Labels.Find<UIDataGridView>(form, "udv1");
-                    Func<bool> done = () => grid.Rows.Count == 2 && Convert.ToInt32(grid.Rows[0].Cells["扫码次数"].Value) == 2;
+                    Func<bool> done = () => grid.Rows.Count == 3 && Convert.ToInt32(grid.Rows[0].Cells["扫码次数"].Value) == 2;
                     for (var until = DateTime.Now.AddSeconds(20); !done() && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
                     Assert.True(done());
                     Assert.Equal(Labels.Udi2, grid.Rows[1].Cells["UDI"].Value);
@@ -125,12 +128,15 @@ namespace CYVEZO.Tests
                 Labels.SetSetting("rfid_reader_address", old);
             }
             var printed = Labels.PrintedSince(before);
-            Assert.Equal(2, printed.Length);
+            Assert.Equal(3, printed.Length);
             Assert.All(printed, p => Assert.StartsWith("report=RFID标签\r\n", p));
             Assert.Contains("UDI码=0106970000000017112401051726010410B001#210001\r\n", printed[0]);
             Assert.Contains("UDI码=0106970000000017112401051726010410B001#210002\r\n", printed[1]);
+            Assert.Contains("UDI码=010697000000001710B009#210009\r\n", printed[2]);
+            foreach (var column in new[] { "生产日期(yyyy.MM.dd)", "生产日期(yyyy-MM-dd)", "生产日期(年月日)", "失效日期(yyyy.MM.dd)", "失效日期(yyyy-MM-dd)", "失效日期(年月日)" })
+                Assert.Contains("\n" + column + "=\r\n", printed[2]);
             Assert.Equal("1,1", Convert.ToString(db.Scalar(db.Company, "SELECT GROUP_CONCAT(udi_udi_sc_detail_reprint_count ORDER BY udi_udi_sc_detail_21) FROM udi_udi_sc_detail WHERE udi_udi_sc_detail_code = 'SC-R'")));
-            Assert.Equal("2", Convert.ToString(db.Scalar(db.Company, "SELECT COUNT(*) FROM udi_log WHERE page_name = 'RFID扫码打印'")));
+            Assert.Equal("3", Convert.ToString(db.Scalar(db.Company, "SELECT COUNT(*) FROM udi_log WHERE page_name = 'RFID扫码打印'")));
         }
     }
 }
