@@ -224,6 +224,30 @@ namespace CYVEZO.Tests
         }
 
         [Fact]
+        public void WithoutSerialsEveryCartonTakesTheOneOuterCode()
+        {
+            const string pi = "112401051726010410C3";
+            var codes = Enumerable.Range(1, 4).Select(n => Inner(pi, n)).ToArray();
+            SeedInner("SC-U", "C3", codes);
+            Packing((open, scan) =>
+            {
+                var form = open();
+                Labels.Find<UISwitch>(form, "sw1").Active = false;
+                Configure(form);
+                var list = Labels.Find<UIListBox>(form, "lbUDI");
+                var info = Labels.Find<UILabel>(form, "lblInfo");
+                for (int i = 0; i < 4; i++)
+                {
+                    scan(codes[i]);
+                    Until(() => list.Items.Count == (i + 1) % 2 && info.Text.StartsWith(i < 3 ? "第" : "扫码完成"));
+                }
+            });
+            Assert.Empty(said);
+            string outer = "01" + Odi + pi;
+            Assert.Equal(string.Join(",", outer, outer, outer, outer), Parents("SC-U"));
+        }
+
+        [Fact]
         public void LineControllerCountersAndDiverterFollowTheController()
         {
             string tmp = Path.Combine(Path.GetTempPath(), "cyvezo-plc-" + Process.GetCurrentProcess().Id);
