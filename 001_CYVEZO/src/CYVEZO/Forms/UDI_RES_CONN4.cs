@@ -524,7 +524,6 @@ namespace CYVEZO.Forms
             ConfigurationManager.RefreshSection("appSettings");
 
             StartToServer2();
-            this.btnConnect2.FillColor = Color.FromArgb(110, 190, 40);
         }
 
         //连接服务器
@@ -541,6 +540,7 @@ namespace CYVEZO.Forms
                          IPAddress.Parse(txtIP2.Text),
                          txtPort2.Text.ToInt(0));
                     stream2 = client2.GetStream();
+                    this.btnConnect2.FillColor = Color.FromArgb(110, 190, 40);
 
                     LogMessage("建立网络连接: " + txtIP2.Text,2);
 
