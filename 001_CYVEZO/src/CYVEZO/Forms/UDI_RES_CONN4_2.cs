@@ -513,7 +513,6 @@ namespace CYVEZO.Forms
             ConfigurationManager.RefreshSection("appSettings");
 
             StartToServer1();
-            btnConnect1.FillColor = Color.FromArgb(110, 190, 40);
         }
         private async void StartToServer1()
         {
@@ -533,6 +532,7 @@ namespace CYVEZO.Forms
 
                     await client1.ConnectAsync(IPAddress.Parse(txtIP1.Text), StringEx.ToInt(txtPort1.Text, 0));
                     stream1 = client1.GetStream();
+                    btnConnect1.FillColor = Color.FromArgb(110, 190, 40);
 
                     LogMessage($"建立网络连接: {txtIP1.Text}", 1);
                     // The receive loop runs on a pool thread until the client reports disconnected
@@ -688,7 +688,6 @@ namespace CYVEZO.Forms
             ConfigurationManager.RefreshSection("appSettings");
 
             StartToServer2();
-            btnConnect2.FillColor = Color.FromArgb(110, 190, 40);
         }
         private async void StartToServer2()
         {
@@ -703,6 +702,7 @@ namespace CYVEZO.Forms
 
                     await client2.ConnectAsync(IPAddress.Parse(txtIP2.Text), StringEx.ToInt(txtPort2.Text, 0));
                     stream2 = client2.GetStream();
+                    btnConnect2.FillColor = Color.FromArgb(110, 190, 40);
 
                     LogMessage($"建立网络连接: {txtIP2.Text}", 2);
 
