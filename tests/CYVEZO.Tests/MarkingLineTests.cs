@@ -205,5 +205,49 @@ namespace CYVEZO.Tests
             }
             finally { Labels.SetSetting("Res_Mode3", "服务端"); }
         });
+
+        [Fact]
+        public void TestPanelRunsACycleWithNothingQueuedWithoutCrashing() => Ui.Run(() =>
+        {   // UDI_RES_CONN4 (质检报告's test button) starts with empty queues; the laser stand-in dials its listener
+            using (var line = new Line("c:" + FreePort()))
+            {
+                var said = Dialogs.Said();
+                var form = new UDI_RES_CONN4();
+                form.Show();
+                Labels.Find<UISymbolButton>(form, "btnConnect").PerformClick();
+                for (var until = DateTime.Now.AddSeconds(10); Labels.Find<UISymbolButton>(form, "btnConnect1").FillColor != System.Drawing.Color.FromArgb(110, 190, 40) && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
+                Labels.Find<UISymbolButton>(form, "btnRequest").PerformClick();
+                Assert.Equal(new[] { "内容已全部发送完毕" }, said);
+                form.Close();
+            }
+        });
+
+        [Fact]
+        public void TestPanelWithAnUnreachableWriterAsksToConnectIt() => Ui.Run(() =>
+        {
+            using (var line = new Line("c:" + FreePort()))
+            {
+                Labels.SetSetting("Res_Port1", FreePort().ToString()); // nothing listens there
+                var said = Dialogs.Said();
+                var form = new UDI_RES_CONN4();
+                form.strIncomingAll1.Add("001");
+                form.strIncomingAll2.Add("001");
+                form.Show();
+                Labels.Find<UISymbolButton>(form, "btnConnect").PerformClick();
+                for (var until = DateTime.Now.AddSeconds(10); said.Count == 0 && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
+                Labels.Find<UISymbolButton>(form, "btnRequest").PerformClick();
+                Assert.Equal(new[] { "网口配置错误，请检查！", "请先连接设备1" }, said);
+                form.Close();
+            }
+        });
+
+        static int FreePort()
+        {
+            var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((System.Net.IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            return port;
+        }
     }
 }
