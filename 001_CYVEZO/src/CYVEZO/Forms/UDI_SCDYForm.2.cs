@@ -252,9 +252,9 @@ namespace CYVEZO.Forms
                     dr["生产批次(无标识符)"] = printlist[i].udi_udi_sc_detail_10;
                     // GS1 dates are six digits, YYMMDD.
                     dr["生产日期"] = string.IsNullOrEmpty(printlist[i].udi_udi_sc_detail_11.ToString()) ? "" : "(11)" + Convert.ToDateTime(printlist[i].udi_udi_sc_detail_11).ToString("yyMMdd");
-                    dr["生产日期(yyyy.MM.dd)"] = Convert.ToDateTime(printlist[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
-                    dr["生产日期(yyyy-MM-dd)"] = Convert.ToDateTime(printlist[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
-                    dr["生产日期(年月日)"] = Convert.ToDateTime(printlist[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
+                    dr["生产日期(yyyy.MM.dd)"] = string.IsNullOrEmpty(printlist[i].udi_udi_sc_detail_11.ToString()) ? "" : Convert.ToDateTime(printlist[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
+                    dr["生产日期(yyyy-MM-dd)"] = string.IsNullOrEmpty(printlist[i].udi_udi_sc_detail_11.ToString()) ? "" : Convert.ToDateTime(printlist[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
+                    dr["生产日期(年月日)"] = string.IsNullOrEmpty(printlist[i].udi_udi_sc_detail_11.ToString()) ? "" : Convert.ToDateTime(printlist[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
                     dr["失效日期"] = string.IsNullOrEmpty(printlist[i].udi_udi_sc_detail_17.ToString()) ? "" : "(17)" + Convert.ToDateTime(printlist[i].udi_udi_sc_detail_17).ToString("yyMMdd");
                     dr["失效日期(yyyy.MM.dd)"] = string.IsNullOrEmpty(printlist[i].udi_udi_sc_detail_17.ToString()) ? "" : Convert.ToDateTime(printlist[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
                     dr["失效日期(yyyy-MM-dd)"] = string.IsNullOrEmpty(printlist[i].udi_udi_sc_detail_17.ToString()) ? "" : Convert.ToDateTime(printlist[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
