@@ -173,19 +173,20 @@ namespace CYVEZO.Forms
 					dataRow["生产批次"] = ((listArray[i].udi_udi_sc_detail_10 == null) ? "" : ("(10)" + listArray[i].udi_udi_sc_detail_10));
 					dataRow["生产批次(无标识符)"] = listArray[i].udi_udi_sc_detail_10;
 					// The bracketed fields carry their GS1 application identifier, with a
-					// two-digit-year date. The formatted variants below have no empty check.
+					// two-digit-year date. Like them, the formatted variants
+					// below are empty when the date is missing.
 					dataRow["生产日期"] = (listArray[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : ("(11)" + Convert.ToDateTime(listArray[i].udi_udi_sc_detail_11).ToString("yyMMdd")));
-					dataRow["生产日期(yyyy.MM.dd)"] = Convert.ToDateTime(listArray[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
-					dataRow["生产日期(yyyy-MM-dd)"] = Convert.ToDateTime(listArray[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
-					dataRow["生产日期(年月日)"] = Convert.ToDateTime(listArray[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
+					dataRow["生产日期(yyyy.MM.dd)"] = listArray[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(listArray[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
+					dataRow["生产日期(yyyy-MM-dd)"] = listArray[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(listArray[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
+					dataRow["生产日期(年月日)"] = listArray[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(listArray[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
 					dataRow["失效日期"] = (listArray[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : ("(17)" + Convert.ToDateTime(listArray[i].udi_udi_sc_detail_17).ToString("yyMMdd")));
-					dataRow["失效日期(yyyy.MM.dd)"] = Convert.ToDateTime(listArray[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
-					dataRow["失效日期(yyyy-MM-dd)"] = Convert.ToDateTime(listArray[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
-					dataRow["失效日期(年月日)"] = Convert.ToDateTime(listArray[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
+					dataRow["失效日期(yyyy.MM.dd)"] = listArray[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(listArray[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
+					dataRow["失效日期(yyyy-MM-dd)"] = listArray[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(listArray[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
+					dataRow["失效日期(年月日)"] = listArray[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(listArray[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
 					dataRow["序列号"] = ((listArray[i].udi_udi_sc_detail_21 == null) ? "" : ("(21)" + listArray[i].udi_udi_sc_detail_21));
 					dataRow["序列号(无标识符)"] = listArray[i].udi_udi_sc_detail_21;
-					dataRow["生产日期(yyyyMMdd)"] = Convert.ToDateTime(listArray[i].udi_udi_sc_detail_11).ToString("yyyyMMdd");
-					dataRow["失效日期(yyyyMMdd)"] = Convert.ToDateTime(listArray[i].udi_udi_sc_detail_17).ToString("yyyyMMdd");
+					dataRow["生产日期(yyyyMMdd)"] = listArray[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(listArray[i].udi_udi_sc_detail_11).ToString("yyyyMMdd");
+					dataRow["失效日期(yyyyMMdd)"] = listArray[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(listArray[i].udi_udi_sc_detail_17).ToString("yyyyMMdd");
 					dataRow["灭菌日期(yyyyMMdd)"] = Convert.ToDateTime(this.udi_Udi_Sc.udi_udi_sc_mjrq).ToString("yyyyMMdd");
 					dataRow["灭菌批号"] = this.udi_Udi_Sc.udi_udi_sc_mjph;
 					dataRow["项目数量(30)"] = AnalysisUDI.GetUDIExtStringPart(listArray[i].udi_udi_sc_detail_udi, "30");
@@ -236,17 +237,17 @@ namespace CYVEZO.Forms
 						dataRow2["生产批次"] = ((listArray[j].udi_udi_sc_detail_10 == null) ? "" : ("(10)" + listArray[j].udi_udi_sc_detail_10));
 						dataRow2["生产批次(无标识符)"] = listArray[j].udi_udi_sc_detail_10;
 						dataRow2["生产日期"] = (listArray[j].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : ("(11)" + Convert.ToDateTime(listArray[j].udi_udi_sc_detail_11).ToString("yyMMdd")));
-						dataRow2["生产日期(yyyy.MM.dd)"] = Convert.ToDateTime(listArray[j].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
-						dataRow2["生产日期(yyyy-MM-dd)"] = Convert.ToDateTime(listArray[j].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
-						dataRow2["生产日期(年月日)"] = Convert.ToDateTime(listArray[j].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
+						dataRow2["生产日期(yyyy.MM.dd)"] = listArray[j].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(listArray[j].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
+						dataRow2["生产日期(yyyy-MM-dd)"] = listArray[j].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(listArray[j].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
+						dataRow2["生产日期(年月日)"] = listArray[j].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(listArray[j].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
 						dataRow2["失效日期"] = (listArray[j].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : ("(17)" + Convert.ToDateTime(listArray[j].udi_udi_sc_detail_17).ToString("yyMMdd")));
-						dataRow2["失效日期(yyyy.MM.dd)"] = Convert.ToDateTime(listArray[j].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
-						dataRow2["失效日期(yyyy-MM-dd)"] = Convert.ToDateTime(listArray[j].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
-						dataRow2["失效日期(年月日)"] = Convert.ToDateTime(listArray[j].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
+						dataRow2["失效日期(yyyy.MM.dd)"] = listArray[j].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(listArray[j].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
+						dataRow2["失效日期(yyyy-MM-dd)"] = listArray[j].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(listArray[j].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
+						dataRow2["失效日期(年月日)"] = listArray[j].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(listArray[j].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
 						dataRow2["序列号"] = ((listArray[j].udi_udi_sc_detail_21 == null) ? "" : ("(21)" + listArray[j].udi_udi_sc_detail_21));
 						dataRow2["序列号(无标识符)"] = listArray[j].udi_udi_sc_detail_21;
-						dataRow2["生产日期(yyyyMMdd)"] = Convert.ToDateTime(listArray[j].udi_udi_sc_detail_11).ToString("yyyyMMdd");
-						dataRow2["失效日期(yyyyMMdd)"] = Convert.ToDateTime(listArray[j].udi_udi_sc_detail_17).ToString("yyyyMMdd");
+						dataRow2["生产日期(yyyyMMdd)"] = listArray[j].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(listArray[j].udi_udi_sc_detail_11).ToString("yyyyMMdd");
+						dataRow2["失效日期(yyyyMMdd)"] = listArray[j].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(listArray[j].udi_udi_sc_detail_17).ToString("yyyyMMdd");
 						dataRow2["灭菌日期(yyyyMMdd)"] = Convert.ToDateTime(this.udi_Udi_Sc.udi_udi_sc_mjrq).ToString("yyyyMMdd");
 						dataRow2["灭菌批号"] = this.udi_Udi_Sc.udi_udi_sc_mjph;
 						dataRow2["项目数量(30)"] = AnalysisUDI.GetUDIExtStringPart(listArray[j].udi_udi_sc_detail_udi, "30");
