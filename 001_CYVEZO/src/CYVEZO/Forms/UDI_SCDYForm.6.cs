@@ -176,17 +176,17 @@ namespace CYVEZO.Forms
                         // The prefixed form uses yyMMdd, six digits with two each for year, month
                         // and day, as the (11) and (17) element values.
                         dataRow["生产日期"] = s_list[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : "(11)" + Convert.ToDateTime(s_list[i].udi_udi_sc_detail_11).ToString("yyMMdd");
-                        dataRow["生产日期(yyyy.MM.dd)"] = Convert.ToDateTime(s_list[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
-                        dataRow["生产日期(yyyy-MM-dd)"] = Convert.ToDateTime(s_list[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
-                        dataRow["生产日期(年月日)"] = Convert.ToDateTime(s_list[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
+                        dataRow["生产日期(yyyy.MM.dd)"] = s_list[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(s_list[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
+                        dataRow["生产日期(yyyy-MM-dd)"] = s_list[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(s_list[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
+                        dataRow["生产日期(年月日)"] = s_list[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(s_list[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
                         dataRow["失效日期"] = s_list[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : "(17)" + Convert.ToDateTime(s_list[i].udi_udi_sc_detail_17).ToString("yyMMdd");
-                        dataRow["失效日期(yyyy.MM.dd)"] = Convert.ToDateTime(s_list[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");                        
-                        dataRow["失效日期(yyyy-MM-dd)"]=Convert.ToDateTime(s_list[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
-                        dataRow["失效日期(年月日)"] = Convert.ToDateTime(s_list[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
+                        dataRow["失效日期(yyyy.MM.dd)"] = s_list[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(s_list[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");                        
+                        dataRow["失效日期(yyyy-MM-dd)"]=s_list[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(s_list[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
+                        dataRow["失效日期(年月日)"] = s_list[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(s_list[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
                         dataRow["序列号"] = s_list[i].udi_udi_sc_detail_21 == null ? "" : "(21)" + s_list[i].udi_udi_sc_detail_21;
                         dataRow["序列号(无标识符)"] = s_list[i].udi_udi_sc_detail_21;
-                        dataRow["生产日期(yyyyMMdd)"] = Convert.ToDateTime(s_list[i].udi_udi_sc_detail_11).ToString("yyyyMMdd");
-                        dataRow["失效日期(yyyyMMdd)"] = Convert.ToDateTime(s_list[i].udi_udi_sc_detail_17).ToString("yyyyMMdd");
+                        dataRow["生产日期(yyyyMMdd)"] = s_list[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(s_list[i].udi_udi_sc_detail_11).ToString("yyyyMMdd");
+                        dataRow["失效日期(yyyyMMdd)"] = s_list[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(s_list[i].udi_udi_sc_detail_17).ToString("yyyyMMdd");
                         // Sterilisation date and lot come from the header record udi_Udi_Sc, so
                         // they are the same on every label of the run.
                         dataRow["灭菌日期(yyyyMMdd)"] = Convert.ToDateTime(udi_Udi_Sc.udi_udi_sc_mjrq).ToString("yyyyMMdd");
@@ -374,17 +374,17 @@ namespace CYVEZO.Forms
                     dataRow["生产批次"] = s_list[i].udi_udi_sc_detail_10 == null ? "" : "(10)" + s_list[i].udi_udi_sc_detail_10;
                     dataRow["生产批次(无标识符)"] = s_list[i].udi_udi_sc_detail_10;
                     dataRow["生产日期"] = s_list[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : "(11)" + Convert.ToDateTime(s_list[i].udi_udi_sc_detail_11).ToString("yyMMdd");
-                    dataRow["生产日期(yyyy.MM.dd)"] = Convert.ToDateTime(s_list[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
-                    dataRow["生产日期(yyyy-MM-dd)"] = Convert.ToDateTime(s_list[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
-                    dataRow["生产日期(年月日)"] = Convert.ToDateTime(s_list[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
+                    dataRow["生产日期(yyyy.MM.dd)"] = s_list[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(s_list[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
+                    dataRow["生产日期(yyyy-MM-dd)"] = s_list[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(s_list[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
+                    dataRow["生产日期(年月日)"] = s_list[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(s_list[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
                     dataRow["失效日期"] = s_list[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : "(17)" + Convert.ToDateTime(s_list[i].udi_udi_sc_detail_17).ToString("yyMMdd");
-                    dataRow["失效日期(yyyy.MM.dd)"] = Convert.ToDateTime(s_list[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd"); 
-                    dataRow["失效日期(yyyy-MM-dd)"]=Convert.ToDateTime(s_list[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
-                    dataRow["失效日期(年月日)"] = Convert.ToDateTime(s_list[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
+                    dataRow["失效日期(yyyy.MM.dd)"] = s_list[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(s_list[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd"); 
+                    dataRow["失效日期(yyyy-MM-dd)"]=s_list[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(s_list[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
+                    dataRow["失效日期(年月日)"] = s_list[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(s_list[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
                     dataRow["序列号"] = s_list[i].udi_udi_sc_detail_21 == null ? "" : "(21)" + s_list[i].udi_udi_sc_detail_21;
                     dataRow["序列号(无标识符)"] = s_list[i].udi_udi_sc_detail_21;
-                    dataRow["生产日期(yyyyMMdd)"] = Convert.ToDateTime(s_list[i].udi_udi_sc_detail_11).ToString("yyyyMMdd");
-                    dataRow["失效日期(yyyyMMdd)"] = Convert.ToDateTime(s_list[i].udi_udi_sc_detail_17).ToString("yyyyMMdd");
+                    dataRow["生产日期(yyyyMMdd)"] = s_list[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(s_list[i].udi_udi_sc_detail_11).ToString("yyyyMMdd");
+                    dataRow["失效日期(yyyyMMdd)"] = s_list[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(s_list[i].udi_udi_sc_detail_17).ToString("yyyyMMdd");
                     dataRow["灭菌日期(yyyyMMdd)"] = Convert.ToDateTime(udi_Udi_Sc.udi_udi_sc_mjrq).ToString("yyyyMMdd");
                     dataRow["灭菌批号"] = udi_Udi_Sc.udi_udi_sc_mjph;
                     dataRow["项目数量(30)"] = AnalysisUDI.GetUDIExtStringPart(s_list[i].udi_udi_sc_detail_udi, "30");
