@@ -175,17 +175,17 @@ namespace CYVEZO.Forms
                         m_dNewRow["生产批次"] = UdiScDetailList[i].udi_udi_sc_detail_10 == null ? "" : ("(10)" + UdiScDetailList[i].udi_udi_sc_detail_10);
                         m_dNewRow["生产批次(无标识符)"] = UdiScDetailList[i].udi_udi_sc_detail_10;
                         m_dNewRow["生产日期"] = UdiScDetailList[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : ("(11)" + Convert.ToDateTime(UdiScDetailList[i].udi_udi_sc_detail_11).ToString("yyMMdd"));
-                        m_dNewRow["生产日期(yyyy.MM.dd)"] = Convert.ToDateTime(UdiScDetailList[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
-                        m_dNewRow["生产日期(yyyy-MM-dd)"] = Convert.ToDateTime(UdiScDetailList[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
-                        m_dNewRow["生产日期(年月日)"] = Convert.ToDateTime(UdiScDetailList[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
+                        m_dNewRow["生产日期(yyyy.MM.dd)"] = UdiScDetailList[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(UdiScDetailList[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
+                        m_dNewRow["生产日期(yyyy-MM-dd)"] = UdiScDetailList[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(UdiScDetailList[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
+                        m_dNewRow["生产日期(年月日)"] = UdiScDetailList[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(UdiScDetailList[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
                         m_dNewRow["失效日期"] = UdiScDetailList[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : ("(17)" + Convert.ToDateTime(UdiScDetailList[i].udi_udi_sc_detail_17).ToString("yyMMdd"));
-                        m_dNewRow["失效日期(yyyy.MM.dd)"] = Convert.ToDateTime(UdiScDetailList[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
-                        m_dNewRow["失效日期(yyyy-MM-dd)"] = Convert.ToDateTime(UdiScDetailList[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
-                        m_dNewRow["失效日期(年月日)"] = Convert.ToDateTime(UdiScDetailList[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
+                        m_dNewRow["失效日期(yyyy.MM.dd)"] = UdiScDetailList[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(UdiScDetailList[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
+                        m_dNewRow["失效日期(yyyy-MM-dd)"] = UdiScDetailList[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(UdiScDetailList[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
+                        m_dNewRow["失效日期(年月日)"] = UdiScDetailList[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(UdiScDetailList[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
                         m_dNewRow["序列号"] = UdiScDetailList[i].udi_udi_sc_detail_21 == null ? "" : ("(21)" + UdiScDetailList[i].udi_udi_sc_detail_21);
                         m_dNewRow["序列号(无标识符)"] = UdiScDetailList[i].udi_udi_sc_detail_21;
-                        m_dNewRow["生产日期(yyyyMMdd)"] = Convert.ToDateTime(UdiScDetailList[i].udi_udi_sc_detail_11).ToString("yyyyMMdd");
-                        m_dNewRow["失效日期(yyyyMMdd)"] = Convert.ToDateTime(UdiScDetailList[i].udi_udi_sc_detail_17).ToString("yyyyMMdd");
+                        m_dNewRow["生产日期(yyyyMMdd)"] = UdiScDetailList[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(UdiScDetailList[i].udi_udi_sc_detail_11).ToString("yyyyMMdd");
+                        m_dNewRow["失效日期(yyyyMMdd)"] = UdiScDetailList[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(UdiScDetailList[i].udi_udi_sc_detail_17).ToString("yyyyMMdd");
                         // The sterilisation date and lot come from the udi_Udi_Sc header, so they
                         // are identical on every row.
                         m_dNewRow["灭菌日期(yyyyMMdd)"] = Convert.ToDateTime(udi_Udi_Sc.udi_udi_sc_mjrq).ToString("yyyyMMdd");
