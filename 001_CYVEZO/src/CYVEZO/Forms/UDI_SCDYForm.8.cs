@@ -143,9 +143,9 @@ namespace CYVEZO.Forms
                 // yyMMdd gives six digits, two each for year, month and day, after the (11)
                 // identifier.
                 dataRow["生产日期"] = udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : "(11)" + Convert.ToDateTime(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_11).ToString("yyMMdd");
-                dataRow["生产日期(yyyy.MM.dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
-                dataRow["生产日期(yyyy-MM-dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
-                dataRow["生产日期(年月日)"] = Convert.ToDateTime(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
+                dataRow["生产日期(yyyy.MM.dd)"] = udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
+                dataRow["生产日期(yyyy-MM-dd)"] = udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
+                dataRow["生产日期(年月日)"] = udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
 
 
                 dataRow["失效日期"] = udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : "(17)" + Convert.ToDateTime(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_17).ToString("yyMMdd");
@@ -155,7 +155,7 @@ namespace CYVEZO.Forms
 
                 dataRow["序列号"] = udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_21 == null ? "" : "(21)" + udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_21;
                 dataRow["序列号(无标识符)"] = udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_21;
-                dataRow["生产日期(yyyyMMdd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_11).ToString("yyyyMMdd");
+                dataRow["生产日期(yyyyMMdd)"] = udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_11).ToString("yyyyMMdd");
                 dataRow["失效日期(yyyyMMdd)"] = udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailListTemp[i].udi_udi_sc_detail_17).ToString("yyyyMMdd");
                 dataRow["灭菌日期(yyyyMMdd)"] = Convert.ToDateTime(udi_Udi_Sc.udi_udi_sc_mjrq).ToString("yyyyMMdd");
                 dataRow["灭菌批号"] = udi_Udi_Sc.udi_udi_sc_mjph;
