@@ -400,8 +400,9 @@ namespace CYVEZO.Forms
 
                         }
                     }
-                    catch (Exception)
+                    catch (Exception exp)
                     {
+                        ShowErrorTip(exp.Message);
                     }
                     finally
                     {
