@@ -127,6 +127,23 @@ namespace CYVEZO.Tests
         }
 
         [Fact]
+        public void SerialIsReadAfterTheFixedFieldsAndAfterALabelledBatch()
+        {
+            var udi = CYVEZO.Utilities.AnalysisUDI.AnalysisUDIString("0106901234500035" + "17261231" + "21SN1");
+            Assert.Equal("06901234500035|261231|SN1", udi.UID_01 + "|" + udi.UID_17 + "|" + udi.UID_21);
+            udi = CYVEZO.Utilities.AnalysisUDI.AnalysisUDIString("UDI:(01)06901234500035(17)261231(10)LOT1(21)SN1");
+            Assert.Equal("06901234500035|261231|LOT1|SN1", udi.UID_01 + "|" + udi.UID_17 + "|" + udi.UID_10 + "|" + udi.UID_21);
+        }
+
+        [Fact]
+        public void ProductInfoIsFoundByAUseUnitDiOfTheDownloadedTable()
+        {
+            Di("udi_download_di", "06901234500134", "留置针", "K1");
+            db.Scalar(db.Company, "UPDATE udi_download_di SET SYDYCPBS = '06901234500141' WHERE ZXXSDYCPBS = '06901234500134'");
+            Assert.Equal("留置针", CYVEZO.Utilities.AnalysisUDI.GetUDIInfo("06901234500141", "CPMCTYMC"));
+        }
+
+        [Fact]
         public void DiTraceShowsTheActionLogOfADi() => Ui.Run(() =>
         {
             Di("udi_di", "06901234500059", "导尿管", "E1");

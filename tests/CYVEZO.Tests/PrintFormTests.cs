@@ -156,5 +156,34 @@ namespace CYVEZO.Tests
             Assert.Contains("序列号(无标识符)=002\r\n", pdf);
             form.Close();
         });
+
+        [Fact]
+        public void ALabelWithoutDatesPrintsAndExportsThemEmpty() => Ui.Run(() =>
+        {
+            db.Scalar(db.Company, "UPDATE udi_udi_sc_detail SET udi_udi_sc_detail_11 = NULL, udi_udi_sc_detail_17 = NULL WHERE udi_udi_sc_detail_21 = '003'");
+            var form = Open();
+            Get<UIRadioButton>(form, "uiCheckBox2").Checked = true;
+            Tick(form, 2);
+            var before = Jobs();
+            Get<UISymbolButton>(form, "uiSymbolButton3").PerformClick();
+            string job = NewJobs(before).Single();
+            form.Close();
+
+            form = Open();
+            Tick(form, 2);
+            var dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "标签导出");
+            var pdfs = Directory.Exists(dir) ? Directory.GetFiles(dir) : new string[0];
+            try { Get<UISymbolButton>(form, "uiSymbolButton13").PerformClick(); }
+            catch (Win32Exception) { }
+            string pdf = File.ReadAllText(Directory.GetFiles(dir, "*.pdf").Except(pdfs).Single());
+            form.Close();
+            foreach (var text in new[] { job, pdf })
+            {
+                Assert.Contains("序列号=(21)003\r\n", text);
+                Assert.Contains("生产日期(yyyy-MM-dd)=\r\n", text);
+                Assert.Contains("失效日期(年月日)=\r\n", text);
+                Assert.DoesNotMatch("(?m)^(生产|失效)日期.*=0001", text);
+            }
+        });
     }
 }
