@@ -541,6 +541,7 @@ namespace CYVEZO.Utilities
             // Storage rows are flat, with no nesting. ZDZ and ZGZ are sent as stored, with their
             // unit in JLDW.
             List<udi_di_devicestorage> udiDeviceStorages = db.Queryable<udi_di_devicestorage>().Where(it => it.di == di).ToList();
+            db.Dispose();
             if (udiDeviceStorages != null
                 && udiDeviceStorages.Count > 0)
             {
@@ -574,6 +575,7 @@ namespace CYVEZO.Utilities
                 IsAutoCloseConnection = false
             });
             List<udi_di_deviceclinical> udiDeviceClinicals = db.Queryable<udi_di_deviceclinical>().Where(it => it.di == di).ToList();
+            db.Dispose();
             if (udiDeviceClinicals != null
                 && udiDeviceClinicals.Count > 0)
             {
