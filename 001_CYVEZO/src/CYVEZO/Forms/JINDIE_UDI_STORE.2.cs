@@ -160,7 +160,11 @@ namespace CYVEZO.Forms
                 }
             }
             //判断失效日期
-            if (scanModel.UID_17 != null && DateTime.ParseExact(scanModel.UID_17, "yyMMdd", CultureInfo.InvariantCulture).Date < DateTime.Now.Date)
+            // Day 00 stands for the last day of that month.
+            string uid17 = scanModel.UID_17;
+            if (uid17 != null && (uid17.Length == 6 && uid17.EndsWith("00")
+                    ? DateTime.ParseExact(uid17.Substring(0, 4) + "01", "yyMMdd", CultureInfo.InvariantCulture).AddMonths(1).AddDays(-1)
+                    : DateTime.ParseExact(uid17, "yyMMdd", CultureInfo.InvariantCulture)).Date < DateTime.Now.Date)
             {
                 ShowErrorTip("UDI失效日期已过，请检查");
                 return false;
