@@ -777,7 +777,7 @@ namespace CYVEZO.Forms
                         if (cK_STORE_SCK_DetailModelList[i].HY_CK_STORE_SCK_DETAIL_21 == null)
                         {
                             List<CK_STORE_SCK_DetailModel> cK_STORE_SCK_DetailModels = db2.Queryable<CK_STORE_SCK_DetailModel>().Where(it => it.HY_CK_STORE_SCK_DETAIL_UDI == cK_STORE_SCK_DetailModelList[i].HY_CK_STORE_SCK_DETAIL_UDI).ToList();
-                            if (cK_STORE_SCK_DetailModels != null && cK_STORE_SCK_DetailModels.Count > 0)
+                            if (cK_STORE_SCK_DetailModels != null)
                             {
                                 int t = cK_STORE_SCK_DetailModels.Sum(it => it.HY_CK_STORE_SCK_DETAIL_Count * it.HY_CK_STORE_SCK_DETAIL_INOUT).Value;
                                 if (t < cK_STORE_SCK_DetailModelList[i].HY_CK_STORE_SCK_DETAIL_Count)
