@@ -46,7 +46,7 @@ namespace CYVEZO
         System.Collections.Generic.List<int> menu_list = new System.Collections.Generic.List<int>();//菜单list
         bool first = true;
         /// <summary>
-        /// Must match the ClientSize set in InitializeComponent, 1275 by 769, or the first resize
+        /// Must match the ClientSize set in InitializeComponent, 1275 by 769, or every resize
         /// scales against the wrong base.
         /// </summary>
         private float originalWidth = 1275f;
@@ -79,8 +79,7 @@ namespace CYVEZO
         private void MainPage_Resize(object sender, EventArgs e)
         {
             // A zero width, as when the page is minimized, is skipped. Scaling would otherwise
-            // shrink every control to zero and make zero the baseline, so the next ratio would
-            // divide by zero.
+            // shrink every control to zero.
             if (this.Width != 0)
             {
                 ScaleControls(this);
@@ -88,10 +87,11 @@ namespace CYVEZO
 
             }
         }
+        private readonly System.Collections.Generic.Dictionary<Control, Rectangle> originalBounds = new System.Collections.Generic.Dictionary<Control, Rectangle>();
         /// <summary>
-        /// Ratios compare the current size with the size at the previous resize, not with the
-        /// design size, so scaling builds up step by step. Widening from 1275 to 1530 gives 1.2,
-        /// moving a button at Left 86 to 103.
+        /// Ratios compare the current size with the design size and apply to each control's
+        /// design bounds, so repeated resizes do not compound. Widening from 1275 to 1530 gives
+        /// 1.2, moving a button at Left 86 to 103.
         /// </summary>
         private void ScaleControls(Control control)
         {
@@ -102,22 +102,20 @@ namespace CYVEZO
             // 缩放每个控件的位置和大小
             foreach (Control ctrl in control.Controls)
             {
+                Rectangle b;
+                if (!originalBounds.TryGetValue(ctrl, out b))
+                {
+                    b = ctrl.Bounds;
+                    originalBounds[ctrl] = b;
+                }
                 // 缩放位置
-                ctrl.Left = (int)(ctrl.Left * widthRatio);
-                // The int casts truncate on every resize, so repeated resizing can drift controls
-                // by a pixel or so from where a single scale from the design size would put them.
-                ctrl.Top = (int)(ctrl.Top * heightRatio);
+                ctrl.Left = (int)(b.Left * widthRatio);
+                ctrl.Top = (int)(b.Top * heightRatio);
 
                 // 缩放控件的大小
-                ctrl.Height = (int)(ctrl.Height * heightRatio);
-                ctrl.Width = (int)(ctrl.Width * widthRatio);
+                ctrl.Height = (int)(b.Height * heightRatio);
+                ctrl.Width = (int)(b.Width * widthRatio);
             }
-
-            // 更新原始宽度和高度
-            originalWidth = this.Width;
-            // Storing the new size here makes it the baseline for the next resize; without this,
-            // every resize would rescale from the design size again and overshoot.
-            originalHeight = this.Height;
         }
 
 
