@@ -98,10 +98,19 @@ namespace CYVEZO.Tests
                 AnswerDialog();
                 Scan(scanner, N, () => dialog != null);
                 Assert.Equal("该产品无库存，请检查", dialog);
+                // An expiry date with day 00 (end of month) is read, not refused as a format error.
+                dialog = null;
+                Scan(scanner, N.Replace("1729123110", "1729120010"), () => dialog != null);
+                Assert.Equal("该产品无库存，请检查", dialog);
                 Scan(scanner, P, () => rows.Count == 2);
                 Scan(scanner, S, () => rows.Count == 3);
                 Scan(scanner, T, () => rows.Count == 4); // a second batch, L10, whose code begins with L1's: a second UDI_SCK_EX row of the sheet
                 Labels.Find<UIComboBox>(form, "cbCustName").Text = "医院A";
+                // An empty 单价 is refused before any row is stored.
+                Labels.Find<UITextBox>(form, "txtPrice").Text = "";
+                Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();
+                Assert.Equal("请输入正确的单价", UIMessageTip.LastText);
+                Assert.Equal(0L, Convert.ToInt64(db.Scalar(db.Company, "SELECT COUNT(*) FROM hy_ck_store_sck_detail WHERE HY_CK_STORE_SCK_DETAIL_INOUT = -1")));
                 Labels.Find<UITextBox>(form, "txtPrice").Text = "2.5";
                 Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();
                 Assert.Equal("成功", UIMessageTip.LastText);
