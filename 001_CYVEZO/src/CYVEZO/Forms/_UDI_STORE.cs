@@ -516,7 +516,10 @@ namespace CYVEZO.Forms
             //查询产品失效日期
             string v17 = uDIModel.UID_17;
             //如果没有失效日期就当它有效
-            if (v17 != null && DateTime.ParseExact(v17, "yyMMdd", CultureInfo.InvariantCulture).Date < DateTime.Now.Date)
+            // Day 00 stands for the last day of that month.
+            if (v17 != null && (v17.Length == 6 && v17.EndsWith("00")
+                    ? DateTime.ParseExact(v17.Substring(0, 4) + "01", "yyMMdd", CultureInfo.InvariantCulture).AddMonths(1).AddDays(-1)
+                    : DateTime.ParseExact(v17, "yyMMdd", CultureInfo.InvariantCulture)).Date < DateTime.Now.Date)
             {
                 ShowErrorTip("UDI失效日期已过，请检查");
                 return false;
@@ -951,7 +954,7 @@ namespace CYVEZO.Forms
                     if (cK_STORE_SCK_DetailModelList[i].HY_CK_STORE_SCK_DETAIL_21 == null)
                     {
                         var p1 = db2.Queryable<CK_STORE_SCK_DetailModel>().Where(it => it.HY_CK_STORE_SCK_DETAIL_UDI == cK_STORE_SCK_DetailModelList[i].HY_CK_STORE_SCK_DETAIL_UDI).ToList();
-                        if (p1 != null && p1.Count > 0)
+                        if (p1 != null)
                         {
                             var sum = p1.Sum(it => it.HY_CK_STORE_SCK_DETAIL_Count * it.HY_CK_STORE_SCK_DETAIL_INOUT);
                             if (sum < cK_STORE_SCK_DetailModelList[i].HY_CK_STORE_SCK_DETAIL_Count)
@@ -1406,12 +1409,12 @@ namespace CYVEZO.Forms
                     stringBuilder.Append(receivedData);
                     string completeMessage = stringBuilder.ToString();
                     stringBuilder.Clear();
-                    // Here an empty task number ends the receive loop, unlike the serial path,
-                    // which fills the task number from the scan.
+                    // Here an empty task number refuses the scan and the loop keeps reading, unlike
+                    // the serial path, which fills the task number from the scan.
                     if (uiTextBox_RWD.Text == "")
                     {
                         ShowErrorDialog("请先扫描单号");
-                        return;
+                        continue;
                     }
                     scannerUtility.Code = completeMessage;
                     bool tempSuccess = false;
