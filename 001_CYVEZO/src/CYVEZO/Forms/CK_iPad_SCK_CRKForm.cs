@@ -611,7 +611,10 @@ namespace CYVEZO.Forms
                 ShowErrorTip("扫码错误", 1000);
                 return false;
             }
-            else if (uDIModel.UID_17 != null && DateTime.ParseExact(uDIModel.UID_17, "yyMMdd", CultureInfo.InvariantCulture)
+            // Day 00 stands for the last day of that month.
+            else if (uDIModel.UID_17 != null && (uDIModel.UID_17.Length == 6 && uDIModel.UID_17.EndsWith("00")
+                    ? DateTime.ParseExact(uDIModel.UID_17.Substring(0, 4) + "01", "yyMMdd", CultureInfo.InvariantCulture).AddMonths(1).AddDays(-1)
+                    : DateTime.ParseExact(uDIModel.UID_17, "yyMMdd", CultureInfo.InvariantCulture))
                                                 .Date < DateTime.Now.Date)
             {
                 ShowErrorTip("UDI失效日期已过，请检查", 1000);
@@ -1083,7 +1086,7 @@ namespace CYVEZO.Forms
                             List<CK_STORE_SCK_DetailModel> udiInFOList = db2.Queryable<CK_STORE_SCK_DetailModel>()
                                                                              .Where(it => it.HY_CK_STORE_SCK_DETAIL_UDI == cK_STORE_SCK_DetailModelList[i].HY_CK_STORE_SCK_DETAIL_UDI)
                                                                              .ToList();
-                            if (udiInFOList != null && udiInFOList.Count > 0)
+                            if (udiInFOList != null)
                             {
                                 int total = (int)udiInFOList.Sum(it => it.HY_CK_STORE_SCK_DETAIL_Count * it.HY_CK_STORE_SCK_DETAIL_INOUT);
                                 if (total < cK_STORE_SCK_DetailModelList[i].HY_CK_STORE_SCK_DETAIL_Count)
@@ -1588,10 +1591,10 @@ namespace CYVEZO.Forms
                     {
                         if (uiTextBox_RWD.Text == "")
                         {
-                            // In customer mode without an order number, this exits the receive
-                            // loop, and no further network scans are read.
+                            // In customer mode without an order number, the scan is refused and
+                            // the loop keeps reading, so later scans are handled once it is set.
                             ShowErrorDialog("请先扫描单号");
-                            return;
+                            continue;
                         }
                     }
                     scannerUtility.Code = res;
