@@ -720,6 +720,10 @@ namespace CYVEZO
                 if (!this.ShowAskDialog("未选择打印单号，是否导出全部记录？")) return;
             }
             DataTable tbInOut = new DataTable();
+            Microsoft.Office.Interop.Excel.Application app = null;
+            Microsoft.Office.Interop.Excel.Workbook book = null;
+            Microsoft.Office.Interop.Excel.Worksheet sheet = null;
+            bool quit = false;
             SqlSugarClient db = new SqlSugarClient(new ConnectionConfig()
             {
                 ConnectionString = System.Configuration.ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(),
@@ -746,11 +750,12 @@ namespace CYVEZO
                 else
                     tbInOut = db.Queryable<udi_udi_cjsm_detail>().Where(it => it.udi_udi_cjsm_detail_code == uiTextBox_pre_udi_udi_sc_code.Text).OrderBy(orderByModelList).ToDataTable();
                 //创建Excel对象
-                Microsoft.Office.Interop.Excel.Application app = new Microsoft.Office.Interop.Excel.Application();
+                app = new Microsoft.Office.Interop.Excel.Application();
+                app.DisplayAlerts = false;
                 //创建Excel工作簿
-                Microsoft.Office.Interop.Excel.Workbook book = app.Workbooks.Add(true);
+                book = app.Workbooks.Add(true);
                 //创建Excel工作表（一般是第一个sheet）,不添加的话看不到数据内容
-                Microsoft.Office.Interop.Excel.Worksheet sheet = (Microsoft.Office.Interop.Excel.Worksheet)book.Worksheets.Add();
+                sheet = (Microsoft.Office.Interop.Excel.Worksheet)book.Worksheets.Add();
                 sheet.Name = udi_sc_code + "抽检记录";
                 Microsoft.Office.Interop.Excel.Range myRange = sheet.Cells;
                 // Every cell in the header row plus the data rows is set to text format across the
@@ -834,6 +839,7 @@ namespace CYVEZO
                 book.Close(false, System.Type.Missing, System.Type.Missing);
                 //关闭Excel对象
                 app.Quit();
+                quit = true;
                 Process.Start(new ProcessStartInfo(filePath) { UseShellExecute = true });
                 ReleaseObject(sheet);
                 ReleaseObject(book);
@@ -841,6 +847,23 @@ namespace CYVEZO
             }
             catch (System.Exception ex)
             {
+                if (app != null && !quit)
+                {
+                    try
+                    {
+                        if (book != null)
+                            book.Close(false, System.Type.Missing, System.Type.Missing);
+                        app.Quit();
+                    }
+                    catch (System.Exception)
+                    {
+                    }
+                    if (sheet != null)
+                        ReleaseObject(sheet);
+                    if (book != null)
+                        ReleaseObject(book);
+                    ReleaseObject(app);
+                }
                 this.ShowErrorDialog("生成Excel文件时出错：" + ex.Message);
             }
 
