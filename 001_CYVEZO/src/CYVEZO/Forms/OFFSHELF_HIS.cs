@@ -394,12 +394,16 @@ namespace CYVEZO.Forms
                     });
                 }
 
+                Microsoft.Office.Interop.Excel.Application excelApp = null;
+                Microsoft.Office.Interop.Excel.Workbook workbook = null;
+                Microsoft.Office.Interop.Excel.Worksheet worksheet = null;
+                bool quit = false;
                 try
                 {
                     // 启动Excel应用程序
-                    Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
-                    Microsoft.Office.Interop.Excel.Workbook workbook = excelApp.Workbooks.Add(true);
-                    Microsoft.Office.Interop.Excel.Worksheet worksheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Worksheets[1];
+                    excelApp = new Microsoft.Office.Interop.Excel.Application();
+                    workbook = excelApp.Workbooks.Add(true);
+                    worksheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Worksheets[1];
 
                     // 设置工作表名称
                     worksheet.Name = "成品出库（随货同行）单";
@@ -601,6 +605,7 @@ namespace CYVEZO.Forms
 
                     // 关闭Excel应用程序
                     excelApp.Quit();
+                    quit = true;
 
                     // 打开文件
                     System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(filePath) { UseShellExecute = true });
@@ -612,8 +617,25 @@ namespace CYVEZO.Forms
                 }
                 catch (Exception ex)
                 {
-                    // Any Excel or IO error ends up here. The COM objects are released only on the
-                    // success path.
+                    // Any Excel or IO error ends up here. Excel is closed and the COM objects are
+                    // released here if it failed before Quit.
+                    if (excelApp != null && !quit)
+                    {
+                        try
+                        {
+                            if (workbook != null)
+                                workbook.Close(false, Type.Missing, Type.Missing);
+                            excelApp.Quit();
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        if (worksheet != null)
+                            ReleaseObject(worksheet);
+                        if (workbook != null)
+                            ReleaseObject(workbook);
+                        ReleaseObject(excelApp);
+                    }
                     ShowErrorDialog($"生成Excel文件时出错：{ex.Message}", true);
                 }
 
