@@ -623,6 +623,7 @@ namespace CYVEZO.Forms
         private void btnOpenModule_Click(object sender, EventArgs e)
         {
             Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
+            excel.DisplayAlerts = false;
             // The workbook is created with one sheet. That sheet is renamed below to the name the
             // import query expects.
             excel.SheetsInNewWorkbook = 1;
