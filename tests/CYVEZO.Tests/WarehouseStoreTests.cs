@@ -129,6 +129,11 @@ namespace CYVEZO.Tests
             form.Show();
             var items = Labels.Find<UIDataGridView>(form, "uiDataGridView2");
             Labels.Find<UITextBox>(form, "txtCustID").Text = "C001";
+            // An expiry date with day 00 (end of month) is read, not refused as a format error.
+            var said = Dialogs.Said();
+            Scan(scanner, Udi("06970000000024", "291200", "S9"));
+            Until(() => said.Count == 1);
+            Assert.Equal(new[] { "该产品无库存，请检查" }, said);
             Scan(scanner, Udi("06970000000024", "291231", "S2"));
             Until(() => items.Rows.Count == 1);
             // Init's columns fill the grid, the button column hidden after it included.
@@ -166,7 +171,8 @@ namespace CYVEZO.Tests
                 form.Show();
                 Labels.Find<UIIntegerUpDown>(form, "numScan").Value = 3;
                 var items = Labels.Find<UIDataGridView>(form, "uiDataGridView2");
-                Scan(scanner, string.Join(";", new[] { "T1", "T2", "T3" }.Select(sn => Udi("06970000000031", "291231", sn))));
+                // T2's expiry date has day 00 (end of month), which is read as a date.
+                Scan(scanner, string.Join(";", new[] { "T1", "T2", "T3" }.Select(sn => Udi("06970000000031", sn == "T2" ? "291200" : "291231", sn))));
                 Until(() => items.Rows.Count == 3);
                 DeleteLastThenFirst(form, items, "T2");
                 Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();
