@@ -80,16 +80,16 @@ namespace CYVEZO.Forms
                 {
                     if (udi.IndexOf("\x001D") >= 0 || udi.IndexOf("#") >= 0)
                     {
-                        udiModel.UID_10 = udi.Substring(2, udi.IndexOf("\x001D") - 2);
+                        udiModel.UID_10 = udi.Substring(2, (udi.IndexOf("\x001D") >= 0 ? udi.IndexOf("\x001D") : udi.IndexOf("#")) - 2);
                         udi = udi.Remove(0, udiModel.UID_10.Length + 2);
                     }
                     else if (udi.IndexOf("<GS>") >= 0)
                     {
                         udiModel.UID_10 = udi.Substring(2, udi.IndexOf("<GS>") - 2);
                         udi = udi.Remove(0, udiModel.UID_10.Length + 2);
-                        // The four characters of the literal "<GS>" marker are removed after the
-                        // lot value.
-                        udi = udi.Remove(0, 4);
+                        // The literal "<GS>" markers are replaced with "$", so the fields after
+                        // the lot value are read by the loop below.
+                        udi = udi.Replace("<GS>", "$");
                         // The marker is also stripped from the scanner's stored code, so later
                         // uses of that code see it without the marker.
                         this.scannerUtility.Code = this.scannerUtility.Code.Replace("<GS>", "");
@@ -461,9 +461,12 @@ namespace CYVEZO.Forms
                     string eday = dt_sheet.Rows[g]["失效日期（17）"].ToString();
                     if (eday != "")
                     {
-                        // The expiry date is parsed as yyMMdd. A malformed value throws, and the
-                        // outer catch reports it as a Word generation error.
-                        DateTime d2 = DateTime.ParseExact(eday, "yyMMdd", System.Globalization.CultureInfo.InvariantCulture);
+                        // The expiry date is parsed as yyMMdd, where day 00 stands for the last day
+                        // of the month. A malformed value throws, and the outer catch reports it as
+                        // a Word generation error.
+                        DateTime d2 = (eday.Length == 6 && eday.EndsWith("00"))
+                            ? DateTime.ParseExact(eday.Substring(0, 4), "yyMM", System.Globalization.CultureInfo.InvariantCulture).AddMonths(1).AddDays(-1)
+                            : DateTime.ParseExact(eday, "yyMMdd", System.Globalization.CultureInfo.InvariantCulture);
                         if (d2 < DateTime.Now)
                         {
                             desc += "该产品为超期产品。";
