@@ -218,7 +218,10 @@ namespace CYVEZO.Forms
                         // The expiry date from AI 17 has the form yyMMdd, for example "280621"
                         // becomes 2028-06-21. A malformed value throws and aborts the whole
                         // export.
-                        DateTime vali = DateTime.ParseExact(validtime, "yyMMdd", CultureInfo.InvariantCulture);
+                        // Day 00 stands for the last day of the month.
+                        DateTime vali = (validtime.Length == 6 && validtime.EndsWith("00"))
+                            ? DateTime.ParseExact(validtime.Substring(0, 4), "yyMM", CultureInfo.InvariantCulture).AddMonths(1).AddDays(-1)
+                            : DateTime.ParseExact(validtime, "yyMMdd", CultureInfo.InvariantCulture);
                         if (vali < DateTime.Now) piii += "该产品为超期产品。";
                     }
 
