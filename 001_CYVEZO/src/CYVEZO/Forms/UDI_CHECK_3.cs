@@ -382,11 +382,10 @@ namespace CYVEZO.Forms
                 // sets UID_21 to "21XYZ". Removing one character leaves the 21 prefix in place.
                 if (udi.StartsWith("10"))
                 {
-                    // A string holding "#" but no group separator reaches Substring with length
-                    // -3, which throws. The method then returns null.
+                    // Without a group separator, the lot ends at "#".
                     if (udi.IndexOf("\x001D") >= 0 || udi.IndexOf("#") >= 0)
                     {
-                        model.UID_10 = udi.Substring(2, udi.IndexOf("\x001D") - 2);
+                        model.UID_10 = udi.Substring(2, (udi.IndexOf("\x001D") >= 0 ? udi.IndexOf("\x001D") : udi.IndexOf("#")) - 2);
                         udi = udi.Remove(0, model.UID_10.Length + 2);
                     }
                     else if (udi.IndexOf("<GS>") >= 0)
