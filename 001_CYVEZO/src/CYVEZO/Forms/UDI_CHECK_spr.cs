@@ -275,9 +275,8 @@ namespace CYVEZO.Forms
             try
             {
                 // 判断并处理相机NG信号
-                if (textData.ToUpper().Contains("NG") || 
-                    textData.ToUpper().Contains("FAIL") ||
-                    textData.ToUpper().Contains("ERROR"))
+                // The words count only as whole tokens, so letters inside a code field do not.
+                if (System.Text.RegularExpressions.Regex.IsMatch(textData.ToUpper(), @"(?<![A-Z0-9])(NG|FAIL|ERROR)(?![A-Z0-9])"))
                 {
                     HandleCameraNGSignal(textData);
                     return;
