@@ -129,6 +129,25 @@ namespace CYVEZO.Tests
         }
 
         [Fact]
+        public void ACodeWhoseSerialHoldsTheLettersNgIsCheckedAsACode()
+        {
+            const string Set = "UPDATE udi_udi_sc_detail SET udi_udi_sc_detail_21 = '{1}', udi_udi_sc_detail_udi = CONCAT('0106970000000116112412011729113010K001', CHAR(29), '21{1}') WHERE udi_udi_sc_detail_code = 'SC-SPR' AND udi_udi_sc_detail_21 = '{0}'";
+            db.Scalar(db.Company, string.Format(Set, "0002", "NG02"));
+            try
+            {
+                WithPage(1, (page, camera) =>
+                {
+                    camera.StandardInput.WriteLine(Reply(Code, "NG02"));
+                    // The page only hides its image viewer; it is closed here so the other tests find one of their own.
+                    WaitFor(() => Application.OpenForms.OfType<CameraImageViewer>().Any(v => v.Visible));
+                    Application.OpenForms.OfType<CameraImageViewer>().ToList().ForEach(v => v.Close());
+                    WaitFor(() => Find<UIListBox>(page, "lbBarcode").Items.Count == 1);
+                });
+            }
+            finally { db.Scalar(db.Company, string.Format(Set, "NG02", "0002")); }
+        }
+
+        [Fact]
         public void SizeAndCameraDialogsLeftUnchangedKeepTheOtherSettings() => WithPage(1, (page, camera) =>
         {
             foreach (var button in new[] { "尺寸设置", "TCP客户端配置" })

@@ -108,6 +108,34 @@ namespace CYVEZO.Tests
         }
 
         [Fact]
+        public void SingleScanReadsAUseUnitDiBothLotSeparatorsAndADay00Expiry()
+        {
+            db.Scalar(db.Company, "INSERT IGNORE INTO udi_download_di (ZXXSDYCPBS, SYDYCPBS, CPBSBMTXMC, CPMCTYMC, GGXH, HCHZSB, CPLX, FLBM, SCBSSFBHPH, SCBSSFBHXLH, SCBSSFBHSCRQ, SCBSSFBHSXRQ) "
+                + "VALUES ('06970000000864', '06970000000871', 'GS1', '敷料', 'C型', 0, 1, '14-01', 1, 1, 1, 1)");
+            var scanner = Scanner();
+            string[] shown = null;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Assert.True(Dialogs.LogIn("admin", "123456").IsLogin);
+                    var form = new UDI_CHECK_1();
+                    form.Show();
+                    int n = Count("SELECT COUNT(*) FROM udi_check_his");
+                    Send(scanner, "DM-GS1:0106970000000871112401051726010010B001<GS>210003");
+                    WaitFor(() => Count("SELECT COUNT(*) FROM udi_check_his") == n + 1);
+                    shown = new[] { "C8", "C9", "C13" }.Select(c => Labels.Find<UILabel>(form, c).Text).ToArray();
+                    Send(scanner, "DM-GS1:0106970000000017112401051726010410B001#210004");
+                    WaitFor(() => Count("SELECT COUNT(*) FROM udi_check_his") == n + 2);
+                    form.Close();
+                });
+            }
+            finally { Stop(scanner); }
+            Assert.Equal(new[] { "0003", "敷料", "2026年01月31日" }, shown);
+            Assert.Equal("检验成功", Convert.ToString(db.Scalar(db.Company, "SELECT udi_result FROM udi_check_his ORDER BY id DESC LIMIT 1")));
+        }
+
+        [Fact]
         public void SetPortStoresTheReportScannerPort() => Ui.Run(() =>
         {
             Assert.True(Dialogs.LogIn("admin", "123456").IsLogin);
@@ -224,6 +252,37 @@ namespace CYVEZO.Tests
             finally { Stop(scanner); }
             Assert.Contains("第二项。本UDI与生产单DI相比对，内容不相符", verdict);
             Assert.Contains("第一项。经检测当前UDI码无法被识读", verdict);
+        }
+
+        [Fact]
+        public void BatchSamplingJudgesEachScanByItsOwnRow()
+        {
+            db.Scalar(db.Company, "INSERT IGNORE INTO udi_download_di (ZXXSDYCPBS, SYDYCPBS, CPBSBMTXMC, CPMCTYMC, GGXH, HCHZSB, CPLX, FLBM, SCBSSFBHPH, SCBSSFBHXLH, SCBSSFBHSCRQ, SCBSSFBHSXRQ) "
+                + "VALUES ('06970000000864', '06970000000871', 'GS1', '敷料', 'C型', 0, 1, '14-01', 1, 1, 1, 1)");
+            var scanner = Scanner();
+            string verdict = null;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Assert.True(Dialogs.LogIn("admin", "123456").IsLogin);
+                    var form = new UDI_CHECK_2();
+                    form.Show();
+                    Labels.Find<UITextBox>(form, "SS4").Text = "06970000000871";
+                    int n = Count("SELECT COUNT(*) FROM udi_check_his WHERE mode = 2");
+                    Send(scanner, "QR:NOTGS1");
+                    WaitFor(() => Count("SELECT COUNT(*) FROM udi_check_his WHERE mode = 2") == n + 1);
+                    Send(scanner, @"DM-GS1:0106970000000871112401051726010010B001\x1d210005");
+                    WaitFor(() => Count("SELECT COUNT(*) FROM udi_check_his WHERE mode = 2") == n + 2);
+                    verdict = Labels.Find<UIRichTextBox>(form, "TC").Text;
+                    form.Close();
+                });
+            }
+            finally { Stop(scanner); }
+            Assert.Contains("第二项。本UDI与生产单DI相比对，内容相符", verdict);
+            Assert.Contains("第三项。经检测UDI码的发码机构为GS1", verdict);
+            Assert.Contains("本DI已在药监局备案", verdict);
+            Assert.Contains("解析包装指示符显示UDI码所属产品属于1级码，为使用单元", verdict);
         }
 
         [Fact]

@@ -53,6 +53,7 @@ namespace CYVEZO.Tests
             string old = ConfigurationManager.AppSettings["YuYue_Print_Port1"];
             Labels.SetSetting("YuYue_Print_Port1", printer.StandardOutput.ReadLine());
             Labels.SetSetting("UserName", "admin");
+            System.Collections.Generic.List<string> said = null;
             try
             {
                 Ui.Run(() =>
@@ -62,10 +63,11 @@ namespace CYVEZO.Tests
                     var form = new UDI_CHECK_4_OPR { code = "SC-OPR", product_name = "导管", model = "B型",
                         udi_udi_sc_detailList = sdb.Queryable<udi_udi_sc_detail>().Where(x => x.udi_udi_sc_detail_code == "SC-OPR").OrderBy(x => x.udi_udi_sc_detail_21).ToList() };
                     form.Show();
+                    said = Dialogs.Said();
                     printer.StandardInput.WriteLine("OK:" + Udi1);
                     printer.StandardInput.WriteLine("NG:" + Udi2);
                     printer.StandardInput.Flush();
-                    WaitFor(() => Labels.Find<UITextBox>(form, "T3").Text == "1" && Labels.Find<UIRichTextBox>(form, "RT1").Text.Contains("全部识别完成"));
+                    WaitFor(() => Labels.Find<UITextBox>(form, "T3").Text == "1" && Labels.Find<UIRichTextBox>(form, "RT1").Text.Contains("全部识别完成") && said.Count == 1);
                     form.Close();
                 });
             }
@@ -77,6 +79,7 @@ namespace CYVEZO.Tests
             Assert.Equal("0001:OK:已质检:admin,0002:NG:不合格:admin", Convert.ToString(db.Scalar(db.Company,
                 "SELECT GROUP_CONCAT(CONCAT_WS(':', udi_udi_sc_detail_21, camera_flag, exdata_1, camera_user) ORDER BY udi_udi_sc_detail_21) FROM udi_udi_sc_detail WHERE udi_udi_sc_detail_code = 'SC-OPR'")));
             Assert.Equal("1", Convert.ToString(db.Scalar(db.Company, "SELECT COUNT(*) FROM udi_log WHERE detail = '生产单号SC-OPR'")));
+            Assert.Equal(new[] { "共1个识别失败" }, said);
         }
 
         [Fact]
