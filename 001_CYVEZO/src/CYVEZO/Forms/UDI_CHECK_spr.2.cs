@@ -245,11 +245,13 @@ namespace CYVEZO.Forms
                     string ss = dt_sheet.Rows[j]["失效日期（17）"].ToString();
                     if (ss != "")
                     {
-                        // The expiry field is read as yyMMdd with the invariant culture. A value
-                        // that is not a valid date in that form throws, which ends the whole
-                        // report in the catch. The date is compared with the current time, so an
+                        // The expiry field is read as yyMMdd with the invariant culture, where day 00 means the
+                        // last day of the month. A value that is not a valid date in that form throws, which
+                        // ends the whole report in the catch. The date is compared with the current time, so an
                         // item expiring today counts as expired once midnight has passed.
-                        DateTime dt = DateTime.ParseExact(ss, "yyMMdd", System.Globalization.CultureInfo.InvariantCulture);
+                        DateTime dt = ss.Length == 6 && ss.EndsWith("00")
+                            ? DateTime.ParseExact(ss.Substring(0, 4), "yyMM", System.Globalization.CultureInfo.InvariantCulture).AddMonths(1).AddDays(-1)
+                            : DateTime.ParseExact(ss, "yyMMdd", System.Globalization.CultureInfo.InvariantCulture);
 
                         if (dt < DateTime.Now)
                             prtxt += "该产品为超期产品。";
