@@ -74,8 +74,9 @@ namespace CYVEZO.Forms
                         break;
                     }
                 }
-                // The lot number (AI 10) is variable length. It ends at a GS separator, at the
-                // literal text "<GS>", or at the end of the string, in that order of preference.
+                // The lot number (AI 10) is variable length. It ends at a GS separator (or "#" when
+                // there is none), at the literal text "<GS>", or at the end of the string, in that
+                // order of preference.
                 if (udi.StartsWith("10"))
                 {
                     if (udi.IndexOf("\x001D") >= 0 || udi.IndexOf("#") >= 0)
