@@ -573,6 +573,7 @@ namespace CYVEZO
                 // The previous preview is removed before the new one is added, so only one is
                 // embedded at a time.
                 this.uiPanel3.Controls.Clear();
+                if (this.print_Preview != null) this.print_Preview.Dispose();
                 this.print_Preview = new bar_preview(stream, dataTable);
                 // TopLevel must be false before a form can sit inside a panel.
                 this.print_Preview.TopLevel = false;

@@ -363,6 +363,7 @@ namespace CYVEZO
                 }
                 // Removes the previous preview before a new one is added.
                 this.uiPanel3.Controls.Clear();
+                if (print_Preview != null) print_Preview.Dispose();
                 print_Preview = new bar_preview(ms, dtDataInformation);
                 // A Form must stop being top level before it can be placed inside a panel.
                 print_Preview.TopLevel = false;
