@@ -282,7 +282,7 @@ namespace CYVEZO.Forms
                 // b_GGXH is set, the line further down overwrites it with the value looked up by
                 // DI.
                 dataRow["规格型号"] = db.Queryable<udi_udi_sc_detail>()
-                   .LeftJoin<udi_udi_sc>((a, b) => a.udi_udi_sc_detail_code == b.udi_udi_sc_code)
+                   .LeftJoin<udi_udi_sc>((a, b) => a.udi_udi_sc_detail_code == b.udi_udi_sc_code && a.udi_udi_sc_detail_01 == b.udi_udi_sc_01)
                    .Where((a, b) => a.udi_udi_sc_detail_udi == this.detail.udi_udi_sc_detail_udi)
                    .Select<String>((a, b) => b.udi_udi_sc_GGXH).First();
                 // Each of these pulls the value for one application identifier out of the full UDI
