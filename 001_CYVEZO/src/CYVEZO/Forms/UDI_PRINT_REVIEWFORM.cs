@@ -260,16 +260,16 @@ namespace CYVEZO.Forms
                 // "(11)240105". The dotted, dashed and Chinese forms below give 2024.01.05,
                 // 2024-01-05 and 2024年01月05日.
                 dataRow["生产日期"] = (detail.udi_udi_sc_detail_11.ToString()).IsNullOrEmpty() ? "" : "(11)" + Convert.ToDateTime(detail.udi_udi_sc_detail_11).ToString("yyMMdd");
-                // Unlike the prefixed column, these formatted columns have no empty check, so
-                // their result on a missing date depends on Convert.ToDateTime.
-                dataRow["生产日期(yyyy.MM.dd)"] = Convert.ToDateTime(detail.udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
-                dataRow["生产日期(yyyy-MM-dd)"] = Convert.ToDateTime(detail.udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
-                dataRow["生产日期(年月日)"] = Convert.ToDateTime(detail.udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
+                // Like the prefixed column, these formatted columns stay empty when the date is
+                // missing.
+                dataRow["生产日期(yyyy.MM.dd)"] = detail.udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(detail.udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
+                dataRow["生产日期(yyyy-MM-dd)"] = detail.udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(detail.udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
+                dataRow["生产日期(年月日)"] = detail.udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(detail.udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
 
                 dataRow["失效日期"] = (detail.udi_udi_sc_detail_17.ToString()).IsNullOrEmpty() ? "" : "(17)" + Convert.ToDateTime(detail.udi_udi_sc_detail_17).ToString("yyMMdd");
-                dataRow["失效日期(yyyy.MM.dd)"] = Convert.ToDateTime(detail.udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
-                dataRow["失效日期(yyyy-MM-dd)"] = Convert.ToDateTime(detail.udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
-                dataRow["失效日期(年月日)"] = Convert.ToDateTime(detail.udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
+                dataRow["失效日期(yyyy.MM.dd)"] = detail.udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(detail.udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
+                dataRow["失效日期(yyyy-MM-dd)"] = detail.udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(detail.udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
+                dataRow["失效日期(年月日)"] = detail.udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(detail.udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
                 dataRow["序列号"] = detail.udi_udi_sc_detail_21 == null ? "" : "(21)" + detail.udi_udi_sc_detail_21;
                 dataRow["序列号(无标识符)"] = detail.udi_udi_sc_detail_21;
 
