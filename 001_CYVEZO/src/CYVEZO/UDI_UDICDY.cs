@@ -430,16 +430,16 @@ namespace CYVEZO
                         drow["生产批次(无标识符)"] = udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_10;//生产批次(无标识符)
                         // The GS1-style date uses yyMMdd. For 2022-09-08 it gives "(11)220908".
                         drow["生产日期"] = udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() == true ? "" : "(11)" + Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11).ToString("yyMMdd");//生产日期
-                        // These formatted variants have no empty check, unlike the prefixed column
-                        // above.
-                        drow["生产日期(yyyy.MM.dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");//生产日期带点，如：2022.09.08
-                        drow["生产日期(yyyy-MM-dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");//生产日期带横线，如：2022-09-08
-                        drow["生产日期(年月日)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");//生产日期带中文，如：2022年09月08日
+                        // Like the prefixed column above, these formatted variants stay empty when
+                        // the date is missing.
+                        drow["生产日期(yyyy.MM.dd)"] = udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() == true ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");//生产日期带点，如：2022.09.08
+                        drow["生产日期(yyyy-MM-dd)"] = udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() == true ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");//生产日期带横线，如：2022-09-08
+                        drow["生产日期(年月日)"] = udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() == true ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");//生产日期带中文，如：2022年09月08日
 
                         drow["失效日期"] = udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() == true ? "" : "(17)" + Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17).ToString("yyMMdd");//失效日期
-                        drow["失效日期(yyyy.MM.dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");//失效日期带点，如：2022.09.08
-                        drow["失效日期(yyyy-MM-dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");//失效日期带横线，如：2022-09-08
-                        drow["失效日期(年月日)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");//失效日期带中文，如：2022年09月08日
+                        drow["失效日期(yyyy.MM.dd)"] = udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() == true ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");//失效日期带点，如：2022.09.08
+                        drow["失效日期(yyyy-MM-dd)"] = udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() == true ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");//失效日期带横线，如：2022-09-08
+                        drow["失效日期(年月日)"] = udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() == true ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");//失效日期带中文，如：2022年09月08日
 
                         // Serial and batch are checked against null only, so an empty string still
                         // gets its "(21)" or "(10)" prefix.
@@ -643,14 +643,14 @@ namespace CYVEZO
                         drow["生产批次"] = udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_10 == null ? "" : "(10)" + udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_10;//生产批次
                         drow["生产批次(无标识符)"] = udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_10;//生产批次(无标识符)
                         drow["生产日期"] = udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() == true ? "" : "(11)" + Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11).ToString("yyMMdd");//生产日期
-                        drow["生产日期(yyyy.MM.dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");//生产日期带点，如：2022.09.08
-                        drow["生产日期(yyyy-MM-dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");//生产日期带横线，如：2022-09-08
-                        drow["生产日期(年月日)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");//生产日期带中文，如：2022年09月08日
+                        drow["生产日期(yyyy.MM.dd)"] = udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() == true ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");//生产日期带点，如：2022.09.08
+                        drow["生产日期(yyyy-MM-dd)"] = udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() == true ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");//生产日期带横线，如：2022-09-08
+                        drow["生产日期(年月日)"] = udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() == true ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");//生产日期带中文，如：2022年09月08日
 
                         drow["失效日期"] = udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() == true ? "" : "(17)" + Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17).ToString("yyMMdd");//失效日期
-                        drow["失效日期(yyyy.MM.dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");//失效日期带点，如：2022.09.08
-                        drow["失效日期(yyyy-MM-dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");//失效日期带横线，如：2022-09-08
-                        drow["失效日期(年月日)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");//失效日期带中文，如：2022年09月08日
+                        drow["失效日期(yyyy.MM.dd)"] = udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() == true ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");//失效日期带点，如：2022.09.08
+                        drow["失效日期(yyyy-MM-dd)"] = udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() == true ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");//失效日期带横线，如：2022-09-08
+                        drow["失效日期(年月日)"] = udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() == true ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");//失效日期带中文，如：2022年09月08日
 
                         drow["序列号"] = udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_21 == null ? "" : "(21)" + udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_21;//序列号
                         drow["序列号(无标识符)"] = udi_Udi_Sc_DetailList[dtRowIndex].udi_udi_sc_detail_21;//序列号(无标识符)
