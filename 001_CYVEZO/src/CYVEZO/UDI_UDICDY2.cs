@@ -503,19 +503,18 @@ namespace CYVEZO
                     row["生产批次"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_10 == null ? "" : "(10)" + udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_10;
                     row["生产批次(无标识符)"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_10;
                     // The short form uses yyMMdd. For example, 5 Jan 2024 becomes "(11)240105".
-                    // The long formats below have no empty check, so an empty date goes through
-                    // Convert.ToDateTime as it stands.
+                    // The long formats below are also empty when the date is.
                     row["生产日期"] = StringEx.IsNullOrEmpty(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11.ToString()) ? "" : "(11)" + Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyMMdd");
 
-                    row["生产日期(yyyy.MM.dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
-                    row["生产日期(yyyy-MM-dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
-                    row["生产日期(年月日)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
+                    row["生产日期(yyyy.MM.dd)"] = StringEx.IsNullOrEmpty(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11.ToString()) ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
+                    row["生产日期(yyyy-MM-dd)"] = StringEx.IsNullOrEmpty(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11.ToString()) ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
+                    row["生产日期(年月日)"] = StringEx.IsNullOrEmpty(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11.ToString()) ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
 
                     row["失效日期"] = StringEx.IsNullOrEmpty(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17.ToString()) ? "" : "(17)" + Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17).ToString("yyMMdd");
 
-                    row["失效日期(yyyy.MM.dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
-                    row["失效日期(yyyy-MM-dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
-                    row["失效日期(年月日)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
+                    row["失效日期(yyyy.MM.dd)"] = StringEx.IsNullOrEmpty(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17.ToString()) ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
+                    row["失效日期(yyyy-MM-dd)"] = StringEx.IsNullOrEmpty(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17.ToString()) ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
+                    row["失效日期(年月日)"] = StringEx.IsNullOrEmpty(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17.ToString()) ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
 
                     row["序列号"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_21 == null ? "" : "(21)" + udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_21;
                     row["序列号(无标识符)"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_21;
@@ -758,15 +757,15 @@ namespace CYVEZO
                     row["生产批次(无标识符)"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_10;
                     row["生产日期"] = StringEx.IsNullOrEmpty(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11.ToString()) ? "" : "(11)" + Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyMMdd");
 
-                    row["生产日期(yyyy.MM.dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
-                    row["生产日期(yyyy-MM-dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
-                    row["生产日期(年月日)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
+                    row["生产日期(yyyy.MM.dd)"] = StringEx.IsNullOrEmpty(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11.ToString()) ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
+                    row["生产日期(yyyy-MM-dd)"] = StringEx.IsNullOrEmpty(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11.ToString()) ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
+                    row["生产日期(年月日)"] = StringEx.IsNullOrEmpty(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11.ToString()) ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
 
                     row["失效日期"] = StringEx.IsNullOrEmpty(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17.ToString()) ? "" : "(17)" + Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17).ToString("yyMMdd");
 
-                    row["失效日期(yyyy.MM.dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
-                    row["失效日期(yyyy-MM-dd)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
-                    row["失效日期(年月日)"] = Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
+                    row["失效日期(yyyy.MM.dd)"] = StringEx.IsNullOrEmpty(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17.ToString()) ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
+                    row["失效日期(yyyy-MM-dd)"] = StringEx.IsNullOrEmpty(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17.ToString()) ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
+                    row["失效日期(年月日)"] = StringEx.IsNullOrEmpty(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17.ToString()) ? "" : Convert.ToDateTime(udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
 
                     row["序列号"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_21 == null ? "" : "(21)" + udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_21;
                     row["序列号(无标识符)"] = udi_Udi_Sc_DetailList[i].udi_udi_sc_detail_21;
