@@ -250,10 +250,10 @@ namespace CYVEZO
 
                         p_table.Rows.Add(p_dr);
 					}
-					xtra.DataSource = p_table;
-				// The layout is loaded after DataSource is set, and only when detail rows were
-				// found.
+				// The layout is loaded only when detail rows were found, and DataSource is set
+				// after it, because loading a layout resets the data source.
 				xtra.LoadLayout(ms);
+				xtra.DataSource = p_table;
 				xtra.CreateDocument();
 				// The margin warning is turned off so printing runs without a prompt; the
 				// watermark is cleared so no text is printed over the label.
