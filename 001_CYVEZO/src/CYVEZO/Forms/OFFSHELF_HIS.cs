@@ -108,9 +108,9 @@ namespace CYVEZO.Forms
             // Start at midnight on the first day of the current month. On the 17th, for example,
             // this subtracts 16 days.
             dpStartDate.Value = DateTime.Now.Date.AddDays(-DateTime.Now.Day + 1);
-            // The end is tomorrow at midnight, and the query uses "<", so today's records are
+            // The end is today; the query uses "<" the following midnight, so today's records are
             // included.
-            dpEndDate.Value = DateTime.Now.Date.AddDays(1);
+            dpEndDate.Value = DateTime.Now.Date;
 
 
             GetData();
@@ -122,8 +122,9 @@ namespace CYVEZO.Forms
             // the schema built in Load. The seq, product_name, model, unit, batch and date fields
             // start empty and are filled in the loop below. An empty DI box becomes a Contains on
             // "", so every DI in the date range matches.
+            var endDate = dpEndDate.Value.Date.AddDays(1);
             dt = db2.Queryable<CK_SCK_CRKFormEx.UDI_SCK_EX>()
-                .Where(it => it.di.Contains(txtDI.Text) && it.create_time >= dpStartDate.Value && it.create_time < dpEndDate.Value)
+                .Where(it => it.di.Contains(txtDI.Text) && it.create_time >= dpStartDate.Value && it.create_time < endDate)
                 .OrderBy(it => it.create_time, OrderByType.Desc)
                 .Select(it => new
                 {
