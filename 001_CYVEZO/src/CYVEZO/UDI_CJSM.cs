@@ -367,13 +367,13 @@ namespace CYVEZO
                 }
                 // The dates in the code are yyMMdd, and the task box holds yyyy-MM-dd. For
                 // example, "250131" becomes "2025-01-31" before the comparison. A date that is not
-                // in this format throws here instead of failing the check.
-                if (UDIModel.UID_11 != null && !uiTextBox_pre_udi_udi_sc_11.Text.Equals(DateTime.ParseExact(UDIModel.UID_11, "yyMMdd", CultureInfo.InvariantCulture).Date.ToString("yyyy-MM-dd")))
+                // in this format fails the check.
+                if (UDIModel.UID_11 != null && (!DateTime.TryParseExact(UDIModel.UID_11, "yyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime d11) || !uiTextBox_pre_udi_udi_sc_11.Text.Equals(d11.Date.ToString("yyyy-MM-dd"))))
                 {
                     this.ShowErrorTip("扫描结果与当前任务单不匹配，请检查。", 1000);
                     return false;
                 }
-                if (UDIModel.UID_17 != null && !uiTextBox_pre_udi_udi_sc_17.Text.Equals(DateTime.ParseExact(UDIModel.UID_17, "yyMMdd", CultureInfo.InvariantCulture).Date.ToString("yyyy-MM-dd")))
+                if (UDIModel.UID_17 != null && (!DateTime.TryParseExact(UDIModel.UID_17, "yyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime d17) || !uiTextBox_pre_udi_udi_sc_17.Text.Equals(d17.Date.ToString("yyyy-MM-dd"))))
                 {
                     this.ShowErrorTip("扫描结果与当前任务单不匹配，请检查。", 1000);
                     return false;
