@@ -148,6 +148,32 @@ namespace CYVEZO.Tests
         }
 
         [Fact]
+        public void AnEndOfMonthExpiryAndARecallAreShown()
+        {
+            string set(string udi, int flag) => $"UPDATE udi_udi_sc_detail SET udi_udi_sc_detail_udi = {udi}, callback_flag = {flag} WHERE udi_udi_sc_detail_code = 'SC-SPR' AND udi_udi_sc_detail_21 = '0003'";
+            db.Scalar(db.Company, set("CONCAT('0106970000000116112412011729110010K001', CHAR(29), '210003')", 1));
+            try
+            {
+                WithPage(1, (page, camera) =>
+                {
+                    string dialog = null;
+                    Dialogs.When<Form>(f => { dialog = Find<Label>(f, "lblMessage").Text; Find<Button>(f, "btnOK").PerformClick(); }, f => f.GetType().Name == "UIMessageForm");
+                    camera.StandardInput.WriteLine(Reply("0106970000000116112412011729110010K001\\x1d21", "0003"));
+                    WaitFor(() => dialog != null || Find<UIRichTextBox>(page, "TC").Text.Contains("第八项"));
+                    Assert.Null(dialog);
+                    Assert.Equal("2029年11月30日", Find<UILabel>(page, "C13").Text);
+                    Assert.Contains("第八项。该产品为召回产品。", Find<UIRichTextBox>(page, "TC").Text);
+                    WaitFor(() => Application.OpenForms.OfType<CameraImageViewer>().Any());
+                    Application.OpenForms.OfType<CameraImageViewer>().ToList().ForEach(v => v.Close());
+                });
+            }
+            finally
+            {
+                db.Scalar(db.Company, set("CONCAT('0106970000000116', CHAR(29), '11241201', CHAR(29), '1729113010K001', CHAR(29), '210003')", 0));
+            }
+        }
+
+        [Fact]
         public void SizeAndCameraDialogsLeftUnchangedKeepTheOtherSettings() => WithPage(1, (page, camera) =>
         {
             foreach (var button in new[] { "尺寸设置", "TCP客户端配置" })

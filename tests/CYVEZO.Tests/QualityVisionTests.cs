@@ -139,6 +139,9 @@ namespace CYVEZO.Tests
             Application.DoEvents();
             var grid = Labels.Find<UIDataGridView>(page, "udv1");
             Assert.Equal(new[] { "SJ-NOW" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["单据编号"].Value)));
+            Labels.Find<UIDatetimePicker>(page, "dpStartDate").Value = Labels.Find<UIDatetimePicker>(page, "dpEndDate").Value = new DateTime(2020, 3, 1);
+            Labels.Find<UISymbolButton>(page, "btnDI1").PerformClick();
+            Assert.Equal(new[] { "SJ-OLD" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["单据编号"].Value)));
             page.Close();
         });
 
