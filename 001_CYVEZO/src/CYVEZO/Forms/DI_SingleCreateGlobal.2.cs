@@ -119,7 +119,7 @@ namespace CYVEZO.Forms
                            ConnectionString = ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"]
                            .ToString(),
                            DbType = SqlSugar.DbType.MySql,
-                           IsAutoCloseConnection = false
+                           IsAutoCloseConnection = true
                        });
             try
             {
@@ -182,7 +182,7 @@ namespace CYVEZO.Forms
                            ConnectionString = ConfigurationManager.AppSettings["udi_cer_company_sqlconnection_erp"]
                            .ToString(),
                            DbType = SqlSugar.DbType.MySql,
-                           IsAutoCloseConnection = false
+                           IsAutoCloseConnection = true
                        });
                         client1.Updateable<CK_STORE_SCK_DetailModel>()
                             .SetColumns(it => new CK_STORE_SCK_DetailModel()
@@ -399,7 +399,11 @@ namespace CYVEZO.Forms
                         udi_Di.SYDYCPBS.Substring(this.uiTextBox_csdm.Text.ToString().Length + 1, 14 - this.uiTextBox_csdm.Text.ToString().Length - 2));
                     udi_Di.SYDYCPBS = string.Empty;
                 }
-                if (x > 1 && (udi_GenForm == null || udi_GenForm.IsDisposed))
+                if (x > 1 && udi_GenForm != null && !udi_GenForm.IsDisposed)
+                {
+                    udi_GenForm.Close();
+                }
+                if (x > 1)
                 {
                     udi_GenForm = new UDI_GenForm();
                     udi_GenForm.TranslateValueEvent += (string text) => { udi_Di.SYDYCPBS = text.ToString(); };
@@ -664,6 +668,10 @@ namespace CYVEZO.Forms
                         {
                             zxxsdycpbs = row2[0]["最小销售单元产品标识"].ToString();
                         }
+                        else
+                        {
+                            continue;
+                        }
                         sql = "insert into udi_di_devicestorage(di,CCHCZTJ,ZDZ,ZGZ,JLDW) values(@di,@存储或操作条件,@最小值,@最大值,@存储或操作单位)";
                         cmd.CommandType = System.Data.CommandType.Text;
                         cmd.CommandText = sql;
@@ -684,6 +692,10 @@ namespace CYVEZO.Forms
                         if (row2.Length > 0)
                         {
                             zxxsdycpbs = row2[0]["最小销售单元产品标识"].ToString();
+                        }
+                        else
+                        {
+                            continue;
                         }
                         sql = "insert into udi_di_deviceclinical(di,LCSYCCLX,CCZ,CCDW) values(@di,@临床使用尺寸类型,@尺寸值,@尺寸单位)";
                         cmd.CommandType = System.Data.CommandType.Text;
