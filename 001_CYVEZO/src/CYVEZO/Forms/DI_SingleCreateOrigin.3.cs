@@ -551,7 +551,10 @@ namespace CYVEZO.Forms
                             GenDIUtility.RecoverDI(udi_Di.SYDYCPBS.Substring(0, 1).ToInt(0), uiTextBox_csdm.Text.ToString(), udi_Di.SYDYCPBS.Substring(uiTextBox_csdm.Text.ToString().Length + 1, 14 - uiTextBox_csdm.Text.ToString().Length - 2));
                         }
 
-                        if (udi_GenForm == null || udi_GenForm.IsDisposed)
+                        if (udi_GenForm != null && !udi_GenForm.IsDisposed)
+                        {
+                            udi_GenForm.Close();
+                        }
                         {
                             udi_GenForm = new UDI_GenForm();
 
