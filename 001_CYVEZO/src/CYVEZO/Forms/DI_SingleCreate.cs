@@ -470,7 +470,7 @@ namespace CYVEZO.Forms
                     {
                         ConnectionString = ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(),
                         DbType = SqlSugar.DbType.MySql,
-                        IsAutoCloseConnection = false
+                        IsAutoCloseConnection = true
                     });
                     // Storageable inserts or updates the row. A count of zero affected rows is
                     // treated as a failed save, and none of the follow-up steps run.
@@ -589,8 +589,8 @@ namespace CYVEZO.Forms
 
         /// <summary>
         /// One generator instance serves both the body code and the use-unit code. While it is
-        /// open, a body-code or label request does not create another one or subscribe another
-        /// handler; a use-unit request from the quantity field closes it and opens a new one.
+        /// open, a body-code request does not create another one or subscribe another handler; a
+        /// use-unit request from the quantity field or the label closes it and opens a new one.
         /// </summary>
         UDI_GenForm udi_GenForm;
 
@@ -832,7 +832,10 @@ namespace CYVEZO.Forms
             {
                 GenDIUtility.RecoverDI(udi_Di.SYDYCPBS.Substring(0, 1).ToInt(), this.uiTextBox_csdm.Text.ToString(), udi_Di.SYDYCPBS.Substring(this.uiTextBox_csdm.Text.ToString().Length + 1, 14 - this.uiTextBox_csdm.Text.ToString().Length - 2));
             }
-            if (udi_GenForm == null || udi_GenForm.IsDisposed)
+            if (udi_GenForm != null && !udi_GenForm.IsDisposed)
+            {
+                udi_GenForm.Close();
+            }
             {
                 udi_GenForm = new UDI_GenForm();
                 udi_GenForm.TranslateValueEvent += (text) =>
