@@ -28,13 +28,13 @@ namespace CYVEZO.Forms
         public string di;
         /// <summary>
         /// Each form builds its own client from the udi_cer_company_sqlconnection app setting. With
-        /// auto-close off, the connection stays open across the several queries one load makes.
+        /// auto-close on, the connection is closed after each of the queries one load makes.
         /// </summary>
         private SqlSugar.SqlSugarClient db = new SqlSugar.SqlSugarClient(new SqlSugar.ConnectionConfig()
         {
             ConnectionString = ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(),
             DbType = SqlSugar.DbType.MySql,
-            IsAutoCloseConnection = false
+            IsAutoCloseConnection = true
         });
         private IContainer components = null;
         private UILabel uiLabel5;
@@ -1686,7 +1686,7 @@ namespace CYVEZO.Forms
             uiComboBox_SCBSSFBHXLH.DropDownStyle = UIDropDownStyle.DropDownList;
             uiComboBox_SCBSSFBHXLH.FillColor = Color.White;
             uiComboBox_SCBSSFBHXLH.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
-            uiComboBox_SCBSSFBHXLH.Items.AddRange(new object[] { "是否" });
+            uiComboBox_SCBSSFBHXLH.Items.AddRange(new object[] { "是", "否" });
             uiComboBox_SCBSSFBHXLH.Location = new Point(489, 681);
             uiComboBox_SCBSSFBHXLH.Margin = new Padding(4, 5, 4, 5);
             uiComboBox_SCBSSFBHXLH.MinimumSize = new Size(63, 0);
