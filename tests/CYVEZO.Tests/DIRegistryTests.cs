@@ -165,5 +165,23 @@ namespace CYVEZO.Tests
             Assert.Equal("长度|10|cm", origin.DCL11.Text + "|" + origin.DCL12.Text + "|" + origin.DCL13.Text);
             origin.Close();
         });
+
+        [Fact]
+        public void ViewsShowADownloadedDIWhoseCarrierIsSpelledOtherwise() => Ui.Run(() =>
+        {
+            Assert.True(Dialogs.LogIn("admin", "123456").IsLogin);
+            db.Scalar(db.Company, "INSERT INTO udi_download_di (ZXXSDYCPBS, ZXXSDYZSYDYDSL, SFYBTZJBS, BSZT, SFYZCBAYZ, CPBSFBRQ, CPMCTYMC, GGXH, SFWBLZTLCP, CPLX, HCHZSB, CGZMRAQXGXX, BSSJZT) "
+                + "VALUES ('06901234560059', 1, 0, '一维码,其他', 1, '2024-05-01', '医用纱布', '5cm', 0, 1, 0, 3, '已发布')");
+
+            var view = new DI_View { di = "06901234560059" };
+            view.Show();
+            Assert.Equal("医用纱布|0", Find<UITextBox>(view, "uiTextBox_CPMCTYMC").Text + "|" + string.Join(",", Find<UICheckBoxGroup>(view, "uiCheckBoxGroup_BSZT").SelectedIndexes));
+            view.Close();
+
+            var origin = new DI_Origin_View { di = "06901234560059" };
+            origin.Show();
+            Assert.Equal("医用纱布|0", origin.uiTextBox_CPMCTYMC.Text + "|" + string.Join(",", origin.uiCheckBoxGroup_BSZT.SelectedIndexes));
+            origin.Close();
+        });
     }
 }

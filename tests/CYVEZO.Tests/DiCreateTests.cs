@@ -165,6 +165,28 @@ namespace CYVEZO.Tests
         });
 
         [Fact]
+        public void UseUnitCodeComesFromItsOwnGeneratorAndIsDroppedAtQuantityZero() => Ui.Run(() =>
+        {
+            var f = new DI_SingleCreate(null);
+            f.Show();
+            Application.DoEvents();
+            Find<UITextBox>(f, "uiTextBox_bzbsf").Text = "6";
+            Find<UISymbolButton>(f, "uiSymbolButton1").PerformClick();
+            Find<UIComboBox>(f, "uiComboBox_BTCPBSYZXXSDYCPBSSFYZ").SelectedIndex = 1; // 否 opens the generator for the body code, left open
+            var quantity = Find<UITextBox>(f, "uiTextBox_ZXXSDYZSYDYDSL");
+            Action<string> enter = n => { quantity.Text = n; typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(quantity, new object[] { new KeyPressEventArgs('\r') }); };
+            enter("2");
+            var gen = Application.OpenForms.OfType<UDI_GenForm>().Single();
+            Find<UITextBox>(gen, "uiTextBox_bzbsf").Text = "7";
+            Find<UISymbolButton>(gen, "uiSymbolButton1").PerformClick();
+            Assert.Matches("^7697000[0-9]{7}[|]$", Find<UITextBox>(f, "uiTextBox_SYDYCPBS").Text + "|" + Find<UITextBox>(f, "uiTextBox_BTCPBS").Text);
+
+            enter("0");
+            Create(null, "使用单元")(f);
+            Assert.Equal("1||", Scalar("SELECT CONCAT_WS('|', ZXXSDYZSYDYDSL, IFNULL(SYDYCPBS, ''), IFNULL(BTCPBS, '')) FROM udi_di WHERE CPMCTYMC = '使用单元'"));
+        });
+
+        [Fact]
         public void DiIsEdited() => Ui.Run(() =>
         {
             Seed("06970000999911", "旧名称", 0);
