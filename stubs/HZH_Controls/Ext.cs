@@ -18,6 +18,6 @@ namespace HZH_Controls
         }
     }
 
-    // Named only as a using-alias target (DI_SingleCreateOrigin.4.cs).
+    // Named only as a using-alias target (DI_SingleCreateOrigin.ProductLayout.cs).
     public enum MessageBoxIcon { }
 }

@@ -72,6 +72,6 @@ namespace HZH_Controls.Controls
         }
     }
 
-    // Named only as a using-alias target (DI_SingleCreateOrigin.4.cs).
+    // Named only as a using-alias target (DI_SingleCreateOrigin.ProductLayout.cs).
     public enum Alignment { }
 }
