@@ -10,6 +10,11 @@ namespace CYVEZO.Forms {
 
         #region 刷新
 
+        /// <summary>
+        /// Takes no arguments and returns nothing, so handlers must fetch fresh data themselves.
+        /// </summary>
+        public delegate void RefreshDelegate();
+
         public event RefreshDelegate Refresh;
 
 		#endregion
