@@ -5,7 +5,7 @@ set -e
 cd "$(dirname "$0")"
 ROOT=$PWD PORT=3316 DB=$PWD/.db
 BIN=${CYVEZO_OUT:-$ROOT}/bin${CYVEZO_OUT:+/CYVEZO}/Debug/net48
-if [ ! -f "$BIN/CYVEZO.exe" ] || [ -n "$(find 001_CYVEZO 002_pages stubs App.config CYVEZO.csproj -newer "$BIN/CYVEZO.exe" -type f | head -1)" ]; then
+if [ ! -f "$BIN/CYVEZO.exe" ] || [ -n "$(find src 展会看板 stubs App.config CYVEZO.csproj -newer "$BIN/CYVEZO.exe" -type f | head -1)" ]; then
   dotnet build CYVEZO.csproj -v q -nologo
 fi
 mkdir -p "$DB"
