@@ -719,10 +719,10 @@ namespace CYVEZO.Forms
             this.uiTextBox_YBBM.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.uiTextBox_YBBM.Location = new System.Drawing.Point(377, 258);
             this.uiTextBox_YBBM.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
+            this.InitializeProductLayout();
+            this.InitializeStorageLayout();
+            this.InitializePackageLayout();
+            this.InitializeFormLayout();
         }
     }
 }

@@ -10,7 +10,7 @@ public partial class DI_Origin_View : UIForm
 	/// <summary>
 	/// Hidden text boxes sit on the form itself, outside uiPanel3; layout resumes last.
 	/// </summary>
-	private void InitializeComponentPart5()
+	private void InitializeFormLayout()
 	{
 		((Control)this.uiLabel17).Name = "uiLabel17";
 		((Control)this.uiLabel17).Size = new Size(365, 35);

@@ -2,7 +2,7 @@ namespace CYVEZO.Forms
 {
     partial class DI_Origin_View
     {
-private void InitializeComponentPart4()
+private void InitializePackageLayout()
         {
             PKG33.MinimumSize = new System.Drawing.Size(1, 16);
             PKG33.Name = "PKG33";

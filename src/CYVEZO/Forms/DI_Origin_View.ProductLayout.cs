@@ -4,7 +4,7 @@ namespace CYVEZO.Forms
 {
     public partial class DI_Origin_View
     {
-        private void InitializeComponentPart2()
+        private void InitializeProductLayout()
         {
             ((System.Windows.Forms.Control)uiTextBox_YBBM).MinimumSize = new System.Drawing.Size(1, 16);
             ((System.Windows.Forms.Control)uiTextBox_YBBM).Name = "uiTextBox_YBBM";

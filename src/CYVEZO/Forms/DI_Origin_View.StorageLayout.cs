@@ -14,7 +14,7 @@ namespace CYVEZO.Forms
         /// <summary>
         /// Storage and packaging panels start collapsed; value cells accept integers or empty.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeStorageLayout()
         {
             this.DCL32.ShowText = false;
             this.DCL32.Size = new System.Drawing.Size(548, 25);

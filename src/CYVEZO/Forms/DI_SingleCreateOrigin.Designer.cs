@@ -727,10 +727,10 @@ namespace CYVEZO.Forms
             this.uiComboBox_SYQSFXYJXMJ.Size = new System.Drawing.Size(450, 25);
             this.uiComboBox_SYQSFXYJXMJ.Style = Sunny.UI.UIStyle.Custom;
             this.uiComboBox_SYQSFXYJXMJ.TabIndex = 78;
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
+            InitializeProductLayout();
+            InitializeStorageLayout();
+            InitializePackageLayout();
+            InitializeFormLayout();
         }
 
         #endregion

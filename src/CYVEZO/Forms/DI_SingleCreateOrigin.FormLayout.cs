@@ -4,7 +4,7 @@ namespace CYVEZO.Forms
 {
     public partial class DI_SingleCreateOrigin : UIForm
     {
-        private void InitializeComponentPart5()
+        private void InitializeFormLayout()
         {
             uiLabel22.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
             uiLabel22.Location = new System.Drawing.Point(933, 181);

@@ -12,7 +12,7 @@ namespace CYVEZO.Forms
         /// <summary>
         /// Rows 1–3 hold PKG1x–PKG3x; their quantity column allows empty or integers.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializePackageLayout()
         {
             uiTableLayoutPanel4.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 30F));
             uiTableLayoutPanel4.Controls.Add(this.uiPanel6, 3, 3);

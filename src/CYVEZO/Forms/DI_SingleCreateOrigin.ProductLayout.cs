@@ -33,7 +33,7 @@ namespace CYVEZO.Forms
         /// first property access throws NullReferenceException. Sections 1 and 6 start collapsed,
         /// and uiDatePicker_TSRQ starts at 1900-01-01.
         /// </summary>
-        private void InitializeComponentPart2() {
+        private void InitializeProductLayout() {
             this.uiComboBox_SYQSFXYJXMJ.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
             this.uiComboBox_SYQSFXYJXMJ.Watermark = "";
             this.uiComboBox_SYQSFXYJXMJ.SelectedIndexChanged += new System.EventHandler(this.uiComboBox_SYQSFXYJXMJ_SelectedIndexChanged);

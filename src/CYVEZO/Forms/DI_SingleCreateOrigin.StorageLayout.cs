@@ -28,7 +28,7 @@ namespace CYVEZO.Forms
         /// 设计器支持所需的方法 - 不要修改
         /// 使用代码编辑器修改此方法的内容。
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeStorageLayout()
         {
             this.btnDCL3.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.btnDCL3.Click += new System.EventHandler(this.btnDCL3_Click);
