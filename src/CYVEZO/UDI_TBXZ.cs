@@ -270,7 +270,7 @@ namespace CYVEZO
                 try
                 {
                     DataTable dataTable = new DataTable();
-                    dataTable = GetExcelData(fileName).Tables["[产品标识信息$]"];
+                    dataTable = ReadProductSheet(fileName).Tables["[产品标识信息$]"];
 
                     foreach (DataRow dr in dataTable.Rows)
                     {
@@ -412,7 +412,7 @@ namespace CYVEZO
                     #endregion
 
                     DataTable dataTable1 = new DataTable();
-                    dataTable1 = GetExcelData1(fileName).Tables["[包装标识信息$]"];
+                    dataTable1 = ReadPackageSheet(fileName).Tables["[包装标识信息$]"];
                     // The extra di column is added to the sheet's table, but the identifier used
                     // below comes from the identifier sheet lookup.
                     dataTable1.Columns.Add("di", typeof(string));
@@ -457,7 +457,7 @@ namespace CYVEZO
                     }
 
                     DataTable dataTable2 = new DataTable();
-                    dataTable2 = GetExcelData2(fileName).Tables["[存储或操作信息$]"];
+                    dataTable2 = ReadStorageSheet(fileName).Tables["[存储或操作信息$]"];
 
                     foreach (DataRow dr in dataTable2.Rows)
                     {
@@ -484,7 +484,7 @@ namespace CYVEZO
 
 
                     DataTable dataTable3 = new DataTable();
-                    dataTable3 = GetExcelData3(fileName).Tables["[临床尺寸信息$]"];
+                    dataTable3 = ReadClinicalSheet(fileName).Tables["[临床尺寸信息$]"];
 
                     foreach (DataRow dr in dataTable3.Rows)
                     {
@@ -530,7 +530,7 @@ namespace CYVEZO
         /// IMEX=1 reads mixed-type columns as text. The DataSet table is named with the brackets
         /// and $ included, so callers must use that exact key.
         /// </summary>
-        public static DataSet GetExcelData(string str)
+        public static DataSet ReadProductSheet(string str)
         {
 
             string strConn = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + str + ";Extended Properties='Excel 12.0;HDR=YES;IMEX=1;'";
@@ -544,9 +544,9 @@ namespace CYVEZO
             return set;
         }
         /// <summary>
-        /// Same as GetExcelData for the 包装标识信息 sheet. The file is opened again for each sheet.
+        /// Same as ReadProductSheet for the 包装标识信息 sheet. The file is opened again for each sheet.
         /// </summary>
-        public static DataSet GetExcelData1(string str)
+        public static DataSet ReadPackageSheet(string str)
         {
 
             string strConn = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + str + ";Extended Properties='Excel 12.0;HDR=YES;IMEX=1;'";
@@ -560,9 +560,9 @@ namespace CYVEZO
             return set;
         }
         /// <summary>
-        /// Same as GetExcelData for the 存储或操作信息 sheet.
+        /// Same as ReadProductSheet for the 存储或操作信息 sheet.
         /// </summary>
-        public static DataSet GetExcelData2(string str)
+        public static DataSet ReadStorageSheet(string str)
         {
 
             string strConn = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + str + ";Extended Properties='Excel 12.0;HDR=YES;IMEX=1;'";
@@ -576,9 +576,9 @@ namespace CYVEZO
             return set;
         }
         /// <summary>
-        /// Same as GetExcelData for the 临床尺寸信息 sheet.
+        /// Same as ReadProductSheet for the 临床尺寸信息 sheet.
         /// </summary>
-        public static DataSet GetExcelData3(string str)
+        public static DataSet ReadClinicalSheet(string str)
         {
 
             string strConn = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + str + ";Extended Properties='Excel 12.0;HDR=YES;IMEX=1;'";

@@ -513,8 +513,8 @@ namespace CYVEZO.Forms
                 try
                 {
                     DataTable sheet1 = new DataTable();
-                    // The lookup name must match the name given to Fill in GetExcelData.
-                    sheet1 = GetExcelData(path).Tables["[产品标识信息$]"];
+                    // The lookup name must match the name given to Fill in ReadProductSheet.
+                    sheet1 = ReadProductSheet(path).Tables["[产品标识信息$]"];
                     foreach (DataRow row in sheet1.Rows)
                     {
                         udi_Di.ZXXSDYCPBS = row["最小销售单元产品标识"].ToString();
@@ -611,7 +611,7 @@ namespace CYVEZO.Forms
                     }
 
                     DataTable sheet2 = new DataTable();
-                    sheet2 = GetExcelData1(path).Tables["[包装标识信息$]"];
+                    sheet2 = ReadPackageSheet(path).Tables["[包装标识信息$]"];
                     sheet2.Columns.Add("di", typeof(string));
                     foreach (DataRow row in sheet2.Rows)
                     {
@@ -660,7 +660,7 @@ namespace CYVEZO.Forms
                     }
 
                     DataTable sheet3 = new DataTable();
-                    sheet3 = GetExcelData2(path).Tables["[存储或操作信息$]"];
+                    sheet3 = ReadStorageSheet(path).Tables["[存储或操作信息$]"];
                     foreach (DataRow row in sheet3.Rows)
                     {
                         DataRow[] row2 = sheet1.Select("主键编号='" + row["主键编号"].ToString() + "'");
@@ -685,7 +685,7 @@ namespace CYVEZO.Forms
                     }
 
                     DataTable sheet4 = new DataTable();
-                    sheet4 = GetExcelData3(path).Tables["[临床尺寸信息$]"];
+                    sheet4 = ReadClinicalSheet(path).Tables["[临床尺寸信息$]"];
                     foreach (DataRow row in sheet4.Rows)
                     {
                         DataRow[] row2 = sheet1.Select("主键编号='" + row["主键编号"].ToString() + "'");
@@ -727,7 +727,7 @@ namespace CYVEZO.Forms
             }
         }
 
-        public static DataSet GetExcelData(string str)
+        public static DataSet ReadProductSheet(string str)
         {
 
             // HDR=YES takes the first row as column names, which the row lookups by header text
@@ -753,7 +753,7 @@ namespace CYVEZO.Forms
 
         }
 
-        public static DataSet GetExcelData1(string str)
+        public static DataSet ReadPackageSheet(string str)
         {
 
             string strConn = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + str + ";Extended Properties='Excel 12.0;HDR=YES;IMEX=1;'";
@@ -774,7 +774,7 @@ namespace CYVEZO.Forms
 
         }
 
-        public static DataSet GetExcelData2(string str)
+        public static DataSet ReadStorageSheet(string str)
         {
 
             string strConn = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + str + ";Extended Properties='Excel 12.0;HDR=YES;IMEX=1;'";
@@ -796,7 +796,7 @@ namespace CYVEZO.Forms
         }
 
 
-        public static DataSet GetExcelData3(string str)
+        public static DataSet ReadClinicalSheet(string str)
         {
 
             string strConn = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + str + ";Extended Properties='Excel 12.0;HDR=YES;IMEX=1;'";
