@@ -128,7 +128,7 @@ namespace CYVEZO
 
         }
         /// <summary>
-        /// Accumulator shared by queryBZMIddle's recursion; must be null before each top-level
+        /// Accumulator shared by queryBZMiddle's recursion; must be null before each top-level
         /// call.
         /// </summary>
         List<udi_di_devicepackage> package = null;
@@ -138,7 +138,7 @@ namespace CYVEZO
         /// list, so a caller must set package to null before each new top-level call. Never returns
         /// null once seeded; a level with no children yields only its own rows.
         /// </summary>
-        private List<Entitys.udi_di_devicepackage> queryBZMIddle(string x)
+        private List<Entitys.udi_di_devicepackage> queryBZMiddle(string x)
         {
 
             if (package == null)
@@ -160,7 +160,7 @@ namespace CYVEZO
 
                     // Depth-first: each child's descendants are appended right after that child,
                     // before its next sibling.
-                    queryBZMIddle(dp.BZCPBS);
+                    queryBZMiddle(dp.BZCPBS);
 
                 }
 
@@ -295,7 +295,7 @@ namespace CYVEZO
 
         /// <summary>
         /// Removes a packaging level and every level nested under it, together with their generated
-        /// barcode rows. The package cache is reset first because queryBZMIddle appends to it and
+        /// barcode rows. The package cache is reset first because queryBZMiddle appends to it and
         /// only seeds it while it is null; without the reset, rows from an earlier call would be
         /// deleted again. Returns false when nothing matched, which the menu shows as a failed
         /// delete.
@@ -305,7 +305,7 @@ namespace CYVEZO
             package = null;
             // The list starts with the level whose own identifier is x, followed by all levels
             // found under it, parent before child.
-            List<udi_di_devicepackage> tmp = queryBZMIddle(x);
+            List<udi_di_devicepackage> tmp = queryBZMiddle(x);
             if (tmp != null && tmp.Count > 0)
             {
 

@@ -124,7 +124,7 @@ namespace CYVEZO
         /// appends the rows whose inner-package identifier is x, going down the whole tree. Callers
         /// must set package to null first, or rows from an earlier call stay in the result.
         /// </summary>
-        private List<udi_di_devicepackage> queryBZMIddle(string x)
+        private List<udi_di_devicepackage> queryBZMiddle(string x)
         {
             if (package == null)
             {
@@ -142,7 +142,7 @@ namespace CYVEZO
                         // The return value is discarded here on purpose: the recursion appends
                         // into the shared package list. A package that refers back to one of its
                         // ancestors would recurse without end.
-                        this.queryBZMIddle(zx_bz.BZCPBS);
+                        this.queryBZMiddle(zx_bz.BZCPBS);
                     }
                 }
             }
@@ -234,7 +234,7 @@ namespace CYVEZO
             // The list holds x's own package rows plus every package nested below it, so the node
             // and its whole subtree are deleted. It is empty when x has no package rows at all,
             // and then the method returns false and deletes nothing.
-            List<udi_di_devicepackage> list = queryBZMIddle(x);
+            List<udi_di_devicepackage> list = queryBZMiddle(x);
             if (list != null && list.Count > 0)
             {
                 foreach (var item in list)
