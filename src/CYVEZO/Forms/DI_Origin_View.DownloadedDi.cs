@@ -15,7 +15,7 @@ namespace CYVEZO.Forms
         /// udi_Download_Di, disables the input panels, then loads up to three rows each of
         /// packaging, storage and clinical-size data.
         /// </summary>
-        private void DI_Info1()
+        private void ShowDownloadedDi()
         {
             // This one list is the data source for every yes/no box below. A bound field holding 1
             // shows 是 and 0 shows 否; any other value matches no item.

@@ -178,7 +178,7 @@ namespace CYVEZO.Forms {
             this.Load +=new EventHandler(DI_Origin_View_Load);
         }
         /// <summary>
-        /// Holds the udi_di row that the bindings below read from. DI_Info dereferences it without
+        /// Holds the udi_di row that the bindings below read from. ShowSavedDi dereferences it without
         /// a null check, so it is only called when the lookup found a row.
         /// </summary>
         private udi_di udi_Di { get; set; }
@@ -204,8 +204,8 @@ namespace CYVEZO.Forms {
             udi_Di = db.Queryable<udi_di>().Where(it=>it.ZXXSDYCPBS==di).First();
             if (udi_Di==null) {
                 udi_Download_Di = db.Queryable<udi_download_di>().Where(it => it.ZXXSDYCPBS == di).First();
-                DI_Info1();
-            } else DI_Info();
+                ShowDownloadedDi();
+            } else ShowSavedDi();
         }
 
         /// <summary>
@@ -213,7 +213,7 @@ namespace CYVEZO.Forms {
         /// then the child tables. Combo lists must exist before SelectedValue is bound, or the
         /// bound integers have no item to select.
         /// </summary>
-        private void DI_Info() {
+        private void ShowSavedDi() {
             #region 加载的组件
             // Yes/no list with 是 = 1 and 否 = 0. The stored flag columns must use these integers
             // for SelectedValue to find an item. The same list instance feeds every yes/no combo

@@ -163,19 +163,19 @@ namespace CYVEZO.Forms
             if(udi_Di == null)
             {
                 udi_Download_Di = db.Queryable<udi_download_di>().Where(it => it.ZXXSDYCPBS == di).First();
-                DI_Info1();
+                ShowDownloadedDi();
             }
             else
             {
-                DI_Info();
+                ShowSavedDi();
             }
         }
 
         /// <summary>
-        /// Fills the form from the local tables. DI_Info1 repeats these steps for the downloaded
+        /// Fills the form from the local tables. ShowDownloadedDi repeats these steps for the downloaded
         /// tables, so the two must change in step.
         /// </summary>
-        private void DI_Info()
+        private void ShowSavedDi()
         {
             List<combobox_Item> whether = new List<combobox_Item>() {
                 new combobox_Item() { displaymember = "是", valuemember = 1},
@@ -432,10 +432,10 @@ namespace CYVEZO.Forms
 
 
         /// <summary>
-        /// Mirror of DI_Info over the downloaded tables. It differs only in the entity types and in
+        /// Mirror of ShowSavedDi over the downloaded tables. It differs only in the entity types and in
         /// mapping carrier names to codes.
         /// </summary>
-        private void DI_Info1()
+        private void ShowDownloadedDi()
         {
             List<combobox_Item> whether = new List<combobox_Item>() {
                 new combobox_Item() { displaymember = "是", valuemember = 1},
