@@ -633,7 +633,7 @@ namespace CYVEZO.Forms
                 // View_udi_download_di is, or derives from, udi_download_di.
                 propertyInfo.SetValue(root, propertyInfo.GetValue(udi_Download_Di));
             }
-            root.Childrens = queryBZUnder1(root.ZXXSDYCPBS);
+            root.Childrens = queryBZUnderDownload(root.ZXXSDYCPBS);
             data.Add(root);
             ucDataGridView1.DataSource = data;
         }
@@ -642,7 +642,7 @@ namespace CYVEZO.Forms
         /// Builds the packaging levels from the downloaded package table, in the same way as
         /// queryBZUnder.
         /// </summary>
-        private List<View_udi_download_di> queryBZUnder1(string di)
+        private List<View_udi_download_di> queryBZUnderDownload(string di)
         {
             List<View_udi_download_di> childRens = null;
             var devicepackages = db.Queryable<udi_download_di_devicepackage>().Where(it => it.di == di).ToList();
@@ -658,7 +658,7 @@ namespace CYVEZO.Forms
                     };
                     // The same outward recursion as queryBZUnder, over the downloaded package
                     // table, so the same acyclic precondition applies.
-                    children.Childrens = queryBZUnder1(children.ZXXSDYCPBS);
+                    children.Childrens = queryBZUnderDownload(children.ZXXSDYCPBS);
                     childRens.Add(children);
                 }
             }
