@@ -44,7 +44,7 @@ namespace CYVEZO.Forms
         /// </summary>
         public string type { get; set; }
         /// <summary>
-        /// Shared accumulator for search_xjbz. Its columns are created once, and it must be cleared
+        /// Shared accumulator for SearchOuterPackages. Its columns are created once, and it must be cleared
         /// before each new search.
         /// </summary>
         private DataTable xjbz = new DataTable();
@@ -137,10 +137,10 @@ namespace CYVEZO.Forms
                     DbType = SqlSugar.DbType.MySql,
                     IsAutoCloseConnection = true
                 });
-                // Must run before search_xjbz, which appends into xjbz and returns that same
+                // Must run before SearchOuterPackages, which appends into xjbz and returns that same
                 // table.
                 xjbz.Clear();
-                DataTable result = search_xjbz(cdgvDI.Text);
+                DataTable result = SearchOuterPackages(cdgvDI.Text);
                 result.DefaultView.Sort = "BZCPBS ASC";
                 // Downloaded packaging rows are matched on their di column, while local ones come
                 // from the recursive search.
@@ -210,7 +210,7 @@ namespace CYVEZO.Forms
         /// x, then recurses on each one's own code. Example: with A in box B and B in carton C,
         /// searching A adds B, then C. Rows accumulate in xjbz across calls.
         /// </summary>
-        private DataTable search_xjbz(string x)
+        private DataTable SearchOuterPackages(string x)
         {
             // Columns are built only on the first call, because recursive calls reuse the same
             // table.
@@ -241,7 +241,7 @@ namespace CYVEZO.Forms
             {
                 foreach (DataRow item in dt.Rows)
                 {
-                    search_xjbz(item["BZCPBS"].ToString());
+                    SearchOuterPackages(item["BZCPBS"].ToString());
                 }
             }
             return xjbz;
