@@ -251,13 +251,13 @@ namespace CYVEZO
                 // comes from the RFID serial check instead. This return also skips the buffer
                 // discard below.
                 if (talbero_flag) return;
-                System.Threading.Thread t = new System.Threading.Thread(player);
+                System.Threading.Thread t = new System.Threading.Thread(PlayOkSound);
                 t.IsBackground = true;
                 t.Start();
             }
             else
             {
-                System.Threading.Thread t = new System.Threading.Thread(player2);
+                System.Threading.Thread t = new System.Threading.Thread(PlayErrorSound);
                 t.IsBackground = true;
                 t.Start();
             }
@@ -893,7 +893,7 @@ namespace CYVEZO
         /// <summary>
         /// 播放语音
         /// </summary>
-        private void player()
+        private void PlayOkSound()
         {
             SoundPlayer sp = new SoundPlayer();
             sp.SoundLocation = Application.StartupPath + "\\Prompt speech\\检验合格.wav";
@@ -904,7 +904,7 @@ namespace CYVEZO
         /// <summary>
         /// 播放语音
         /// </summary>
-        private void player2()
+        private void PlayErrorSound()
         {
             SoundPlayer sp2 = new SoundPlayer();
             sp2.SoundLocation = Application.StartupPath + "\\Prompt speech\\检验不合格.wav";
@@ -999,13 +999,13 @@ namespace CYVEZO
                         // When the RFID feature is on, an accepted scan ends this loop, and with
                         // it the network receive.
                         if (talbero_flag) return;
-                        System.Threading.Thread t = new System.Threading.Thread(player);
+                        System.Threading.Thread t = new System.Threading.Thread(PlayOkSound);
                         t.IsBackground = true;
                         t.Start();
                     }
                     else
                     {
-                        System.Threading.Thread t = new System.Threading.Thread(player2);
+                        System.Threading.Thread t = new System.Threading.Thread(PlayErrorSound);
                         t.IsBackground = true;
                         t.Start();
                     }
@@ -1202,14 +1202,14 @@ namespace CYVEZO
             // value plays the fail sound and shows an error.
             if (message != uiTextBox_udi_udi_sc_21.Text)
             {
-                Thread t = new Thread(player2);
+                Thread t = new Thread(PlayErrorSound);
                 t.IsBackground = true;
                 t.Start();
                 this.ShowErrorDialog("RFID序列号内容与UDI对应序列号内容不一致。校验失败，请检查！", false);
             }
             else
             {
-                Thread t = new Thread(player);
+                Thread t = new Thread(PlayOkSound);
                 t.IsBackground = true;
                 t.Start();
             }

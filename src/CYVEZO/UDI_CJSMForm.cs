@@ -311,13 +311,13 @@ namespace CYVEZO
                     // The prompt plays on a background thread so loading the wav file never holds
                     // up the serial thread, and it cannot keep the process alive after the form
                     // closes.
-                    Thread t1 = new Thread(player); // 创建线程用于播报
+                    Thread t1 = new Thread(PlayOkSound); // 创建线程用于播报
                     t1.IsBackground = true;
                     t1.Start();
                 }
                 else
                 {
-                    Thread t1 = new Thread(player2); // 创建线程用于播报
+                    Thread t1 = new Thread(PlayErrorSound); // 创建线程用于播报
                     t1.IsBackground = true;
                     t1.Start();
                 }
@@ -673,7 +673,7 @@ namespace CYVEZO
         /// <summary>
         /// 检验合格语音播报
         /// </summary>
-        private void player()
+        private void PlayOkSound()
         {
             System.Media.SoundPlayer sp = new System.Media.SoundPlayer();
             sp.SoundLocation = System.Windows.Forms.Application.StartupPath + "\\Prompt speech\\检验合格.wav";//加载音频文件（wav格式）
@@ -683,7 +683,7 @@ namespace CYVEZO
         /// <summary>
         /// 检验不合格语音播报
         /// </summary>
-        private void player2()
+        private void PlayErrorSound()
         {
             System.Media.SoundPlayer sp = new System.Media.SoundPlayer();
             sp.SoundLocation = System.Windows.Forms.Application.StartupPath + "\\Prompt speech\\检验不合格.wav";//加载音频文件（wav格式）

@@ -307,13 +307,13 @@ namespace CYVEZO.Forms
                 // without waiting for the wav file.
                 if (tempSuccess)
                 {
-                    Thread t = new Thread(player);
+                    Thread t = new Thread(PlayOkSound);
                     t.IsBackground = true;
                     t.Start();
                 }
                 else
                 {
-                    Thread t = new Thread(player2);
+                    Thread t = new Thread(PlayErrorSound);
                     t.IsBackground = true;
                     t.Start();
                 }
@@ -748,14 +748,14 @@ namespace CYVEZO.Forms
             return true;
         }
 
-        private void player()
+        private void PlayOkSound()
         {
             SoundPlayer s = new SoundPlayer();
             s.SoundLocation = Application.StartupPath + "\\Prompt speech\\正常.wav";
             s.Load();
             s.Play();
         }
-        private void player2()
+        private void PlayErrorSound()
         {
             SoundPlayer s = new SoundPlayer();
             s.SoundLocation = Application.StartupPath + "\\Prompt speech\\异常.wav";

@@ -303,13 +303,13 @@ namespace CYVEZO.Forms
                     }));
                     if (tempSuccess)
                     {
-                        Thread thread = new Thread(new ThreadStart(this.player));
+                        Thread thread = new Thread(new ThreadStart(this.PlayOkSound));
                         thread.IsBackground = true;
                         thread.Start();
                     }
                     else
                     {
-                        Thread thread = new Thread(new ThreadStart(this.player2));
+                        Thread thread = new Thread(new ThreadStart(this.PlayErrorSound));
                         thread.IsBackground = true;
                         thread.Start();
                     }
@@ -474,13 +474,13 @@ namespace CYVEZO.Forms
             scannerUtility.serialPort.DiscardInBuffer();
             if (tempSuccess)
             {
-                Thread thread = new Thread(new ThreadStart(this.player));
+                Thread thread = new Thread(new ThreadStart(this.PlayOkSound));
                 thread.IsBackground = true;
                 thread.Start();
             }
             else
             {
-                Thread thread = new Thread(new ThreadStart(this.player2));
+                Thread thread = new Thread(new ThreadStart(this.PlayErrorSound));
                 thread.IsBackground = true;
                 thread.Start();
             }
@@ -1016,7 +1016,7 @@ namespace CYVEZO.Forms
         }
 
 
-        private void player()
+        private void PlayOkSound()
         {
             //初始化
             SoundPlayer soundPlayer = new SoundPlayer();
@@ -1027,7 +1027,7 @@ namespace CYVEZO.Forms
             //播放
             soundPlayer.Play();
         }
-        private void player2()
+        private void PlayErrorSound()
         {
             //初始化
             SoundPlayer soundPlayer = new SoundPlayer();
@@ -1606,13 +1606,13 @@ namespace CYVEZO.Forms
                     }));
                     if (tempSuccess)
                     {
-                        Thread thread = new Thread(new ThreadStart(this.player));
+                        Thread thread = new Thread(new ThreadStart(this.PlayOkSound));
                         thread.IsBackground = true;
                         thread.Start();
                     }
                     else
                     {
-                        Thread thread = new Thread(new ThreadStart(this.player2));
+                        Thread thread = new Thread(new ThreadStart(this.PlayErrorSound));
                         thread.IsBackground = true;
                         thread.Start();
                     }

@@ -552,13 +552,13 @@ namespace CYVEZO.Forms
 
                     if(tempSuccess)
                     {
-                        Thread thread = new Thread(player);
+                        Thread thread = new Thread(PlayOkSound);
                         thread.IsBackground = true; // 设置为后台线程，以便程序退出时结束线程  
                         thread.Start();
                     }
                     else
                     {
-                        Thread thread = new Thread(player2);
+                        Thread thread = new Thread(PlayErrorSound);
                         thread.IsBackground = true; // 设置为后台线程，以便程序退出时结束线程  
                         thread.Start();
                     }

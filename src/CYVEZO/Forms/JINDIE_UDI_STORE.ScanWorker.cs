@@ -575,7 +575,7 @@ namespace CYVEZO.Forms
         /// <summary>
         /// 成功提示
         /// </summary>
-        private void player()
+        private void PlayOkSound()
         {
             System.Media.SoundPlayer player = new System.Media.SoundPlayer();
             // The file is read from a folder beside the executable, so the wav files have to ship
@@ -589,7 +589,7 @@ namespace CYVEZO.Forms
         /// <summary>
         /// 失败提示
         /// </summary>
-        private void player2()
+        private void PlayErrorSound()
         {
             System.Media.SoundPlayer player = new System.Media.SoundPlayer();
             // This is the same pattern as the success sound, with the error wav.

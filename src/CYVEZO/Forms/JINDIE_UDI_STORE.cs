@@ -411,13 +411,13 @@ namespace CYVEZO.Forms
                 {
                     // The sound plays on a background thread so the serial handler returns at once
                     // and the thread never keeps the process alive on exit.
-                    Thread myThread = new Thread(player);
+                    Thread myThread = new Thread(PlayOkSound);
                     myThread.IsBackground = true;
                     myThread.Start();
                 }
                 else
                 {
-                    Thread myThread = new Thread(player2);
+                    Thread myThread = new Thread(PlayErrorSound);
                     myThread.IsBackground = true;
                     myThread.Start();
                 }

@@ -687,7 +687,7 @@ namespace CYVEZO.Forms
         {
             Close();
         }
-        private void player()
+        private void PlayOkSound()
         {
             SoundPlayer sp1 = new SoundPlayer();
             // The prompt sounds are loaded from a folder next to the executable. Load blocks until
@@ -696,7 +696,7 @@ namespace CYVEZO.Forms
             sp1.Load();
             sp1.Play();
         }
-        private void player2()
+        private void PlayErrorSound()
         {
             SoundPlayer sp1 = new SoundPlayer();
             sp1.SoundLocation = Application.StartupPath + @"\Prompt speech\检验不合格.wav";

@@ -360,9 +360,9 @@ namespace CYVEZO.Forms
             {
                 // 出现异常，输出异常信息
                 Console.WriteLine("接收数据时出错: " + ex.Message);
-                // After a read error, player2 is started on a background thread so it does not
+                // After a read error, PlayErrorSound is started on a background thread so it does not
                 // keep the process alive.
-                Thread myThread2 = new Thread(player2);
+                Thread myThread2 = new Thread(PlayErrorSound);
                 myThread2.IsBackground = true;
                 myThread2.Start();
             }

@@ -449,7 +449,7 @@ namespace CYVEZO.Forms
             this.Close();
         }
 
-        private void player()
+        private void PlayOkSound()
         {
             var player = new SoundPlayer();
 
@@ -458,7 +458,7 @@ namespace CYVEZO.Forms
             player.Play();
         }
 
-        private void player2()
+        private void PlayErrorSound()
         {
             var player = new SoundPlayer();
 

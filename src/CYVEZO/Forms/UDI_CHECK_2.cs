@@ -349,7 +349,7 @@ namespace CYVEZO.Forms
                 Console.WriteLine("接收数据时出错: " + ex.Message);
                 // An error while reading plays the fail sound instead of a dialog, so the operator
                 // still hears that the scan did not go through.
-                Thread thread = new Thread(player2);
+                Thread thread = new Thread(PlayErrorSound);
                 thread.IsBackground = true;
                 thread.Start();
             }
@@ -571,12 +571,12 @@ namespace CYVEZO.Forms
             //判断是否合格
             if (result == true)
             {
-                thread = new System.Threading.Thread(player);
+                thread = new System.Threading.Thread(PlayOkSound);
                 errorCode = "合格";
             }
             else
             {
-                thread = new System.Threading.Thread(player2);
+                thread = new System.Threading.Thread(PlayErrorSound);
                 errorCode = "不合格";
             }
             thread.IsBackground = true;

@@ -149,7 +149,7 @@ namespace CYVEZO.Forms
                 Console.WriteLine("接收数据时出错: " + ex.Message);
                 // The error sound plays on its own background thread so the caller does not wait
                 // on file loading.
-                Thread thread = new Thread(new ThreadStart(player2));
+                Thread thread = new Thread(new ThreadStart(PlayErrorSound));
                 thread.IsBackground = true;
                 thread.Start();
             }
@@ -428,7 +428,7 @@ namespace CYVEZO.Forms
             }
         }
 
-        private void player()
+        private void PlayOkSound()
         {
             System.Media.SoundPlayer player = new System.Media.SoundPlayer();
             player.SoundLocation = System.Windows.Forms.Application.StartupPath + @"\Prompt speech\正常.wav";
@@ -436,7 +436,7 @@ namespace CYVEZO.Forms
             player.Play();
         }
 
-        private void player2()
+        private void PlayErrorSound()
         {
             System.Media.SoundPlayer player = new System.Media.SoundPlayer();
             player.SoundLocation = System.Windows.Forms.Application.StartupPath + @"\Prompt speech\异常.wav";

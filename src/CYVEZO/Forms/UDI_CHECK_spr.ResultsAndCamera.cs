@@ -145,14 +145,14 @@ namespace CYVEZO.Forms
             {
                 // The sound plays on a background thread so the UI thread is not blocked while the
                 // wav loads.
-                Thread thread = new Thread(new ThreadStart(this.player));
+                Thread thread = new Thread(new ThreadStart(this.PlayOkSound));
                 thread.IsBackground = true;
                 thread.Start();
                 this.errorCode = "合格";
             }
             else
             {
-                Thread thread = new Thread(new ThreadStart(this.player2));
+                Thread thread = new Thread(new ThreadStart(this.PlayErrorSound));
                 thread.IsBackground = true;
                 thread.Start();
                 this.errorCode = "不合格";
@@ -794,7 +794,7 @@ namespace CYVEZO.Forms
         #endregion 代码辅助方法
 
         #region 播放录音
-        private void player()
+        private void PlayOkSound()
         {
             System.Media.SoundPlayer soundPlayer = new System.Media.SoundPlayer();
             soundPlayer.SoundLocation = Application.StartupPath + "\\Prompt speech\\检验合格.wav";
@@ -803,7 +803,7 @@ namespace CYVEZO.Forms
             // missing wav file throws on this background thread.
             soundPlayer.Play();
         }
-        private void player2()
+        private void PlayErrorSound()
         {
             System.Media.SoundPlayer soundPlayer = new System.Media.SoundPlayer();
             soundPlayer.SoundLocation = Application.StartupPath + "\\Prompt speech\\检验不合格.wav";

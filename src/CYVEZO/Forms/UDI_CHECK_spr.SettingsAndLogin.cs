@@ -127,7 +127,7 @@ namespace CYVEZO.Forms
             try
             {
                 //以线程方式处理声音
-                Thread t = new Thread(new ThreadStart(player2));
+                Thread t = new Thread(new ThreadStart(PlayErrorSound));
                 t.IsBackground = true;
                 t.Start();
 

@@ -275,13 +275,13 @@ namespace CYVEZO.Forms
                     if (tempSuccess)
                     {
                         //开启声音播放
-                        Thread thread = new Thread(player);
+                        Thread thread = new Thread(PlayOkSound);
                         thread.IsBackground = true;
                         thread.Start();
                     }
                     else
                     {
-                        Thread thread = new Thread(player2);
+                        Thread thread = new Thread(PlayErrorSound);
                         thread.IsBackground = true;
                         thread.Start();
                     }
@@ -388,13 +388,13 @@ namespace CYVEZO.Forms
                 if (tempSuccess)
                 {
                     //开启声音播放
-                    Thread thread = new Thread(player);
+                    Thread thread = new Thread(PlayOkSound);
                     thread.IsBackground = true;
                     thread.Start();
                 }
                 else
                 {
-                    Thread thread = new Thread(player2);
+                    Thread thread = new Thread(PlayErrorSound);
                     thread.IsBackground = true;
                     thread.Start();
                 }
@@ -891,7 +891,7 @@ namespace CYVEZO.Forms
         /// <summary>
         /// 扫码正常时播放
         /// </summary>
-        private void player()
+        private void PlayOkSound()
         {
             SoundPlayer player = new SoundPlayer();
             player.SoundLocation = Application.StartupPath + "\\Prompt speech\\正常.wav";
@@ -901,7 +901,7 @@ namespace CYVEZO.Forms
         /// <summary>
         /// 扫码异常时播放
         /// </summary>
-        private void player2()
+        private void PlayErrorSound()
         {
             SoundPlayer player = new SoundPlayer();
             player.SoundLocation = Application.StartupPath + "\\Prompt speech\\异常.wav";
@@ -1427,13 +1427,13 @@ namespace CYVEZO.Forms
                     if (tempSuccess)
                     {
                         //开启声音播放
-                        Thread thread = new Thread(player);
+                        Thread thread = new Thread(PlayOkSound);
                         thread.IsBackground = true;
                         thread.Start();
                     }
                     else
                     {
-                        Thread thread = new Thread(player2);
+                        Thread thread = new Thread(PlayErrorSound);
                         thread.IsBackground = true;
                         thread.Start();
                     }
