@@ -364,7 +364,7 @@ namespace CYVEZO.Forms
                     {
                         // The error tone plays on a background thread so the UI thread is not
                         // blocked while the file loads and plays.
-                        var t = new Thread(player2);
+                        var t = new Thread(PlayErrorSound);
                         t.IsBackground = true;
                         t.Start();
 
@@ -407,7 +407,7 @@ namespace CYVEZO.Forms
             }
         }
 
-        void player()
+        void PlayOkSound()
         {
             System.Media.SoundPlayer player = new System.Media.SoundPlayer();
 
@@ -415,7 +415,7 @@ namespace CYVEZO.Forms
             player.Load();
             player.Play();
         }
-        void player2()
+        void PlayErrorSound()
         {
             System.Media.SoundPlayer player = new System.Media.SoundPlayer();
 
@@ -1542,7 +1542,7 @@ namespace CYVEZO.Forms
 
         private void AlarmOnScanFailure()
         {
-            var t = new Thread(player2);
+            var t = new Thread(PlayErrorSound);
             t.IsBackground = true;
             t.Start();
             try
