@@ -524,7 +524,7 @@ namespace CYVEZO.Forms
             foreach (var item in codeList)
             {
                 scannerUtility.Code = item;
-                if (!UpdateCK_STORE_SCK_DetailDataGridAAA(scannerUtility))
+                if (!HandleScannedCode(scannerUtility))
                 {
                     HideWaitForm();
                     return false;
@@ -534,7 +534,7 @@ namespace CYVEZO.Forms
             return true;
         }
 
-        private bool UpdateCK_STORE_SCK_DetailDataGridAAA(ScannerUtility scannerUtility)
+        private bool HandleScannedCode(ScannerUtility scannerUtility)
         {
             scannerUtility.Code = scannerUtility.Code.Replace("\r", "").Replace("\n", "");
             // In customer mode, the scan may be a bare serial number. If udi_udi_sc_detail has a

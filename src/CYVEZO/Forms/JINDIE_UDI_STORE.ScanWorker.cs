@@ -72,7 +72,7 @@ namespace CYVEZO.Forms
         /// <summary>
         /// 更新DataGridView数据
         /// </summary>
-        private bool UpdateCK_STORE_SCK_DetailDataGridAAA(ScannerUtility scannerUtility)
+        private bool HandleScannedCode(ScannerUtility scannerUtility)
         {
             #region 初始化变量
             // Scanners end a read with CR and/or LF; they are stripped so the code matches stored

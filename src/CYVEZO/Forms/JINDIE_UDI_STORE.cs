@@ -480,7 +480,7 @@ namespace CYVEZO.Forms
             {
 
                 scannerUtility.Code = tstr;
-                if (!UpdateCK_STORE_SCK_DetailDataGridAAA(scannerUtility))
+                if (!HandleScannedCode(scannerUtility))
                 {
                     // The wait form is hidden on every exit path after being shown.
                     HideWaitForm();

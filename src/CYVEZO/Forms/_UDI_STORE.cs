@@ -444,7 +444,7 @@ namespace CYVEZO.Forms
             foreach (var item in code_list)
             {
                 scannerUtility.Code = item;
-                if (!UpdateCK_STORE_SCK_DetailDataGridAAA(scannerUtility))
+                if (!HandleScannedCode(scannerUtility))
                 {
                     HideWaitForm();
                     return false;
@@ -453,7 +453,7 @@ namespace CYVEZO.Forms
             HideWaitForm();
             return true;
         }
-        private bool UpdateCK_STORE_SCK_DetailDataGridAAA(ScannerUtility scannerUtility)
+        private bool HandleScannedCode(ScannerUtility scannerUtility)
         {
             scannerUtility.Code = scannerUtility.Code.Replace("\r", "").Replace("\n", "");
             // A code counts as a parent package when any udi_udi_sc_detail row names it as parent.
