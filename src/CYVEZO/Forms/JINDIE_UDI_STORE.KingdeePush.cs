@@ -121,11 +121,11 @@ namespace CYVEZO.Forms
             this.ShowWaitForm("正在同步金蝶关联单");
             if (flag == 1)
             {
-                await PushForward1();
+                await PushProductReceipt();
             }
             else if (flag == -1)
             {
-                await PushForward2();
+                await PushSalesOutbound();
             }
 
             this.HideWaitForm();
@@ -155,7 +155,7 @@ namespace CYVEZO.Forms
             }
             return true;
         }
-        private async System.Threading.Tasks.Task PushForward1()
+        private async System.Threading.Tasks.Task PushProductReceipt()
         {
             try
             {
@@ -278,7 +278,7 @@ namespace CYVEZO.Forms
             }
         }
 
-        private async System.Threading.Tasks.Task PushForward2()
+        private async System.Threading.Tasks.Task PushSalesOutbound()
         {
             try
             {
