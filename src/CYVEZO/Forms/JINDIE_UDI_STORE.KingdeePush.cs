@@ -439,7 +439,7 @@ namespace CYVEZO.Forms
                     cdgvJDSheet.ShowFilter = false;
                     cdgvJDSheet.FilterColumnName = "单号";
                     cdgvJDSheet.DataGridView.Init();
-                    LoadJDSheetList1();
+                    LoadProductionOrders();
                 }
                 else if (flag == -1)
                 {
@@ -452,7 +452,7 @@ namespace CYVEZO.Forms
                     cdgvJDSheet.ShowFilter = false;
                     cdgvJDSheet.FilterColumnName = "单号";
                     cdgvJDSheet.DataGridView.Init();
-                    LoadJDSheetList2();
+                    LoadSalesOrders();
                 }
                 //加载表格
                 udv1.Columns.Clear();
@@ -471,7 +471,7 @@ namespace CYVEZO.Forms
         /// Runs as async void, so errors must be caught inside; anything escaping the try would not
         /// reach the caller.
         /// </summary>
-        private async void LoadJDSheetList1()
+        private async void LoadProductionOrders()
         {
             // 重建连接
             try
@@ -561,10 +561,10 @@ namespace CYVEZO.Forms
             }
         }
         /// <summary>
-        /// Same flow as LoadJDSheetList1, but for sales orders; errors must be caught inside
+        /// Same flow as LoadProductionOrders, but for sales orders; errors must be caught inside
         /// because the method is async void.
         /// </summary>
-        private async void LoadJDSheetList2()
+        private async void LoadSalesOrders()
         {
             // 重建连接
             try
