@@ -21,7 +21,7 @@ namespace CYVEZO.Forms
         /// <summary>
         /// 金蝶接口查询生产任务单
         /// </summary>
-        private async void JindieSearch1()
+        private async void SearchProductionOrderLines()
         {
             //统一定义方法异常爆错，造成程序进程关闭，整体try{}catch{};
             try
@@ -468,7 +468,7 @@ namespace CYVEZO.Forms
         /// <summary>
         /// 金蝶接口查询销售订单
         /// </summary>
-        private async void JindieSearch2()
+        private async void SearchSalesOrderLines()
         {
             //统一定义方法异常爆错，造成程序进程关闭，整体try{}catch{};
             try

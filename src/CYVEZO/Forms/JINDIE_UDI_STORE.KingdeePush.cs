@@ -683,11 +683,11 @@ namespace CYVEZO.Forms
             txtPTSheet2.Text = "";
             if (flag == 1)
             {
-                JindieSearch1();
+                SearchProductionOrderLines();
             }
             else if(flag == -1)
             {
-                JindieSearch2();
+                SearchSalesOrderLines();
             }
         }
     }
