@@ -118,7 +118,7 @@ namespace CYVEZO.Forms
             uiDataGridView1.AddColumn("UDI", "HY_CK_STORE_SCK_DETAIL_UDI", 100, DataGridViewContentAlignment.MiddleCenter, true);
             uiDataGridView1.AddColumn("最小包装单元", "HY_CK_STORE_SCK_DETAIL_DI", 100, DataGridViewContentAlignment.MiddleCenter, true);
             uiDataGridView1.AddColumn("包装比", "HY_CK_STORE_SCK_DETAIL_INOUT", 100, DataGridViewContentAlignment.MiddleCenter, true);
-            // The ratio column is hidden but still read by UpdateQty and UpdateQty1, which look it
+            // The ratio column is hidden but still read by UpdateQty and UpdateQtyAfterDelete, which look it
             // up by the name "包装比". Renaming it breaks those sums.
             uiDataGridView1.Columns["包装比"].HeaderText = "内包装数量计算比";
             uiDataGridView1.Columns["包装比"].Visible = false;
@@ -1050,7 +1050,7 @@ namespace CYVEZO.Forms
         /// has its detail rows removed. It walks backwards so removal does not shift rows not yet
         /// visited.
         /// </summary>
-        private void UpdateQty1(string udi)
+        private void UpdateQtyAfterDelete(string udi)
         {
             int sum = 0;
             string outboxudi = udi;
@@ -1108,7 +1108,7 @@ namespace CYVEZO.Forms
                 string v = uiDataGridView1.SelectedRows[0].Cells[0].Value.ToString();
                 int amout = uiDataGridView1.SelectedRows[0].Cells["数量"].Value.ToString().ToInt();
                 // A row with count 1 is removed together with its matching detail row. Other
-                // counts only drop the scan row and let UpdateQty1 recompute or remove the package
+                // counts only drop the scan row and let UpdateQtyAfterDelete recompute or remove the package
                 // total.
                 if (amout==1)
                 {
@@ -1129,7 +1129,7 @@ namespace CYVEZO.Forms
 
                 uiDataGridView1.Rows.RemoveAt(uiDataGridView1.SelectedIndex);
 
-                UpdateQty1(v);
+                UpdateQtyAfterDelete(v);
             }
         }
 

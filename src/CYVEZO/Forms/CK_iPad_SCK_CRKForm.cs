@@ -1238,7 +1238,7 @@ namespace CYVEZO.Forms
             uiTextBox_SJRKSL.Text = cK_STORE_SCK_DetailModelList.Sum(it => it.HY_CK_STORE_SCK_DETAIL_Count).ToString();
         }
 
-        private void UpdateQty1(string udi)
+        private void UpdateQtyAfterDelete(string udi)
         {
             int num = 0;
             string outboxudi = udi;
@@ -1306,7 +1306,7 @@ namespace CYVEZO.Forms
                 string udi = uiDataGridView1.SelectedRows[0].Cells[0].Value.ToString();
                 int cnt = uiDataGridView1.SelectedRows[0].Cells["数量"].Value.ToString().ToInt();
                 // A package row with count 1 is removed together with its matching detail row. Any
-                // other count leaves the details, which are then recounted by UpdateQty1.
+                // other count leaves the details, which are then recounted by UpdateQtyAfterDelete.
                 if (cnt == 1)
                 {
                     for (int j = 0; j < uiDataGridView2.Rows.Count; j++)
@@ -1325,7 +1325,7 @@ namespace CYVEZO.Forms
                     }
                 }
                 uiDataGridView1.Rows.RemoveAt(uiDataGridView1.SelectedIndex);
-                UpdateQty1(udi);
+                UpdateQtyAfterDelete(udi);
             }
         }
 

@@ -249,7 +249,7 @@ namespace CYVEZO.Forms
             }
             uiTextBox_SJRKSL.Text = cK_STORE_SCK_DetailModelList.Sum(it => it.HY_CK_STORE_SCK_DETAIL_Count).ToString();
         }
-        private void UpdateQty1(string udi)
+        private void UpdateQtyAfterDelete(string udi)
         {
             int quantity = 0;
             string outboxudi = udi;
@@ -337,7 +337,7 @@ namespace CYVEZO.Forms
                     }
                 }
                 uiDataGridView1.Rows.RemoveAt(uiDataGridView1.SelectedIndex);
-                UpdateQty1(udi);
+                UpdateQtyAfterDelete(udi);
 
             }
         }

@@ -1122,7 +1122,7 @@ namespace CYVEZO.Forms
         /// Same calculation as UpdateQty but used after a deletion. Every matching detail row is
         /// updated, and rows are removed when the count drops to 0.
         /// </summary>
-        private void UpdateQty1(string udi)
+        private void UpdateQtyAfterDelete(string udi)
         {
             int count = 0;
             HashSet<string> updateList = new HashSet<string>();
@@ -1210,7 +1210,7 @@ namespace CYVEZO.Forms
             uiDataGridView1.Rows.RemoveAt(uiDataGridView1.SelectedIndex);
             //修改数量
             string outboxudi = selectRows;
-            UpdateQty1(outboxudi);
+            UpdateQtyAfterDelete(outboxudi);
         }
 
         private void uiDataGridView2_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
