@@ -84,7 +84,7 @@ namespace CYVEZO.Tests
 
         static Process Scanner()
         {
-            string port = "/tmp/h83-jdy-scanner" + ++opened;
+            string port = "/tmp/cyvezo-scanner-kingdee" + ++opened;
             Labels.SetSetting("udi_store_port", port);
             var p = Process.Start(new ProcessStartInfo("bash", "\"" + Path.Combine(Path.GetDirectoryName(Here()), "../../stubs/devices/scanner.sh") + "\" " + port) { UseShellExecute = false, RedirectStandardInput = true });
             for (int i = 0; i < 50 && !File.Exists(port); i++) Thread.Sleep(100);

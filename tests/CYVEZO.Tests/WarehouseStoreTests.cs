@@ -16,7 +16,7 @@ namespace CYVEZO.Tests
     // and 库存记录 (CK_iPad_Store_SCK_DetailForm).
     public class WarehouseStoreTests : IClassFixture<DbFixture>
     {
-        const string Port = "/tmp/h8b-store-scanner", Gs = "\\x1d";
+        const string Port = "/tmp/cyvezo-scanner-store", Gs = "\\x1d";
         readonly DbFixture db;
 
         public WarehouseStoreTests(DbFixture db)
