@@ -169,8 +169,7 @@ namespace Entitys
         /// </summary>
         private String _UserNameCRK;
         /// <summary>
-        /// This property has no table column. It is filled only by joined queries, so a plain load
-        /// of this table leaves it null.
+        /// Stored in its own column: the name of the user who scanned the row.
         /// </summary>
         public String UserNameCRK
         {
@@ -186,8 +185,7 @@ namespace Entitys
         /// </summary>
         private String _SaleOrderNo;
         /// <summary>
-        /// Like UserNameCRK, this property is filled only by queries that join in the sales order
-        /// and is null otherwise.
+        /// Stored in its own column: the order number the row was scanned for.
         /// </summary>
         public String SaleOrderNo
         {
