@@ -99,13 +99,13 @@ namespace 展会看板.pages
             doughnutOption.Series.Add(series);
             uiDoughnutChart1.SetOption(doughnutOption);
 
-            uiDataGridView1.DataSource= GetDataForDataGridView1();
+            uiDataGridView1.DataSource= GetWorkOrderRows();
         }
 
         #region 定义 dataSource
 
         // DataGridView1 数据模型
-        public class DataModel1
+        public class WorkOrderRow
         {
             public string? 序号 { get; set; }
             public string? 工单号 { get; set; }
@@ -114,15 +114,15 @@ namespace 展会看板.pages
             public string? 已完成 { get; set; }
             public string? 总数量 { get; set; }
         }
-        private List<DataModel1> GetDataForDataGridView1()
+        private List<WorkOrderRow> GetWorkOrderRows()
         {
-            var dataList = new List<DataModel1>();
+            var dataList = new List<WorkOrderRow>();
             // Rows cycle by i % 3: 1 gives in progress at 5 of 10, 2 gives not started at 0, and 0
             // gives finished at 10. For example, i = 3 gives work order "A003", finished, "100%".
             for (int i = 1; i <= 200; i++)
             {
                 // D3 pads to three digits: i = 7 gives "A007", and i = 200 gives "A200".
-                dataList.Add(new DataModel1
+                dataList.Add(new WorkOrderRow
                 {
                     序号 = i.ToString(),
                     工单号 = $"A{i:D3}",
@@ -136,20 +136,20 @@ namespace 展会看板.pages
         }
 
         // DataGridView2 数据模型
-        public class DataModel2
+        public class CustomerOrderRow
         {
             public string? 序号 { get; set; }
             public string? 客户名称 { get; set; }
             public string? 本月订单量 { get; set; }
             public string? 上月订单量 { get; set; }
         }
-        private List<DataModel2> GetDataForDataGridView2()
+        private List<CustomerOrderRow> GetCustomerOrderRows()
         {
-            var dataList = new List<DataModel2>();
+            var dataList = new List<CustomerOrderRow>();
             // Order counts scale with the row number: i = 5 gives 50 this month and 40 last month.
             for (int i = 1; i <= 200; i++)
             {
-                dataList.Add(new DataModel2
+                dataList.Add(new CustomerOrderRow
                 {
                     序号 = i.ToString(),
                     客户名称 = $"客户{i:D3}",
