@@ -16,7 +16,7 @@ namespace CYVEZO.Forms
         /// <summary>
         ///  字符串添加，主要是内部电脑端扫描打印时，不一样的地方，该类的存在是 为了在软件升级后可以自动添加必须要的数据项目
         /// </summary>
-        private void stringAdd()
+        private void AddMissingTemplateFields()
         {
             SqlSugar.SqlSugarClient db = new SqlSugar.SqlSugarClient(new SqlSugar.ConnectionConfig()
             {
@@ -30,10 +30,10 @@ namespace CYVEZO.Forms
             // present and is not inserted again.
             dt = db.Queryable<ysdtemplateinfo>().OrderBy(it => it.TemplateId).ToDataTable();
 
-            bool BL = false;
-            bool LX = false;
-            bool ID = false;
-            bool NO = false;
+            bool productionDate = false;
+            bool expiryDate = false;
+            bool sterilizationDate = false;
+            bool sterilizationBatch = false;
             bool number = false;
             bool version = false;
             bool inner = false;
@@ -67,10 +67,10 @@ namespace CYVEZO.Forms
             // missing and gets a new row. An empty table leaves every flag false.
             foreach (DataRow dr in dt.Rows)
             {
-                if (dr["TmpFL"].ToString() == "生产日期(yyyyMMdd)") { BL = true; }
-                if (dr["TmpFL"].ToString() == "失效日期(yyyyMMdd)") { LX = true; }
-                if (dr["TmpFL"].ToString() == "灭菌日期(yyyyMMdd)") { ID = true; }
-                if (dr["TmpFL"].ToString() == "灭菌批号") { NO = true; }
+                if (dr["TmpFL"].ToString() == "生产日期(yyyyMMdd)") { productionDate = true; }
+                if (dr["TmpFL"].ToString() == "失效日期(yyyyMMdd)") { expiryDate = true; }
+                if (dr["TmpFL"].ToString() == "灭菌日期(yyyyMMdd)") { sterilizationDate = true; }
+                if (dr["TmpFL"].ToString() == "灭菌批号") { sterilizationBatch = true; }
                 if (dr["TmpFL"].ToString() == "项目数量(30)") { number = true; }
                 if (dr["TmpFL"].ToString() == "软件版本号(8012)") { version = true; }
                 if (dr["TmpFL"].ToString() == "公司内部信息(91)") { inner = true; }
@@ -103,7 +103,7 @@ namespace CYVEZO.Forms
             // These four date and sterilisation fields, plus PI and the UDI code without serial
             // number, are added whenever they are missing. No permission or feature setting is
             // checked for them.
-            if (!BL)
+            if (!productionDate)
             {
                 // Each insert opens its own connection from the same app setting. The SqlSugar
                 // client above is used only for the read. Each row gets a fresh GUID as its ID and
@@ -120,7 +120,7 @@ namespace CYVEZO.Forms
             }
 
 
-            if (!LX)
+            if (!expiryDate)
             {
                 MySqlConnection sqlconn = new MySqlConnection(ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString());
                 MySqlCommand sqlcmd = new MySqlCommand("insert into ysdtemplateInfo (ID,TemplateID,TmpFL) values (@ID,@TemplateID,@TmpFL)", sqlconn);
@@ -132,7 +132,7 @@ namespace CYVEZO.Forms
                 sqlconn.Close();
             }
 
-            if (!ID)
+            if (!sterilizationDate)
             {
                 MySqlConnection sqlconn = new MySqlConnection(ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString());
                 MySqlCommand sqlcmd = new MySqlCommand("insert into ysdtemplateInfo (ID,TemplateID,TmpFL) values (@ID,@TemplateID,@TmpFL)", sqlconn);
@@ -144,7 +144,7 @@ namespace CYVEZO.Forms
                 sqlconn.Close();
             }
 
-            if (!NO)
+            if (!sterilizationBatch)
             {
                 MySqlConnection sqlconn = new MySqlConnection(ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString());
                 MySqlCommand sqlcmd = new MySqlCommand("insert into ysdtemplateInfo (ID,TemplateID,TmpFL) values (@ID,@TemplateID,@TmpFL)", sqlconn);

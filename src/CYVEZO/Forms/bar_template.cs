@@ -40,7 +40,7 @@ namespace CYVEZO.Forms
         /// </summary>
         private void bar_template_Load(object sender, EventArgs e)
         {
-            stringAdd();
+            AddMissingTemplateFields();
             SqlSugarClient cen = new SqlSugarClient(new ConnectionConfig()
             { ConnectionString = ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString() + @"Old Guids=true;", DbType = SqlSugar.DbType.MySql, IsAutoCloseConnection = true });
             dt = cen.Queryable<ysdtemplateinfo>().OrderBy(it => it.TemplateId).ToDataTable();
