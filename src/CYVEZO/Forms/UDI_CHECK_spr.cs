@@ -498,7 +498,7 @@ namespace CYVEZO.Forms
             {
                 // The image channel uses fixed ports 15354 and 15355 on the same camera IP, not
                 // the configured UDI port.
-                _imageClient.Connect(cameraIp, 15354, 15355);
+                _imageClient.Connect(cameraIp, SVConst.CommandPort, SVConst.ImagePort);
                 connected = true;
                 this.ShowSuccessTip($"相机连接成功！(UDI端口: {_tcpClient.serverPort}, 图片端口: 15355)", 1000, true);
                 btnOpenNetPort.Text = "断开连接";

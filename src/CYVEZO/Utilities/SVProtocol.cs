@@ -135,14 +135,14 @@ namespace CYVEZO.Utilities
                 // Drops everything up to and including the first 0x1d. If the separator is missing
                 // or is the last byte, the bytes are kept whole.
                 case SVDataType.File:
-                    int fi = IndexOf(bytes, 0x1d);
+                    int fi = IndexOf(bytes, SVConst.GS);
                     p.BinaryData = (fi >= 0 && fi + 1 < bytes.Length) ? Slice(bytes, fi + 1, bytes.Length - fi - 1) : bytes;
                     break;
                 // Splits at the first 0x1d, with JSON before it and image after it. For 7B 7D 1D
                 // FF D8, JsonData is 7B 7D and ImageData is FF D8. Without a separator everything
                 // is image.
                 case SVDataType.JSONImage:
-                    int ji = IndexOf(bytes, 0x1d);
+                    int ji = IndexOf(bytes, SVConst.GS);
                     if (ji >= 0)
                     {
                         p.JsonData = Slice(bytes, 0, ji);
@@ -151,7 +151,7 @@ namespace CYVEZO.Utilities
                     else p.ImageData = bytes;
                     break;
                 case SVDataType.JSONBin:
-                    int jbi = IndexOf(bytes, 0x1d);
+                    int jbi = IndexOf(bytes, SVConst.GS);
                     if (jbi >= 0)
                     {
                         p.JsonData = Slice(bytes, 0, jbi);
@@ -299,7 +299,7 @@ namespace CYVEZO.Utilities
         /// Returns at once. The outcome arrives as Connected or Disconnected on a background
         /// thread, so form handlers must marshal to the UI thread.
         /// </summary>
-        public void Connect(string ip, ushort commandPort = 15354, ushort imagePort = 15355)
+        public void Connect(string ip, ushort commandPort = SVConst.CommandPort, ushort imagePort = SVConst.ImagePort)
         {
             // Closing any earlier session and resetting both flags lets one instance reconnect and
             // report a disconnect again.
