@@ -198,7 +198,7 @@ namespace CYVEZO.Forms
 
             if (ConfigurationManager.AppSettings["UserName"].ToString() != "tester01")
             {
-                ((Control)txtTest).Visible = false;
+                txtTest.Visible = false;
             }
             if(AttributeModule.GetCompanyAttrValue("功能权限", "多功能相机") == "Y")
             {
@@ -592,7 +592,7 @@ namespace CYVEZO.Forms
             // The leading spaces act as a pause before speaking. The "1." to "7." replacements
             // only hit literal digit-dot text, and the item labels here are already written in
             // words.
-            synth.SpeakAsync("                    " + ((Control)TC).Text.Replace("1.", "          第一项 ").Replace("2.", " 第二项 ")
+            synth.SpeakAsync("                    " + TC.Text.Replace("1.", "          第一项 ").Replace("2.", " 第二项 ")
                 .Replace("3.", " 第三项 ").Replace("4.", " 第四项 ").Replace("5.", " 第五项 ").Replace("6.", " 第六项 ")
                 .Replace("7.", " 第七项 "));
         }
