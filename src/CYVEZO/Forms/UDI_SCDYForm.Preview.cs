@@ -122,25 +122,21 @@ namespace CYVEZO.Forms
                     // from s_list, and the same values go on every label; a field whose b_ flag is
                     // off stays "".
                     string CPMCTYMC = "";
-                    bool b_CPMCTYMC = this.b_CPMCTYMC;
                     if (b_CPMCTYMC)
                     {
                         CPMCTYMC = AnalysisUDI.GetUDIInfo(this.udi_Udi_Sc_DetailList[0].udi_udi_sc_detail_01, "CPMCTYMC");
                     }
                     string GGXH = "";
-                    bool b_GGXH = this.b_GGXH;
                     if (b_GGXH)
                     {
                         GGXH = AnalysisUDI.GetUDIInfo(this.udi_Udi_Sc_DetailList[0].udi_udi_sc_detail_01, "GGXH");
                     }
                     string ZCZBHHZBAPZBH = "";
-                    bool b_ZCZBHHZBAPZBH = this.b_ZCZBHHZBAPZBH;
                     if (b_ZCZBHHZBAPZBH)
                     {
                         ZCZBHHZBAPZBH = AnalysisUDI.GetUDIInfo(this.udi_Udi_Sc_DetailList[0].udi_udi_sc_detail_01, "ZCZBHHZBAPZBH");
                     }
                     string BZNHXYJCPBSSL = "";
-                    bool b_BZNHXYJCPBSSL = this.b_BZNHXYJCPBSSL;
                     if (b_BZNHXYJCPBSSL)
                     {
                         BZNHXYJCPBSSL = AnalysisUDI.GetUDIInfo(this.udi_Udi_Sc_DetailList[0].udi_udi_sc_detail_01, "BZNHXYJCPBSSL");
@@ -325,25 +321,21 @@ namespace CYVEZO.Forms
                 // As in the selected-row print, these values come from the first entry of
                 // udi_Udi_Sc_DetailList and are shared by every label.
                 string CPMCTYMC = "";
-                bool b_CPMCTYMC = this.b_CPMCTYMC;
                 if (b_CPMCTYMC)
                 {
                     CPMCTYMC = AnalysisUDI.GetUDIInfo(this.udi_Udi_Sc_DetailList[0].udi_udi_sc_detail_01, "CPMCTYMC");
                 }
                 string GGXH = "";
-                bool b_GGXH = this.b_GGXH;
                 if (b_GGXH)
                 {
                     GGXH = AnalysisUDI.GetUDIInfo(this.udi_Udi_Sc_DetailList[0].udi_udi_sc_detail_01, "GGXH");
                 }
                 string ZCZBHHZBAPZBH = "";
-                bool b_ZCZBHHZBAPZBH = this.b_ZCZBHHZBAPZBH;
                 if (b_ZCZBHHZBAPZBH)
                 {
                     ZCZBHHZBAPZBH = AnalysisUDI.GetUDIInfo(this.udi_Udi_Sc_DetailList[0].udi_udi_sc_detail_01, "ZCZBHHZBAPZBH");
                 }
                 string BZNHXYJCPBSSL = "";
-                bool b_BZNHXYJCPBSSL = this.b_BZNHXYJCPBSSL;
                 if (b_BZNHXYJCPBSSL)
                 {
                     BZNHXYJCPBSSL = AnalysisUDI.GetUDIInfo(this.udi_Udi_Sc_DetailList[0].udi_udi_sc_detail_01, "BZNHXYJCPBSSL");
