@@ -43,7 +43,7 @@ namespace CYVEZO.Bean
         /// The domain shares the token's expiry, so it is unavailable whenever the token is stale,
         /// even if it was set.
         /// </summary>
-        public static string GetDoMain()
+        public static string GetDomain()
         {
             if (string.IsNullOrEmpty(_doMain) || DateTime.Now >= _expireTime)
             {

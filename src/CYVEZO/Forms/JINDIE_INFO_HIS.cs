@@ -83,7 +83,7 @@ namespace CYVEZO.Forms
             jindie = new jindie(appKey, clientSecret, clientId);
             if (TokenManager.IsTokenValid())
             {
-                doMain = TokenManager.GetDoMain();
+                doMain = TokenManager.GetDomain();
                 appToken = TokenManager.GetToken();
             }
             else
@@ -288,7 +288,7 @@ namespace CYVEZO.Forms
                 jindie = new jindie(appKey, clientSecret, clientId);
                 if (TokenManager.IsTokenValid())
                 {
-                    doMain = TokenManager.GetDoMain();
+                    doMain = TokenManager.GetDomain();
                     appToken = TokenManager.GetToken();
                 }
                 else
@@ -480,7 +480,7 @@ namespace CYVEZO.Forms
                 jindie = new jindie(appKey, clientSecret, clientId);
                 if (TokenManager.IsTokenValid())
                 {
-                    doMain = TokenManager.GetDoMain();
+                    doMain = TokenManager.GetDomain();
                     appToken = TokenManager.GetToken();
                 }
                 else
@@ -582,7 +582,7 @@ namespace CYVEZO.Forms
                 jindie = new jindie(appKey, clientSecret, clientId);
                 if (TokenManager.IsTokenValid())
                 {
-                    doMain = TokenManager.GetDoMain();
+                    doMain = TokenManager.GetDomain();
                     appToken = TokenManager.GetToken();
                 }
                 else
@@ -694,7 +694,7 @@ namespace CYVEZO.Forms
                 jindie = new jindie(appKey, clientSecret, clientId);
                 if (TokenManager.IsTokenValid())
                 {
-                    doMain = TokenManager.GetDoMain();
+                    doMain = TokenManager.GetDomain();
                     appToken = TokenManager.GetToken();
                 }
                 else
@@ -1096,7 +1096,7 @@ namespace CYVEZO.Forms
                 jindie = new jindie(appKey, clientSecret, clientId);
                 if (TokenManager.IsTokenValid())
                 {
-                    doMain = TokenManager.GetDoMain();
+                    doMain = TokenManager.GetDomain();
                     appToken = TokenManager.GetToken();
                 }
                 else

@@ -32,7 +32,7 @@ namespace CYVEZO.Forms
                 // authorization requests are skipped until the cached entry expires.
                 if (TokenManager.IsTokenValid())
                 {
-                    doMain = TokenManager.GetDoMain();
+                    doMain = TokenManager.GetDomain();
                     appToken = TokenManager.GetToken();
                 }
                 else
@@ -481,7 +481,7 @@ namespace CYVEZO.Forms
                 // obtained by either search serves the other one.
                 if (TokenManager.IsTokenValid())
                 {
-                    doMain = TokenManager.GetDoMain();
+                    doMain = TokenManager.GetDomain();
                     appToken = TokenManager.GetToken();
                 }
                 else

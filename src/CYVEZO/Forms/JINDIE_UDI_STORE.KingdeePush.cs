@@ -163,7 +163,7 @@ namespace CYVEZO.Forms
                 if (TokenManager.IsTokenValid())
                 {
                     // 使用缓存的 token
-                    doMain = TokenManager.GetDoMain();
+                    doMain = TokenManager.GetDomain();
                     appToken = TokenManager.GetToken();
 
                 }
@@ -286,7 +286,7 @@ namespace CYVEZO.Forms
                 if (TokenManager.IsTokenValid())
                 {
                     // 使用缓存的 token
-                    doMain = TokenManager.GetDoMain();
+                    doMain = TokenManager.GetDomain();
                     appToken = TokenManager.GetToken();
 
                 }
@@ -480,7 +480,7 @@ namespace CYVEZO.Forms
                 if (TokenManager.IsTokenValid())
                 {
                     // 使用缓存的 token
-                    doMain = TokenManager.GetDoMain();
+                    doMain = TokenManager.GetDomain();
                     appToken = TokenManager.GetToken();
 
                 }
@@ -573,7 +573,7 @@ namespace CYVEZO.Forms
                 if (TokenManager.IsTokenValid())
                 {
                     // 使用缓存的 token
-                    doMain = TokenManager.GetDoMain();
+                    doMain = TokenManager.GetDomain();
                     appToken = TokenManager.GetToken();
                 }
                 else
