@@ -199,7 +199,7 @@ namespace CYVEZO.Forms
                                 stringBuilder.Clear();
                                 if (!uc_net_mode)
                                 {
-                                    NewFunction(strIncoming0);
+                                    ShowPhotoGradeAndSize(strIncoming0);
                                     // Only this read is finished here; the listener keeps
                                     // receiving further photo messages.
                                     continue;
@@ -274,7 +274,7 @@ namespace CYVEZO.Forms
 
         }
 
-        private void NewFunction(string strIncoming)
+        private void ShowPhotoGradeAndSize(string strIncoming)
         {
             photo_level = "";
             photo_width_height = "";
