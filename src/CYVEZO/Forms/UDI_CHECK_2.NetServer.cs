@@ -22,7 +22,7 @@ namespace CYVEZO.Forms
 {
     public partial class UDI_CHECK_2 : UIForm
     {
-        private void GetNewRowImagePathBy1()
+        private void AddNewestImagePath()
         {
             // An empty folder path means no image source is set.
             if (SS5.Text == "") return;

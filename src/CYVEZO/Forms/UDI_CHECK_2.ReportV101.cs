@@ -471,7 +471,7 @@ namespace CYVEZO.Forms
         {
             if (SS5.Text != "")
             {
-                GetNewRowImagePathBy1();
+                AddNewestImagePath();
             }
 
             int mode = 2;

@@ -176,7 +176,7 @@ namespace CYVEZO.Forms
             {
                 // When an image folder is set, the newest image created since setImageTime is
                 // added to imagePathList.
-                GetNewRowImagePathBy1();
+                AddNewestImagePath();
             }
             // mode 2 is the value stored for every record written by this screen.
             int num = 2;
@@ -813,7 +813,7 @@ namespace CYVEZO.Forms
         #endregion
         // 方法：获取最新的图片路径
 
-        private void GetNewRowImagePathBy1()
+        private void AddNewestImagePath()
         {
             if (SS5.Text == "") return;
             DirectoryInfo dirInfo = new DirectoryInfo(SS5.Text);
