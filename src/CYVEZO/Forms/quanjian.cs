@@ -403,7 +403,7 @@ namespace CYVEZO.Forms
                     printSerialPort1.Write("~PP\r\n");
                     if (得实.Checked)
                     {
-                        stopToDeShi();
+                        PausePrinterFeed();
                     }
                 }
             }
@@ -501,7 +501,7 @@ namespace CYVEZO.Forms
                         printSerialPort1.Write("~PP\r\n");
                         if (得实.Checked)
                         {
-                            stopToDeShi();
+                            PausePrinterFeed();
                         }
                     }
                 }
@@ -700,7 +700,7 @@ namespace CYVEZO.Forms
         /// <summary>
         /// 暂停出纸
         /// </summary>
-        private void stopToDeShi()
+        private void PausePrinterFeed()
         {
             // The pause bytes go to the system default printer, not to the serial printer port.
             string printerName = new System.Drawing.Printing.PrinterSettings().PrinterName;  // 默认打印机名称
