@@ -275,11 +275,11 @@ namespace CYVEZO.Forms
         {
 
             //禁止跨线程操作  要调用this.btnA.Invoke()
-            this.BeginInvoke(new EventHandler(Sp2_Receiving)); //通知SP_Receiving 进行消息的处理
+            this.BeginInvoke(new EventHandler(CameraPort2_Receiving)); //通知SP_Receiving 进行消息的处理
 
         }
 
-        private void Sp2_Receiving(object sender, EventArgs e)
+        private void CameraPort2_Receiving(object sender, EventArgs e)
         {
             string incomingData = "";
             string strIncoming = "";
