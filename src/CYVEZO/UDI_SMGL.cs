@@ -299,7 +299,7 @@ namespace CYVEZO
                         var info = AnalysisUDI.AnalysisUDIString(strIncoming);
                         // A code with no serial (UID_21) fills every inner slot at once, because
                         // one code stands for the whole quantity. isNoSN records that count so
-                        // updateGlgx writes a single row with a proportion.
+                        // UpdateBindings writes a single row with a proportion.
                         if (info.UID_21 == null)
                         {
                             for (int i = 0; i < int.Parse(dengji.Rows[0]["sl"].ToString()); i++)
@@ -350,7 +350,7 @@ namespace CYVEZO
                             {
                                 if (CheckBindDPI())
                                 {
-                                    updateGlgx();
+                                    UpdateBindings();
                                     ShowSuccessTip("关联成功！");
                                 }
                             }
@@ -381,7 +381,7 @@ namespace CYVEZO
                     {
                         if (CheckBindDPI())
                         {
-                            updateGlgx();
+                            UpdateBindings();
                             ShowSuccessTip("关联成功！");
                         }
                     }
@@ -493,7 +493,7 @@ namespace CYVEZO
                 return true;
             }
         }
-        private void updateGlgx()
+        private void UpdateBindings()
         {
             using (MySqlConnection conn = new MySqlConnection(ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString()))
             {
