@@ -266,7 +266,7 @@ namespace CYVEZO
                         }
                         else
                         {
-                            if (pchecking(strIncoming))
+                            if (OuterCodeIsFree(strIncoming))
                             {
                                 treeView1.Nodes[0].Text = strIncoming;
                             }
@@ -294,7 +294,7 @@ namespace CYVEZO
                             return;
                         }
                     }
-                    if (checking(strIncoming))
+                    if (InnerCodeIsFree(strIncoming))
                     {
                         var info = AnalysisUDI.AnalysisUDIString(strIncoming);
                         // A code with no serial (UID_21) fills every inner slot at once, because
@@ -343,7 +343,7 @@ namespace CYVEZO
                     }
                     else
                     {
-                        if (pchecking(strIncoming))
+                        if (OuterCodeIsFree(strIncoming))
                         {
                             treeView1.Nodes[0].Text = strIncoming;
                             try
@@ -398,7 +398,7 @@ namespace CYVEZO
         /// Returns false when the inner code already has a parent, so one inner code cannot be
         /// bound twice.
         /// </summary>
-        private bool checking(string strIncoming)
+        private bool InnerCodeIsFree(string strIncoming)
         {
             using (MySqlConnection conn = new MySqlConnection(ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString()))
             {
@@ -474,7 +474,7 @@ namespace CYVEZO
         /// Returns false when any row already names this code as its parent, so an outer code is
         /// bound only once.
         /// </summary>
-        private bool pchecking(string strIncoming)
+        private bool OuterCodeIsFree(string strIncoming)
         {
             using (MySqlConnection conn = new MySqlConnection(ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString()))
             {
