@@ -393,21 +393,21 @@ namespace CYVEZO.Forms
             // makes it connect out to the laser. The saved default is 服务端, so by default it dials
             // out.
             if (btnMode3.Text == "客户端")
-                StartServer3();
+                StartLaserServer();
             else
-                StartToServer3();
+                ConnectLaser();
             btnConnect3.FillColor = Color.FromArgb(110, 190, 40);
         }
 
         //开始服务（服务端）
-        private void StartServer3()
+        private void StartLaserServer()
         {
             IPAddress ip = IPAddress.Parse(txtIP3.Text);
             int port = int.Parse(txtPort3.Text);
 
             // Stopping first closes any earlier client and listener before the port is bound
             // again.
-            StopServer3(); // 确保启动前状态干净
+            StopLaserServer(); // 确保启动前状态干净
 
             listener3 = new TcpListener(ip, port);
             // Address reuse lets the port be bound again right after a previous listener stopped.
@@ -415,7 +415,7 @@ namespace CYVEZO.Forms
             listener3.Start();
         
             LogMessage("服务已启动，等待连接...", 3);
-            // This is set only after Start succeeds. StopServer3 above cleared it.
+            // This is set only after Start succeeds. StopLaserServer above cleared it.
             isRunning3 = true;
 
             // 启动接受客户端线程
@@ -460,11 +460,11 @@ namespace CYVEZO.Forms
                                     // handled as one complete reply. A reply split across two
                                     // reads counts twice.
                                     stringBuilder3.Clear();  // 清空StringBuilder
-                                    // This runs off the receive thread. ResultAll3 marshals its
+                                    // This runs off the receive thread. HandleLaserReply marshals its
                                     // logging back through Invoke.
                                     Task.Run(() =>
                                     {
-                                        ResultAll3(strIncoming);
+                                        HandleLaserReply(strIncoming);
                                     });                                }
                                 Thread.Sleep(100);
                             }
@@ -479,13 +479,13 @@ namespace CYVEZO.Forms
                 {
                     // Any exit from the loops closes the client and listener and clears
                     // isRunning3.
-                    StopServer3(); // 非正常退出时清理
+                    StopLaserServer(); // 非正常退出时清理
                 }
             }).Start();
         }
 
         //关闭服务
-        private void StopServer3()
+        private void StopLaserServer()
         {
             // The flag is cleared first so the listener threads leave their loops before the
             // sockets close.
@@ -496,7 +496,7 @@ namespace CYVEZO.Forms
         }
 
         //开始服务（客户端）
-        private async void StartToServer3()
+        private async void ConnectLaser()
         {
             IPAddress ip = IPAddress.Parse(txtIP3.Text);
             int port = int.Parse(txtPort3.Text);
@@ -542,7 +542,7 @@ namespace CYVEZO.Forms
                                             stringBuilder3.Clear();  // 清空StringBuilder
                                             this.Invoke((Action)(() =>{LogMessage(">>接收数据: " + data, 3);}));
                                             // Only the first reply to SwitchDoc is read here.
-                                            // Anything after it is left for Sp_ReceivingAsync3.
+                                            // Anything after it is left for ReceiveLaserAsync.
                                             break;
                                         }
                                         Thread.Sleep(100);
@@ -560,7 +560,7 @@ namespace CYVEZO.Forms
                             }
                         });
                     }
-                    await Task.Run(() => Sp_ReceivingAsync3());
+                    await Task.Run(() => ReceiveLaserAsync());
                 }
             }
             catch (Exception ex)
@@ -570,7 +570,7 @@ namespace CYVEZO.Forms
         }
 
         //接收数据（客户端）
-        private void Sp_ReceivingAsync3()
+        private void ReceiveLaserAsync()
         {
             try
             {
@@ -602,7 +602,7 @@ namespace CYVEZO.Forms
                             this.Invoke((Action)(() =>
                             {
                                 //处理接收的数据
-                                ResultAll3(strIncoming);
+                                HandleLaserReply(strIncoming);
                             }));
                         }
                         Thread.Sleep(100);
@@ -621,7 +621,7 @@ namespace CYVEZO.Forms
         }
 
         //功能处理
-        private void ResultAll3(string strIncoming)
+        private void HandleLaserReply(string strIncoming)
         {
             this.Invoke((Action)(() =>
             {
@@ -691,12 +691,12 @@ namespace CYVEZO.Forms
             config.AppSettings.Settings["Res_IP01"].Value = cdgvIP01.Text;
             config.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
-            StartToServer0();
+            ConnectPlc();
             btnConnect0.FillColor = Color.FromArgb(110, 190, 40);
         }
 
         //开始服务
-        private async void StartToServer0()
+        private async void ConnectPlc()
         {
             //指定类型和IP地址
             try
@@ -720,7 +720,7 @@ namespace CYVEZO.Forms
                 }
                 // Polling starts even when the connect failed. Read errors then raise the
                 // disconnect warning.
-                await Task.Run(() => Sp_ReceivingAsync0());
+                await Task.Run(() => ReceivePlcAsync());
             }
             catch (Exception)
             {
@@ -730,7 +730,7 @@ namespace CYVEZO.Forms
         }
 
         //PLC监控
-        private void Sp_ReceivingAsync0()
+        private void ReceivePlcAsync()
         {
             try
             {
