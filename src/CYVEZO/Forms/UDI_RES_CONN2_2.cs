@@ -434,21 +434,21 @@ namespace CYVEZO.Forms
                 config.Save(ConfigurationSaveMode.Modified);
                 ConfigurationManager.RefreshSection("appSettings");
                 if (btnMode3.Text == "客户端")
-                    StartServer3();
+                    StartLaserServer();
                 else
-                    StartToServer3();
+                    ConnectLaser();
                 btnConnect3.FillColor = Color.FromArgb(110, 190, 40);
             }
         }
 
-        private void StartServer3()
+        private void StartLaserServer()
         {
             IPAddress ip = IPAddress.Parse(txtIP3.Text);
             int port = int.Parse(txtPort3.Text);
 
             // Any earlier listener and connection are stopped first, so the port is free to be
             // bound again.
-            StopServer3();
+            StopLaserServer();
 
             listener3 = new TcpListener(ip, port);
             // ReuseAddress lets the listener rebind a port still held by a recently closed socket.
@@ -499,7 +499,7 @@ namespace CYVEZO.Forms
                                     stringBuilder3.Clear();
                                     _ = Task.Run(() =>
                                     {
-                                        ResultAll3(received);
+                                        HandleLaserReply(received);
                                     });
                                 }
                                 Thread.Sleep(100);
@@ -514,12 +514,12 @@ namespace CYVEZO.Forms
                 }
                 finally
                 {
-                    StopServer3();
+                    StopLaserServer();
                 }
             }).Start();
         }
 
-        private void StopServer3()
+        private void StopLaserServer()
         {
             isRunning3 = false;
             stream3?.Close();
@@ -528,7 +528,7 @@ namespace CYVEZO.Forms
         }
 
 
-        private async void StartToServer3()
+        private async void ConnectLaser()
         {
             IPAddress ip3 = IPAddress.Parse(txtIP3.Text);
             int port3 = int.Parse(txtPort3.Text);
@@ -582,7 +582,7 @@ namespace CYVEZO.Forms
                                             }));
                                             // Only the first reply to the switch command is
                                             // consumed here. Later data is left for
-                                            // Sp_ReceivingAsync3.
+                                            // ReceiveLaserAsync.
                                             break;
                                         }
                                         Thread.Sleep(100);
@@ -603,7 +603,7 @@ namespace CYVEZO.Forms
 
                     // The receive loop runs on a pool thread until the connection drops or all
                     // codes are acknowledged.
-                    await Task.Run(() => Sp_ReceivingAsync3());
+                    await Task.Run(() => ReceiveLaserAsync());
                 }
             }
             catch (Exception ex)
@@ -612,7 +612,7 @@ namespace CYVEZO.Forms
             }
         }
 
-        private void Sp_ReceivingAsync3()
+        private void ReceiveLaserAsync()
         {
             try
             {
@@ -636,10 +636,10 @@ namespace CYVEZO.Forms
                             stringBuilder3.Append(data);
                             var strIncoming = stringBuilder3.ToString();
                             stringBuilder3.Clear();
-                            // ResultAll3 changes a control, so it is marshalled to the UI thread.
+                            // HandleLaserReply changes a control, so it is marshalled to the UI thread.
                             this.Invoke(new Action(() =>
                             {
-                                ResultAll3(strIncoming);
+                                HandleLaserReply(strIncoming);
                             }));
                         }
                         Thread.Sleep(100);
@@ -659,7 +659,7 @@ namespace CYVEZO.Forms
             }
         }
 
-        private void ResultAll3(string strIncoming)
+        private void HandleLaserReply(string strIncoming)
         {
             this.Invoke(new Action(() =>
             {
@@ -694,7 +694,7 @@ namespace CYVEZO.Forms
         private byte[] BuildResponsePacket()
         {
             // Codes go out with a ";;" terminator and are encoded as UTF-8. currentIndex3 is
-            // advanced only by ResultAll3 when the marker replies, so without a reply the same
+            // advanced only by HandleLaserReply when the marker replies, so without a reply the same
             // code is sent again on the next trigger.
             var content = strIncomingAll2[currentIndex3] + ";;";
             this.Invoke(new Action(() =>
@@ -727,13 +727,13 @@ namespace CYVEZO.Forms
                 config.Save(ConfigurationSaveMode.Modified);
                 ConfigurationManager.RefreshSection("appSettings");
 
-                StartServer4();
+                ConnectCamera();
 
                 btnConnect4.FillColor = Color.FromArgb(110, 190, 40);
             }
         }
 
-        private async void StartServer4()
+        private async void ConnectCamera()
         {
             IPAddress ip4 = IPAddress.Parse(txtIP4.Text);
             int port4 = int.Parse(txtPort4.Text);
@@ -748,7 +748,7 @@ namespace CYVEZO.Forms
                     LogMessage($"建立网络连接: {txtIP4.Text}", 4);
 
                     stream4 = client4.GetStream();
-                    await Task.Run(() => Sp_ReceivingAsync4());
+                    await Task.Run(() => ReceiveCameraAsync());
                 }
             }
             catch
@@ -758,7 +758,7 @@ namespace CYVEZO.Forms
 
         }
 
-        private void Sp_ReceivingAsync4()
+        private void ReceiveCameraAsync()
         {
             try
             {
@@ -792,7 +792,7 @@ namespace CYVEZO.Forms
                             // thread.
                             this.Invoke(new Action(() =>
                             {
-                                ProcessReceivedData4(strIncoming);
+                                HandleCameraReply(strIncoming);
                             }));
                         }
                         Thread.Sleep(100);
@@ -812,7 +812,7 @@ namespace CYVEZO.Forms
             }
         }
 
-        private void ProcessReceivedData4(string strIncoming)
+        private void HandleCameraReply(string strIncoming)
         {
 
             // The camera reply is compared with the expected code after every "NG" is stripped
@@ -848,7 +848,7 @@ namespace CYVEZO.Forms
             string content = "start";
             byte[] sendData = Encoding.UTF8.GetBytes(content);
             // The camera is started with the plain ASCII text "start". Its reply arrives in
-            // Sp_ReceivingAsync4.
+            // ReceiveCameraAsync.
             stream4.Write(sendData, 0, sendData.Length);
             this.Invoke(new Action(() =>
             {
@@ -871,13 +871,13 @@ namespace CYVEZO.Forms
                 config.Save(ConfigurationSaveMode.Modified);
                 ConfigurationManager.RefreshSection("appSettings");
 
-                StartToServer0();
+                ConnectPlc();
 
                 btnConnect0.FillColor = Color.FromArgb(110, 190, 40);
             }
         }
 
-        private async void StartToServer0()
+        private async void ConnectPlc()
         {
             try
             {
@@ -917,7 +917,7 @@ namespace CYVEZO.Forms
                     // result is skipped silently.
                     LogMessage($"PLC连接失败: {connectResult.Message}", 0, 1);
                 }
-                await Task.Run(() => Sp_ReceivingAsync0());
+                await Task.Run(() => ReceivePlcAsync());
             }
 
             catch(Exception)
@@ -927,7 +927,7 @@ namespace CYVEZO.Forms
 
         }
 
-        private void Sp_ReceivingAsync0()
+        private void ReceivePlcAsync()
         {
             try
             {
@@ -997,7 +997,7 @@ namespace CYVEZO.Forms
                 }
                 // The marker is sent a code from the third trigger on, and the camera is started
                 // from the fourth. Each light goes Off while its reply is awaited and is set On
-                // again by ResultAll3 or ProcessReceivedData4. Past the code count a light stays
+                // again by HandleLaserReply or HandleCameraReply. Past the code count a light stays
                 // On, so the timer can still finish. Example with 10 codes: step 3 turns the laser
                 // light Off and step 4 turns the camera light Off. Steps 11 and up leave both
                 // lights On.
