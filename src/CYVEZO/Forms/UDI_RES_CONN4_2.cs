@@ -512,9 +512,9 @@ namespace CYVEZO.Forms
             config.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
 
-            StartToServer1();
+            ConnectRfidWriter();
         }
-        private async void StartToServer1()
+        private async void ConnectRfidWriter()
         {
             try
             {
@@ -537,7 +537,7 @@ namespace CYVEZO.Forms
                     LogMessage($"建立网络连接: {txtIP1.Text}", 1);
                     // The receive loop runs on a pool thread until the client reports disconnected
                     // or a read throws.
-                    await Task.Run(() => Sp_ReceivingAsync1());
+                    await Task.Run(() => ReceiveRfidWriterAsync());
                 }
             }
             catch
@@ -545,7 +545,7 @@ namespace CYVEZO.Forms
                 ShowErrorDialog("网口配置错误，请检查！");
             }
         }
-        private void Sp_ReceivingAsync1()
+        private void ReceiveRfidWriterAsync()
         {
             try
             {
@@ -564,7 +564,7 @@ namespace CYVEZO.Forms
                             {
                                 byte[] receivedData = new byte[bytesRead];
                                 Array.Copy(data, receivedData, bytesRead);
-                                ProcessReceivedData1(receivedData);
+                                HandleRfidWriterReply(receivedData);
                             }
                         }
                         Thread.Sleep(100);
@@ -582,7 +582,7 @@ namespace CYVEZO.Forms
             }
 
         }
-        private void ProcessReceivedData1(byte[] data) /// RFID1
+        private void HandleRfidWriterReply(byte[] data) /// RFID1
         {
             // The reply status sits in byte 3. Frames of 3 bytes or fewer are treated as status 0
             // and fall to the default branch. For status 0x01, byte 4 carries the error code.
@@ -687,9 +687,9 @@ namespace CYVEZO.Forms
             config.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
 
-            StartToServer2();
+            ConnectRfidReader();
         }
-        private async void StartToServer2()
+        private async void ConnectRfidReader()
         {
             try
             {
@@ -706,7 +706,7 @@ namespace CYVEZO.Forms
 
                     LogMessage($"建立网络连接: {txtIP2.Text}", 2);
 
-                    await Task.Run(() => Sp_ReceivingAsync2());
+                    await Task.Run(() => ReceiveRfidReaderAsync());
                 }
             }
             catch
@@ -714,7 +714,7 @@ namespace CYVEZO.Forms
                 ShowErrorDialog("网口配置错误，请检查！");
             }
         }
-        private void Sp_ReceivingAsync2()
+        private void ReceiveRfidReaderAsync()
         {
             try
             {
@@ -730,7 +730,7 @@ namespace CYVEZO.Forms
                             {
                                 byte[] receivedData = new byte[bytesRead];
                                 Array.Copy(data, receivedData, bytesRead);
-                                ProcessReceivedData2(receivedData);
+                                HandleRfidReaderReply(receivedData);
                             }
                         }
                         Thread.Sleep(100);
@@ -747,15 +747,15 @@ namespace CYVEZO.Forms
                 LogMessage("服务错误: " + ex.Message, 2, 1);
             }
         }
-        private void ProcessReceivedData2(byte[] data) /// RFID2
+        private void HandleRfidReaderReply(byte[] data) /// RFID2
         {
             // Same frame layout as writer 1, but 0x20 marks a successful read. Every non-success
-            // path below rejects the current item the same way ReadData2 does on a mismatch: M20.2
+            // path below rejects the current item the same way ReadRfidReaderData does on a mismatch: M20.2
             // pulse, blank slot, SN added to strIncomingAllE, index advanced.
             switch (data.Length > 3 ? data[3] : (byte)0)
             {
                 case 0x20: // 读取成功
-                    ReadData2(data);
+                    ReadRfidReaderData(data);
                     break;
                 case 0x01: // 异常
                     if (data.Length > 4 && data[4] == 0x83)
@@ -810,7 +810,7 @@ namespace CYVEZO.Forms
             ///后解绑 =>关键 内容读取/改写
             uiLight2.State = UILightState.On;
         }
-        private void ReadData2(byte[] data)
+        private void ReadRfidReaderData(byte[] data)
         {
             // The reply carries its content length in byte 8 and the content from byte 9. The
             // length is clamped to what actually arrived, so a short frame cannot read past the
@@ -887,22 +887,22 @@ namespace CYVEZO.Forms
             // The button text chooses the role. "客户端" opens a local listener and accepts one
             // connection at a time, while any other text connects out to the device.
             if (btnMode3.Text == "客户端")
-                StartServer3();
+                StartLaserServer();
             else
-                StartToServer3();
+                ConnectLaser();
             btnConnect3.FillColor = Color.FromArgb(110, 190, 40);
         }
-        #region StartServer3 - listener3
-        private void StartServer3()
+        #region StartLaserServer - listener3
+        private void StartLaserServer()
         {
             IPAddress ip3 = IPAddress.Parse(txtIP3.Text);
             int port3 = int.Parse(txtPort3.Text);
 
             // 停止服务
-            StopServer3();
+            StopLaserServer();
 
             listener3 = new TcpListener(ip3, port3);
-            // ReuseAddress lets the listener rebind right after StopServer3 closed the previous
+            // ReuseAddress lets the listener rebind right after StopLaserServer closed the previous
             // one on the same port.
             listener3.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             listener3.Start();
@@ -953,7 +953,7 @@ namespace CYVEZO.Forms
                                     // 使用新的线程来处理接收到的数据
                                     Task.Run(() =>
                                     {
-                                        ResultAll3(strIncoming);
+                                        HandleLaserReply(strIncoming);
                                     });
                                 }
                                 Thread.Sleep(100);
@@ -968,11 +968,11 @@ namespace CYVEZO.Forms
                 }
                 finally
                 {
-                    StopServer3();
+                    StopLaserServer();
                 }
             }).Start();
         }
-        private void StopServer3()
+        private void StopLaserServer()
         {
             isRunning3 = false;
             stream3?.Close();
@@ -980,8 +980,8 @@ namespace CYVEZO.Forms
             listener3?.Stop();
         }
         #endregion
-        #region StartToServer3 - client3
-        private async void StartToServer3()
+        #region ConnectLaser - client3
+        private async void ConnectLaser()
         {
             IPAddress ip3 = IPAddress.Parse(txtIP3.Text);
             int port3 = int.Parse(txtPort3.Text);
@@ -1066,7 +1066,7 @@ namespace CYVEZO.Forms
                         });
                     }
 
-                    await Task.Run(() => Sp_ReceivingAsync3());
+                    await Task.Run(() => ReceiveLaserAsync());
                 }
             }
             catch (Exception ex)
@@ -1074,7 +1074,7 @@ namespace CYVEZO.Forms
                 LogMessage("服务错误: " + ex.Message, 3, 1);
             }
         }
-        private void Sp_ReceivingAsync3()
+        private void ReceiveLaserAsync()
         {
             try
             {
@@ -1104,7 +1104,7 @@ namespace CYVEZO.Forms
                             stringBuilder3.Clear();
                             this.Invoke(new Action(() =>
                             {
-                                ResultAll3(data);
+                                HandleLaserReply(data);
                             }));
                         }
                         Thread.Sleep(100);
@@ -1126,7 +1126,7 @@ namespace CYVEZO.Forms
         /// Any reply from the laser counts as completion of the current position. Its content is
         /// only logged.
         /// </summary>
-        private void ResultAll3(string strIncoming)
+        private void HandleLaserReply(string strIncoming)
         {
             this.Invoke(new Action(() =>
             {
@@ -1200,10 +1200,10 @@ namespace CYVEZO.Forms
             ConfigurationManager.RefreshSection("appSettings");
 
 
-            StartServer4();
+            ConnectCamera();
             btnConnect4.FillColor = Color.FromArgb(110, 190, 40);
         }
-        private async void StartServer4()
+        private async void ConnectCamera()
         {
             IPAddress ip4 = IPAddress.Parse(txtIP4.Text);
             int port4 = int.Parse(txtPort4.Text);
@@ -1220,7 +1220,7 @@ namespace CYVEZO.Forms
                     await client4.ConnectAsync(ip4, port4);
                     LogMessage("建立网络连接: " + txtIP4.Text, 4);
                     stream4 = client4.GetStream();
-                    await Task.Run(() => Sp_ReceivingAsync4());
+                    await Task.Run(() => ReceiveCameraAsync());
                 }
             }
             catch
@@ -1230,7 +1230,7 @@ namespace CYVEZO.Forms
 
 
         }
-        private void Sp_ReceivingAsync4()
+        private void ReceiveCameraAsync()
         {
             try
             {
@@ -1273,7 +1273,7 @@ namespace CYVEZO.Forms
                             stringBuilder4.Clear();
                             this.Invoke(new Action(() =>
                             {
-                                ProcessReceivedData4(data);
+                                HandleCameraReply(data);
                             }));
                         }
                         Thread.Sleep(100);
@@ -1290,7 +1290,7 @@ namespace CYVEZO.Forms
                 LogMessage("服务错误: " + ex.Message, 4, 1);
             }
         }
-        private void ProcessReceivedData4(string strIncoming)
+        private void HandleCameraReply(string strIncoming)
         {
             // "NG" is removed before comparing, so the camera result "NG" + SN still counts as
             // matching the expected SN. A blanked slot only matches an empty camera result.
@@ -1349,10 +1349,10 @@ namespace CYVEZO.Forms
             config.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
 
-            StartToServer0();
+            ConnectPlc();
             btnConnect0.FillColor = Color.FromArgb(110, 190, 40);
         }
-        private async void StartToServer0()
+        private async void ConnectPlc()
         {
             try
             {
@@ -1390,14 +1390,14 @@ namespace CYVEZO.Forms
                 }
                 // Polling starts even when the connect failed, so the loop's error path shows the
                 // warning label instead of stopping silently.
-                await Task.Run(() => Sp_ReceivingAsync0());
+                await Task.Run(() => ReceivePlcAsync());
             }
             catch (Exception)
             {
                 ShowErrorDialog("网口配置错误，请检查！");
             }
         }
-        private void Sp_ReceivingAsync0()
+        private void ReceivePlcAsync()
         {
             try
             {
