@@ -162,7 +162,7 @@ namespace CYVEZO.Forms
             client2?.Close();
             stream3?.Close();
             client3?.Close();
-            StopServer3();
+            StopLaserServer();
             stream4?.Close();
             client4?.Close();
 
@@ -344,11 +344,11 @@ namespace CYVEZO.Forms
             config.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
 
-            StartToServer1();
+            ConnectRfidWriter();
         }
 
         //连接服务器
-        private async void StartToServer1()
+        private async void ConnectRfidWriter()
         {
             try
             {
@@ -369,7 +369,7 @@ namespace CYVEZO.Forms
                     LogMessage("建立网络连接: " + txtIP1.Text,1);
 
                     // 启动异步数据接收
-                    await Task.Run(() => Sp_ReceivingAsync1());
+                    await Task.Run(() => ReceiveRfidWriterAsync());
                 }
             }
             catch
@@ -379,7 +379,7 @@ namespace CYVEZO.Forms
         }
 
         //异步数据接收方法
-        private void Sp_ReceivingAsync1()
+        private void ReceiveRfidWriterAsync()
         {
             try
             {
@@ -400,7 +400,7 @@ namespace CYVEZO.Forms
                                 // reply arrives in one read.
                                 byte[] receivedData = new byte[bytesRead];
                                 Array.Copy(buffer, receivedData, bytesRead);
-                                ProcessReceivedData1(receivedData);
+                                HandleRfidWriterReply(receivedData);
                             }
                         }
                         Thread.Sleep(100);
@@ -419,7 +419,7 @@ namespace CYVEZO.Forms
         }
 
         //接收核心逻辑处理
-        private void ProcessReceivedData1(byte[] data)
+        private void HandleRfidWriterReply(byte[] data)
         {
             if (data == null || data.Length < 4)
             {
@@ -475,7 +475,7 @@ namespace CYVEZO.Forms
             }
             // The frame is 31 bytes. Bytes 13 to 28 are placeholders that the SN block below
             // overwrites. The second-to-last byte is replaced by the checksum, and the final 0x03
-            // stays as the end byte. Byte 3 (0x21) is the command code, and ProcessReceivedData1
+            // stays as the end byte. Byte 3 (0x21) is the command code, and HandleRfidWriterReply
             // expects the reply to echo it.
             byte[] commandBytes = new byte[]
             {
@@ -523,11 +523,11 @@ namespace CYVEZO.Forms
             config.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
 
-            StartToServer2();
+            ConnectRfidReader();
         }
 
         //连接服务器
-        private async void StartToServer2()
+        private async void ConnectRfidReader()
         {
             try
             {
@@ -545,7 +545,7 @@ namespace CYVEZO.Forms
                     LogMessage("建立网络连接: " + txtIP2.Text,2);
 
                     // 启动异步数据接收
-                    await Task.Run(() => Sp_ReceivingAsync2());
+                    await Task.Run(() => ReceiveRfidReaderAsync());
                 }
             }
             catch
@@ -555,7 +555,7 @@ namespace CYVEZO.Forms
         }
 
         //异步数据接收方法
-        private void Sp_ReceivingAsync2()
+        private void ReceiveRfidReaderAsync()
         {
             try
             {
@@ -572,7 +572,7 @@ namespace CYVEZO.Forms
                             {
                                 byte[] receivedData = new byte[bytesRead];
                                 Array.Copy(buffer, receivedData, bytesRead);
-                                ProcessReceivedData2(receivedData);
+                                HandleRfidReaderReply(receivedData);
                             }
                         }
                         Thread.Sleep(100);
@@ -591,7 +591,7 @@ namespace CYVEZO.Forms
         }
 
         //接收核心逻辑处理
-        private void ProcessReceivedData2(byte[] data)
+        private void HandleRfidReaderReply(byte[] data)
         {
             if (data == null || data.Length < 4)
             {
@@ -603,7 +603,7 @@ namespace CYVEZO.Forms
             switch (data[3])
             {
                 case 0x20:
-                    ReadData2(data);
+                    ReadRfidReaderData(data);
                     break;
                 case 0x01:
                     if (data.Length < 5)
@@ -620,7 +620,7 @@ namespace CYVEZO.Forms
         }
 
         //读取数据
-        private async void ReadData2(byte[] data)
+        private async void ReadRfidReaderData(byte[] data)
         {
             if (data.Length < 9)
             {
@@ -713,20 +713,20 @@ namespace CYVEZO.Forms
             config.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
 
-            StartServer3();
+            StartLaserServer();
 
             this.btnConnect3.FillColor = Color.FromArgb(110, 190, 40);
         }
 
         //启动 TCP 服务器
-        private void StartServer3()
+        private void StartLaserServer()
         {
             try
             {
                 IPAddress ip = IPAddress.Parse(txtIP3.Text);
                 int port = int.Parse(txtPort3.Text);
                 // Any earlier listener, client and stream are closed before the port is bound again.
-                StopServer3(); // 确保之前的服务已停止
+                StopLaserServer(); // 确保之前的服务已停止
                 listener3 = new TcpListener(ip, port);
                 // ReuseAddress lets the listener bind again right after a restart while the old socket
                 // is still closing.
@@ -783,7 +783,7 @@ namespace CYVEZO.Forms
                                 // next Read is not held up by UI logging.
                                 Task.Run(() =>
                                 {
-                                    ResultAll3(strIncomingAll);
+                                    HandleLaserReply(strIncomingAll);
                                 });
                             }
                         }
@@ -798,12 +798,12 @@ namespace CYVEZO.Forms
                 finally
                 {
                     // Whatever ends the loop, the listener and client are released here.
-                    StopServer3();
+                    StopLaserServer();
                 }
             }).Start();
         }
 
-        private void StopServer3()
+        private void StopLaserServer()
         {
             isRunning3 = false;
             stream3?.Close();
@@ -813,7 +813,7 @@ namespace CYVEZO.Forms
 
  
 
-        private void ResultAll3(string strIncoming)
+        private void HandleLaserReply(string strIncoming)
         {
             this.Invoke(new Action(() =>
             {
@@ -846,7 +846,7 @@ namespace CYVEZO.Forms
 
         private byte[] BuildResponsePacket()
         {
-            // strIncomingAll2 is the list that ReadData2 blanks on a mismatch, so a rejected
+            // strIncomingAll2 is the list that ReadRfidReaderData blanks on a mismatch, so a rejected
             // product is sent as an empty field. The trailing ";;" terminates the message. The
             // index does not advance here; it advances only when the camera answers "receive;;".
             string content = strIncomingAll2[currentIndex3] +";;";
@@ -878,12 +878,12 @@ namespace CYVEZO.Forms
             config.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
 
-            StartServer4();
+            ConnectCamera();
             this.btnConnect4.FillColor = Color.FromArgb(110, 190, 40);
         }
 
 
-        private async void StartServer4()
+        private async void ConnectCamera()
         {
             try
             {
@@ -902,7 +902,7 @@ namespace CYVEZO.Forms
                     // 获取网络流数据
                     stream4 = client4.GetStream();
                     // 启动异步数据接收
-                    await Task.Run(() => Sp_ReceivingAsync4());
+                    await Task.Run(() => ReceiveCameraAsync());
                 }
             }
             catch
@@ -912,7 +912,7 @@ namespace CYVEZO.Forms
         }
 
 
-        private void Sp_ReceivingAsync4()
+        private void ReceiveCameraAsync()
         {
             try
             {
@@ -943,7 +943,7 @@ namespace CYVEZO.Forms
                             // updates serialised with other UI-driven calls.
                             this.Invoke(new Action(() =>
                             {
-                               ProcessReceivedData4(strIncomingAll);
+                               HandleCameraReply(strIncomingAll);
                             }));
                         }
                         Thread.Sleep(100);
@@ -961,7 +961,7 @@ namespace CYVEZO.Forms
             }
         }
 
-        private async void ProcessReceivedData4(string strIncoming)
+        private async void HandleCameraReply(string strIncoming)
         {
             // The laser reply must match the RFID-derived entry exactly, with no trimming applied.
             if (strIncomingAll2[currentIndex4] != strIncoming)
@@ -982,7 +982,7 @@ namespace CYVEZO.Forms
         private void btnRcv_Click(object sender, EventArgs e)
         {
             // "start" is the trigger text sent to the laser device. Its reply is then checked in
-            // ProcessReceivedData4.
+            // HandleCameraReply.
             string content = "start";
             // 将信息编码为 UTF-8 格式的字符数组
             byte[] buffer = Encoding.UTF8.GetBytes(content);
@@ -1009,12 +1009,12 @@ namespace CYVEZO.Forms
             config.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
 
-            StartToServer0();
+            ConnectPlc();
             this.btnConnect0.FillColor = Color.FromArgb(110, 190, 40);
         }
 
         //连接服务器
-        private async void StartToServer0()
+        private async void ConnectPlc()
         {
             try
             {
@@ -1040,7 +1040,7 @@ namespace CYVEZO.Forms
                     LogMessage("PLC连接失败: " + connectResult.Message, 0);
 
                 // 启动异步数据接收
-                await Task.Run(() => Sp_ReceivingAsync0());
+                await Task.Run(() => ReceivePlcAsync());
             }
             catch (Exception)
             {
@@ -1049,7 +1049,7 @@ namespace CYVEZO.Forms
         }
 
         //异步数据接收方法
-        private void Sp_ReceivingAsync0()
+        private void ReceivePlcAsync()
         {
             try
             {
