@@ -274,7 +274,7 @@ namespace CYVEZO
                         ShowErrorTip("二级码包装指示符与设定不符！");
                         return;
                     }
-                    if (pchecking(strIncoming))
+                    if (OuterCodeIsFree(strIncoming))
                     {
                         treeView1.Nodes[0].Text = strIncoming;
                     }
@@ -300,12 +300,12 @@ namespace CYVEZO
                         }
                     }
                     //判断一级码是否已关联
-                    if (checking(strIncoming))
+                    if (InnerCodeIsFree(strIncoming))
                     {
                         UDIModel uDIModel = AnalysisUDI.AnalysisUDIString(strIncoming);
                         // An inner code with no serial number (AI 21) stands for the whole batch.
                         // It is written into every child slot, the count is filled in, and the
-                        // quantity is remembered in isNoSN so updateGlgx stores it as the
+                        // quantity is remembered in isNoSN so UpdateBindings stores it as the
                         // proportion.
                         if (uDIModel.UID_21 == null)
                         {
@@ -349,9 +349,9 @@ namespace CYVEZO
                     ShowErrorTip("二级码包装指示符与设定不符！");
                     return;
                 }
-                if (pchecking(strIncoming))
+                if (OuterCodeIsFree(strIncoming))
                 {
-                    // The root text must hold the outer code before CheckBindDPI and updateGlgx
+                    // The root text must hold the outer code before CheckBindDPI and UpdateBindings
                     // run, because both read it from the tree.
                     treeView1.Nodes[0].Text = strIncoming;
                     //到此开始关联
@@ -360,7 +360,7 @@ namespace CYVEZO
                         // DPI检查
                         if (CheckBindDPI())
                         {
-                            updateGlgx();
+                            UpdateBindings();
                             ShowSuccessTip("关联成功！");
                         }
                     }
@@ -392,7 +392,7 @@ namespace CYVEZO
                         // DPI检查
                         if (CheckBindDPI())
                         {
-                            updateGlgx();
+                            UpdateBindings();
                             ShowSuccessTip("关联成功！");
                         }
                     }
@@ -410,7 +410,7 @@ namespace CYVEZO
         /// Returns true only when the inner code has no parent recorded yet. A code that is already
         /// bound cannot be bound again.
         /// </summary>
-        bool checking(string strIncoming)
+        bool InnerCodeIsFree(string strIncoming)
         {
             using (MySqlConnection mysqlconnection = new MySqlConnection(ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString()))
             {
@@ -499,7 +499,7 @@ namespace CYVEZO
         /// Returns true only when no row names this code as its parent yet, which means the outer
         /// code has not been used.
         /// </summary>
-        bool pchecking(string strIncoming)
+        bool OuterCodeIsFree(string strIncoming)
         {
             using (MySqlConnection mysqlconnection = new MySqlConnection(ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString()))
             {
@@ -525,7 +525,7 @@ namespace CYVEZO
         /// history and the log in one transaction. The child UPDATEs run on their own connection
         /// outside that transaction, so a rollback there does not undo them.
         /// </summary>
-        void updateGlgx()
+        void UpdateBindings()
         {
             //更新绑定时间和绑定人
             using (MySqlConnection mysqlconnection = new MySqlConnection(ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString()))
