@@ -529,16 +529,16 @@ namespace CYVEZO.Forms
                 dr["UDI码"] = udiInfos1[i].udi_udi_sc_detail_udi.Replace("\u001d", "#");
                 dr["生产批次"] = udiInfos1[i].udi_udi_sc_detail_10 == null ? "" : "(10)" + udiInfos1[i].udi_udi_sc_detail_10;
                 dr["生产批次(无标识符)"] = udiInfos1[i].udi_udi_sc_detail_10;
-                // The short form is "(11)" followed by yyMMdd. The plain formats below call
-                // Convert.ToDateTime with no empty check.
+                // The short form is "(11)" followed by yyMMdd. Like it, the formatted dates below
+                // stay empty when the date is missing.
                 dr["生产日期"] = udiInfos1[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : "(11)" + Convert.ToDateTime(udiInfos1[i].udi_udi_sc_detail_11).ToString("yyMMdd");
-                dr["生产日期(yyyy.MM.dd)"] = Convert.ToDateTime(udiInfos1[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
-                dr["生产日期(yyyy-MM-dd)"] = Convert.ToDateTime(udiInfos1[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
-                dr["生产日期(年月日)"] = Convert.ToDateTime(udiInfos1[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
+                dr["生产日期(yyyy.MM.dd)"] = udiInfos1[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udiInfos1[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
+                dr["生产日期(yyyy-MM-dd)"] = udiInfos1[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udiInfos1[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
+                dr["生产日期(年月日)"] = udiInfos1[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udiInfos1[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
                 dr["失效日期"] = udiInfos1[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : "(17)" + Convert.ToDateTime(udiInfos1[i].udi_udi_sc_detail_17).ToString("yyMMdd");
-                dr["失效日期(yyyy.MM.dd)"] = Convert.ToDateTime(udiInfos1[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
-                dr["失效日期(yyyy-MM-dd)"] = Convert.ToDateTime(udiInfos1[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
-                dr["失效日期(年月日)"] = Convert.ToDateTime(udiInfos1[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
+                dr["失效日期(yyyy.MM.dd)"] = udiInfos1[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udiInfos1[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
+                dr["失效日期(yyyy-MM-dd)"] = udiInfos1[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udiInfos1[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
+                dr["失效日期(年月日)"] = udiInfos1[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udiInfos1[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
                 dr["序列号"] = udiInfos1[i].udi_udi_sc_detail_21 == null ? "" : "(21)" + udiInfos1[i].udi_udi_sc_detail_21;
                 dr["序列号(无标识符)"] = udiInfos1[i].udi_udi_sc_detail_21;
                 dr["生产日期(yyyyMMdd)"] = Convert.ToDateTime(udiInfos1[i].udi_udi_sc_detail_11).ToString("yyyyMMdd");
@@ -594,13 +594,13 @@ namespace CYVEZO.Forms
                 dr["生产批次"] = udiInfos2[i].udi_udi_sc_detail_10 == null ? "" : "(10)" + udiInfos2[i].udi_udi_sc_detail_10;
                 dr["生产批次(无标识符)"] = udiInfos2[i].udi_udi_sc_detail_10;
                 dr["生产日期"] = udiInfos2[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : "(11)" + Convert.ToDateTime(udiInfos2[i].udi_udi_sc_detail_11).ToString("yyMMdd");
-                dr["生产日期(yyyy.MM.dd)"] = Convert.ToDateTime(udiInfos2[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
-                dr["生产日期(yyyy-MM-dd)"] = Convert.ToDateTime(udiInfos2[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
-                dr["生产日期(年月日)"] = Convert.ToDateTime(udiInfos2[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
+                dr["生产日期(yyyy.MM.dd)"] = udiInfos2[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udiInfos2[i].udi_udi_sc_detail_11).ToString("yyyy.MM.dd");
+                dr["生产日期(yyyy-MM-dd)"] = udiInfos2[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udiInfos2[i].udi_udi_sc_detail_11).ToString("yyyy-MM-dd");
+                dr["生产日期(年月日)"] = udiInfos2[i].udi_udi_sc_detail_11.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udiInfos2[i].udi_udi_sc_detail_11).ToString("yyyy年MM月dd日");
                 dr["失效日期"] = udiInfos2[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : "(17)" + Convert.ToDateTime(udiInfos2[i].udi_udi_sc_detail_17).ToString("yyMMdd");
-                dr["失效日期(yyyy.MM.dd)"] = Convert.ToDateTime(udiInfos2[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
-                dr["失效日期(yyyy-MM-dd)"] = Convert.ToDateTime(udiInfos2[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
-                dr["失效日期(年月日)"] = Convert.ToDateTime(udiInfos2[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
+                dr["失效日期(yyyy.MM.dd)"] = udiInfos2[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udiInfos2[i].udi_udi_sc_detail_17).ToString("yyyy.MM.dd");
+                dr["失效日期(yyyy-MM-dd)"] = udiInfos2[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udiInfos2[i].udi_udi_sc_detail_17).ToString("yyyy-MM-dd");
+                dr["失效日期(年月日)"] = udiInfos2[i].udi_udi_sc_detail_17.ToString().IsNullOrEmpty() ? "" : Convert.ToDateTime(udiInfos2[i].udi_udi_sc_detail_17).ToString("yyyy年MM月dd日");
                 dr["序列号"] = udiInfos2[i].udi_udi_sc_detail_21 == null ? "" : "(21)" + udiInfos2[i].udi_udi_sc_detail_21;
                 dr["序列号(无标识符)"] = udiInfos2[i].udi_udi_sc_detail_21;
                 dr["生产日期(yyyyMMdd)"] = Convert.ToDateTime(udiInfos2[i].udi_udi_sc_detail_11).ToString("yyyyMMdd");
