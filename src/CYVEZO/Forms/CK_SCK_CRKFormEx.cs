@@ -406,11 +406,7 @@ namespace CYVEZO.Forms
                 // only a date strictly before today is rejected. A value that is not six digits in
                 // this format throws FormatException.
                 // Day 00 stands for the last day of that month.
-                string uid17 = _UDIModel.UID_17;
-                DateTime expiry = uid17.Length == 6 && uid17.EndsWith("00")
-                    ? DateTime.ParseExact(uid17.Substring(0, 4) + "01", "yyMMdd", CultureInfo.InvariantCulture).AddMonths(1).AddDays(-1)
-                    : DateTime.ParseExact(uid17, "yyMMdd", CultureInfo.InvariantCulture);
-                if (expiry.Date < DateTime.Now.Date)
+                if (AnalysisUDI.ParseUdiDate(_UDIModel.UID_17).Date < DateTime.Now.Date)
                 {
                     ShowErrorTip("UDI失效日期已过，请检查");
                     return false;

@@ -612,10 +612,7 @@ namespace CYVEZO.Forms
                 return false;
             }
             // Day 00 stands for the last day of that month.
-            else if (uDIModel.UID_17 != null && (uDIModel.UID_17.Length == 6 && uDIModel.UID_17.EndsWith("00")
-                    ? DateTime.ParseExact(uDIModel.UID_17.Substring(0, 4) + "01", "yyMMdd", CultureInfo.InvariantCulture).AddMonths(1).AddDays(-1)
-                    : DateTime.ParseExact(uDIModel.UID_17, "yyMMdd", CultureInfo.InvariantCulture))
-                                                .Date < DateTime.Now.Date)
+            else if (uDIModel.UID_17 != null && AnalysisUDI.ParseUdiDate(uDIModel.UID_17).Date < DateTime.Now.Date)
             {
                 ShowErrorTip("UDI失效日期已过，请检查", 1000);
                 return false;

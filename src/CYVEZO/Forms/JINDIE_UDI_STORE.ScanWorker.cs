@@ -161,10 +161,7 @@ namespace CYVEZO.Forms
             }
             //判断失效日期
             // Day 00 stands for the last day of that month.
-            string uid17 = scanModel.UID_17;
-            if (uid17 != null && (uid17.Length == 6 && uid17.EndsWith("00")
-                    ? DateTime.ParseExact(uid17.Substring(0, 4) + "01", "yyMMdd", CultureInfo.InvariantCulture).AddMonths(1).AddDays(-1)
-                    : DateTime.ParseExact(uid17, "yyMMdd", CultureInfo.InvariantCulture)).Date < DateTime.Now.Date)
+            if (scanModel.UID_17 != null && AnalysisUDI.ParseUdiDate(scanModel.UID_17).Date < DateTime.Now.Date)
             {
                 ShowErrorTip("UDI失效日期已过，请检查");
                 return false;

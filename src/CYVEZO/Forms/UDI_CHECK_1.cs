@@ -176,7 +176,7 @@ namespace CYVEZO.Forms
             if (C5.Text != "")
                 C12.Text = StringEx.ToDateTime(UDIModel.UID_11, "yyMMdd").ToString("yyyy年MM月dd日");
             if (C6.Text != "")
-                C13.Text = (UDIModel.UID_17.EndsWith("00") ? StringEx.ToDateTime(UDIModel.UID_17.Substring(0, 4) + "01", "yyMMdd").AddMonths(1).AddDays(-1) : StringEx.ToDateTime(UDIModel.UID_17, "yyMMdd")).ToString("yyyy年MM月dd日");
+                C13.Text = AnalysisUDI.ParseUdiDate(UDIModel.UID_17).ToString("yyyy年MM月dd日");
             if (UDIModel.UID_30 != null)
             {
                 R25.Visible = true;
@@ -402,7 +402,7 @@ namespace CYVEZO.Forms
                 if (C5.Text != "")
                     C12.Text = StringEx.ToDateTime(UDIModel.UID_11, "yyMMdd").ToString("yyyy年MM月dd日");
                 if (C6.Text != "")
-                    C13.Text = (UDIModel.UID_17.EndsWith("00") ? StringEx.ToDateTime(UDIModel.UID_17.Substring(0, 4) + "01", "yyMMdd").AddMonths(1).AddDays(-1) : StringEx.ToDateTime(UDIModel.UID_17, "yyMMdd")).ToString("yyyy年MM月dd日");
+                    C13.Text = AnalysisUDI.ParseUdiDate(UDIModel.UID_17).ToString("yyyy年MM月dd日");
                 // HCHZSB 0 is shown as 耗材 and any other value as 设备. CPLX 1 is shown as 器械 and any
                 // other value as 体外诊断试剂.
                 C14.Text = this.di.HCHZSB == 0 ? "耗材" : "设备";

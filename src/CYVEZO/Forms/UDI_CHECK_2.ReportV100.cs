@@ -465,9 +465,7 @@ namespace CYVEZO.Forms
                         // The expiry date is parsed as yyMMdd, where day 00 stands for the last day
                         // of the month. A malformed value throws, and the outer catch reports it as
                         // a Word generation error.
-                        DateTime d2 = (eday.Length == 6 && eday.EndsWith("00"))
-                            ? DateTime.ParseExact(eday.Substring(0, 4), "yyMM", System.Globalization.CultureInfo.InvariantCulture).AddMonths(1).AddDays(-1)
-                            : DateTime.ParseExact(eday, "yyMMdd", System.Globalization.CultureInfo.InvariantCulture);
+                        DateTime d2 = AnalysisUDI.ParseUdiDate(eday);
                         if (d2 < DateTime.Now)
                         {
                             desc += "该产品为超期产品。";

@@ -219,9 +219,7 @@ namespace CYVEZO.Forms
                         // becomes 2028-06-21. A malformed value throws and aborts the whole
                         // export.
                         // Day 00 stands for the last day of the month.
-                        DateTime vali = (validtime.Length == 6 && validtime.EndsWith("00"))
-                            ? DateTime.ParseExact(validtime.Substring(0, 4), "yyMM", CultureInfo.InvariantCulture).AddMonths(1).AddDays(-1)
-                            : DateTime.ParseExact(validtime, "yyMMdd", CultureInfo.InvariantCulture);
+                        DateTime vali = AnalysisUDI.ParseUdiDate(validtime);
                         if (vali < DateTime.Now) piii += "该产品为超期产品。";
                     }
 

@@ -108,7 +108,7 @@ namespace CYVEZO.Forms
                     if (uDIModel.UID_11 != null)
                         C12.Text = uDIModel.UID_11.ToDateTime("yyMMdd").ToString("yyyy年MM月dd日");
                     if (uDIModel.UID_17 != null)
-                        C13.Text = (uDIModel.UID_17.EndsWith("00") ? (uDIModel.UID_17.Substring(0, 4) + "01").ToDateTime("yyMMdd").AddMonths(1).AddDays(-1) : uDIModel.UID_17.ToDateTime("yyMMdd")).ToString("yyyy年MM月dd日");
+                        C13.Text = AnalysisUDI.ParseUdiDate(uDIModel.UID_17).ToString("yyyy年MM月dd日");
 
                     // 阳光码数据
                     if (uDIModel.UID_30 != null)
@@ -417,7 +417,7 @@ namespace CYVEZO.Forms
                         if (uDIModel.UID_11 != null)
                             C12.Text = uDIModel.UID_11.ToDateTime("yyMMdd").ToString("yyyy年MM月dd日");
                         if (uDIModel.UID_17 != null)
-                            C13.Text = (uDIModel.UID_17.EndsWith("00") ? (uDIModel.UID_17.Substring(0, 4) + "01").ToDateTime("yyMMdd").AddMonths(1).AddDays(-1) : uDIModel.UID_17.ToDateTime("yyMMdd")).ToString("yyyy年MM月dd日");
+                            C13.Text = AnalysisUDI.ParseUdiDate(uDIModel.UID_17).ToString("yyyy年MM月dd日");
                         C14.Text = di.HCHZSB == 0 ? "耗材" : "设备";
                         C15.Text = di.CPLX == 1 ? "器械" : "体外诊断试剂";
                         C16.Text = di.FLBM;

@@ -522,9 +522,7 @@ namespace CYVEZO.Forms
             {
                 // C6 must be yyMMdd, where day 00 stands for the last day of the month. Any other
                 // non-empty text makes ParseExact throw, and that aborts the report inside Invoke.
-                DateTime outDate = (C6.Text.Length == 6 && C6.Text.EndsWith("00"))
-                    ? DateTime.ParseExact(C6.Text.Substring(0, 4), "yyMM", CultureInfo.InvariantCulture).AddMonths(1).AddDays(-1)
-                    : DateTime.ParseExact(C6.Text, "yyMMdd", CultureInfo.InvariantCulture);
+                DateTime outDate = AnalysisUDI.ParseUdiDate(C6.Text);
                 if (outDate < DateTime.Now)
                     ss += "该产品为超期产品。";
             }

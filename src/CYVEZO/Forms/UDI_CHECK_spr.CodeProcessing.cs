@@ -241,7 +241,7 @@ namespace CYVEZO.Forms
                 }
                 if (udiModel.UID_17 != null)
                 {
-                    C13.Text = (udiModel.UID_17.EndsWith("00") ? udiModel.UID_17.Substring(0, 4).ToDateTime("yyMM").AddMonths(1).AddDays(-1) : udiModel.UID_17.ToDateTime("yyMMdd")).ToString("yyyy年MM月dd日");
+                    C13.Text = AnalysisUDI.ParseUdiDate(udiModel.UID_17).ToString("yyyy年MM月dd日");
                 }
                 // The optional identifiers 30, 8012, 91 and 92 toggle their own rows, so a
                 // previous scan's values never stay visible.
@@ -519,7 +519,7 @@ namespace CYVEZO.Forms
                     }
                     if (udiModel.UID_17 != null)
                     {
-                        C13.Text = (udiModel.UID_17.EndsWith("00") ? udiModel.UID_17.Substring(0, 4).ToDateTime("yyMM").AddMonths(1).AddDays(-1) : udiModel.UID_17.ToDateTime("yyMMdd")).ToString("yyyy年MM月dd日");
+                        C13.Text = AnalysisUDI.ParseUdiDate(udiModel.UID_17).ToString("yyyy年MM月dd日");
                     }
                         // HCHZSB 0 is shown as a consumable and anything else as equipment. CPLX 1
                         // is shown as an instrument and anything else as an in-vitro diagnostic

@@ -249,9 +249,7 @@ namespace CYVEZO.Forms
                         // last day of the month. A value that is not a valid date in that form throws, which
                         // ends the whole report in the catch. The date is compared with the current time, so an
                         // item expiring today counts as expired once midnight has passed.
-                        DateTime dt = ss.Length == 6 && ss.EndsWith("00")
-                            ? DateTime.ParseExact(ss.Substring(0, 4), "yyMM", System.Globalization.CultureInfo.InvariantCulture).AddMonths(1).AddDays(-1)
-                            : DateTime.ParseExact(ss, "yyMMdd", System.Globalization.CultureInfo.InvariantCulture);
+                        DateTime dt = AnalysisUDI.ParseUdiDate(ss);
 
                         if (dt < DateTime.Now)
                             prtxt += "该产品为超期产品。";

@@ -194,12 +194,7 @@ namespace CYVEZO.Forms
                         // The expiry date must be in yyMMdd form, where day 00 means the last day
                         // of the month; any other non-empty value throws, and the error is
                         // reported for the whole report.
-                        bool endOfMonth = expiryDateStr.Length == 6 && expiryDateStr.EndsWith("00");
-                        DateTime expiryDate = DateTime.ParseExact(endOfMonth ? expiryDateStr.Substring(0, 4) + "01" : expiryDateStr,
-                                     "yyMMdd",
-                                     System.Globalization.CultureInfo.InvariantCulture);
-                        if (endOfMonth)
-                            expiryDate = expiryDate.AddMonths(1).AddDays(-1);
+                        DateTime expiryDate = AnalysisUDI.ParseUdiDate(expiryDateStr);
                         if (expiryDate < DateTime.Now)
                             textToAdd += "该产品为超期产品。";
                     }

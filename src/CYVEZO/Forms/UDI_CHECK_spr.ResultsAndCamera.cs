@@ -118,9 +118,7 @@ namespace CYVEZO.Forms
             {
                 // C6 must hold exactly six digits in yyMMdd form, where day 00 means the last day of
                 // the month. Any other non-empty text makes ParseExact throw and the report stops here.
-                DateTime exact = this.C6.Text.Length == 6 && this.C6.Text.EndsWith("00")
-                    ? DateTime.ParseExact(this.C6.Text.Substring(0, 4), "yyMM", System.Globalization.CultureInfo.InvariantCulture).AddMonths(1).AddDays(-1)
-                    : DateTime.ParseExact(this.C6.Text, "yyMMdd", System.Globalization.CultureInfo.InvariantCulture);
+                DateTime exact = AnalysisUDI.ParseUdiDate(this.C6.Text);
                 // An expiry date is read as midnight of that day, so a product that expires today
                 // is already reported as expired.
                 if (exact < DateTime.Now)

@@ -517,9 +517,7 @@ namespace CYVEZO.Forms
             string v17 = uDIModel.UID_17;
             //如果没有失效日期就当它有效
             // Day 00 stands for the last day of that month.
-            if (v17 != null && (v17.Length == 6 && v17.EndsWith("00")
-                    ? DateTime.ParseExact(v17.Substring(0, 4) + "01", "yyMMdd", CultureInfo.InvariantCulture).AddMonths(1).AddDays(-1)
-                    : DateTime.ParseExact(v17, "yyMMdd", CultureInfo.InvariantCulture)).Date < DateTime.Now.Date)
+            if (v17 != null && AnalysisUDI.ParseUdiDate(v17).Date < DateTime.Now.Date)
             {
                 ShowErrorTip("UDI失效日期已过，请检查");
                 return false;

@@ -136,6 +136,17 @@ namespace CYVEZO.Utilities
     }
 
     /// <summary>
+    /// Reads a UDI date in yyMMdd form, where day 00 stands for the last day of that month. Any
+    /// other text throws FormatException.
+    /// </summary>
+    public static DateTime ParseUdiDate(string yyMMdd)
+    {
+      return yyMMdd.Length == 6 && yyMMdd.EndsWith("00")
+        ? DateTime.ParseExact(yyMMdd.Substring(0, 4), "yyMM", System.Globalization.CultureInfo.InvariantCulture).AddMonths(1).AddDays(-1)
+        : DateTime.ParseExact(yyMMdd, "yyMMdd", System.Globalization.CultureInfo.InvariantCulture);
+    }
+
+    /// <summary>
     /// Builds display text for the extension fields only, with each one formatted as "(AI)value",
     /// or "[AI]value" when apendLink is "[". Serial field 21 is skipped on purpose, and without a
     /// separator the result is "".
