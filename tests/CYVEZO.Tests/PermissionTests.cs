@@ -49,24 +49,35 @@ namespace CYVEZO.Tests
                 + "INSERT INTO udi_cer_userinfo_permission (udi_cer_userinfo_permission_userid, udi_cer_userinfo_permission_menucode) VALUES (20, 15), (10059, 1), (10059, 101), (10059, 102)");
             string admin = Codes(1), asked = null;
             var cert = OpenCertificateForm();
-            Dialogs.When<PERMISSION_SETTING>(form =>
+            void Grant()
             {
-                Find<UIComboBox>(form, "C31").SelectedItem = "UDI系统苏州会员版";
-                Pick(Find<UIComboDataGridView>(form, "C32"), "公司名称", "苏州会员公司");
-                // a company picked in the value section below must not retarget this section's grant
-                Pick(Find<UIComboDataGridView>(form, "C52"), "公司名称", "示例医疗器械有限公司");
-                Dialogs.When<Form>(f => { asked = f.Controls.Find("lblMessage", true).Single().Text; Click(f, "btnOK"); }, f => f.GetType().Name == "UIMessageForm");
-                Click(form, "B3");
-                form.Close();
-            });
-            Click(cert, "B1");
-            cert.Close();
+                Dialogs.When<PERMISSION_SETTING>(form =>
+                {
+                    Find<UIComboBox>(form, "C31").SelectedItem = "UDI系统苏州会员版";
+                    Pick(Find<UIComboDataGridView>(form, "C32"), "公司名称", "苏州会员公司");
+                    // a company picked in the value section below must not retarget this section's grant
+                    Pick(Find<UIComboDataGridView>(form, "C52"), "公司名称", "示例医疗器械有限公司");
+                    Dialogs.When<Form>(f => { asked = f.Controls.Find("lblMessage", true).Single().Text; Click(f, "btnOK"); }, f => f.GetType().Name == "UIMessageForm");
+                    Click(form, "B3");
+                    form.Close();
+                });
+                Click(cert, "B1");
+            }
+            Grant();
 
             Assert.Equal("所选公司已存在账号,继续将会重置公司名下全部账号的权限,是否继续？", asked);
             Assert.Equal("1,101,102", Codes(20));
             Assert.Equal(admin, Codes(1));
             Assert.Equal("Y", db.Scalar(db.Auth, "SELECT attr_value FROM mbasatrsts WHERE attr_type = '客户权限' AND attr_name = '2' AND attr_key = 'UDI系统苏州会员版'"));
             Assert.Equal(1L, Convert.ToInt64(db.Scalar(db.Auth, "SELECT COUNT(*) FROM mbasatrsts WHERE attr_key = 'UDI系统苏州会员版'")));
+
+            // the company that owns the template account: the template keeps its rights for the accounts after it
+            db.Scalar(db.Auth, "UPDATE udi_cer_userinfo SET udi_cer_userinfo_companyid = 2 WHERE udi_cer_userinfo_id = 10059;"
+                + "INSERT INTO udi_cer_userinfo (udi_cer_userinfo_id, udi_cer_userinfo_companyid, udi_cer_userinfo_username, udi_cer_userinfo_companyname) VALUES (10060, 2, 'sz2', '苏州会员公司')");
+            Grant();
+            cert.Close();
+            Assert.Equal("1,101,102", Codes(10059));
+            Assert.Equal("1,101,102", Codes(10060));
         });
 
         [Fact]

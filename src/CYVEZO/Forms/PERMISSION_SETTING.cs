@@ -374,6 +374,9 @@ namespace CYVEZO.Forms
         /// <param name="sourceUserId">源用户ID，默认10059</param>
         public void SetUserMenu(int userId, int sourceUserId = 10059)
         {
+            // 源用户即目标用户时已是源权限：先删再复制会清空源用户
+            if (userId == sourceUserId)
+                return;
             // 创建数据库连接配置
             var config = new SqlSugar.ConnectionConfig
             {
