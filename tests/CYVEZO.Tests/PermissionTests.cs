@@ -78,6 +78,10 @@ namespace CYVEZO.Tests
             cert.Close();
             Assert.Equal("1,101,102", Codes(10059));
             Assert.Equal("1,101,102", Codes(10060));
+            // saving the template account's own rights in a member-tier company keeps them as well
+            Dialogs.When<CertificateUserPermission>(f => { Dialogs.When<Form>(d => Click(d, "btnOK"), d => d.GetType().Name == "UIMessageForm"); Click(f, "uiSymbolButton1"); });
+            new CertificateUserPermission(new Entitys.udi_cer_userinfo { udi_cer_userinfo_id = 10059, udi_cer_userinfo_companyid = 2 }).ShowDialog();
+            Assert.Equal("1,101,102", Codes(10059));
         });
 
         [Fact]

@@ -164,6 +164,9 @@ namespace CYVEZO.Forms
         /// <param name="sourceUserId">源用户ID（默认10059）</param>
         public void SetUserMenu(int userId, int sourceUserId = 10059)
         {
+            // 源用户即目标用户时已是源权限：先删再复制会清空源用户
+            if (userId == sourceUserId)
+                return;
             var dbConnStr = ServerInfo.GetAddress();
             SqlSugarClient client = new SqlSugarClient(new ConnectionConfig()
             {
