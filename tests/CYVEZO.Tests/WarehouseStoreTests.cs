@@ -185,6 +185,28 @@ namespace CYVEZO.Tests
         });
 
         [Fact]
+        public void StockInRefusesAPackageOfAnUnknownDi() => Ui.Run(() =>
+        {
+            // A package code (its own DI in no DI table) that is the parent of a code.
+            db.Scalar(db.Company, "INSERT INTO udi_udi_sc_detail (udi_udi_sc_detail_udi, udi_udi_sc_detail_udi_parent) VALUES "
+                + "(CONCAT('0106970000000062112401051729123110B1', CHAR(29), '21U1'), CONCAT('0116970000000069112401051729123110B1', CHAR(29), '21Q1'))");
+            foreach (var make in new Func<Form>[] { () => new _UDI_STORE(1), () => new CK_iPad_SCK_CRKForm(1) })
+                using (var scanner = Scanner())
+                {
+                    var form = make();
+                    form.Show();
+                    Labels.Find<UIIntegerUpDown>(form, "numScan").Value = 1;
+                    typeof(UIMessageTip).GetProperty("LastText").SetValue(null, null);
+                    Scan(scanner, Udi("16970000000069", "291231", "Q1"));
+                    Until(() => UIMessageTip.LastText != null);
+                    Assert.Equal("此码未关联，请检查", UIMessageTip.LastText);
+                    form.Close();
+                    scanner.StandardInput.Close();
+                    scanner.WaitForExit(5000);
+                }
+        });
+
+        [Fact]
         public void StockHistoryListsTheRecordsOfADi() => Ui.Run(() =>
         {
             db.Scalar(db.Company, "INSERT INTO hy_ck_store_sck_detail (HY_CK_STORE_SCK_DETAIL_DI, HY_CK_STORE_SCK_DETAIL_21, HY_CK_STORE_SCK_DETAIL_INOUT, HY_CK_STORE_SCK_DETAIL_Count, HY_CK_STORE_SCK_DETAIL_Time, UserNameCRK) VALUES "

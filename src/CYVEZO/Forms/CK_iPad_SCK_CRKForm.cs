@@ -596,6 +596,11 @@ namespace CYVEZO.Forms
                 if (model == null)
                 {
                     udi_download_di model2 = db.Queryable<udi_download_di>().First(it => it.ZXXSDYCPBS == udi_01);
+                    if (model2 == null)
+                    {
+                        ShowErrorTip("此码未关联，请检查", 1000);
+                        return false;
+                    }
                     Name = model2.CPMCTYMC;
                     GGXH = model2.GGXH;
                 }

@@ -499,6 +499,11 @@ namespace CYVEZO.Forms
                 if (v == null)
                 {
                     var v2 = db.Queryable<udi_download_di>().First(it => it.ZXXSDYCPBS == di);
+                    if (v2 == null)
+                    {
+                        ShowErrorTip("此码未关联，请检查");
+                        return false;
+                    }
                     Name = v2.CPMCTYMC;
                     GGXH = v2.GGXH;
                 }
