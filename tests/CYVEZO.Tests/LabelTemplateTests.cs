@@ -71,6 +71,16 @@ namespace CYVEZO.Tests
             Dialogs.When<UDI_PRINT_REVIEWFORM>(f => { chosen = Find<UIComboDataGridView>(f, "D1").Text; f.Close(); });
             button("预览").PerformClick();
             Assert.Equal("小盒标签", chosen);
+
+            // A layout imported after an opened template is saved as a new template.
+            designer.Close();
+            string file = Path.Combine(Path.GetTempPath(), "导入标签.repx");
+            File.WriteAllText(file, string.Format(Layout, "导入"));
+            Dialogs.ChooseFile(file);
+            button("导入").PerformClick();
+            Dialogs.When<UIEditForm>(f => { Find<TextBox>(f, "NAME").Text = "导入标签"; Find<Button>(f, "btnOK").PerformClick(); });
+            button("保存").PerformClick();
+            Assert.Equal("1|1", Scalar("SELECT CONCAT(SUM(DName = '导入标签'), '|', SUM(DName = '小盒标签' AND data LIKE '%DisplayName=\"小盒标签\"%')) FROM dtemplate"));
             form.Close();
         });
 

@@ -287,11 +287,12 @@ namespace CYVEZO.Forms
                 saveFileDialog.FilterIndex = 1;
                 if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
+                    // An imported layout is no stored template: clearing the current record makes
+                    // the next save create a new row instead of overwriting the last opened one.
+                    dtemplate_main = null;
                     xtra = new XtraReport();
                     xtra.LoadLayoutFromXml(saveFileDialog.FileName);//修改模板，模板一定要是xml格式很重要
-                    // File name with extension becomes DisplayName. No current record is set, but
-                    // one left from an earlier open is kept, so a plain save may overwrite that
-                    // record rather than create a new one.
+                    // File name with extension becomes DisplayName.
                     xtra.DisplayName = saveFileDialog.SafeFileName;
                     xtra.DataSource = dt1;
                     ReportDesigner1.OpenReport(xtra);
