@@ -123,6 +123,37 @@ namespace CYVEZO.Tests
         });
 
         [Fact]
+        public void ACodeOfAProductWithNoBoundTemplateDropsThePreviousScansTemplate() => Ui.Run(() =>
+        {
+            db.Scalar(db.Company, "INSERT INTO udi_udi_sc_detail (udi_udi_sc_detail_code, udi_udi_sc_detail_01, udi_udi_sc_detail_11, udi_udi_sc_detail_17, udi_udi_sc_detail_10, udi_udi_sc_detail_21, udi_udi_sc_detail_udi, udi_udi_sc_detail_reprint_count) "
+                + "VALUES ('SC-N', '06970000000055', '2024-01-05', '2026-01-04', 'N01', 'N0003', CONCAT('0106970000000055112401051726010410N01', CHAR(29), '21N0003'), 0)");
+            using (var scanner = Scanner())
+            {
+                var main = OpenMain();
+                var before = Labels.Printed();
+                var said = Dialogs.Said();
+                string shown = null;
+                Dialogs.When<UDI_SN_PRINT>(f =>
+                {
+                    Scan(scanner, "N0001");
+                    Until(() => Labels.Find<UITextBox>(f, "txt3").Text != "");
+                    Scan(scanner, "N0003");
+                    Until(() => Labels.Find<UITextBox>(f, "txt1").Text == "N0003");
+                    shown = Labels.Find<UIComboDataGridView>(f, "cdgvModule1").Text + "|" + Labels.Find<UIComboDataGridView>(f, "cdgvModule2").Text;
+                    Labels.Find<UISymbolButton>(f, "btnPrint1").PerformClick();
+                    f.Close();
+                });
+                main.uiNavMenu1_MenuItemClick(null, null, 411);
+                main.Close();
+                scanner.StandardInput.Close();
+                scanner.WaitForExit(5000);
+                Assert.Equal("|", shown);
+                Assert.Equal(new[] { "请选择打印模版！" }, said);
+                Assert.Empty(Labels.Printed().Except(before));
+            }
+        });
+
+        [Fact]
         public void ReprintRefusesAnUnknownSerialAndPrintsNothing() => Ui.Run(() =>
         {
             using (var scanner = Scanner())

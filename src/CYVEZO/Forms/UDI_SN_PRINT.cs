@@ -214,6 +214,8 @@ namespace CYVEZO.Forms
             // the list only if it is also in dtmd, so when template audit is on, unapproved bound
             // templates stay hidden.
             var templates = db.Queryable<mgcmtbldat>().Where(y => y.table_name == "DI绑定标签模版信息表" && y.key_1 == di1).Select(y => y.key_2).ToList();
+            // The previous scan's template is cleared, so this code never prints with it.
+            cdgvModule1.Text = "";
             if (templates.Count > 0)
             {
                 System.Data.DataTable filteredDt = new System.Data.DataTable();
@@ -242,6 +244,7 @@ namespace CYVEZO.Forms
                 cdgvModule1.DataGridView.DataSource = null;
             }
             templates = db.Queryable<mgcmtbldat>().Where(y => y.table_name == "DI绑定标签模版信息表" && y.key_1 == di2).Select(y => y.key_2).ToList();
+            cdgvModule2.Text = "";
             if (templates.Count > 0)
             {
                 System.Data.DataTable filteredDt = new System.Data.DataTable();
