@@ -287,6 +287,33 @@ namespace CYVEZO.Tests
         }
 
         [Fact]
+        public void RfidLabelPrintDropsThePreviousDisTemplatesForADiWithNone() => Ui.Run(() =>
+        {
+            string keys10 = ", '', '', '', '', '', '', '', ''";
+            db.Scalar(db.Company, "INSERT INTO udi_di (ZXXSDYCPBS, SYDYCPBS, BTCPBS, CPMCTYMC, GGXH, FLBM) VALUES ('06970000000222', '', '', '纱布', 'C型', '14-10'), ('06970000000239', '', '', '棉签', 'D型', '14-10');"
+                + "INSERT INTO udi_di_devicepackage (di, BZCPBS, BZNHXYJBZCPBS, BZNHXYJCPBSSL) VALUES ('06970000000222', '16970000000229', '06970000000222', 1), ('06970000000239', '16970000000236', '06970000000239', 1);"
+                + "INSERT INTO udi_di_status (code, status) VALUES ('06970000000222', 2), ('06970000000239', 2);"
+                + $"INSERT INTO mgcmtbldat (table_name, key_1, key_2, key_3, key_4, key_5, key_6, key_7, key_8, key_9, key_10) VALUES ('DI绑定标签模版信息表', '06970000000222', '中盒标'{keys10}), ('DI绑定标签模版信息表', '16970000000229', '外箱标'{keys10})");
+            Assert.True(Dialogs.LogIn("admin", "123456").IsLogin);
+            var form = new AUTO_BIND_PRINT_M();
+            AnswerMessages(form);
+            form.Show();
+            Application.DoEvents();
+            string[] shown;
+            try
+            {
+                Func<string> templates = () => Labels.Find<UIComboDataGridView>(form, "cdgvModule").Text + "|" + Labels.Find<UIComboDataGridView>(form, "cdgvModule2").Text;
+                PickDi(Labels.Find<UIComboDataGridView>(form, "cdgvDI"), "06970000000222");
+                string first = templates();
+                PickDi(Labels.Find<UIComboDataGridView>(form, "cdgvDI"), "06970000000239");
+                shown = new[] { first, Labels.Find<UIComboBox>(form, "cbODI").Text, templates() };
+            }
+            finally { form.Close(); }
+            Assert.Equal(new[] { "中盒标|外箱标", "16970000000236", "|" }, shown);
+            Assert.Empty(said);
+        });
+
+        [Fact]
         public void RfidLabelRunDatesEachMiddleBoxAndLabelsItsOuterBox()
         {
             const string di = "06970000000215", odi = "16970000000212";

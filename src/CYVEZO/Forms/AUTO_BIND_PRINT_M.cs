@@ -246,6 +246,8 @@ namespace CYVEZO.Forms
                                                   .Where(y => y.table_name == "DI绑定标签模版信息表" && y.key_1 == cdgvDI.Text)
                                                   .Select(y => y.key_2)
                                                   .ToList();
+                // The previous DI's templates are cleared, so this DI never prints with them.
+                cdgvModule.Text = "";
                 if (searchResults.Count > 0)
                 {
                     System.Data.DataTable filteredTable = new System.Data.DataTable();
@@ -281,6 +283,7 @@ namespace CYVEZO.Forms
                                                   .Where(y => y.table_name == "DI绑定标签模版信息表" && y.key_1 == cbODI.Text)
                                                   .Select(y => y.key_2)
                                                   .ToList();
+                cdgvModule2.Text = "";
                 if (searchResults.Count > 0)
                 {
                     System.Data.DataTable filteredTable = new System.Data.DataTable();
@@ -340,8 +343,8 @@ namespace CYVEZO.Forms
                                   .Where(y => y.table_name == "DI绑定标签模版信息表" && y.key_1 == cbODI.Text)
                                   .Select(y => y.key_2)
                                   .ToList();
-            // When the new outer code has no mapping, the previous outer-template list stays in
-            // place.
+            // The previous outer code's template is cleared, so this code never prints with it.
+            cdgvModule2.Text = "";
             if (searchResults.Count > 0)
             {
                 System.Data.DataTable filteredTable = new System.Data.DataTable();
@@ -364,6 +367,10 @@ namespace CYVEZO.Forms
                 {
                     cdgvModule2.Text = filteredTable.Rows[0]["DName"].ToString();
                 }
+            }
+            else
+            {
+                cdgvModule2.DataGridView.DataSource = null;
             }
         }
         async private void btnPort_Click(object sender, EventArgs e)
