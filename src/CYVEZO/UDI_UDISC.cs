@@ -627,7 +627,7 @@ namespace CYVEZO
             {
                 if (!btnReview.Visible)
                     return;
-                String text = uiDataGridView1.SelectedRows[0].Cells["审核状态"].Value.ToString();
+                String text = Convert.ToString(uiDataGridView1.SelectedRows[0].Cells["审核状态"].Value);
                 btnReview.Text = "审核";
                 btnReview.Enabled = true;
                 if (text.Equals("已首检"))

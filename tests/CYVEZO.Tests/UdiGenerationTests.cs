@@ -121,6 +121,20 @@ namespace CYVEZO.Tests
             page.Close();
         });
 
+        [Fact]
+        public void SelectingAnOrderWithNoReviewStatusOffersReview() => Ui.Run(() =>
+        {
+            db.Scalar(db.Company, "INSERT INTO udi_udi_sc (udi_udi_sc_code, udi_udi_sc_01, udi_udi_sc_11, udi_udi_sc_17, udi_udi_sc_10, udi_udi_sc_count) VALUES ('SC-NS', '" + Di + "', '2024-01-05', '2026-01-04', 'NS01', 1);"
+                + "INSERT INTO udi_udi_sc (udi_udi_sc_code, udi_udi_sc_01, udi_udi_sc_11, udi_udi_sc_17, udi_udi_sc_10, udi_udi_sc_count, udi_udi_sc_sh_stus) VALUES ('SC-NS2', '" + Di + "', '2024-01-05', '2026-01-04', 'NS02', 1, '已审核')");
+            var page = Open();
+            var grid = Find<UIDataGridView>(page, "uiDataGridView1");
+            grid.SelectedIndex = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["单号"].Value == "SC-NS2").Index;
+            Assert.Equal("反审", Find<UISymbolButton>(page, "btnReview").Text);
+            grid.SelectedIndex = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["单号"].Value == "SC-NS").Index;
+            Assert.Equal("审核", Find<UISymbolButton>(page, "btnReview").Text);
+            page.Close();
+        });
+
         // 信息更新 (a button the page never shows): the new 11/17 replace the old ones.
         [Fact]
         public void NewProductionDateReplacesTheDatesInTheUdis() => Ui.Run(() =>
