@@ -546,7 +546,7 @@ namespace CYVEZO
 
                 // If the button's label no longer matches the stored status, the action is refused
                 // so a stale grid cannot toggle the order the wrong way.
-                if ((btnReview.Text == "审批" && model.udi_udi_sc_sh_stus != "") ||
+                if ((btnReview.Text == "审核" && model.udi_udi_sc_sh_stus == "已审核") ||
                     (btnReview.Text == "反审" && model.udi_udi_sc_sh_stus != "已审核"))
                 {
                     ShowWarningTip("当前状态不匹配，请先刷新");

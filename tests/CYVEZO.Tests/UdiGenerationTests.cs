@@ -132,6 +132,11 @@ namespace CYVEZO.Tests
             Assert.Equal("反审", Find<UISymbolButton>(page, "btnReview").Text);
             grid.SelectedIndex = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["单号"].Value == "SC-NS").Index;
             Assert.Equal("审核", Find<UISymbolButton>(page, "btnReview").Text);
+            // Approved elsewhere after the grid loaded: the stale 审核 is refused, the approval stays.
+            db.Scalar(db.Company, "UPDATE udi_udi_sc SET udi_udi_sc_sh_stus = '已审核' WHERE udi_udi_sc_code = 'SC-NS'");
+            Find<UISymbolButton>(page, "btnReview").PerformClick();
+            Assert.Equal("当前状态不匹配，请先刷新", UIMessageTip.LastText);
+            Assert.Equal("已审核", db.Scalar(db.Company, "SELECT udi_udi_sc_sh_stus FROM udi_udi_sc WHERE udi_udi_sc_code = 'SC-NS'"));
             page.Close();
         });
 
