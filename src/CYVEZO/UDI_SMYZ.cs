@@ -160,8 +160,13 @@ namespace CYVEZO
             });
 
             // Takes 14 characters starting at index 2 as the product identifier. For example, "01"
-            // followed by 14 digits gives those 14 digits. A scan shorter than 16 characters
-            // throws ArgumentOutOfRangeException.
+            // followed by 14 digits gives those 14 digits. A scan shorter than 16 characters (a
+            // partial read) holds no product identifier and is reported like an unknown one.
+            if (scannerUtility.Code.Length < 16)
+            {
+                this.ShowErrorDialog("未查询到有效数据。", true);
+                return;
+            }
             string udi = scannerUtility.Code.Substring(2, 14);
 
 

@@ -120,6 +120,14 @@ namespace CYVEZO.Tests
         });
 
         [Fact]
+        public void ScanVerifyReportsAPartialReadAsNoData() => Ui.Run(() =>
+        {   // the scan handler as the serial port's DataReceived invokes it, with a code cut short
+            var said = Dialogs.Said();
+            new UDI_SMYZ().SMYZ_DetailDataGrid(new ScannerUtility { Code = "010690123450\r" });
+            Assert.Equal(new[] { "未查询到有效数据。" }, said);
+        });
+
+        [Fact]
         public void BatchEndsAtTheHashThatStandsForGs()
         {
             var udi = CYVEZO.Utilities.AnalysisUDI.AnalysisUDIString("0106901234500035" + "17261231" + "10LOT1#21SN1");
