@@ -136,6 +136,27 @@ namespace CYVEZO.Tests
         }
 
         [Fact]
+        public void SingleScanLogsADiWithoutRecordAsFailed()
+        {
+            var scanner = Scanner();
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Assert.True(Dialogs.LogIn("admin", "123456").IsLogin);
+                    var form = new UDI_CHECK_1();
+                    form.Show();
+                    int n = Count("SELECT COUNT(*) FROM udi_check_his");
+                    Send(scanner, "DM-GS1:0106970000000994112401051726010410B001");
+                    WaitFor(() => Count("SELECT COUNT(*) FROM udi_check_his") == n + 1);
+                    form.Close();
+                });
+            }
+            finally { Stop(scanner); }
+            Assert.Equal("检验失败", Convert.ToString(db.Scalar(db.Company, "SELECT udi_result FROM udi_check_his ORDER BY id DESC LIMIT 1")));
+        }
+
+        [Fact]
         public void SetPortStoresTheReportScannerPort() => Ui.Run(() =>
         {
             Assert.True(Dialogs.LogIn("admin", "123456").IsLogin);

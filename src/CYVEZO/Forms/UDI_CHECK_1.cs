@@ -113,8 +113,8 @@ namespace CYVEZO.Forms
                     
                     // RecordResult runs whether or not parsing and lookup succeeded. It reads C1
                     // and C2, so it has to come after ProcessReceivedData has filled or reset
-                    // them.
-                    RecordResult();
+                    // them, and it is told whether the lookup found the DI.
+                    RecordResult(tempSuccess);
                 }
             }
             catch (Exception ex)
@@ -723,7 +723,7 @@ namespace CYVEZO.Forms
             public string check_user { get; set; }
             public DateTime check_time { get; set; }
         }
-        public void RecordResult()
+        public void RecordResult(bool success)
         {
             int mode = 1;
             string udi0 = tempCode;
@@ -733,8 +733,9 @@ namespace CYVEZO.Forms
             string udi_result = "";
             if (udi_result == "") udi_result = (udi_rule == "DM-GS1" || udi_rule == "GS1-128") ? "" : "码制错误";
             // When parsing fails, C1 is set to the raw code, so C1 equal to udi0 means 解析错误. A
-            // successful parse rewrites C1 as "(01)…(11)…", which never equals the raw text.
-            if (udi_result == "") udi_result = udi0 == udi ? "解析错误" : "检验成功";
+            // successful parse rewrites C1 as "(01)…(11)…", which never equals the raw text, even
+            // when the DI then has no record or its lookup fails: that check is 检验失败.
+            if (udi_result == "") udi_result = udi0 == udi ? "解析错误" : success ? "检验成功" : "检验失败";
 
             string check_user = ConfigurationManager.AppSettings["UserName"].ToString();
             DateTime check_time = DateTime.Now;
