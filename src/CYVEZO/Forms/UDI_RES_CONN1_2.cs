@@ -257,9 +257,10 @@ namespace CYVEZO.Forms
         private void UDI_RES_CONN_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Sockets and the PLC are closed before the synthesizer is disposed. Timer ticks and
-            // async speech stop first.
+            // async speech stop first. In server mode the listener and its thread are stopped too.
             stream3?.Close();
             client3?.Close();
+            StopLaserServer();
             plc?.ConnectClose();
             plc = null; // ends the PLC polling loop
             timer?.Stop();

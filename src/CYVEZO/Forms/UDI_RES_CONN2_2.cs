@@ -291,13 +291,15 @@ namespace CYVEZO.Forms
         }
 
         /// <summary>
-        /// Sockets and the PLC connection are closed on exit. Background loops end when their next
-        /// read fails or their condition turns false.
+        /// Sockets and the PLC connection are closed on exit, and in server mode the laser listener
+        /// is stopped. Background loops end when their next read fails or their condition turns
+        /// false.
         /// </summary>
         private void UDI_RES_CONN_FormClosing(object sender, FormClosingEventArgs e)
         {
             stream3?.Close();
             client3?.Close();
+            StopLaserServer();
             stream4?.Close();
             client4?.Close();
             plc?.ConnectClose();

@@ -334,8 +334,8 @@ namespace CYVEZO.Forms
         }
          
         /// <summary>
-        /// Streams are closed before their clients, and the PLC connection last. The timer is
-        /// stopped before the synthesizer is disposed.
+        /// Streams are closed before their clients, and the PLC connection last; in server mode the
+        /// laser listener is stopped. The timer is stopped before the synthesizer is disposed.
         /// </summary>
         private void UDI_RES_CONN_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -345,6 +345,7 @@ namespace CYVEZO.Forms
             client2?.Close();
             stream3?.Close();
             client3?.Close();
+            StopLaserServer();
             stream4?.Close();
             client4?.Close();
             plc?.ConnectClose();
