@@ -241,6 +241,49 @@ namespace CYVEZO.Tests
             }
         });
 
+        [Theory]
+        [InlineData(typeof(UDI_RES_CONN1_2))]
+        [InlineData(typeof(UDI_RES_CONN2_2))]
+        [InlineData(typeof(UDI_RES_CONN4_2))]
+        [InlineData(typeof(UDI_RES_CONN4))]
+        public void LaserListenerAsksToConnectBeforeTheLaserDialsInAndStopsWithTheForm(Type type) => Ui.Run(() =>
+        {
+            int port = FreePort();
+            Labels.SetSetting("Res_Port3", port.ToString());
+            Labels.SetSetting("Res_Mode3", "客户端"); // the form listens for the laser (UDI_RES_CONN4 always does)
+            try
+            {
+                var said = Dialogs.Said();
+                var form = (Form)Activator.CreateInstance(type);
+                foreach (var queue in new[] { "strIncomingAll1", "strIncomingAll2" }) ((List<string>)type.GetField(queue)?.GetValue(form))?.Add("001");
+                form.Show();
+                Labels.Find<UISymbolButton>(form, "btnConnect3").PerformClick();
+                Labels.Find<UISymbolButton>(form, "btnSend").PerformClick();
+                Assert.Equal(new[] { "请先连接设备3" }, said);
+                form.Close();
+                Thread.Sleep(300);
+                Assert.Throws<System.Net.Sockets.SocketException>(() => new System.Net.Sockets.TcpClient().Connect(System.Net.IPAddress.Loopback, port));
+            }
+            finally { Labels.SetSetting("Res_Mode3", "服务端"); }
+        });
+
+        [Theory]
+        [InlineData(typeof(UDI_RES_CONN2_2))]
+        [InlineData(typeof(UDI_RES_CONN4_2))]
+        [InlineData(typeof(UDI_RES_CONN4))]
+        public void CameraTriggerAfterAFailedConnectAsksToConnect(Type type) => Ui.Run(() =>
+        {
+            Labels.SetSetting("Res_Port4", FreePort().ToString()); // nothing listens there
+            var said = Dialogs.Said();
+            var form = (Form)Activator.CreateInstance(type);
+            form.Show();
+            Labels.Find<UISymbolButton>(form, "btnConnect4").PerformClick();
+            for (var until = DateTime.Now.AddSeconds(10); said.Count == 0 && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
+            Labels.Find<UISymbolButton>(form, "btnRcv").PerformClick();
+            Assert.Equal(new[] { "网口配置错误，请检查！", "请先连接设备4" }, said);
+            form.Close();
+        });
+
         static int FreePort()
         {
             var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);

@@ -641,7 +641,9 @@ namespace CYVEZO.Forms
         //手动发送数据
         private void btnSend_Click(object sender, EventArgs e)
         {
-            if (btnConnect3.FillColor!=Color.FromArgb(110, 190, 40))
+            // The button is green once a connect was started; stream3 stays null until the laser
+            // has connected (server mode) or when the connect failed.
+            if (btnConnect3.FillColor!=Color.FromArgb(110, 190, 40) || stream3 == null)
             {
                 this.ShowErrorDialog("请先连接设备3");
             }

@@ -675,8 +675,9 @@ namespace CYVEZO.Forms
         private void btnSend_Click(object sender, EventArgs e)
         {
             // Sending requires btnConnect3 to carry the same green fill that btnConnect3_Click
-            // sets.
-            if (btnConnect3.FillColor != Color.FromArgb(110, 190, 40))
+            // sets, and a laser connection: stream3 stays null until the laser has connected
+            // (server mode) or when the connect failed, though the button is green.
+            if (btnConnect3.FillColor != Color.FromArgb(110, 190, 40) || stream3 == null)
                 ShowErrorDialog("请先连接设备3");
             else
             {
@@ -847,6 +848,12 @@ namespace CYVEZO.Forms
 
         private void btnRcv_Click(object sender, EventArgs e)
         {
+            // stream4 stays null when the camera connect failed, though btnConnect4 is green.
+            if (stream4 == null)
+            {
+                ShowErrorDialog("请先连接设备4");
+                return;
+            }
             string content = "start";
             byte[] sendData = Encoding.UTF8.GetBytes(content);
             // The camera is started with the plain ASCII text "start". Its reply arrives in

@@ -829,7 +829,8 @@ namespace CYVEZO.Forms
         private void btnSend_Click(object sender, EventArgs e)
         {
             //发送最近的一个序列号
-            if (this.btnConnect3.FillColor != Color.FromArgb(110, 190, 40))
+            // stream3 stays null until the device has dialled in to the listener.
+            if (this.btnConnect3.FillColor != Color.FromArgb(110, 190, 40) || stream3 == null)
             {
                 this.ShowErrorDialog("请先连接设备3", false);
                 return;
@@ -981,6 +982,12 @@ namespace CYVEZO.Forms
 
         private void btnRcv_Click(object sender, EventArgs e)
         {
+            // stream4 stays null when the connect failed, though btnConnect4 is green.
+            if (stream4 == null)
+            {
+                this.ShowErrorDialog("请先连接设备4", false);
+                return;
+            }
             // "start" is the trigger text sent to the laser device. Its reply is then checked in
             // HandleCameraReply.
             string content = "start";

@@ -1139,7 +1139,9 @@ namespace CYVEZO.Forms
         }
         private void btnSend_Click(object sender, EventArgs e)
         {
-            if (btnConnect3.FillColor != Color.FromArgb(110, 190, 40))
+            // stream3 stays null until the laser has connected (server mode) or when the connect
+            // failed, though the button is green.
+            if (btnConnect3.FillColor != Color.FromArgb(110, 190, 40) || stream3 == null)
             {
                 ShowErrorDialog("请先连接设备3");
                 return;
@@ -1319,11 +1321,16 @@ namespace CYVEZO.Forms
         }
 
         /// <summary>
-        /// Sends "start" to the camera. Unlike the other stage buttons, there is no connection
-        /// check here.
+        /// Sends "start" to the camera. Its only connection check is stream4, which stays null
+        /// when the camera connect failed, though btnConnect4 is green.
         /// </summary>
         private void btnRcv_Click(object sender, EventArgs e)
         {
+            if (stream4 == null)
+            {
+                ShowErrorDialog("请先连接设备4");
+                return;
+            }
             string content = "start";
             byte[] buffer = System.Text.Encoding.UTF8.GetBytes(content);
             stream4.Write(buffer, 0, buffer.Length);
