@@ -461,12 +461,12 @@ namespace CYVEZO.Forms
                                     // handled as one complete reply. A reply split across two
                                     // reads counts twice.
                                     stringBuilder3.Clear();  // 清空StringBuilder
-                                    // This runs off the receive thread. HandleLaserReply marshals its
-                                    // logging back through Invoke.
-                                    Task.Run(() =>
+                                    // HandleLaserReply changes the index and a light, so it is
+                                    // queued to the UI thread; the receive thread does not wait.
+                                    this.BeginInvoke((Action)(() =>
                                     {
                                         HandleLaserReply(strIncoming);
-                                    });                                }
+                                    }));                                }
                                 Thread.Sleep(100);
                             }
                         }

@@ -499,10 +499,12 @@ namespace CYVEZO.Forms
                                     // is handled as one complete message. A reply split across two
                                     // reads is processed as two replies.
                                     stringBuilder3.Clear();
-                                    _ = Task.Run(() =>
+                                    // HandleLaserReply changes a control, so it is queued to the UI
+                                    // thread; the receive thread does not wait for it.
+                                    this.BeginInvoke(new Action(() =>
                                     {
                                         HandleLaserReply(received);
-                                    });
+                                    }));
                                 }
                                 Thread.Sleep(100);
                             }

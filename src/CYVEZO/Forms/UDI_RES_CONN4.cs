@@ -400,7 +400,9 @@ namespace CYVEZO.Forms
                                 // reply arrives in one read.
                                 byte[] receivedData = new byte[bytesRead];
                                 Array.Copy(buffer, receivedData, bytesRead);
-                                HandleRfidWriterReply(receivedData);
+                                // The reply changes currentIndex1, which the UI handlers read, so
+                                // it is handled on the UI thread.
+                                this.Invoke(new Action(() => HandleRfidWriterReply(receivedData)));
                             }
                         }
                         Thread.Sleep(100);

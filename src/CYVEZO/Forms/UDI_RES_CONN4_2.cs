@@ -565,7 +565,9 @@ namespace CYVEZO.Forms
                             {
                                 byte[] receivedData = new byte[bytesRead];
                                 Array.Copy(data, receivedData, bytesRead);
-                                HandleRfidWriterReply(receivedData);
+                                // The reply changes currentIndex1 and a light, so it is handled
+                                // on the UI thread.
+                                this.Invoke(new Action(() => HandleRfidWriterReply(receivedData)));
                             }
                         }
                         Thread.Sleep(100);
@@ -731,7 +733,7 @@ namespace CYVEZO.Forms
                             {
                                 byte[] receivedData = new byte[bytesRead];
                                 Array.Copy(data, receivedData, bytesRead);
-                                HandleRfidReaderReply(receivedData);
+                                this.Invoke(new Action(() => HandleRfidReaderReply(receivedData)));
                             }
                         }
                         Thread.Sleep(100);
@@ -951,11 +953,11 @@ namespace CYVEZO.Forms
                                     string strIncoming = stringBuilder3.ToString();
                                     stringBuilder3.Clear();
 
-                                    // 使用新的线程来处理接收到的数据
-                                    Task.Run(() =>
+                                    // 在UI线程处理接收到的数据（不等待）
+                                    this.BeginInvoke(new Action(() =>
                                     {
                                         HandleLaserReply(strIncoming);
-                                    });
+                                    }));
                                 }
                                 Thread.Sleep(100);
                             }
