@@ -148,6 +148,26 @@ namespace CYVEZO.Tests
         }
 
         [Fact]
+        public void ACodeWhoseDiHasNoRecordIsLoggedAsFailed()
+        {
+            const string Move = "UPDATE udi_download_di SET ZXXSDYCPBS = '{1}' WHERE ZXXSDYCPBS = '{0}'";
+            db.Scalar(db.Company, string.Format(Move, "06970000000116", "06970000000999"));
+            int n = Convert.ToInt32(db.Scalar(db.Company, "SELECT COUNT(*) FROM udi_check_his"));
+            try
+            {
+                WithPage(1, (page, camera) =>
+                {
+                    camera.StandardInput.WriteLine(Reply(Code, "0001"));
+                    WaitFor(() => Application.OpenForms.OfType<CameraImageViewer>().Any(v => v.Visible));
+                    Application.OpenForms.OfType<CameraImageViewer>().ToList().ForEach(v => v.Close());
+                    WaitFor(() => Convert.ToInt32(db.Scalar(db.Company, "SELECT COUNT(*) FROM udi_check_his")) == n + 1);
+                });
+            }
+            finally { db.Scalar(db.Company, string.Format(Move, "06970000000999", "06970000000116")); }
+            Assert.Equal("检验失败", Convert.ToString(db.Scalar(db.Company, "SELECT udi_result FROM udi_check_his ORDER BY id DESC LIMIT 1")));
+        }
+
+        [Fact]
         public void AnEndOfMonthExpiryAndARecallAreShown()
         {
             string set(string udi, int flag) => $"UPDATE udi_udi_sc_detail SET udi_udi_sc_detail_udi = {udi}, callback_flag = {flag} WHERE udi_udi_sc_detail_code = 'SC-SPR' AND udi_udi_sc_detail_21 = '0003'";

@@ -273,6 +273,8 @@ namespace CYVEZO.Tests
             finally { Stop(scanner); }
             Assert.Contains("第二项。本UDI与生产单DI相比对，内容不相符", verdict);
             Assert.Contains("第一项。经检测当前UDI码无法被识读", verdict);
+            // That DI has no record here, so the check is logged as failed too.
+            Assert.Equal("检验失败", Convert.ToString(db.Scalar(db.Company, "SELECT udi_result FROM udi_check_his WHERE mode = 2 ORDER BY id DESC LIMIT 1")));
         }
 
         [Fact]

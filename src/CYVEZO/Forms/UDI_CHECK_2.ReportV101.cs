@@ -465,7 +465,7 @@ namespace CYVEZO.Forms
             player.Play();
         }
 
-        public void RecordResult()
+        public void RecordResult(bool success)
         {
             if (SS5.Text != "")
             {
@@ -483,8 +483,9 @@ namespace CYVEZO.Forms
             if (udi_result == "") udi_result = (udi_rule == "DM-GS1" || udi_rule == "GS1-128") ? "" : "码制错误";
 
             // If the parsed text equals the raw scan, nothing was split into fields, so the result
-            // is recorded as a parse error.
-            if (udi_result == "") udi_result = udi0 == udi ? "解析错误" : "检验成功";
+            // is recorded as a parse error. A parsed code whose DI has no record or whose lookup
+            // failed is recorded as 检验失败.
+            if (udi_result == "") udi_result = udi0 == udi ? "解析错误" : success ? "检验成功" : "检验失败";
 
             string check_user = ConfigurationManager.AppSettings["UserName"].ToString();
             DateTime check_time = DateTime.Now;

@@ -396,7 +396,7 @@ namespace CYVEZO.Forms
                 // GetResult sets errorCode to the pass/fail verdict, so this overwrites the value
                 // that was written into the row before the check ran.
                 dt_sheet.Rows[dt_sheet.Rows.Count - 1]["解析结果"] = errorCode;
-                RecordResult();
+                RecordResult(tempSuccess);
             }));
         }
 

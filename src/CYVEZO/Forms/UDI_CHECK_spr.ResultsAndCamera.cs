@@ -168,7 +168,7 @@ namespace CYVEZO.Forms
         /// Writes one row to UDI_CHECK_HIS and one spot-check row to UDI_SC_CHECK_HIS for the
         /// current code. Both rows share the same timestamp and user.
         /// </summary>
-        public void RecordResult()
+        public void RecordResult(bool success)
         {
             if (this.SS5.Text != "")
             {
@@ -186,7 +186,7 @@ namespace CYVEZO.Forms
             if (empty1 == "")
                 empty1 = udiRule == "DM-GS1" || udiRule == "Data Matrix ECC 200" || udiRule == "GS1 128" || udiRule == "GS1-128" || udiRule == "Code 128" ? "" : "码制错误";
             if (empty1 == "")
-                empty1 = udi0 == udi ? "解析错误" : "检验成功";
+                empty1 = udi0 == udi ? "解析错误" : success ? "检验成功" : "检验失败";
             // Throws if UserName is missing from appSettings.
             string str1 = ConfigurationManager.AppSettings["UserName"].ToString();
             DateTime now = DateTime.Now;

@@ -591,8 +591,9 @@ namespace CYVEZO.Forms
                 // result cell is written again with the final value.
                 dt_sheet.Rows[dt_sheet.Rows.Count - 1]["解析结果"] = errorCode;
 
-                // RecordResult runs only after the row holds its final parse result.
-                RecordResult();
+                // RecordResult runs only after the row holds its final parse result, and it is told
+                // whether the lookup found the DI.
+                RecordResult(tempSuccess);
             }
             ));
 
