@@ -348,11 +348,12 @@ namespace CYVEZO.Forms
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 string filepath = openFileDialog.FileName;
-                // The table key must match the name passed to Fill in GetExcelData. The sheet must
-                // be named DI自定义信息.
-                DataTable dt = GetExcelData(filepath).Tables["[DI自定义信息$]"];
                 try
                 {
+                    // The table key must match the name passed to Fill in GetExcelData. The sheet
+                    // must be named DI自定义信息; a file without it, or one that cannot be opened,
+                    // is reported by the catch below.
+                    DataTable dt = GetExcelData(filepath).Tables["[DI自定义信息$]"];
                     List<di_ex> dilist = new List<di_ex>();
                     foreach (DataRow dr in dt.Rows)
                     {
