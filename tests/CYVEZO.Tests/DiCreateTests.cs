@@ -187,6 +187,18 @@ namespace CYVEZO.Tests
         });
 
         [Fact]
+        public void ItemCodeFollowsTheHighestWhenTheFirstIsFree() => Ui.Run(() =>
+        {
+            db.Scalar(db.Company, "INSERT INTO udi_di_gen (BZZSF, CSDM, XMDM) VALUES (8, '6970000', '00002'), (8, '6970000', '00003')");
+            var f = new DI_SingleCreate(null);
+            f.Show();
+            Find<UITextBox>(f, "uiTextBox_bzbsf").Text = "8";
+            string xmdm = Find<UITextBox>(f, "uiTextBox_xmdm").Text;
+            f.Close();
+            Assert.Equal("00004", xmdm);
+        });
+
+        [Fact]
         public void DiIsEdited() => Ui.Run(() =>
         {
             Seed("06970000999911", "旧名称", 0);

@@ -76,8 +76,9 @@ namespace CYVEZO.Utilities
 
         /// <summary>
         /// Picks the next item code for a manufacturer: the first gap after an existing code in
-        /// sorted order, else count+1. Codes are padded so indicator, manufacturer code and item
-        /// code total 13 digits; with an 7-digit csdm the width is 13-7-1=5, giving "00004".
+        /// sorted order, else the highest code + 1 (1 when there is none). Codes are padded so
+        /// indicator, manufacturer code and item code total 13 digits; with an 7-digit csdm the
+        /// width is 13-7-1=5, giving "00004".
         /// </summary>
         public static string GetDIXMDM(int bzzsf, string csdm)
         {
@@ -105,11 +106,11 @@ namespace CYVEZO.Utilities
                     }
                 }
             }
-            // When there are no rows or no gap, count+1 is used; this can collide with an existing
-            // code if the sequence does not start at 1.
+            // When there are no rows or no gap, the code after the highest one is used, so codes
+            // that do not start at 1 are not proposed again.
             if (aaa.IsNullOrEmpty())
             {
-                aaa = (list.Count + 1).ToString().PadLeft(13 - csdm.Length - 1, '0');
+                aaa = (list.Count > 0 ? list[list.Count - 1].XMDM.ToInt() + 1 : 1).ToString().PadLeft(13 - csdm.Length - 1, '0');
             }
             return aaa;
         }
