@@ -323,6 +323,7 @@ namespace CYVEZO
                                 strs[i] = "4";
                             }
                         }
+                        dr["标识载体"] = string.Join(",", strs);
                         // The existing record with the same identifier is deleted before insert,
                         // so re-importing a sheet replaces rows instead of duplicating them.
                         string deleteSqlqx = "delete from udi_download_di where ZXXSDYCPBS=@ZXXSDYCPBS";
