@@ -239,6 +239,22 @@ namespace CYVEZO.Tests
             }
         });
 
+        // 同步 copies the linked label rows into the company's pack_database/pack_datatable (here a table beside the labels).
+        [Fact]
+        public void SyncReplacesTheTargetTableOnlyWhenTheCopySucceeds() => Ui.Run(() =>
+        {
+            string p7 = Code(Outer, "P7"), b1 = Code(Inner, "B1");
+            Seed(b1, p7);
+            db.Scalar(db.Auth, $"UPDATE udi_cer_company SET pack_database = '{db.Company}', pack_datatable = 'pack_sync' WHERE udi_cer_company_id = 1");
+            db.Scalar(db.Company, "DROP TABLE IF EXISTS pack_sync; CREATE TABLE pack_sync (udi_udi_sc_detail_id BIGINT AUTO_INCREMENT PRIMARY KEY, udi_udi_sc_detail_udi VARCHAR(255)); INSERT INTO pack_sync (udi_udi_sc_detail_udi) VALUES ('earlier')");
+            var form = new UDI_BIND_HIS();
+            form.Show();
+            Labels.Find<UIButton>(form, "btnCopy").PerformClick();
+            form.Close();
+            Assert.StartsWith("同步失败：Unknown column", UIMessageTip.LastText);
+            Assert.Equal("earlier", Convert.ToString(db.Scalar(db.Company, "SELECT GROUP_CONCAT(udi_udi_sc_detail_udi) FROM pack_sync")));
+        });
+
         [Fact]
         public void PackExportWritesTheRelationsOfABatch() => Ui.Run(() =>
         {

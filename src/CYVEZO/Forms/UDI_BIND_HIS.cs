@@ -263,11 +263,12 @@ namespace CYVEZO.Forms
             try
             {
                 ShowWaitForm("正在同步数据...");
-                // Dropping, recreating and filling the target table all run inside one
-                // transaction, and it is rolled back if any step throws.
+                // The rows are copied into a new table, which takes the target table's place only
+                // once all of them are in, so a failed sync leaves the earlier copy as it was.
+                // MySQL commits at each DROP, CREATE and RENAME: the rollback below cannot undo them.
                 db3.Ado.BeginTran();
-                db3.Ado.ExecuteCommand("DROP TABLE IF EXISTS "+ DataTableName);
-                db3.Ado.ExecuteCommand("DROP TABLE IF EXISTS `"+ DataTableName+"`; CREATE TABLE `"+ DataTableName + "`  (`udi_udi_sc_detail_id` bigint(20) NOT NULL AUTO_INCREMENT,`udi_udi_sc_detail_code` varchar(20) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '单号',`udi_udi_sc_detail_01` varchar(20) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '01',`udi_udi_sc_detail_11` date NULL DEFAULT NULL COMMENT '生产日期',`udi_udi_sc_detail_17` date NULL DEFAULT NULL COMMENT '失效日期',`udi_udi_sc_detail_10` varchar(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '批号',`udi_udi_sc_detail_21` varchar(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '序列号',`udi_udi_sc_detail_udi` varchar(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT 'udi',`udi_udi_sc_detail_print_count` int(11) UNSIGNED ZEROFILL NULL DEFAULT NULL COMMENT '打印次数',`udi_udi_sc_detail_reprint_count` int(11) NOT NULL,`udi_udi_sc_detail_glrq` datetime(0) NULL DEFAULT NULL,`udi_udi_sc_detail_glr` varchar(10) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL,`udi_udi_sc_detail_udi_parent` varchar(100) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL,`proportion` int(10) NULL DEFAULT NULL,`callback_flag` tinyint(1) NULL DEFAULT 0,`exdata_1` varchar(100) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL,PRIMARY KEY(`udi_udi_sc_detail_id`) USING BTREE) ENGINE = InnoDB AUTO_INCREMENT = 380031 CHARACTER SET = utf8mb4 COLLATE = utf8mb4_general_ci ROW_FORMAT = Dynamic;");
+                db3.Ado.ExecuteCommand("DROP TABLE IF EXISTS "+ DataTableName + "_old");
+                db3.Ado.ExecuteCommand("DROP TABLE IF EXISTS `"+ DataTableName+"_new`; CREATE TABLE `"+ DataTableName + "_new`  (`udi_udi_sc_detail_id` bigint(20) NOT NULL AUTO_INCREMENT,`udi_udi_sc_detail_code` varchar(20) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '单号',`udi_udi_sc_detail_01` varchar(20) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '01',`udi_udi_sc_detail_11` date NULL DEFAULT NULL COMMENT '生产日期',`udi_udi_sc_detail_17` date NULL DEFAULT NULL COMMENT '失效日期',`udi_udi_sc_detail_10` varchar(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '批号',`udi_udi_sc_detail_21` varchar(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '序列号',`udi_udi_sc_detail_udi` varchar(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT 'udi',`udi_udi_sc_detail_print_count` int(11) UNSIGNED ZEROFILL NULL DEFAULT NULL COMMENT '打印次数',`udi_udi_sc_detail_reprint_count` int(11) NOT NULL,`udi_udi_sc_detail_glrq` datetime(0) NULL DEFAULT NULL,`udi_udi_sc_detail_glr` varchar(10) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL,`udi_udi_sc_detail_udi_parent` varchar(100) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL,`proportion` int(10) NULL DEFAULT NULL,`callback_flag` tinyint(1) NULL DEFAULT 0,`exdata_1` varchar(100) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL,PRIMARY KEY(`udi_udi_sc_detail_id`) USING BTREE) ENGINE = InnoDB AUTO_INCREMENT = 380031 CHARACTER SET = utf8mb4 COLLATE = utf8mb4_general_ci ROW_FORMAT = Dynamic;");
                 // Only rows that have a parent are copied, since only those describe a packaging
                 // link.
                 var query = db2.Queryable<udi_udi_sc_detail>().Where(x=>x.udi_udi_sc_detail_udi_parent!=null&& x.udi_udi_sc_detail_udi_parent!="");
@@ -277,8 +278,9 @@ namespace CYVEZO.Forms
                 for (int i = 0; i <= totalCount / 1000; i++)
                 {
                     List<udi_udi_sc_detail> udi_udi_sc_details = query.Skip(i*1000).Take(1000).ToList();
-                    db3.Insertable(udi_udi_sc_details).AS(DataTableName).ExecuteCommand();
+                    db3.Insertable(udi_udi_sc_details).AS(DataTableName + "_new").ExecuteCommand();
                 }
+                db3.Ado.ExecuteCommand("CREATE TABLE IF NOT EXISTS `" + DataTableName + "` LIKE `" + DataTableName + "_new`; RENAME TABLE `" + DataTableName + "` TO `" + DataTableName + "_old`, `" + DataTableName + "_new` TO `" + DataTableName + "`; DROP TABLE `" + DataTableName + "_old`");
                 db3.Ado.CommitTran();
                 // The wait form is hidden only on success.
                 HideWaitForm();
