@@ -251,8 +251,10 @@ namespace CYVEZO.Tests
             form.Show();
             Labels.Find<UIButton>(form, "btnCopy").PerformClick();
             form.Close();
-            Assert.StartsWith("同步失败：Unknown column", UIMessageTip.LastText);
-            Assert.Equal("earlier", Convert.ToString(db.Scalar(db.Company, "SELECT GROUP_CONCAT(udi_udi_sc_detail_udi) FROM pack_sync")));
+            string linked = Convert.ToString(db.Scalar(db.Company, "SELECT COUNT(*) FROM udi_udi_sc_detail WHERE udi_udi_sc_detail_udi_parent <> ''"));
+            Assert.Equal("同步成功，总数量" + linked, UIMessageTip.LastText);
+            Assert.Equal(linked + "|" + p7, Convert.ToString(db.Scalar(db.Company, $"SELECT CONCAT(COUNT(*), '|', MAX(IF(udi_udi_sc_detail_udi = '{b1}', udi_udi_sc_detail_udi_parent, NULL))) FROM pack_sync")));
+            Assert.Equal("0", Convert.ToString(db.Scalar(db.Company, "SELECT COUNT(*) FROM information_schema.tables WHERE table_name IN ('pack_sync_new', 'pack_sync_old')")));
         });
 
         [Fact]
