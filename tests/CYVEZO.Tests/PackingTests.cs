@@ -249,6 +249,11 @@ namespace CYVEZO.Tests
             db.Scalar(db.Company, "DROP TABLE IF EXISTS pack_sync; CREATE TABLE pack_sync (udi_udi_sc_detail_id BIGINT AUTO_INCREMENT PRIMARY KEY, udi_udi_sc_detail_udi VARCHAR(255)); INSERT INTO pack_sync (udi_udi_sc_detail_udi) VALUES ('earlier')");
             var form = new UDI_BIND_HIS();
             form.Show();
+            db.Scalar(db.Auth, $"UPDATE udi_cer_company SET pack_database = '{DbFixture.Server};database=no_such_db' WHERE udi_cer_company_id = 1");
+            Labels.Find<UIButton>(form, "btnCopy").PerformClick();
+            Assert.StartsWith("同步失败：", UIMessageTip.LastText);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "UIWaitForm" && f.Visible);
+            db.Scalar(db.Auth, $"UPDATE udi_cer_company SET pack_database = '{db.Company}' WHERE udi_cer_company_id = 1");
             Labels.Find<UIButton>(form, "btnCopy").PerformClick();
             form.Close();
             string linked = Convert.ToString(db.Scalar(db.Company, "SELECT COUNT(*) FROM udi_udi_sc_detail WHERE udi_udi_sc_detail_udi_parent <> ''"));

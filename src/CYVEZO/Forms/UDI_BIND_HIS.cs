@@ -282,13 +282,13 @@ namespace CYVEZO.Forms
                 }
                 db3.Ado.ExecuteCommand("CREATE TABLE IF NOT EXISTS `" + DataTableName + "` LIKE `" + DataTableName + "_new`; RENAME TABLE `" + DataTableName + "` TO `" + DataTableName + "_old`, `" + DataTableName + "_new` TO `" + DataTableName + "`; DROP TABLE `" + DataTableName + "_old`");
                 db3.Ado.CommitTran();
-                // The wait form is hidden only on success.
                 HideWaitForm();
                 ShowSuccessTip("同步成功，总数量" + totalCount.ToString());
             }
             catch(Exception ex)
             {
                 db3.Ado.RollbackTran();
+                HideWaitForm();
                 ShowErrorTip("同步失败：" + ex.Message);
             }
 
