@@ -136,27 +136,6 @@ namespace CYVEZO.Tests
         }
 
         [Fact]
-        public void SingleScanLogsADiWithoutRecordAsFailed()
-        {
-            var scanner = Scanner();
-            try
-            {
-                Ui.Run(() =>
-                {
-                    Assert.True(Dialogs.LogIn("admin", "123456").IsLogin);
-                    var form = new UDI_CHECK_1();
-                    form.Show();
-                    int n = Count("SELECT COUNT(*) FROM udi_check_his");
-                    Send(scanner, "DM-GS1:0106970000000994112401051726010410B001");
-                    WaitFor(() => Count("SELECT COUNT(*) FROM udi_check_his") == n + 1);
-                    form.Close();
-                });
-            }
-            finally { Stop(scanner); }
-            Assert.Equal("检验失败", Convert.ToString(db.Scalar(db.Company, "SELECT udi_result FROM udi_check_his ORDER BY id DESC LIMIT 1")));
-        }
-
-        [Fact]
         public void SetPortStoresTheReportScannerPort() => Ui.Run(() =>
         {
             Assert.True(Dialogs.LogIn("admin", "123456").IsLogin);
@@ -174,7 +153,7 @@ namespace CYVEZO.Tests
         });
 
         [Fact]
-        public void SingleScanLogsANonGs1SymbologyAsWrongSymbology()
+        public void SingleScanLogsAWrongSymbologyAndADiWithoutRecord()
         {
             var scanner = Scanner();
             try
@@ -184,7 +163,7 @@ namespace CYVEZO.Tests
                     Assert.True(Dialogs.LogIn("admin", "123456").IsLogin);
                     var form = new UDI_CHECK_1();
                     form.Show();
-                    foreach (var code in new[] { "QR:" + Code1, "GS1-128:" + Code2 })
+                    foreach (var code in new[] { "QR:" + Code1, "GS1-128:" + Code2, "DM-GS1:0106970000000994112401051726010410B001" })
                     {
                         int n = Count("SELECT COUNT(*) FROM udi_check_his");
                         Send(scanner, code);
@@ -194,8 +173,9 @@ namespace CYVEZO.Tests
                 });
             }
             finally { Stop(scanner); }
-            Assert.Equal("GS1-128:检验成功,QR:码制错误", Convert.ToString(db.Scalar(db.Company,
-                "SELECT GROUP_CONCAT(CONCAT(udi_rule, ':', udi_result) ORDER BY id DESC) FROM (SELECT * FROM udi_check_his ORDER BY id DESC LIMIT 2) t")));
+            // the last one parses, but its DI has no record
+            Assert.Equal("DM-GS1:检验失败,GS1-128:检验成功,QR:码制错误", Convert.ToString(db.Scalar(db.Company,
+                "SELECT GROUP_CONCAT(CONCAT(udi_rule, ':', udi_result) ORDER BY id DESC) FROM (SELECT * FROM udi_check_his ORDER BY id DESC LIMIT 3) t")));
         }
 
         [Fact]
