@@ -135,6 +135,19 @@ namespace CYVEZO.Tests
             Assert.Equal("0-001,1-001,2-001", Company("SELECT GROUP_CONCAT(CONCAT(BZZSF, '-', XMDM) ORDER BY BZZSF) FROM udi_di_gen WHERE CSDM = '691234567'"));
         });
 
+        [Fact]
+        public void DiCodeGenerationClosesItsConnections() => Ui.Run(() =>
+        {
+            Assert.True(Dialogs.LogIn("admin", "123456").IsLogin);
+            var before = db.Connections();
+            Assert.True(CYVEZO.Utilities.GenDIUtility.VerifyDIXMDM(0, "6912399", "00001"));
+            Assert.Equal("00001", CYVEZO.Utilities.GenDIUtility.GetDIXMDM(0, "6912399"));
+            CYVEZO.Utilities.GenDIUtility.GenDI(0, "6912399", "00001", out int jyw);
+            CYVEZO.Utilities.GenDIUtility.InsertGenDI(0, "6912399", "00001");
+            Assert.True(CYVEZO.Utilities.GenDIUtility.RecoverDI(0, "6912399", "00001"));
+            Assert.Equal(before, db.Connections());
+        });
+
         static int GenJyw(string first13) => CYVEZO.Utilities.GenDIUtility.GenDIJYW(first13);
     }
 }

@@ -44,6 +44,13 @@ namespace CYVEZO.Tests
                 return new MySqlCommand(sql, c).ExecuteScalar();
             }
         }
+
+        /// <summary>Connections open on the server once the pools have closed their idle ones: one a client left open stays counted.</summary>
+        public long Connections()
+        {
+            MySqlConnection.ClearAllPools();
+            return Convert.ToInt64(Scalar(Server, "SELECT VARIABLE_VALUE FROM information_schema.GLOBAL_STATUS WHERE VARIABLE_NAME = 'THREADS_CONNECTED'"));
+        }
     }
 
     /// <summary>Runs test code on one UI thread (STA, with a message loop, like the program's);

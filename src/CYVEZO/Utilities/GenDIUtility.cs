@@ -30,7 +30,7 @@ namespace CYVEZO.Utilities
             {
                 ConnectionString = ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(),
                 DbType = SqlSugar.DbType.MySql,
-                IsAutoCloseConnection = false
+                IsAutoCloseConnection = true
             });
             udi_di_gen model = db.Queryable<udi_di_gen>()
                 .Where(it => it.BZZSF == bzzsf && it.CSDM == csdm && it.XMDM == xmdm)
@@ -86,7 +86,7 @@ namespace CYVEZO.Utilities
             {
                 ConnectionString = ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(),
                 DbType = SqlSugar.DbType.MySql,
-                IsAutoCloseConnection = false
+                IsAutoCloseConnection = true
             });
             string aaa = string.Empty;
             List<udi_di_gen> list = db.Queryable<udi_di_gen>()
@@ -135,7 +135,7 @@ namespace CYVEZO.Utilities
             {
                 ConnectionString = ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(),
                 DbType = SqlSugar.DbType.MySql,
-                IsAutoCloseConnection = false
+                IsAutoCloseConnection = true
             });
             udi_di_gen model = db.Queryable<udi_di_gen>()
             .Where(it => it.BZZSF == udi_Di_Gen.BZZSF && it.CSDM == udi_Di_Gen.CSDM && it.XMDM == udi_Di_Gen.XMDM)
@@ -165,7 +165,7 @@ namespace CYVEZO.Utilities
             {
                 ConnectionString = ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(),
                 DbType = SqlSugar.DbType.MySql,
-                IsAutoCloseConnection = false
+                IsAutoCloseConnection = true
             });
 
             udi_di_gen udi_Di_Gen = new udi_di_gen()
@@ -223,7 +223,7 @@ namespace CYVEZO.Utilities
             {
                 ConnectionString = ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(),
                 DbType = SqlSugar.DbType.MySql,
-                IsAutoCloseConnection = false
+                IsAutoCloseConnection = true
             });
             udi_di_gen model = db.Queryable<udi_di_gen>()
             .Where(it => it.BZZSF == udi_Di_Gen.BZZSF && it.CSDM == udi_Di_Gen.CSDM && it.XMDM == udi_Di_Gen.XMDM)
