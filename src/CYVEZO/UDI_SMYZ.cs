@@ -156,7 +156,7 @@ namespace CYVEZO
             {
                 ConnectionString = ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(),
                 DbType = SqlSugar.DbType.MySql,
-                IsAutoCloseConnection = false
+                IsAutoCloseConnection = true
             });
 
             // Takes 14 characters starting at index 2 as the product identifier. For example, "01"

@@ -128,6 +128,16 @@ namespace CYVEZO.Tests
         });
 
         [Fact]
+        public void ScanVerifyClosesItsConnection() => Ui.Run(() =>
+        {
+            var said = Dialogs.Said();
+            var before = db.Connections();
+            new UDI_SMYZ().SMYZ_DetailDataGrid(new ScannerUtility { Code = "0106901234599999\r" });
+            Assert.Equal(new[] { "未查询到有效数据。" }, said);
+            Assert.Equal(before, db.Connections());
+        });
+
+        [Fact]
         public void BatchEndsAtTheHashThatStandsForGs()
         {
             var udi = CYVEZO.Utilities.AnalysisUDI.AnalysisUDIString("0106901234500035" + "17261231" + "10LOT1#21SN1");
