@@ -212,8 +212,8 @@ namespace CYVEZO
             {
                 ConnectionString = System.Configuration.ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(),
                 DbType = SqlSugar.DbType.MySql,
-                IsAutoCloseConnection = false
-            });//默认不关闭
+                IsAutoCloseConnection = true
+            });//自动关闭
             // Page size is fixed at 10 on every page change, overriding any value set elsewhere.
             uiPagination1.PageSize = 10;
             int pageSize = uiPagination1.PageSize;

@@ -140,6 +140,17 @@ namespace CYVEZO.Tests
         });
 
         [Fact]
+        public void DownloadListClosesItsConnection() => Ui.Run(() =>
+        {
+            Assert.True(Dialogs.LogIn("admin", "123456").IsLogin);
+            var before = db.Connections();
+            var page = new UDI_TBXZ();
+            page.Show();
+            page.Close();
+            Assert.Equal(before, db.Connections());
+        });
+
+        [Fact]
         public void ViewsShowALocalOrADownloadedDI() => Ui.Run(() =>
         {
             Assert.True(Dialogs.LogIn("admin", "123456").IsLogin);
