@@ -171,5 +171,27 @@ namespace CYVEZO.Tests
             Assert.Equal("敷料", sheet.GetRow(6).GetCell(0).StringCellValue);
             Assert.Equal("械注准2024", sheet.GetRow(6).GetCell(10).StringCellValue);
         });
+
+        [Fact]
+        public void OutboundHistoryEditsTheRecordOfTheRowPickedInASortedGrid() => Ui.Run(() =>
+        {
+            db.Scalar(db.Company, "INSERT INTO udi_download_di (ZXXSDYCPBS, CPMCTYMC, GGXH, unit) VALUES ('06970000000062', '纱布', 'G1', '包');"
+                + "INSERT INTO UDI_SCK_EX (sheet_id, dpi, di, type, order_id, amount, price, fee, sheet_idex, create_user, create_time) VALUES "
+                + "('CK-H2', '0106970000000062112401151726011410C1', '06970000000062', '销售', 'SO-8', '1', '1', '1', '2099020101', 'admin', CURDATE() + INTERVAL 1 SECOND),"
+                + "('CK-H2', '0106970000000062112401151726011410C1', '06970000000062', '销售', 'SO-8', '1', '1', '1', '2099020102', 'admin', CURDATE() + INTERVAL 2 SECOND)");
+            AnswerDialog();
+            var form = new OFFSHELF_HIS();
+            form.Show();
+            Labels.Find<UITextBox>(form, "txtDI").Text = "06970000000062";
+            Labels.Find<UISymbolButton>(form, "btnDI1").PerformClick();
+            // The table holds the later record first; sorted by 流水单号 the grid shows the earlier one first.
+            var grid = Labels.Find<UIDataGridView>(form, "udv1");
+            grid.Sort(grid.Columns["流水单号"], System.ComponentModel.ListSortDirection.Ascending);
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+            Labels.Find<UITextBox>(form, "txtRemark").Text = "加急";
+            Labels.Find<UISymbolButton>(form, "btnModify2").PerformClick();
+            form.Close();
+            Assert.Equal("2099020101:加急|2099020102:", db.Scalar(db.Company, "SELECT GROUP_CONCAT(CONCAT(sheet_idex, ':', remark) ORDER BY sheet_idex SEPARATOR '|') FROM UDI_SCK_EX WHERE sheet_id = 'CK-H2'"));
+        });
     }
 }

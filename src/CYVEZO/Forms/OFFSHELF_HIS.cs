@@ -239,9 +239,9 @@ namespace CYVEZO.Forms
                 return;
             if (txtPrice.Text == "")
                 return;
-            // The grid row index is used directly as the DataTable row index, so the two must stay
-            // in the same order.
-            int index = udv1.CurrentRow.Index;
+            // The grid may be sorted by a column header, so the DataTable row is found from the
+            // grid row's bound item, not from the grid row index.
+            int index = ((DataTable)udv1.DataSource).Rows.IndexOf(((DataRowView)udv1.CurrentRow.DataBoundItem).Row);
             DataTable table = (DataTable)udv1.DataSource;
             table.Rows[index]["price"] = txtPrice.Text;
             // fee = amount × price, for example 3 × 12.5 = 37.5. amount must parse as an int and
@@ -283,7 +283,7 @@ namespace CYVEZO.Forms
                 return;
             if (txtRemark.Text == "")
                 return;
-            int index = udv1.CurrentRow.Index;
+            int index = ((DataTable)udv1.DataSource).Rows.IndexOf(((DataRowView)udv1.CurrentRow.DataBoundItem).Row);
             DataTable table = (DataTable)udv1.DataSource;
             table.Rows[index]["remark"] = txtRemark.Text;
 
