@@ -63,5 +63,24 @@ namespace CYVEZO.Tests
             }
             finally { devices.Kill(); }
         });
+
+        [Fact]
+        public void FileWithARepeatedCodeIsRefusedWholeAndCanBeImportedOnceMended() => Ui.Run(() =>
+        {
+            string csv = Path.Combine(Path.GetTempPath(), "cam-twice.csv");
+            File.WriteAllLines(csv, new[] { "010697000000001021T001", "010697000000001021T001" });
+            var page = new IMPORT_BARCODE_FOR_CAMERA_PAGE();
+            page.Show();
+            var said = Dialogs.Said();
+            Dialogs.ChooseFile(csv);
+            Find<UISymbolButton>(page, "btnImport").PerformClick();
+            Assert.StartsWith("导入失败！", Assert.Single(said));
+            File.WriteAllLines(csv, new[] { "010697000000001021T001" });
+            Dialogs.ChooseFile(csv);
+            Find<UISymbolButton>(page, "btnImport").PerformClick();
+            Assert.Single(said);
+            Assert.Equal("010697000000001021T001", Assert.Single(Find<UIListBox>(page, "lb2").Items.Cast<string>()));
+            page.Close();
+        });
     }
 }

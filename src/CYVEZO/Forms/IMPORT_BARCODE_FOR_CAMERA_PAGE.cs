@@ -239,18 +239,29 @@ namespace CYVEZO.Forms
                 }
             }
 
-            // qty counts only the non-empty lines that became detail rows. The header row is
-            // written before the detail rows, so a failure while inserting the details leaves a
-            // header without all its barcodes.
-            db.Insertable(new IMPORT_BARCODE_FOR_CAMERA()
+            // qty counts only the non-empty lines that became detail rows. The header and detail
+            // rows are written in one transaction, so a failure while inserting the details (for
+            // example a barcode line that appears twice) leaves no header behind.
+            try
             {
-                file_name = csv_name,
-                qty = detaillist.Count,
-                create_user_id = ConfigurationManager.AppSettings["UserName"].ToString(),
-                create_time = DateTime.Now
-            }).ExecuteCommand();
+                db.Ado.BeginTran();
+                db.Insertable(new IMPORT_BARCODE_FOR_CAMERA()
+                {
+                    file_name = csv_name,
+                    qty = detaillist.Count,
+                    create_user_id = ConfigurationManager.AppSettings["UserName"].ToString(),
+                    create_time = DateTime.Now
+                }).ExecuteCommand();
 
-            db.Insertable(detaillist).ExecuteCommand();
+                db.Insertable(detaillist).ExecuteCommand();
+                db.Ado.CommitTran();
+            }
+            catch (Exception ex)
+            {
+                db.Ado.RollbackTran();
+                this.ShowErrorDialog("导入失败！" + ex.Message);
+                return;
+            }
 
             this.ShowSuccessTip("导入成功！");
 
