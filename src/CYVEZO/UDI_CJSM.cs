@@ -996,9 +996,9 @@ namespace CYVEZO
                     this.Invoke((MethodInvoker)delegate { tempSuccess = CJSM_DetailDataGrid(Main.scannerUtilityStatic); });
                     if (tempSuccess)
                     {
-                        // When the RFID feature is on, an accepted scan ends this loop, and with
-                        // it the network receive.
-                        if (talbero_flag) return;
+                        // When the RFID feature is on, no pass sound plays for an accepted scan,
+                        // and the loop goes on reading the next one.
+                        if (talbero_flag) continue;
                         System.Threading.Thread t = new System.Threading.Thread(PlayOkSound);
                         t.IsBackground = true;
                         t.Start();

@@ -136,6 +136,46 @@ namespace CYVEZO.Tests
         }
 
         [Fact]
+        public void RfidModeGoesOnReadingNetworkScansAfterAPass()
+        {
+            var net = Process.Start(new ProcessStartInfo("python3", $"\"{Here()}linefeed.py\" 0 cr") { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            string netPort = net.StandardOutput.ReadLine(), oldPort = ConfigurationManager.AppSettings["cjsm_net_port"];
+            Labels.SetSetting("cjsm_net_port", netPort);
+            db.Scalar(db.Auth, "REPLACE INTO mbasatrsts (attr_type, attr_group, attr_name, attr_key, attr_value) "
+                + "SELECT '客户权限', '功能权限', udi_cer_userinfo_companyid, 'torranex', 'Y' FROM udi_cer_userinfo WHERE udi_cer_userinfo_username = 'admin'");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var page = new UDI_CJSM();
+                    page.Show();
+                    Application.DoEvents();
+                    Dialogs.When<UDI_ChoosePrintTaskForm>(f =>
+                    {
+                        var grid = Find<UIDataGridView>(f, "uiDataGridView1");
+                        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["单号"].Value == "SC-J").Cells[0];
+                        Find<UIButton>(f, "btnOK").PerformClick();
+                    });
+                    Find<UIButton>(page, "uiSymbolButton1").PerformClick();
+                    Find<UIButton>(page, "btnPort").PerformClick();
+                    // With the RFID feature on, a serial alone names the task's code.
+                    foreach (var sn in new[] { "0001", "0002" })
+                    {
+                        Scan(net, page, sn);
+                        Assert.Equal(sn + "/1", Shown(page));
+                    }
+                    page.Close();
+                });
+            }
+            finally
+            {
+                net.Kill();
+                Labels.SetSetting("cjsm_net_port", oldPort);
+                db.Scalar(db.Auth, "DELETE FROM mbasatrsts WHERE attr_key = 'torranex'");
+            }
+        }
+
+        [Fact]
         public void PrintFormSpotCheckNamesPackageDisAndSavesAFailWithItsRemark() => Ui.Run(() =>
         {
             var package = new UDI_CJSMForm("SC-P");
