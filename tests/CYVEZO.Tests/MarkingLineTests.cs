@@ -268,6 +268,35 @@ namespace CYVEZO.Tests
         });
 
         [Theory]
+        [InlineData(typeof(UDI_RES_CONN1_2))]
+        [InlineData(typeof(UDI_RES_CONN2_2))]
+        [InlineData(typeof(UDI_RES_CONN4_2))]
+        public void LaserListenerTakesTheNextLaserAfterOneHangsUp(Type type) => Ui.Run(() =>
+        {
+            int port = FreePort();
+            Labels.SetSetting("Res_Port3", port.ToString());
+            Labels.SetSetting("Res_Mode3", "客户端");
+            try
+            {
+                var form = (Form)Activator.CreateInstance(type);
+                foreach (var queue in new[] { "strIncomingAll1", "strIncomingAll2" }) ((List<string>)type.GetField(queue)?.GetValue(form))?.Add("001");
+                form.Show();
+                Labels.Find<UISymbolButton>(form, "btnConnect3").PerformClick();
+                new System.Net.Sockets.TcpClient("127.0.0.1", port).Close(); // the first laser hangs up
+                Thread.Sleep(500);
+                using (var laser = new System.Net.Sockets.TcpClient("127.0.0.1", port) { ReceiveTimeout = 3000 })
+                {
+                    Thread.Sleep(500);
+                    Labels.Find<UISymbolButton>(form, "btnSend").PerformClick();
+                    var got = new byte[64];
+                    Assert.Equal("001;;", System.Text.Encoding.UTF8.GetString(got, 0, laser.GetStream().Read(got, 0, got.Length)));
+                }
+                form.Close();
+            }
+            finally { Labels.SetSetting("Res_Mode3", "服务端"); }
+        });
+
+        [Theory]
         [InlineData(typeof(UDI_RES_CONN2_2))]
         [InlineData(typeof(UDI_RES_CONN4_2))]
         [InlineData(typeof(UDI_RES_CONN4))]

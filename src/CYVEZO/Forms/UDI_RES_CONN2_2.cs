@@ -480,7 +480,8 @@ namespace CYVEZO.Forms
                             // backlog until this one drops.
                             while (client3.Connected && isRunning3)
                             {
-                                if (stream3.DataAvailable)
+                                // Poll is also true once the laser has closed; Read then returns 0.
+                                if (client3.Client.Poll(0, SelectMode.SelectRead))
                                 {
                                     int bytesRead = stream3.Read(buffer, 0, buffer.Length);
                                     if (bytesRead == 0) break;

@@ -929,7 +929,8 @@ namespace CYVEZO.Forms
                             byte[] receiveBuffer = new byte[1024];
                             while (client3.Connected && isRunning3)
                             {
-                                if (stream3.DataAvailable)
+                                // Poll is also true once the laser has closed; Read then returns 0.
+                                if (client3.Client.Poll(0, SelectMode.SelectRead))
                                 {
                                     int received = stream3.Read(receiveBuffer, 0, receiveBuffer.Length);
                                     if (received == 0)
