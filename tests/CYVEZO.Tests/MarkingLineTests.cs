@@ -297,6 +297,24 @@ namespace CYVEZO.Tests
         });
 
         [Theory]
+        [InlineData(typeof(UDI_RES_CONN1_2))]
+        [InlineData(typeof(UDI_RES_CONN2_2))]
+        [InlineData(typeof(UDI_RES_CONN4_2))]
+        public void LaserConnectThatFailsLeavesTheButtonUnlit(Type type) => Ui.Run(() =>
+        {
+            Labels.SetSetting("Res_Port3", FreePort().ToString()); // nothing listens there; the form dials out
+            var form = (Form)Activator.CreateInstance(type);
+            form.Show();
+            var connect = Labels.Find<UISymbolButton>(form, "btnConnect3");
+            connect.PerformClick();
+            var log = Labels.Find<UIRichTextBox>(form, "RT3");
+            for (var until = DateTime.Now.AddSeconds(10); !log.Text.Contains("服务错误") && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
+            Assert.Contains("服务错误", log.Text);
+            Assert.NotEqual(System.Drawing.Color.FromArgb(110, 190, 40), connect.FillColor);
+            form.Close();
+        });
+
+        [Theory]
         [InlineData(typeof(UDI_RES_CONN2_2))]
         [InlineData(typeof(UDI_RES_CONN4_2))]
         [InlineData(typeof(UDI_RES_CONN4))]
@@ -310,6 +328,7 @@ namespace CYVEZO.Tests
             for (var until = DateTime.Now.AddSeconds(10); said.Count == 0 && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
             Labels.Find<UISymbolButton>(form, "btnRcv").PerformClick();
             Assert.Equal(new[] { "网口配置错误，请检查！", "请先连接设备4" }, said);
+            Assert.NotEqual(System.Drawing.Color.FromArgb(110, 190, 40), Labels.Find<UISymbolButton>(form, "btnConnect4").FillColor);
             form.Close();
         });
 

@@ -392,12 +392,14 @@ namespace CYVEZO.Forms
             ConfigurationManager.RefreshSection("appSettings");
             // When the mode button reads 客户端, this side listens for the laser. Any other text
             // makes it connect out to the laser. The saved default is 服务端, so by default it dials
-            // out.
+            // out. The button turns green once listening, or (ConnectLaser) once connected.
             if (btnMode3.Text == "客户端")
+            {
                 StartLaserServer();
+                btnConnect3.FillColor = Color.FromArgb(110, 190, 40);
+            }
             else
                 ConnectLaser();
-            btnConnect3.FillColor = Color.FromArgb(110, 190, 40);
         }
 
         //开始服务（服务端）
@@ -513,6 +515,7 @@ namespace CYVEZO.Forms
                     await client3.ConnectAsync(ip, port);
                     LogMessage("建立网络连接: " + txtIP3.Text, 3);
                     stream3 = client3.GetStream();
+                    btnConnect3.FillColor = Color.FromArgb(110, 190, 40);
                     // When a module is set, a SwitchDoc command goes out first. The code waits for
                     // a single reply to it before the normal receive loop starts.
                     if (module != "")
@@ -642,8 +645,8 @@ namespace CYVEZO.Forms
         //手动发送数据
         private void btnSend_Click(object sender, EventArgs e)
         {
-            // The button is green once a connect was started; stream3 stays null until the laser
-            // has connected (server mode) or when the connect failed.
+            // The button is green once listening (server mode) or connected; stream3 stays null
+            // until the laser has dialled in.
             if (btnConnect3.FillColor!=Color.FromArgb(110, 190, 40) || stream3 == null)
             {
                 this.ShowErrorDialog("请先连接设备3");

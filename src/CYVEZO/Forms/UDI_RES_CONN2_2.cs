@@ -435,11 +435,14 @@ namespace CYVEZO.Forms
                 config.AppSettings.Settings["Res_Mode3"].Value = btnMode3.Text;
                 config.Save(ConfigurationSaveMode.Modified);
                 ConfigurationManager.RefreshSection("appSettings");
+                // The button turns green once listening, or (ConnectLaser) once connected.
                 if (btnMode3.Text == "客户端")
+                {
                     StartLaserServer();
+                    btnConnect3.FillColor = Color.FromArgb(110, 190, 40);
+                }
                 else
                     ConnectLaser();
-                btnConnect3.FillColor = Color.FromArgb(110, 190, 40);
             }
         }
 
@@ -548,6 +551,7 @@ namespace CYVEZO.Forms
                     LogMessage($"建立网络连接: {txtIP3.Text}", 3);
 
                     stream3 = client3.GetStream();
+                    btnConnect3.FillColor = Color.FromArgb(110, 190, 40);
 
                     if (module != "")
                     {
@@ -677,9 +681,9 @@ namespace CYVEZO.Forms
 
         private void btnSend_Click(object sender, EventArgs e)
         {
-            // Sending requires btnConnect3 to carry the same green fill that btnConnect3_Click
-            // sets, and a laser connection: stream3 stays null until the laser has connected
-            // (server mode) or when the connect failed, though the button is green.
+            // Sending requires btnConnect3 to carry the green fill set once listening (server
+            // mode) or connected, and a laser connection: stream3 stays null until the laser has
+            // dialled in, though the button is green.
             if (btnConnect3.FillColor != Color.FromArgb(110, 190, 40) || stream3 == null)
                 ShowErrorDialog("请先连接设备3");
             else
@@ -734,8 +738,6 @@ namespace CYVEZO.Forms
                 ConfigurationManager.RefreshSection("appSettings");
 
                 ConnectCamera();
-
-                btnConnect4.FillColor = Color.FromArgb(110, 190, 40);
             }
         }
 
@@ -754,6 +756,7 @@ namespace CYVEZO.Forms
                     LogMessage($"建立网络连接: {txtIP4.Text}", 4);
 
                     stream4 = client4.GetStream();
+                    btnConnect4.FillColor = Color.FromArgb(110, 190, 40);
                     await Task.Run(() => ReceiveCameraAsync());
                 }
             }
@@ -851,7 +854,7 @@ namespace CYVEZO.Forms
 
         private void btnRcv_Click(object sender, EventArgs e)
         {
-            // stream4 stays null when the camera connect failed, though btnConnect4 is green.
+            // stream4 stays null until the camera has connected.
             if (stream4 == null)
             {
                 ShowErrorDialog("请先连接设备4");

@@ -882,7 +882,6 @@ namespace CYVEZO.Forms
             ConfigurationManager.RefreshSection("appSettings");
 
             ConnectCamera();
-            this.btnConnect4.FillColor = Color.FromArgb(110, 190, 40);
         }
 
 
@@ -904,6 +903,7 @@ namespace CYVEZO.Forms
                     LogMessage("建立网络连接: " + txtIP4.Text,4);
                     // 获取网络流数据
                     stream4 = client4.GetStream();
+                    this.btnConnect4.FillColor = Color.FromArgb(110, 190, 40);
                     // 启动异步数据接收
                     await Task.Run(() => ReceiveCameraAsync());
                 }
@@ -984,7 +984,7 @@ namespace CYVEZO.Forms
 
         private void btnRcv_Click(object sender, EventArgs e)
         {
-            // stream4 stays null when the connect failed, though btnConnect4 is green.
+            // stream4 stays null until the camera has connected.
             if (stream4 == null)
             {
                 this.ShowErrorDialog("请先连接设备4", false);

@@ -888,12 +888,15 @@ namespace CYVEZO.Forms
             ConfigurationManager.RefreshSection("appSettings");
 
             // The button text chooses the role. "客户端" opens a local listener and accepts one
-            // connection at a time, while any other text connects out to the device.
+            // connection at a time, while any other text connects out to the device. The button
+            // turns green once listening, or (ConnectLaser) once connected.
             if (btnMode3.Text == "客户端")
+            {
                 StartLaserServer();
+                btnConnect3.FillColor = Color.FromArgb(110, 190, 40);
+            }
             else
                 ConnectLaser();
-            btnConnect3.FillColor = Color.FromArgb(110, 190, 40);
         }
         #region StartLaserServer - listener3
         private void StartLaserServer()
@@ -1004,6 +1007,7 @@ namespace CYVEZO.Forms
 
                     LogMessage($"建立网络连接: {txtIP3.Text}", 3);
                     stream3 = client3.GetStream();
+                    btnConnect3.FillColor = Color.FromArgb(110, 190, 40);
 
 
                     // When a module name is set, a "SwitchDoc" command is sent first, and the code
@@ -1142,8 +1146,8 @@ namespace CYVEZO.Forms
         }
         private void btnSend_Click(object sender, EventArgs e)
         {
-            // stream3 stays null until the laser has connected (server mode) or when the connect
-            // failed, though the button is green.
+            // stream3 stays null until the laser has dialled in (server mode), though the button
+            // is green once listening.
             if (btnConnect3.FillColor != Color.FromArgb(110, 190, 40) || stream3 == null)
             {
                 ShowErrorDialog("请先连接设备3");
@@ -1207,7 +1211,6 @@ namespace CYVEZO.Forms
 
 
             ConnectCamera();
-            btnConnect4.FillColor = Color.FromArgb(110, 190, 40);
         }
         private async void ConnectCamera()
         {
@@ -1226,6 +1229,7 @@ namespace CYVEZO.Forms
                     await client4.ConnectAsync(ip4, port4);
                     LogMessage("建立网络连接: " + txtIP4.Text, 4);
                     stream4 = client4.GetStream();
+                    btnConnect4.FillColor = Color.FromArgb(110, 190, 40);
                     await Task.Run(() => ReceiveCameraAsync());
                 }
             }
@@ -1325,7 +1329,7 @@ namespace CYVEZO.Forms
 
         /// <summary>
         /// Sends "start" to the camera. Its only connection check is stream4, which stays null
-        /// when the camera connect failed, though btnConnect4 is green.
+        /// until the camera has connected.
         /// </summary>
         private void btnRcv_Click(object sender, EventArgs e)
         {
