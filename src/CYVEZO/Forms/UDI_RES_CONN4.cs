@@ -781,12 +781,13 @@ namespace CYVEZO.Forms
                                 stringBuilder.Append(strIncoming);
                                 string strIncomingAll = stringBuilder.ToString();
                                 stringBuilder.Clear();//清理
-                                // Each received chunk is handled off the socket thread, so the
-                                // next Read is not held up by UI logging.
-                                Task.Run(() =>
+                                // Each received chunk is queued to the UI thread (it changes
+                                // currentIndex3, which the UI handlers read), so the next Read
+                                // is not held up by UI logging.
+                                this.BeginInvoke(new Action(() =>
                                 {
                                     HandleLaserReply(strIncomingAll);
-                                });
+                                }));
                             }
                         }
                         Thread.Sleep(100);
