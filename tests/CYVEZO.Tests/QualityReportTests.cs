@@ -163,7 +163,7 @@ namespace CYVEZO.Tests
                     Assert.True(Dialogs.LogIn("admin", "123456").IsLogin);
                     var form = new UDI_CHECK_1();
                     form.Show();
-                    foreach (var code in new[] { "QR:" + Code1, "GS1-128:" + Code2, "DM-GS1:0106970000000994112401051726010410B001" })
+                    foreach (var code in new[] { "QR:" + Code1, "GS1-128:" + Code2, "DM-GS1:0106970000000994112401051726010410B001", Code1 + @"\x1d91https://udi.example.cn/s" })
                     {
                         int n = Count("SELECT COUNT(*) FROM udi_check_his");
                         Send(scanner, code);
@@ -173,9 +173,10 @@ namespace CYVEZO.Tests
                 });
             }
             finally { Stop(scanner); }
-            // the last one parses, but its DI has no record
-            Assert.Equal("DM-GS1:检验失败,GS1-128:检验成功,QR:码制错误", Convert.ToString(db.Scalar(db.Company,
-                "SELECT GROUP_CONCAT(CONCAT(udi_rule, ':', udi_result) ORDER BY id DESC) FROM (SELECT * FROM udi_check_his ORDER BY id DESC LIMIT 3) t")));
+            // the third parses, but its DI has no record; the last, without a prefix, keeps the symbology before it
+            // (the colon of its AI 91 link is no prefix)
+            Assert.Equal("DM-GS1:检验成功,DM-GS1:检验失败,GS1-128:检验成功,QR:码制错误", Convert.ToString(db.Scalar(db.Company,
+                "SELECT GROUP_CONCAT(CONCAT(udi_rule, ':', udi_result) ORDER BY id DESC) FROM (SELECT * FROM udi_check_his ORDER BY id DESC LIMIT 4) t")));
         }
 
         [Fact]
@@ -263,7 +264,7 @@ namespace CYVEZO.Tests
             db.Scalar(db.Company, "INSERT IGNORE INTO udi_download_di (ZXXSDYCPBS, SYDYCPBS, CPBSBMTXMC, CPMCTYMC, GGXH, HCHZSB, CPLX, FLBM, SCBSSFBHPH, SCBSSFBHXLH, SCBSSFBHSCRQ, SCBSSFBHSXRQ) "
                 + "VALUES ('06970000000864', '06970000000871', 'GS1', '敷料', 'C型', 0, 1, '14-01', 1, 1, 1, 1)");
             var scanner = Scanner();
-            string verdict = null;
+            string verdict = null, link = null;
             try
             {
                 Ui.Run(() =>
@@ -278,10 +279,15 @@ namespace CYVEZO.Tests
                     Send(scanner, @"DM-GS1:0106970000000871112401051726010010B001\x1d210005");
                     WaitFor(() => Count("SELECT COUNT(*) FROM udi_check_his WHERE mode = 2") == n + 2);
                     verdict = Labels.Find<UIRichTextBox>(form, "TC").Text;
+                    Send(scanner, @"0106970000000871112401051726010010B001\x1d210006\x1d91https://udi.example.cn/p");
+                    WaitFor(() => Count("SELECT COUNT(*) FROM udi_check_his WHERE mode = 2") == n + 3);
+                    link = Labels.Find<UILabel>(form, "C27").Text;
                     form.Close();
                 });
             }
             finally { Stop(scanner); }
+            // the colon of an AI 91 link is not taken for a symbology prefix
+            Assert.Equal("https://udi.example.cn/p", link);
             Assert.Contains("第二项。本UDI与生产单DI相比对，内容相符", verdict);
             Assert.Contains("第三项。经检测UDI码的发码机构为GS1", verdict);
             Assert.Contains("本DI已在药监局备案", verdict);

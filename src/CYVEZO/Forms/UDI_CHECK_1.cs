@@ -511,12 +511,13 @@ namespace CYVEZO.Forms
             code = code.Replace(" ", "");
             code = code.Replace("(", "");
             code = code.Replace(")", "");
-            // A "type:code" input is split into the code type and the code. codeType is only
-            // assigned here, so without a colon it keeps whatever value it already had.
-            if (code.Contains(":"))
+            // A "type:code" input is split at its first colon into the code type and the code.
+            // codeType is only assigned here, so without a colon it keeps whatever value it
+            // already had. A colon that opens "://" (the link in AI 91) is part of the code.
+            if (code.Contains(":") && code.IndexOf(':') != code.IndexOf("://"))
             {
                 this.codeType = code.Split(':')[0];
-                code = code.Split(':')[1];
+                code = code.Split(new[] { ':' }, 2)[1];
             }
             return code;
         }

@@ -685,12 +685,12 @@ namespace CYVEZO.Forms
                 photo_width_height = Math.Round(double.Parse(code.Split(',')[2]), 2).ToString("0.00") + "*" + Math.Round(double.Parse(code.Split(',')[3]), 2).ToString("0.00");
                 code = code.Split(',')[4];
             }
-            // "type:code" sets codeType and keeps only the part after the first colon. Anything
-            // after a second colon is dropped.
-            if (code.Contains(":"))     // 处理手机显示码
+            // "type:code" sets codeType and keeps all after the first colon. A colon that opens
+            // "://" (the link in AI 91) is part of the code, not a type.
+            if (code.Contains(":") && code.IndexOf(':') != code.IndexOf("://"))     // 处理手机显示码
             {
                 codeType = code.Split(':')[0];
-                code = code.Split(':')[1];
+                code = code.Split(new[] { ':' }, 2)[1];
             }
 
             return code;

@@ -324,11 +324,12 @@ namespace CYVEZO.Forms
             code = code.Replace(")", "");
             code = code.Replace("\n", "");
             code = code.Replace("\r", "");
-            // Text with a colon keeps only what lies between the first and second colon. For
-            // example, "UDI:0106...:x" becomes "0106...".
-            if (code.Contains(":"))
+            // Text with a colon keeps only what follows the first colon. For example,
+            // "UDI:0106..." becomes "0106...". A colon that opens "://" (the link in AI 91) is
+            // part of the code.
+            if (code.Contains(":") && code.IndexOf(':') != code.IndexOf("://"))
             {
-                code = code.Split(':')[1];
+                code = code.Split(new[] { ':' }, 2)[1];
             }
             return code;
         }

@@ -178,10 +178,11 @@ namespace CYVEZO.Forms
             try
             {
                 // The expected format is "RESULT:UDI". Any result other than exactly "OK" counts
-                // as failure, and a line with no colon throws at index 1 and is only logged.
+                // as failure, and a line with no colon throws at index 1 and is only logged. The
+                // UDI is all after the first colon, so the link in AI 91 keeps its "://".
                 string result = strIncoming.Split(':')[0];
                 string result_S = (result == "OK" ? "成功" : "失败");
-                string udi = strIncoming.Split(':')[1];
+                string udi = strIncoming.Split(new[] { ':' }, 2)[1];
                 int logMode = result == "OK" ? 0 : 1;
 
                 LogMessage($"相机识别{result_S},序号{run_count + 1} : {udi}", logMode);
