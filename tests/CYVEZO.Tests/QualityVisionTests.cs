@@ -3,6 +3,7 @@ using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -93,7 +94,7 @@ namespace CYVEZO.Tests
             Labels.SetSetting("CameraPort", "/tmp/quanjian-nocamera");
             Labels.SetSetting("AlarmLightPort", alarm);
             Labels.SetSetting("UserName", "admin");
-            string foreign = "0106970000000024112401051726010410Q999\u001d210009";
+            string foreign = "0106970000000024112401051726010410Q999\u001d210009", linked = "0106970000000024112401051726010410Q001\u001d210003\u001d91https://udi.example.cn/q";
             try
             {
                 Ui.Run(() =>
@@ -115,6 +116,9 @@ namespace CYVEZO.Tests
                     camera.StandardInput.Flush();
                     WaitFor(() => log.Text.Contains("_异常"));
                     Assert.True(Labels.Find<UIButton>(form, "uiButton1").Visible);
+                    camera.StandardInput.WriteLine("1:06970000000024;1:" + linked + ";");
+                    camera.StandardInput.Flush();
+                    WaitFor(() => log.Text.Contains("06970000000024_异常") && log.Text.Contains("/q_正常"));
                     form.Close();
                 });
             }
@@ -127,6 +131,43 @@ namespace CYVEZO.Tests
             }
             Assert.Equal("全检:正常:SC-QJ", Convert.ToString(db.Scalar(db.Company, "SELECT CONCAT_WS(':', check_type, result, sc_code) FROM UDI_SC_CHECK_HIS WHERE udi = '" + Udi1.Replace("\u001d", "") + "'")));
             Assert.Equal("全检:异常:SC-QJ", Convert.ToString(db.Scalar(db.Company, "SELECT CONCAT_WS(':', check_type, result, sc_code) FROM UDI_SC_CHECK_HIS WHERE udi = '" + foreign.Replace("\u001d", "") + "'")));
+            // a short read fails the check; an AI 91 link keeps its colon
+            Assert.Equal("全检:异常:SC-QJ", Convert.ToString(db.Scalar(db.Company, "SELECT CONCAT_WS(':', check_type, result, sc_code) FROM UDI_SC_CHECK_HIS WHERE udi = '06970000000024'")));
+            Assert.Equal("全检:正常:SC-QJ", Convert.ToString(db.Scalar(db.Company, "SELECT CONCAT_WS(':', check_type, result, sc_code) FROM UDI_SC_CHECK_HIS WHERE udi = '" + linked.Replace("\u001d", "") + "'")));
+        }
+
+        [Fact]
+        public void FullInspectionReportsASerialScanItCouldNotCheck()
+        {
+            string port = "/tmp/quanjian-camera-" + Process.GetCurrentProcess().Id;
+            var camera = Process.Start(new ProcessStartInfo("bash", $"\"{Path.Combine(Devices(), "scanner.sh")}\" \"{port}\"") { UseShellExecute = false, RedirectStandardInput = true });
+            for (int i = 0; i < 50 && !File.Exists(port); i++) Thread.Sleep(100);
+            Labels.SetSetting("CameraPort", port);
+            Labels.SetSetting("AlarmLightPort", "/tmp/quanjian-unplugged"); // the alarm light cannot be opened
+            System.Collections.Generic.List<string> said = null;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    LogIn();
+                    var form = new quanjian("SC-NONE");
+                    form.Show();
+                    said = Dialogs.Said();
+                    camera.StandardInput.WriteLine("1:" + Udi1 + ";");
+                    camera.StandardInput.Flush();
+                    // Mono raises no DataReceived: the handler it BeginInvokes is called until the scan is read
+                    var receive = typeof(quanjian).GetMethod("CameraPort2_Receiving", BindingFlags.Instance | BindingFlags.NonPublic);
+                    WaitFor(() => { receive.Invoke(form, new object[] { null, EventArgs.Empty }); return said.Count == 1; });
+                    form.Close();
+                });
+            }
+            finally
+            {
+                camera.Kill();
+                Labels.SetSetting("CameraPort", "");
+                Labels.SetSetting("AlarmLightPort", "");
+            }
+            Assert.StartsWith("扫码处理失败：", said[0]);
         }
 
         [Fact]

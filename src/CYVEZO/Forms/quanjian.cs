@@ -301,11 +301,11 @@ namespace CYVEZO.Forms
                 {
                     // 去除空白行（包括空白字符）
                     if (s.Trim().Replace("\r", "").Replace("\n", "") == string.Empty) continue;
-                    if (s.Contains(":"))
+                    if (s.Contains(":") && s.IndexOf(':') != s.IndexOf("://"))
                     {
-                        // Only the text between the first and second colon is kept. For "A:123:x",
-                        // that is "123".
-                        codeList.Add(s.Split(':')[1]);
+                        // Only the text after the first colon is kept. For "A:123:x", that is
+                        // "123:x". A colon that opens "://" (a link in AI 91) is part of the code.
+                        codeList.Add(s.Split(new[] { ':' }, 2)[1]);
                     }
                     else
                     {
@@ -326,7 +326,8 @@ namespace CYVEZO.Forms
                     {
                         // Each code is queued on its own task and then marshalled back by Invoke,
                         // so checks run one at a time on the UI thread. Their order is not
-                        // guaranteed to follow the order of the scan.
+                        // guaranteed to follow the order of the scan. A check that throws faults
+                        // its task, and the continuation shows the error.
                         Task.Run(() =>
                         {
                             this.Invoke(new MethodInvoker(() =>
@@ -338,7 +339,7 @@ namespace CYVEZO.Forms
                                 uiTextBox1.Text = x.ToString();
                                 addRows(strIncoming1, status);
                             }));
-                        });
+                        }).ContinueWith(t => this.Invoke(new MethodInvoker(() => ShowErrorDialog("扫码处理失败：" + t.Exception.GetBaseException().Message))), TaskContinuationOptions.OnlyOnFaulted);
                     }
 
                 }
@@ -411,35 +412,36 @@ namespace CYVEZO.Forms
             {
                 // The DI is always taken from characters 2 to 15, so a read must start with a
                 // two-character prefix followed by 14 digits. A read shorter than 16 characters
-                // throws here. For example, "0106912345678901112401011725010110ABC" gives the DI
-                // "06912345678901".
-                string code = strIncoming1.Substring(2, 14);//提取产品标识码DI
+                // has no DI and fails the check. For example,
+                // "0106912345678901112401011725010110ABC" gives the DI "06912345678901".
+                string code = strIncoming1.Length < 16 ? null : strIncoming1.Substring(2, 14);//提取产品标识码DI
                 string productionDate = "";//提取生产日期
                 string expirationDate = ""; //提取失效日期
                 string productionBatch = "";//提取生产批次
                 string serialNumber = "";//提取序列号
                 //去掉前16位
-                strIncoming1 = strIncoming1.Substring(16);
+                strIncoming1 = strIncoming1.Substring(Math.Min(16, strIncoming1.Length));
                 // The scanned fields are only recognised in this fixed order: 11 (production
                 // date), 17 (expiry date), 10 (batch), then 21 (serial). Each one consumes its
                 // prefix and value before the next test, so a field out of this order is never
                 // parsed. With the example above, 11 gives "240101", 17 gives "250101" and 10
                 // gives "ABC".
-                if (strIncoming1.Length > 0 && strIncoming1.Substring(0, 2) == "11")
+                if (strIncoming1.Length > 1 && strIncoming1.Substring(0, 2) == "11")
                 {
                     // Dates are a fixed six characters in yyMMdd form, which is why the expected
-                    // values are formatted as "yyMMdd" when the form loads.
-                    productionDate = strIncoming1.Substring(2, 6);
-                    strIncoming1 = strIncoming1.Substring(8);
+                    // values are formatted as "yyMMdd" when the form loads. A date cut short by
+                    // the end of the read is kept as it is and so fails the comparison.
+                    productionDate = strIncoming1.Substring(2, Math.Min(6, strIncoming1.Length - 2));
+                    strIncoming1 = strIncoming1.Substring(Math.Min(8, strIncoming1.Length));
                 }
 
-                if (strIncoming1.Length > 0 && strIncoming1.Substring(0, 2) == "17")
+                if (strIncoming1.Length > 1 && strIncoming1.Substring(0, 2) == "17")
                 {
-                    expirationDate = strIncoming1.Substring(2, 6);
-                    strIncoming1 = strIncoming1.Substring(8);
+                    expirationDate = strIncoming1.Substring(2, Math.Min(6, strIncoming1.Length - 2));
+                    strIncoming1 = strIncoming1.Substring(Math.Min(8, strIncoming1.Length));
                 }
 
-                if (strIncoming1.Length > 0 && strIncoming1.Substring(0, 2) == "10")
+                if (strIncoming1.Length > 1 && strIncoming1.Substring(0, 2) == "10")
                 {
                     // The batch has variable length and ends at the group separator \x1d, or at
                     // the end of the read if there is none. This is why strIncoming1 keeps the
@@ -450,7 +452,7 @@ namespace CYVEZO.Forms
                     // sees the serial prefix at position 0.
                     strIncoming1 = strIncoming1.Substring(s[0].Length).Replace("\x1d", "");
                 }
-                if (strIncoming1.Length > 0 && strIncoming1.Substring(0, 2) == "21")
+                if (strIncoming1.Length > 1 && strIncoming1.Substring(0, 2) == "21")
                 {
                     serialNumber = strIncoming1.Substring(2, strIncoming1.Length - 2);
                 }
@@ -812,8 +814,8 @@ namespace CYVEZO.Forms
                                     {
                                         // 去除空白行（包括空白字符）
                                         if (string.IsNullOrWhiteSpace(s)) continue;
-                                        if (s.Contains(":"))
-                                            codeList.Add(s.Split(':')[1]);
+                                        if (s.Contains(":") && s.IndexOf(':') != s.IndexOf("://"))
+                                            codeList.Add(s.Split(new[] { ':' }, 2)[1]);
                                         else
                                             codeList.Add(s);
                                     }
