@@ -581,6 +581,8 @@ namespace CYVEZO
                 List<bind_his_detail> details = new List<bind_his_detail>();
                 foreach (TreeNode item in treeView1.Nodes[0].Nodes)
                 {
+                    // In the no-serial case every child node holds the same code; it is recorded once.
+                    if (details.Exists(d => d.udi == item.Text)) continue;
                     details.Add(new bind_his_detail() { bind_id = bindid, udi = item.Text });
                 }
                 db.Insertable(details).ExecuteCommand();

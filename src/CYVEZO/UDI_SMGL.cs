@@ -551,6 +551,8 @@ namespace CYVEZO
                 List<VIEW_BIND_HIS.bind_his_detail> his_Details = new List<VIEW_BIND_HIS.bind_his_detail>();
                 foreach (TreeNode item in treeView1.Nodes[0].Nodes)
                 {
+                    // In the no-serial case every child node holds the same code; it is recorded once.
+                    if (his_Details.Exists(d => d.udi == item.Text)) continue;
                     his_Details.Add(new VIEW_BIND_HIS.bind_his_detail
                     {
                         bind_id = bind_id,

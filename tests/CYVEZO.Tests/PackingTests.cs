@@ -147,6 +147,31 @@ namespace CYVEZO.Tests
             }
         });
 
+        // An inner code without serial number (AI 21) fills the whole package; its history holds it once.
+        [Fact]
+        public void PackingKeepsTheHistoryOfACodeWithoutSerial() => Ui.Run(() =>
+        {
+            db.Scalar(db.Company, $"INSERT INTO udi_di_devicepackage (di, BZCPBS, BZNHXYJBZCPBS, BZNHXYJCPBSSL) VALUES ('{Inner}', '{Outer}', '{Inner}', 2)");
+            using (var scanner = Scanner())
+            {
+                foreach (var (page, lot) in new[] { ((Form)new UDI_BIND(), "112401051726010410N1"), (new UDI_SMGL(), "112401051726010410N2") })
+                {
+                    string a = "01" + Inner + lot, p = Code(Outer, "Q1", lot);
+                    db.Scalar(db.Company, $"INSERT INTO udi_udi_sc_detail (udi_udi_sc_detail_udi) VALUES ('{a}')");
+                    Seed(p, null);
+                    page.Show();
+                    Levels(page);
+                    var text = Labels.Find<UITextBox>(page, "TextBox3");
+                    for (int i = 0; i < 2 && text.Text != a; i++) Scan(scanner, a, () => text.Text == a); // the first scan after a port opens is sometimes lost on the pty
+                    Assert.Equal("关联成功！", ScanTip(scanner, p));
+                    Assert.Equal(p, Parent(a));
+                    Assert.Equal(a, Convert.ToString(db.Scalar(db.Company, $"SELECT GROUP_CONCAT(d.udi) FROM bind_his h JOIN bind_his_detail d ON d.bind_id = h.bind_id WHERE h.udi_parent = '{p}'")));
+                    db.Scalar(db.Company, $"DELETE h, d FROM bind_his h JOIN bind_his_detail d ON d.bind_id = h.bind_id WHERE h.udi_parent = '{p}'"); // 包装关联's history list in the first test holds its own pack only
+                    page.Close();
+                }
+            }
+        });
+
         [Fact]
         public void PackingRefusesUnknownBoundAndForeignInnerCodes() => Ui.Run(() =>
         {
