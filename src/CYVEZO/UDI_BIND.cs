@@ -603,6 +603,7 @@ namespace CYVEZO
             catch (Exception ex)
             {
                 db.Ado.RollbackTran();
+                throw;
             }
         }
 

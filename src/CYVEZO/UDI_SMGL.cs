@@ -577,6 +577,7 @@ namespace CYVEZO
             catch (Exception)
             {
                 db.Ado.RollbackTran();
+                throw;
             }
         }
 

@@ -147,6 +147,31 @@ namespace CYVEZO.Tests
             }
         });
 
+        // A history the database refuses (an outer code longer than bind_his.udi_parent holds) is reported, not shown as bound.
+        [Fact]
+        public void PackingReportsABindingHistoryThatCannotBeSaved() => Ui.Run(() =>
+        {
+            db.Scalar(db.Company, $"INSERT INTO udi_di_devicepackage (di, BZCPBS, BZNHXYJBZCPBS, BZNHXYJCPBSSL) VALUES ('{Inner}', '{Outer}', '{Inner}', 2)");
+            var said = new List<string>();
+            using (Answer(said))
+            using (var scanner = Scanner())
+            {
+                foreach (var (page, sn) in new[] { ((Form)new UDI_BIND(), "R"), (new UDI_SMGL(), "S") })
+                {
+                    string a = Code(Inner, sn + "1"), b = Code(Inner, sn + "2"), p = Code(Outer, sn + "0000000000000000001");
+                    Seed(a, null, b, null, p, null);
+                    page.Show();
+                    Levels(page);
+                    var text = Labels.Find<UITextBox>(page, "TextBox3");
+                    foreach (var c in new[] { a, a, b }) if (text.Text != c) Scan(scanner, c, () => text.Text == c); // the first scan after a port opens is sometimes lost on the pty
+                    int before = said.Count;
+                    Scan(scanner, p, () => said.Count > before);
+                    Assert.StartsWith("关联出错：", said.Skip(before).Single());
+                    page.Close();
+                }
+            }
+        });
+
         // An inner code without serial number (AI 21) fills the whole package; its history holds it once.
         [Fact]
         public void PackingKeepsTheHistoryOfACodeWithoutSerial() => Ui.Run(() =>
