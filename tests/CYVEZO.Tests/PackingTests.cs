@@ -285,6 +285,11 @@ namespace CYVEZO.Tests
                 Assert.Equal(new[] { a7, a8 }, root.Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(x => x));
                 Labels.Find<UIButton>(form, "btnExport").PerformClick();
                 Assert.Equal(new[] { "/" + p4 + "/" + a7, "/" + p4 + "/" + a8 }, Sheet(LastBook()).Skip(1).Select(r => string.Join("/", r)).OrderBy(x => x));
+                // A lookup that fails (here the company database is missing) is shown, not only written to the console.
+                Labels.SetSetting("udi_cer_company_sqlconnection", DbFixture.Server + ";database=no_such_db");
+                var said = new List<string>();
+                using (Answer(said)) Scan(scanner, a8, () => said.Count > 0);
+                Assert.StartsWith("接收数据时出错！", said.Single());
                 form.Close();
             }
         });

@@ -125,6 +125,7 @@ namespace CYVEZO.Forms
             {
                 // 异常处理 
                 Console.WriteLine("接收数据时出错: " + ex.Message);
+                ShowErrorDialog("接收数据时出错！" + ex.Message);
             }
         }
         
