@@ -185,11 +185,12 @@ namespace CYVEZO.Tests
         });
 
         [Fact]
-        public void StockInRefusesAPackageOfAnUnknownDi() => Ui.Run(() =>
+        public void StockInRefusesAPackageOfAnUnknownDiOrAnUnreadableCode() => Ui.Run(() =>
         {
-            // A package code (its own DI in no DI table) that is the parent of a code.
+            // A package code (its own DI in no DI table) and a code too short to read, each the parent of a code.
             db.Scalar(db.Company, "INSERT INTO udi_udi_sc_detail (udi_udi_sc_detail_udi, udi_udi_sc_detail_udi_parent) VALUES "
-                + "(CONCAT('0106970000000062112401051729123110B1', CHAR(29), '21U1'), CONCAT('0116970000000069112401051729123110B1', CHAR(29), '21Q1'))");
+                + "(CONCAT('0106970000000062112401051729123110B1', CHAR(29), '21U1'), CONCAT('0116970000000069112401051729123110B1', CHAR(29), '21Q1')),"
+                + "(CONCAT('0106970000000062112401051729123110B1', CHAR(29), '21U2'), '0116970000')");
             foreach (var make in new Func<Form>[] { () => new _UDI_STORE(1), () => new CK_iPad_SCK_CRKForm(1) })
                 using (var scanner = Scanner())
                 {
@@ -200,6 +201,9 @@ namespace CYVEZO.Tests
                     Scan(scanner, Udi("16970000000069", "291231", "Q1"));
                     Until(() => UIMessageTip.LastText != null);
                     Assert.Equal("此码未关联，请检查", UIMessageTip.LastText);
+                    Scan(scanner, "0116970000");
+                    Until(() => UIMessageTip.LastText != "此码未关联，请检查");
+                    Assert.Equal("扫码错误", UIMessageTip.LastText);
                     form.Close();
                     scanner.StandardInput.Close();
                     scanner.WaitForExit(5000);

@@ -337,6 +337,15 @@ namespace CYVEZO.Forms
                 return false;
             }
             UDIModel udiModel = AnalysisUDI.AnalysisUDIString(scannerUtility.Code);
+            // The code is parsed again here. Both parses read the same code, so the null check
+            // below guards udiModel too.
+            UDIModel _UDIModel = AnalysisUDI.AnalysisUDIString(scannerUtility.Code);
+            #region 错误拦截
+            if (_UDIModel == null)
+            {
+                ShowErrorTip("扫码错误");
+                return false;
+            }
             if (!isFuji)
             {
                 // Any exception here, including a null udi_download_di when the DI exists in
@@ -390,15 +399,6 @@ namespace CYVEZO.Forms
 
                 txtDI.Text = di;
                 txtProductName.Text = Name;
-            }
-            // The code is parsed again here. The null check below guards this second result only,
-            // not udiModel used above.
-            UDIModel _UDIModel = AnalysisUDI.AnalysisUDIString(scannerUtility.Code);
-            #region 错误拦截
-            if (_UDIModel == null)
-            {
-                ShowErrorTip("扫码错误");
-                return false;
             }
             if (_UDIModel.UID_17 != null)
             {

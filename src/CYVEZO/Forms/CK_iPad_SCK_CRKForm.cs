@@ -561,6 +561,11 @@ namespace CYVEZO.Forms
             }
 
             UDIModel uDIModel = AnalysisUDI.AnalysisUDIString(scannerUtility.Code);
+            if (uDIModel == null)
+            {
+                ShowErrorTip("扫码错误", 1000);
+                return false;
+            }
             // For a plain code, the name and spec come from udi_di by its DI, with udi_download_di
             // as the fallback. A DI found in neither table throws and is reported as "not linked".
             if (!bFuji)
@@ -611,13 +616,8 @@ namespace CYVEZO.Forms
                 }
             }
 
-            if (uDIModel == null)
-            {
-                ShowErrorTip("扫码错误", 1000);
-                return false;
-            }
             // Day 00 stands for the last day of that month.
-            else if (uDIModel.UID_17 != null && AnalysisUDI.ParseUdiDate(uDIModel.UID_17).Date < DateTime.Now.Date)
+            if (uDIModel.UID_17 != null && AnalysisUDI.ParseUdiDate(uDIModel.UID_17).Date < DateTime.Now.Date)
             {
                 ShowErrorTip("UDI失效日期已过，请检查", 1000);
                 return false;

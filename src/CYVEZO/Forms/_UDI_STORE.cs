@@ -466,6 +466,11 @@ namespace CYVEZO.Forms
             }
             UDIModel uDIModel = null;
             uDIModel = AnalysisUDI.AnalysisUDIString(scannerUtility.Code); //解析UDI码
+            if (uDIModel == null)
+            {
+                ShowErrorTip("扫码错误");
+                return false;
+            }
             if (!bfuji)
             {
                 // The DI is looked up in udi_di first, then in udi_download_di. If both miss, v2
@@ -512,11 +517,6 @@ namespace CYVEZO.Forms
                     Name = v.CPMCTYMC;
                     GGXH = v.GGXH;
                 }
-            }
-            if (uDIModel == null)
-            {
-                ShowErrorTip("扫码错误");
-                return false;
             }
             //查询产品失效日期
             string v17 = uDIModel.UID_17;
