@@ -667,6 +667,7 @@ namespace CYVEZO.Forms
                         HY_CK_STORE_SCK_DETAIL_RWD = txtSheet.Text,
                         HY_CK_STORE_SCK_DETAIL_Name = Name,
                         HY_CK_STORE_SCK_DETAIL_GGXH = GGXH,
+                        HY_CK_STORE_SCK_DETAIL_KHMC = cbCustName.Text,
                         HY_CK_STORE_SCK_DETAIL_Remark = Remark
                     };
                     // If any child is already in the sheet, the whole package is treated as a

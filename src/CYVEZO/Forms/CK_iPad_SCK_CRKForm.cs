@@ -885,6 +885,7 @@ namespace CYVEZO.Forms
                                 HY_CK_STORE_SCK_DETAIL_RWD = uiTextBox_RWD.Text,
                                 HY_CK_STORE_SCK_DETAIL_Name = Name,
                                 HY_CK_STORE_SCK_DETAIL_GGXH = GGXH,
+                                HY_CK_STORE_SCK_DETAIL_KHMC = cbCustName.Text,
                                 HY_CK_STORE_SCK_DETAIL_Remark = Remark
                             };
                             //增加显示修改计数按钮
