@@ -211,6 +211,38 @@ namespace CYVEZO.Tests
         });
 
         [Fact]
+        public void StockOutOfAPackageBooksAllItsChildrenForTheCustomerOrNone() => Ui.Run(() =>
+        {
+            Seed();
+            foreach (var (make, customer, p) in new (Func<Form>, string, string)[] { (() => new _UDI_STORE(-1), "txtCustID", "V"), (() => new CK_iPad_SCK_CRKForm(-1), "cbCustName", "W") })
+                using (var scanner = Scanner())
+                {
+                    // Package A: its first child is in stock, its second is not. Package B: both children are in stock.
+                    string child = "CONCAT('0106970000000024112401051729123110B1', CHAR(29), '21" + p;
+                    db.Scalar(db.Company, "INSERT INTO udi_udi_sc_detail (udi_udi_sc_detail_udi, udi_udi_sc_detail_udi_parent) VALUES "
+                        + string.Join(",", new[] { "A1", "A2", "B1", "B2" }.Select(c => "(" + child + c + "'), CONCAT('0116970000000021112401051729123110B1', CHAR(29), '21" + p + c[0] + "'))"))
+                        + ";INSERT INTO hy_ck_store_sck_detail (HY_CK_STORE_SCK_DETAIL_UDI, HY_CK_STORE_SCK_DETAIL_21, HY_CK_STORE_SCK_DETAIL_INOUT, HY_CK_STORE_SCK_DETAIL_Count) VALUES "
+                        + string.Join(",", new[] { "A1", "B1", "B2" }.Select(c => "(" + child + c + "'), '" + p + c + "', 1, 1)")));
+                    var form = make();
+                    form.Show();
+                    Labels.Find<UIIntegerUpDown>(form, "numScan").Value = 1;
+                    Labels.Find<Control>(form, customer).Text = "C002";
+                    var items = Labels.Find<UIDataGridView>(form, "uiDataGridView2");
+                    typeof(UIMessageTip).GetProperty("LastText").SetValue(null, null);
+                    Scan(scanner, Udi("16970000000021", "291231", p + "A"));
+                    Until(() => UIMessageTip.LastText == "该产品无库存，请检查");
+                    Scan(scanner, Udi("16970000000021", "291231", p + "B"));
+                    Until(() => items.Rows.Count >= 2);
+                    Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();
+                    form.Close();
+                    Assert.Equal(2, Rows("HY_CK_STORE_SCK_DETAIL_INOUT = -1 AND HY_CK_STORE_SCK_DETAIL_21 LIKE '" + p + "%'"));
+                    Assert.Equal(2, Rows("HY_CK_STORE_SCK_DETAIL_INOUT = -1 AND HY_CK_STORE_SCK_DETAIL_21 LIKE '" + p + "B_' AND HY_CK_STORE_SCK_DETAIL_KHMC = 'C002'"));
+                    scanner.StandardInput.Close();
+                    scanner.WaitForExit(5000);
+                }
+        });
+
+        [Fact]
         public void StockHistoryListsTheRecordsOfADi() => Ui.Run(() =>
         {
             db.Scalar(db.Company, "INSERT INTO hy_ck_store_sck_detail (HY_CK_STORE_SCK_DETAIL_DI, HY_CK_STORE_SCK_DETAIL_21, HY_CK_STORE_SCK_DETAIL_INOUT, HY_CK_STORE_SCK_DETAIL_Count, HY_CK_STORE_SCK_DETAIL_Time, UserNameCRK) VALUES "

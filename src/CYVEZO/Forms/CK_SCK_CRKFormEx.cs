@@ -607,6 +607,7 @@ namespace CYVEZO.Forms
                 {
                     dtchaibao.Rows.Add(x);
                 }
+                var children = new List<CK_STORE_SCK_DetailModel>();
                 foreach (DataRow row in dtchaibao.Rows)
                 {
                     // _UDIModel is replaced by each child's parse. After the loop it holds the
@@ -672,7 +673,8 @@ namespace CYVEZO.Forms
                     };
                     // If any child is already in the sheet, the whole package is treated as a
                     // repeat. A serialised child rejects the scan; otherwise only the quantity is
-                    // merged. Children added earlier in this loop stay in the list.
+                    // merged. Children checked earlier in this loop are added with it; a rejected
+                    // scan adds none of them.
                     if (cK_STORE_SCK_DetailModelList.Count() > 0 && cK_STORE_SCK_DetailModelList.Exists(it => it.HY_CK_STORE_SCK_DETAIL_UDI == row["udi_udi_sc_detail_udi"].ToString()))
                     {
                         if (_UDIModel.UID_21 != null)
@@ -703,14 +705,16 @@ namespace CYVEZO.Forms
                                     amount = myCmd.ExecuteScalar().ToString().ToInt();
                                 }
                             }
+                            cK_STORE_SCK_DetailModelList.AddRange(children);
                             uiDataGridView1.AddRow(new object[] { scannerUtility.Code, _UDIModel.UID_01, amount, 1, "" });
                             UpdateQty(scannerUtility.Code);
                             return true;
                         }
                     }
 
-                    cK_STORE_SCK_DetailModelList.Add(cK_STORE_SCK_DetailModel);
+                    children.Add(cK_STORE_SCK_DetailModel);
                 }
+                cK_STORE_SCK_DetailModelList.AddRange(children);
                 // Rebinding happens once after the loop, so a package with many children refreshes
                 // the grid once, not once per child.
                 uiDataGridView2.DataSource = null;

@@ -823,6 +823,7 @@ namespace CYVEZO.Forms
                             }
                         }
 
+                        var children = new List<CK_STORE_SCK_DetailModel>();
                         foreach (DataRow row in dt.Rows)
                         {
                             uDIModel = AnalysisUDI.AnalysisUDIString(row["udi_udi_sc_detail_udi"].ToString());
@@ -920,6 +921,7 @@ namespace CYVEZO.Forms
                                         num5 = command5.ExecuteScalar().ToString().ToInt();
                                     }
                                 }
+                                cK_STORE_SCK_DetailModelList.AddRange(children);
                                 uiDataGridView1.AddRow(scannerUtility.Code, uDIModel.UID_01, num5, 1, "");
                                 UpdateQty(scannerUtility.Code);
                                 return true;
@@ -929,9 +931,10 @@ namespace CYVEZO.Forms
                                 string UserName = ConfigurationManager.AppSettings["UserName"].ToString();
                                 cK_STORE_SCK_DetailModel.UserNameCRK = UserName;
 
-                                cK_STORE_SCK_DetailModelList.Add(cK_STORE_SCK_DetailModel);
+                                children.Add(cK_STORE_SCK_DetailModel);
                             }
                         }
+                        cK_STORE_SCK_DetailModelList.AddRange(children);
                         uiDataGridView2.DataSource = null;
                         uiDataGridView2.DataSource = cK_STORE_SCK_DetailModelList;
                         uiTextBox_SJRKSL.Text = cK_STORE_SCK_DetailModelList.Sum(it => it.HY_CK_STORE_SCK_DETAIL_Count).ToString();

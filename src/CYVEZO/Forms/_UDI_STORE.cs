@@ -719,6 +719,7 @@ namespace CYVEZO.Forms
                     }
                 }
 
+                var children = new List<CK_STORE_SCK_DetailModel>();
                 foreach (DataRow row in dt.Rows)
                 {
                     uDIModel = AnalysisUDI.AnalysisUDIString(row["udi_udi_sc_detail_udi"].ToString());
@@ -813,16 +814,19 @@ namespace CYVEZO.Forms
                                     pc = command.ExecuteScalar().ToString().ToInt();
                                 }
                             }
+                            cK_STORE_SCK_DetailModelList.AddRange(children);
                             uiDataGridView1.AddRow(new object[] { scannerUtility.Code, uDIModel.UID_01, pc, 1, "" });
                             UpdateQty(scannerUtility.Code);
 
                             return true;
                         }
                     }
-                    // A child model is added only after every check for that child has passed.
-                    // Earlier children stay in the list if a later child fails.
-                    cK_STORE_SCK_DetailModelList.Add(model);
+                    // A child model is kept only after every check for that child has passed.
+                    // The children are added to the list together, so a later child that fails
+                    // leaves none of the package in it.
+                    children.Add(model);
                 }
+                cK_STORE_SCK_DetailModelList.AddRange(children);
                 uiDataGridView2.DataSource = null;
                 uiDataGridView2.DataSource = cK_STORE_SCK_DetailModelList;
                 //计算实际入库数量
