@@ -206,6 +206,10 @@ namespace CYVEZO.Tests
             Pick(sheet, "单号", "SCRW-0001");
             var items = Labels.Find<UIDataGridView>(form, "uiDataGridView2");
             Until(() => Labels.Find<UIDataGridView>(form, "udv1").Rows.Count == 1);
+            // 扫码录入 takes the next scan as the order number.
+            Click(form, "btnConnectSAP");
+            Scan(scanner, "RK000003");
+            Until(() => Labels.Find<UITextBox>(form, "uiTextBox_RWD").Text != "");
             Scan(scanner, Udi("06970000000062", "K1"));
             Until(() => items.Rows.Count == 1);
             Scan(scanner, Udi("06970000000062", "K2"));
@@ -223,7 +227,7 @@ namespace CYVEZO.Tests
             var bill = jdy.Bills("inv_product").Skip(before).Single();
             Assert.Equal("MO1", (string)bill["material_entity"][0]["src_inter_id"]);
             Assert.Equal("2", (string)bill["material_entity"][0]["qty"]);
-            Assert.Equal(2, Convert.ToInt32(db.Scalar(db.Company, "SELECT COUNT(*) FROM hy_ck_store_sck_detail WHERE SaleOrderNo = 'SCRW-0001' AND HY_CK_STORE_SCK_DETAIL_INOUT = 1 AND HY_CK_STORE_SCK_DETAIL_Name = '输液器'")));
+            Assert.Equal(2, Convert.ToInt32(db.Scalar(db.Company, "SELECT COUNT(*) FROM hy_ck_store_sck_detail WHERE SaleOrderNo = 'SCRW-0001' AND HY_CK_STORE_SCK_DETAIL_INOUT = 1 AND HY_CK_STORE_SCK_DETAIL_Name = '输液器' AND HY_CK_STORE_SCK_DETAIL_RWD = 'RK000003'")));
         });
     }
 }

@@ -243,6 +243,38 @@ namespace CYVEZO.Tests
         });
 
         [Fact]
+        public void StockInTakesAScannedOrderNumberWithoutItsLineEnd() => Ui.Run(() =>
+        {
+            Seed();
+            // 平板扫码入库 asks for the order number first in the customer mode (伟勒德); 扫码出入库单 after 扫描单号.
+            db.Scalar(db.Auth, "REPLACE INTO mbasatrsts (attr_type, attr_group, attr_name, attr_key, attr_value) SELECT '客户权限', '功能权限', udi_cer_userinfo_companyid, '伟勒德', 'Y' "
+                + "FROM udi_cer_userinfo WHERE udi_cer_userinfo_username = 'admin'");
+            try
+            {
+                foreach (var (make, no) in new (Func<Form>, string)[] { (() => new _UDI_STORE(1), "RK000001"), (() => new CK_iPad_SCK_CRKForm(1), "RK000002") })
+                    using (var scanner = Scanner())
+                    {
+                        var form = make();
+                        form.Show();
+                        Labels.Find<UIIntegerUpDown>(form, "numScan").Value = 1;
+                        var rwd = Labels.Find<UITextBox>(form, "uiTextBox_RWD");
+                        Labels.Find<UISymbolButton>(form, "btnConnectSAP").PerformClick();
+                        Scan(scanner, no);
+                        Until(() => rwd.Text != "");
+                        var items = Labels.Find<UIDataGridView>(form, "uiDataGridView2");
+                        Scan(scanner, Udi("06970000000024", "291231", no));
+                        Until(() => items.Rows.Count == 1);
+                        Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();
+                        form.Close();
+                        Assert.Equal(1, Rows("HY_CK_STORE_SCK_DETAIL_RWD = '" + no + "'"));
+                        scanner.StandardInput.Close();
+                        scanner.WaitForExit(5000);
+                    }
+            }
+            finally { db.Scalar(db.Auth, "DELETE FROM mbasatrsts WHERE attr_key = '伟勒德'"); }
+        });
+
+        [Fact]
         public void StockHistoryListsTheRecordsOfADi() => Ui.Run(() =>
         {
             db.Scalar(db.Company, "INSERT INTO hy_ck_store_sck_detail (HY_CK_STORE_SCK_DETAIL_DI, HY_CK_STORE_SCK_DETAIL_21, HY_CK_STORE_SCK_DETAIL_INOUT, HY_CK_STORE_SCK_DETAIL_Count, HY_CK_STORE_SCK_DETAIL_Time, UserNameCRK) VALUES "

@@ -431,7 +431,8 @@ namespace CYVEZO.Forms
             if (receLen <= 0)
                 return;
             // The serial payload is decoded as ASCII. Carriage returns and line feeds are kept
-            // here and stripped later in UpdateCK_STORE_SCK_DetailDataGrid.
+            // here; they are stripped from an order number as it fills uiTextBox_RWD and from
+            // product codes later in UpdateCK_STORE_SCK_DetailDataGrid.
             scannerUtility.Code = System.Text.Encoding.ASCII.GetString(data, 0, data.Length);
 
 
@@ -455,7 +456,7 @@ namespace CYVEZO.Forms
                     {
                         // This first scan fills the order number and is not treated as a product
                         // code. Product scans are only processed once uiTextBox_RWD has text.
-                        uiTextBox_RWD.Text = scannerUtility.Code;
+                        uiTextBox_RWD.Text = scannerUtility.Code.Replace("\r", "").Replace("\n", "");
                     }));
                     return;
                 }

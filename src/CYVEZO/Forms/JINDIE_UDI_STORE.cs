@@ -386,7 +386,7 @@ namespace CYVEZO.Forms
                     // through Invoke.
                     this.Invoke(new Action(() =>
                     {
-                        uiTextBox_RWD.Text = scannerUtility.Code;
+                        uiTextBox_RWD.Text = scannerUtility.Code.Replace("\r", "").Replace("\n", "");
                     }));
                     return;
                 }

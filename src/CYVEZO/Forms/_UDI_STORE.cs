@@ -373,7 +373,7 @@ namespace CYVEZO.Forms
                 {
                     //数据线程刷新文本框内容应用委托
                     this.Invoke(new Action(() => {
-                        uiTextBox_RWD.Text = scannerUtility.Code;
+                        uiTextBox_RWD.Text = scannerUtility.Code.Replace("\r", "").Replace("\n", "");
                     }));
                     return;
                 }
