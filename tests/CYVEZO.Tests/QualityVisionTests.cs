@@ -153,11 +153,17 @@ namespace CYVEZO.Tests
                     var form = new quanjian("SC-NONE");
                     form.Show();
                     said = Dialogs.Said();
-                    camera.StandardInput.WriteLine("1:" + Udi1 + ";");
-                    camera.StandardInput.Flush();
                     // Mono raises no DataReceived: the handler it BeginInvokes is called until the scan is read
                     var receive = typeof(quanjian).GetMethod("CameraPort2_Receiving", BindingFlags.Instance | BindingFlags.NonPublic);
+                    camera.StandardInput.WriteLine("1:" + Udi2 + ";"); // not of this order: 异常, with no alarm light to sound
+                    camera.StandardInput.Flush();
+                    WaitFor(() => { receive.Invoke(form, new object[] { null, EventArgs.Empty }); return Labels.Find<UIRichTextBox>(form, "uiRichTextBox1").Text.Contains("_异常"); });
+                    Ok(); // 打印机端口打开失败: no printer port is chosen
+                    Labels.Find<UISwitch>(form, "uiSwitch1").Active = true;
+                    camera.StandardInput.WriteLine("1:" + Udi1 + ";"); // the print pause then fails
+                    camera.StandardInput.Flush();
                     WaitFor(() => { receive.Invoke(form, new object[] { null, EventArgs.Empty }); return said.Count == 1; });
+                    Ok(); // the alarm it would clear on close cannot be opened
                     form.Close();
                 });
             }
@@ -168,7 +174,10 @@ namespace CYVEZO.Tests
                 Labels.SetSetting("AlarmLightPort", "");
             }
             Assert.StartsWith("扫码处理失败：", said[0]);
+            Assert.Equal("全检:异常:", Convert.ToString(db.Scalar(db.Company, "SELECT CONCAT_WS(':', check_type, result, sc_code) FROM UDI_SC_CHECK_HIS WHERE udi = '" + Udi2.Replace("\u001d", "") + "'")));
         }
+
+        static void Ok() => Dialogs.When<Form>(f => f.DialogResult = DialogResult.OK, f => f.GetType().Name == "MessageBoxForm");
 
         [Fact]
         public void FirstCheckListShowsThisMonthsRecords() => Ui.Run(() =>

@@ -189,8 +189,8 @@ namespace CYVEZO.Forms
             }
             catch (Exception ex)
             {
-                // Alarm writes are skipped only for no-read codes when the alarm port failed. The
-                // mismatch branch still tries to write.
+                // When the alarm port failed, check neither opens nor writes to it, for no-read
+                // and mismatched codes alike.
                 isAlarm = false;
             }
 
@@ -373,7 +373,7 @@ namespace CYVEZO.Forms
                 uiRichTextBox1.ScrollToCaret();//滚动到控件光标处
                 uiRichTextBox1.Refresh(); //刷新tbScan内容
                 #endregion
-                if (!alarmSerialPort3.IsOpen)
+                if (b && !alarmSerialPort3.IsOpen)
                 {
                     alarmSerialPort3.Open();
                 }
@@ -390,8 +390,7 @@ namespace CYVEZO.Forms
                     catch { }
                     i = i + 3;
                 }
-                // In the no-read branch, b gates only the alarm write. The mismatch branch below
-                // writes to the alarm port whatever b is.
+                // b gates the alarm open and write, here and in the mismatch branch below.
                 if (b)
                 {
                     alarmSerialPort3.Write(command, 0, command.Length);
@@ -479,7 +478,7 @@ namespace CYVEZO.Forms
                     uiRichTextBox1.ScrollToCaret();//滚动到控件光标处
                     uiRichTextBox1.Refresh(); //刷新tbScan内容
                     #endregion
-                    if (!alarmSerialPort3.IsOpen)
+                    if (b && !alarmSerialPort3.IsOpen)
                     {
                         alarmSerialPort3.Open();
                     }
@@ -496,7 +495,10 @@ namespace CYVEZO.Forms
                         catch { }
                         i = i + 3;
                     }
-                    alarmSerialPort3.Write(command, 0, command.Length);
+                    if (b)
+                    {
+                        alarmSerialPort3.Write(command, 0, command.Length);
+                    }
                     uiButton1.Visible = true;
                     if (uiSwitch1.Active)
                     {
