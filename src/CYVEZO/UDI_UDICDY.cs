@@ -215,11 +215,12 @@ namespace CYVEZO
             }
             else
             {
-                if (scannerUtility.Code.Contains(":"))
+                if (scannerUtility.Code.Contains(":") && scannerUtility.Code.IndexOf(':') != scannerUtility.Code.IndexOf("://"))
                 {
-                    // Keeps only the text between the first and second colon. For "X:abc:def" the
-                    // code becomes "abc". A code with no colon is left unchanged.
-                    scannerUtility.Code = scannerUtility.Code.Split(':')[1];
+                    // Keeps all after the first colon. For "X:abc:def" the code becomes "abc:def".
+                    // A code with no colon, or whose first colon opens "://" (the link in AI 91), is
+                    // left unchanged.
+                    scannerUtility.Code = scannerUtility.Code.Split(new[] { ':' }, 2)[1];
                 }
                 Entitys.UDIModel udiInfo = null;
                 // With this company attribute set, the scan may be a bare serial number. It is

@@ -248,11 +248,11 @@ namespace CYVEZO
                 return;
             }
 
-            // Keeps only the text between the first and second colon. For example, "X:ABC" becomes
-            // "ABC".
-            if (scannerUtility.Code.Contains(":"))
+            // Keeps all after the first colon. For example, "X:ABC" becomes "ABC". A colon that
+            // opens "://" (the link in AI 91) is part of the code.
+            if (scannerUtility.Code.Contains(":") && scannerUtility.Code.IndexOf(':') != scannerUtility.Code.IndexOf("://"))
             {
-                scannerUtility.Code = scannerUtility.Code.Split(':')[1];
+                scannerUtility.Code = scannerUtility.Code.Split(new[] { ':' }, 2)[1];
 
                 
 

@@ -152,11 +152,11 @@ namespace CYVEZO
                 ShowErrorTip("请选择打印模板！", 1000, true);
                 return;
             }
-            // Keeps only the text between the first and second colon. With two colons, anything
-            // after the second is dropped.
-            if (scannerUtility.Code.Contains(":"))
+            // Keeps all after the first colon. A colon that opens "://" (the link in AI 91) is
+            // part of the code.
+            if (scannerUtility.Code.Contains(":") && scannerUtility.Code.IndexOf(':') != scannerUtility.Code.IndexOf("://"))
             {
-                scannerUtility.Code = scannerUtility.Code.Split(':')[1];
+                scannerUtility.Code = scannerUtility.Code.Split(new[] { ':' }, 2)[1];
             }
             // A code the parser cannot read stops here, before the text box or the preview are
             // changed.

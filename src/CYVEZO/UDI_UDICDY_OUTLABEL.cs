@@ -169,11 +169,11 @@ namespace CYVEZO
                 return;
             }
 
-            // Only the text between the first and second colon is kept. For "X:ABC:Y" the code
-            // becomes "ABC".
-            if (scannerUtility.Code.Contains(":"))
+            // All after the first colon is kept. For "X:ABC:Y" the code becomes "ABC:Y". A colon
+            // that opens "://" (the link in AI 91) is part of the code.
+            if (scannerUtility.Code.Contains(":") && scannerUtility.Code.IndexOf(':') != scannerUtility.Code.IndexOf("://"))
             {
-                scannerUtility.Code = scannerUtility.Code.Split(':')[1];
+                scannerUtility.Code = scannerUtility.Code.Split(new[] { ':' }, 2)[1];
             }
             Entitys.UDIModel analysisUDI = AnalysisUDI.AnalysisUDIString(scannerUtility.Code);
             if (analysisUDI == null)

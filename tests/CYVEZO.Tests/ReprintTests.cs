@@ -88,6 +88,11 @@ namespace CYVEZO.Tests
                 Until(() => said != null);
                 Assert.Equal("扫描失败\n0106970000\r", said);
                 Assert.Single(Printed().Except(before));
+                // the colon of an AI 91 link is no prefix: the whole scan is kept
+                scanner.StandardInput.WriteLine(@"0106970000000024112401051726010410B002\x1d91https://udi.example.cn/r");
+                scanner.StandardInput.Flush();
+                Until(() => Find<UITextBox>(page, "uiTextBox_udi").Text.Contains("udi.example.cn"));
+                Assert.Equal("0106970000000024112401051726010410B002\u001d91https://udi.example.cn/r", Find<UITextBox>(page, "uiTextBox_udi").Text);
                 page.Close();
                 scanner.StandardInput.Close();
                 scanner.WaitForExit(5000);
