@@ -142,6 +142,8 @@ namespace CYVEZO.Tests
         {
             var udi = CYVEZO.Utilities.AnalysisUDI.AnalysisUDIString("0106901234500035" + "17261231" + "10LOT1#21SN1");
             Assert.Equal("06901234500035|261231|LOT1", udi.UID_01 + "|" + udi.UID_17 + "|" + udi.UID_10);
+            udi = CYVEZO.Utilities.AnalysisUDI.AnalysisUDIString("0106901234500035" + "17261231" + "10LOT1\u001d91https://udi.example.cn/r");
+            Assert.Equal("06901234500035|261231|LOT1", udi.UID_01 + "|" + udi.UID_17 + "|" + udi.UID_10);
         }
 
         [Fact]

@@ -27,8 +27,9 @@ namespace CYVEZO.Utilities
         UDIModel udimodel2 = new UDIModel();
         UDIModelExt udiModelExt1 = new UDIModelExt();
         // A colon marks human-readable input with a label prefix, such as "UDI:(01)...", so it
-        // goes through HandleUDI and SplitUDI instead of the raw parser below.
-        if (udi.Contains(":"))
+        // goes through HandleUDI and SplitUDI instead of the raw parser below. A colon that opens
+        // "://" (the link in AI 91) is no such prefix.
+        if (udi.Contains(":") && udi.IndexOf(':') != udi.IndexOf("://"))
           return AnalysisUDI.SplitUDI(AnalysisUDI.HandleUDI(udi));
         // Fixed-length identifiers come first: 01 takes 14 digits, while 11 and 17 take 6 digits
         // each (YYMMDD). For example, "0106912345678901" + "17251231" leaves the remaining text
@@ -681,8 +682,8 @@ namespace CYVEZO.Utilities
     /// <summary>
     /// Removes spaces and parentheses and keeps the text after the first colon. For
     /// "UDI:(01)069...(10)A1", that leaves "01069...10A1". "(21)" first becomes a GS separator
-    /// and "21", so the serial stays apart from the batch. Anything after a second colon is
-    /// dropped.
+    /// and "21", so the serial stays apart from the batch. A colon that opens "://" (the link
+    /// in AI 91) is part of the code.
     /// </summary>
     private static string HandleUDI(string code)
     {
@@ -691,9 +692,9 @@ namespace CYVEZO.Utilities
       code = code.Replace("(21)", char.ToString((char) 29) + "21");
       code = code.Replace("(", "");
       code = code.Replace(")", "");
-      if (code.Contains(":"))
+      if (code.Contains(":") && code.IndexOf(':') != code.IndexOf("://"))
       {
-        code = code.Split(':')[1];
+        code = code.Split(new[] { ':' }, 2)[1];
       }
       return code;
     }
