@@ -972,9 +972,11 @@ namespace CYVEZO
           try
             {
                 ShowWaitForm("正在同步数据...");
+                // The rows go into a new table that takes the target table's place only once all are in;
+                // MySQL commits at each DROP, CREATE and RENAME, so the rollback below cannot undo them.
                 dbUDI.Ado.BeginTran();
-                dbUDI.Ado.ExecuteCommand($"DROP TABLE IF EXISTS {asUDITableName}");
-                dbUDI.Ado.ExecuteCommand($"DROP TABLE IF EXISTS `{asUDITableName}`; CREATE TABLE `{asUDITableName}`  (`udi_udi_sc_detail_id` bigint(20) NOT NULL AUTO_INCREMENT,`udi_udi_sc_detail_code` varchar(20) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '单号',`udi_udi_sc_detail_01` varchar(20) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '01',`udi_udi_sc_detail_11` date NULL DEFAULT NULL COMMENT '生产日期',`udi_udi_sc_detail_17` date NULL DEFAULT NULL COMMENT '失效日期',`udi_udi_sc_detail_10` varchar(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '批号',`udi_udi_sc_detail_21` varchar(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '序列号',`udi_udi_sc_detail_udi` varchar(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT 'udi',`udi_udi_sc_detail_print_count` int(11) UNSIGNED ZEROFILL NULL DEFAULT NULL COMMENT '打印次数',`udi_udi_sc_detail_reprint_count` int(11) NOT NULL,`udi_udi_sc_detail_glrq` datetime(0) NULL DEFAULT NULL,`udi_udi_sc_detail_glr` varchar(10) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL,`udi_udi_sc_detail_udi_parent` varchar(100) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL,`proportion` int(10) NULL DEFAULT NULL,`callback_flag` tinyint(1) NULL DEFAULT 0,`exdata_1` varchar(100) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL,PRIMARY KEY(`udi_udi_sc_detail_id`) USING BTREE) ENGINE = InnoDB AUTO_INCREMENT = 380031 CHARACTER SET = utf8mb4 COLLATE = utf8mb4_general_ci ROW_FORMAT = Dynamic;");
+                dbUDI.Ado.ExecuteCommand($"DROP TABLE IF EXISTS {asUDITableName}_old");
+                dbUDI.Ado.ExecuteCommand($"DROP TABLE IF EXISTS `{asUDITableName}_new`; CREATE TABLE `{asUDITableName}_new`  (`udi_udi_sc_detail_id` bigint(20) NOT NULL AUTO_INCREMENT,`udi_udi_sc_detail_code` varchar(20) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '单号',`udi_udi_sc_detail_01` varchar(20) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '01',`udi_udi_sc_detail_11` date NULL DEFAULT NULL COMMENT '生产日期',`udi_udi_sc_detail_17` date NULL DEFAULT NULL COMMENT '失效日期',`udi_udi_sc_detail_10` varchar(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '批号',`udi_udi_sc_detail_21` varchar(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '序列号',`udi_udi_sc_detail_udi` varchar(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT 'udi',`udi_udi_sc_detail_print_count` int(11) UNSIGNED ZEROFILL NULL DEFAULT NULL COMMENT '打印次数',`udi_udi_sc_detail_reprint_count` int(11) NOT NULL,`udi_udi_sc_detail_glrq` datetime(0) NULL DEFAULT NULL,`udi_udi_sc_detail_glr` varchar(10) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL,`udi_udi_sc_detail_udi_parent` varchar(100) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL,`proportion` int(10) NULL DEFAULT NULL,`callback_flag` tinyint(1) NULL DEFAULT 0,`exdata_1` varchar(100) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL,PRIMARY KEY(`udi_udi_sc_detail_id`) USING BTREE) ENGINE = InnoDB AUTO_INCREMENT = 380031 CHARACTER SET = utf8mb4 COLLATE = utf8mb4_general_ci ROW_FORMAT = Dynamic;");
                 //批量插入数据，1000一插
                 ISugarQueryable<udi_udi_sc_detail> queryable=db.Queryable<udi_udi_sc_detail>().Where(x=>x.udi_udi_sc_detail_udi_parent!=null&&x.udi_udi_sc_detail_udi_parent!="");
                 int total = queryable.Count();
@@ -984,8 +986,9 @@ namespace CYVEZO
                 for (int i = 0; i <= total / 1000; i++)
                 {
                     var queryList = queryable.Skip(i * 1000).Take(1000).ToList();
-                    dbUDI.Insertable(queryList).AS(asUDITableName).ExecuteCommand();
+                    dbUDI.Insertable(queryList).AS(asUDITableName + "_new").ExecuteCommand();
                 }
+                dbUDI.Ado.ExecuteCommand($"CREATE TABLE IF NOT EXISTS `{asUDITableName}` LIKE `{asUDITableName}_new`; RENAME TABLE `{asUDITableName}` TO `{asUDITableName}_old`, `{asUDITableName}_new` TO `{asUDITableName}`; DROP TABLE `{asUDITableName}_old`");
                 dbUDI.Ado.CommitTran();
                 HideWaitForm();
                 ShowSuccessTip("同步成功，总数量"+total.ToString());

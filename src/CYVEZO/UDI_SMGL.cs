@@ -950,10 +950,11 @@ namespace CYVEZO
             {
                 ShowWaitForm("正在同步数据...");
                 db_pack.Ado.BeginTran();
-                // Dropping and recreating the target table means each sync replaces the whole
-                // copy; rows already in it are not merged or kept.
-                db_pack.Ado.ExecuteCommand("DROP TABLE IF EXISTS " + pack_datatable);
-                db_pack.Ado.ExecuteCommand("DROP TABLE IF EXISTS `" + pack_datatable + "`; CREATE TABLE `" + pack_datatable + "`  (`udi_udi_sc_detail_id` bigint(20) NOT NULL AUTO_INCREMENT,`udi_udi_sc_detail_code` varchar(20) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '单号',`udi_udi_sc_detail_01` varchar(20) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '01',`udi_udi_sc_detail_11` date NULL DEFAULT NULL COMMENT '生产日期',`udi_udi_sc_detail_17` date NULL DEFAULT NULL COMMENT '失效日期',`udi_udi_sc_detail_10` varchar(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '批号',`udi_udi_sc_detail_21` varchar(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '序列号',`udi_udi_sc_detail_udi` varchar(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT 'udi',`udi_udi_sc_detail_print_count` int(11) UNSIGNED ZEROFILL NULL DEFAULT NULL COMMENT '打印次数',`udi_udi_sc_detail_reprint_count` int(11) NOT NULL,`udi_udi_sc_detail_glrq` datetime(0) NULL DEFAULT NULL,`udi_udi_sc_detail_glr` varchar(10) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL,`udi_udi_sc_detail_udi_parent` varchar(100) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL,`proportion` int(10) NULL DEFAULT NULL,`callback_flag` tinyint(1) NULL DEFAULT 0,`exdata_1` varchar(100) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL,PRIMARY KEY(`udi_udi_sc_detail_id`) USING BTREE) ENGINE = InnoDB AUTO_INCREMENT = 380031 CHARACTER SET = utf8mb4 COLLATE = utf8mb4_general_ci ROW_FORMAT = Dynamic;");
+                // Each sync replaces the whole copy: the rows go into a new table that takes the target
+                // table's place only once all are in, so a failed sync leaves the earlier copy. MySQL
+                // commits at each DROP, CREATE and RENAME; the rollback below cannot undo them.
+                db_pack.Ado.ExecuteCommand("DROP TABLE IF EXISTS " + pack_datatable + "_old");
+                db_pack.Ado.ExecuteCommand("DROP TABLE IF EXISTS `" + pack_datatable + "_new`; CREATE TABLE `" + pack_datatable + "_new`  (`udi_udi_sc_detail_id` bigint(20) NOT NULL AUTO_INCREMENT,`udi_udi_sc_detail_code` varchar(20) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '单号',`udi_udi_sc_detail_01` varchar(20) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '01',`udi_udi_sc_detail_11` date NULL DEFAULT NULL COMMENT '生产日期',`udi_udi_sc_detail_17` date NULL DEFAULT NULL COMMENT '失效日期',`udi_udi_sc_detail_10` varchar(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '批号',`udi_udi_sc_detail_21` varchar(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT '序列号',`udi_udi_sc_detail_udi` varchar(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL COMMENT 'udi',`udi_udi_sc_detail_print_count` int(11) UNSIGNED ZEROFILL NULL DEFAULT NULL COMMENT '打印次数',`udi_udi_sc_detail_reprint_count` int(11) NOT NULL,`udi_udi_sc_detail_glrq` datetime(0) NULL DEFAULT NULL,`udi_udi_sc_detail_glr` varchar(10) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL,`udi_udi_sc_detail_udi_parent` varchar(100) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL,`proportion` int(10) NULL DEFAULT NULL,`callback_flag` tinyint(1) NULL DEFAULT 0,`exdata_1` varchar(100) CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci NULL DEFAULT NULL,PRIMARY KEY(`udi_udi_sc_detail_id`) USING BTREE) ENGINE = InnoDB AUTO_INCREMENT = 380031 CHARACTER SET = utf8mb4 COLLATE = utf8mb4_general_ci ROW_FORMAT = Dynamic;");
                 // Only rows that already have a parent are copied, so codes that were never bound
                 // do not reach the target table.
                 var list = db_local.Queryable<udi_udi_sc_detail>().Where(x => x.udi_udi_sc_detail_udi_parent != null && x.udi_udi_sc_detail_udi_parent != "");
@@ -963,8 +964,9 @@ namespace CYVEZO
                 for (int i = 0; i < listcount / 1000 + 1; i++)
                 {
                     var listpage = list.Skip(i * 1000).Take(1000).ToList();
-                    db_pack.Insertable<udi_udi_sc_detail>(listpage).AS(pack_datatable).ExecuteCommand();
+                    db_pack.Insertable<udi_udi_sc_detail>(listpage).AS(pack_datatable + "_new").ExecuteCommand();
                 }
+                db_pack.Ado.ExecuteCommand("CREATE TABLE IF NOT EXISTS `" + pack_datatable + "` LIKE `" + pack_datatable + "_new`; RENAME TABLE `" + pack_datatable + "` TO `" + pack_datatable + "_old`, `" + pack_datatable + "_new` TO `" + pack_datatable + "`; DROP TABLE `" + pack_datatable + "_old`");
                 db_pack.Ado.CommitTran();
                 HideWaitForm();
                 ShowSuccessTip("同步成功，总数量" + listcount);
