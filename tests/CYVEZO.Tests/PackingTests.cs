@@ -294,27 +294,29 @@ namespace CYVEZO.Tests
             }
         });
 
-        // 同步 copies the linked label rows into the company's pack_database/pack_datatable (here a table beside the labels).
+        // 同步 (关联查询, 包装关联, 扫码关联) copies the linked label rows into the company's pack_database/pack_datatable (here a table beside the labels).
         [Fact]
         public void SyncReplacesTheTargetTableOnlyWhenTheCopySucceeds() => Ui.Run(() =>
         {
             string p7 = Code(Outer, "P7"), b1 = Code(Inner, "B1");
             Seed(b1, p7);
-            db.Scalar(db.Auth, $"UPDATE udi_cer_company SET pack_database = '{db.Company}', pack_datatable = 'pack_sync' WHERE udi_cer_company_id = 1");
-            db.Scalar(db.Company, "DROP TABLE IF EXISTS pack_sync; CREATE TABLE pack_sync (udi_udi_sc_detail_id BIGINT AUTO_INCREMENT PRIMARY KEY, udi_udi_sc_detail_udi VARCHAR(255)); INSERT INTO pack_sync (udi_udi_sc_detail_udi) VALUES ('earlier')");
-            var form = new UDI_BIND_HIS();
-            form.Show();
-            db.Scalar(db.Auth, $"UPDATE udi_cer_company SET pack_database = '{DbFixture.Server};database=no_such_db' WHERE udi_cer_company_id = 1");
-            Labels.Find<UIButton>(form, "btnCopy").PerformClick();
-            Assert.StartsWith("同步失败：", UIMessageTip.LastText);
-            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "UIWaitForm" && f.Visible);
-            db.Scalar(db.Auth, $"UPDATE udi_cer_company SET pack_database = '{db.Company}' WHERE udi_cer_company_id = 1");
-            Labels.Find<UIButton>(form, "btnCopy").PerformClick();
-            form.Close();
-            string linked = Convert.ToString(db.Scalar(db.Company, "SELECT COUNT(*) FROM udi_udi_sc_detail WHERE udi_udi_sc_detail_udi_parent <> ''"));
-            Assert.Equal("同步成功，总数量" + linked, UIMessageTip.LastText);
-            Assert.Equal(linked + "|" + p7, Convert.ToString(db.Scalar(db.Company, $"SELECT CONCAT(COUNT(*), '|', MAX(IF(udi_udi_sc_detail_udi = '{b1}', udi_udi_sc_detail_udi_parent, NULL))) FROM pack_sync")));
-            Assert.Equal("0", Convert.ToString(db.Scalar(db.Company, "SELECT COUNT(*) FROM information_schema.tables WHERE table_name IN ('pack_sync_new', 'pack_sync_old')")));
+            foreach (var form in new Form[] { new UDI_BIND_HIS(), new UDI_BIND(), new UDI_SMGL() })
+            {
+                db.Scalar(db.Auth, $"UPDATE udi_cer_company SET pack_database = '{db.Company}', pack_datatable = 'pack_sync' WHERE udi_cer_company_id = 1");
+                db.Scalar(db.Company, "DROP TABLE IF EXISTS pack_sync; CREATE TABLE pack_sync (udi_udi_sc_detail_id BIGINT AUTO_INCREMENT PRIMARY KEY, udi_udi_sc_detail_udi VARCHAR(255)); INSERT INTO pack_sync (udi_udi_sc_detail_udi) VALUES ('earlier')");
+                form.Show();
+                db.Scalar(db.Auth, $"UPDATE udi_cer_company SET pack_database = '{DbFixture.Server};database=no_such_db' WHERE udi_cer_company_id = 1");
+                Labels.Find<UIButton>(form, "btnCopy").PerformClick();
+                Assert.StartsWith("同步失败：", UIMessageTip.LastText);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "UIWaitForm" && f.Visible);
+                db.Scalar(db.Auth, $"UPDATE udi_cer_company SET pack_database = '{db.Company}' WHERE udi_cer_company_id = 1");
+                Labels.Find<UIButton>(form, "btnCopy").PerformClick();
+                form.Close();
+                string linked = Convert.ToString(db.Scalar(db.Company, "SELECT COUNT(*) FROM udi_udi_sc_detail WHERE udi_udi_sc_detail_udi_parent <> ''"));
+                Assert.Equal("同步成功，总数量" + linked, UIMessageTip.LastText);
+                Assert.Equal(linked + "|" + p7, Convert.ToString(db.Scalar(db.Company, $"SELECT CONCAT(COUNT(*), '|', MAX(IF(udi_udi_sc_detail_udi = '{b1}', udi_udi_sc_detail_udi_parent, NULL))) FROM pack_sync")));
+                Assert.Equal("0", Convert.ToString(db.Scalar(db.Company, "SELECT COUNT(*) FROM information_schema.tables WHERE table_name IN ('pack_sync_new', 'pack_sync_old')")));
+            }
         });
 
         [Fact]
