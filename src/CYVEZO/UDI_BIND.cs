@@ -127,11 +127,12 @@ namespace CYVEZO
                 // differently.
                 string incoming = strIncoming.Replace(" ", "").Replace(("\n"), "").Replace(("\r"), "");//解决不同品牌扫描枪不同回车问题
                 //二维霍尼韦尔数据条码扫描枪会识别条码类型[)>0630P1Y220336E7YD1T;53BA,这个做转换
-                if (incoming.Contains(":"))
+                if (incoming.Contains(":") && incoming.IndexOf(':') != incoming.IndexOf("://"))
                 {
-                    // Only the text after the first colon is kept. This handles scanners that put
-                    // a symbology prefix in front of the data.
-                    incoming = incoming.Split(':')[1];
+                    // All after the first colon is kept. This handles scanners that put a symbology
+                    // prefix in front of the data; a colon that opens "://" (the link in AI 91) is
+                    // part of the code.
+                    incoming = incoming.Split(new[] { ':' }, 2)[1];
                 }
                 TextBox3.Text = incoming;
                 // lblshow is non-empty only after at least one level has been added, so scans are
@@ -231,11 +232,12 @@ namespace CYVEZO
                 // differently.
                 string incoming = strIncoming.Replace(" ", "").Replace(("\n"), "").Replace(("\r"), "");//解决不同品牌扫描枪不同回车问题
                 //二维霍尼韦尔数据条码扫描枪会识别条码类型[)>0630P1Y220336E7YD1T;53BA,这个做转换
-                if (incoming.Contains(":"))
+                if (incoming.Contains(":") && incoming.IndexOf(':') != incoming.IndexOf("://"))
                 {
-                    // Only the text after the first colon is kept. This handles scanners that put
-                    // a symbology prefix in front of the data.
-                    incoming = incoming.Split(':')[1];
+                    // All after the first colon is kept. This handles scanners that put a symbology
+                    // prefix in front of the data; a colon that opens "://" (the link in AI 91) is
+                    // part of the code.
+                    incoming = incoming.Split(new[] { ':' }, 2)[1];
                 }
                 TextBox3.Text = incoming;
                 // lblshow is non-empty only after at least one level has been added, so scans are

@@ -135,11 +135,11 @@ namespace CYVEZO
                 strIncoming = Convert.ToString(scannerUtility2.serialPort.ReadExisting());//读取串口中字符串
                 scannerUtility2.serialPort.DiscardInBuffer();//清空串口内容
                 strIncoming = strIncoming.Replace(" ", "").Replace("\n", "").Replace("\r", "");
-                // Only the part after the first colon is kept, so any text after a second colon is
-                // lost.
-                if (strIncoming.Contains(":"))  //海康二维码扫描有:分隔符
+                // All after the first colon is kept; a colon that opens "://" (the link in AI 91) is
+                // part of the code.
+                if (strIncoming.Contains(":") && strIncoming.IndexOf(':') != strIncoming.IndexOf("://"))  //海康二维码扫描有:分隔符
                 {
-                    strIncoming = strIncoming.Split(':')[1];
+                    strIncoming = strIncoming.Split(new[] { ':' }, 2)[1];
                 }
 
                 TextBox3.Text = strIncoming;//显示出来
@@ -224,9 +224,9 @@ namespace CYVEZO
                 strIncoming = Convert.ToString(scannerUtility.serialPort.ReadExisting());//读取串口中字符串
                 scannerUtility.serialPort.DiscardInBuffer();//清空串口内容
                 strIncoming = strIncoming.Replace(" ", "").Replace("\n", "").Replace("\r", "");
-                if (strIncoming.Contains(":"))  //海康二维码扫描有:分隔符
+                if (strIncoming.Contains(":") && strIncoming.IndexOf(':') != strIncoming.IndexOf("://"))  //海康二维码扫描有:分隔符
                 {
-                    strIncoming = strIncoming.Split(':')[1];
+                    strIncoming = strIncoming.Split(new[] { ':' }, 2)[1];
                 }
                 TextBox3.Text = strIncoming;//显示出来
                 if (lblshow.Text != "")

@@ -173,6 +173,7 @@ namespace CYVEZO.Tests
         });
 
         // An inner code without serial number (AI 21) fills the whole package; its history holds it once.
+        // The outer code carries a link in AI 91, whose colon is part of the code.
         [Fact]
         public void PackingKeepsTheHistoryOfACodeWithoutSerial() => Ui.Run(() =>
         {
@@ -181,9 +182,8 @@ namespace CYVEZO.Tests
             {
                 foreach (var (page, lot) in new[] { ((Form)new UDI_BIND(), "112401051726010410N1"), (new UDI_SMGL(), "112401051726010410N2") })
                 {
-                    string a = "01" + Inner + lot, p = Code(Outer, "Q1", lot);
-                    db.Scalar(db.Company, $"INSERT INTO udi_udi_sc_detail (udi_udi_sc_detail_udi) VALUES ('{a}')");
-                    Seed(p, null);
+                    string a = "01" + Inner + lot, p = "01" + Outer + lot + "\u001d91http://a.cn";
+                    db.Scalar(db.Company, $"INSERT INTO udi_udi_sc_detail (udi_udi_sc_detail_udi) VALUES ('{a}'), ('{p}')");
                     page.Show();
                     Levels(page);
                     var text = Labels.Find<UITextBox>(page, "TextBox3");
