@@ -60,7 +60,7 @@ namespace CYVEZO.Tests
         {
             db.Scalar(db.Company, "INSERT INTO udi_di (ZXXSDYCPBS, CPMCTYMC, GGXH) VALUES ('06970000000031', '针头', 'G1');"
                 + "INSERT INTO udi_di_devicepackage (di, BZCPBS) VALUES ('06970000000031', '16970000000038');"
-                + $"INSERT INTO udi_udi_sc_detail (udi_udi_sc_detail_udi, udi_udi_sc_detail_udi_parent) VALUES (CONCAT('{Lot}', CHAR(29), '21C001'), CONCAT('{Box}', CHAR(29), '21P001')), (CONCAT('{Lot}', CHAR(29), '21C002'), CONCAT('{Box}', CHAR(29), '21P001')), (CONCAT('{Lot}', CHAR(29), '21S001'), NULL), (CONCAT('{Lot.Replace("L1", "L10")}', CHAR(29), '21S002'), NULL);"
+                + $"INSERT INTO udi_udi_sc_detail (udi_udi_sc_detail_udi, udi_udi_sc_detail_udi_parent) VALUES (CONCAT('{Lot}', CHAR(29), '21C001'), CONCAT('{Box}', CHAR(29), '21P001')), (CONCAT('{Lot}', CHAR(29), '21C002'), CONCAT('{Box}', CHAR(29), '21P001')), (CONCAT('{Lot}', CHAR(29), '21S001'), NULL), (CONCAT('{Lot.Replace("L1", "L10")}', CHAR(29), '21S002'), NULL), (CONCAT('0106970000000062112401051729123110B1', CHAR(29), '21U2'), '0116970000');"
                 + "INSERT INTO mgcmtbldat (table_name, key_1, key_2, key_3, key_4, key_5, key_6, key_7, key_8, key_9, key_10, data_1) VALUES ('DI等级配置表', '16970000000038', '', '', '', '', '', '', '', '', '', '2')");
             using (var scanner = Scanner(ConfigurationManager.AppSettings["ScannerPortName"]))
             {
@@ -90,11 +90,18 @@ namespace CYVEZO.Tests
                 Scan(scanner, S, () => dialog != null);
                 if (dialog == null) Scan(scanner, S, () => dialog != null); // the first scan after a port reopens is sometimes lost on the pty
                 Assert.Equal("库存内已存在相同UDI产品，请检查", dialog);
+                // A package code too short to read is refused.
+                Scan(scanner, "0116970000", () => UIMessageTip.LastText != "成功");
+                Assert.Equal("扫码错误", UIMessageTip.LastText);
                 form.Close();
 
+                // Package P002: its first child is in stock, its second is not.
+                db.Scalar(db.Company, $"INSERT INTO udi_udi_sc_detail (udi_udi_sc_detail_udi, udi_udi_sc_detail_udi_parent) VALUES (CONCAT('{Lot}', CHAR(29), '21C003'), CONCAT('{Box}', CHAR(29), '21P002')), (CONCAT('{Lot}', CHAR(29), '21C004'), CONCAT('{Box}', CHAR(29), '21P002'));"
+                    + $"INSERT INTO hy_ck_store_sck_detail (HY_CK_STORE_SCK_DETAIL_UDI, HY_CK_STORE_SCK_DETAIL_21, HY_CK_STORE_SCK_DETAIL_INOUT, HY_CK_STORE_SCK_DETAIL_Count) VALUES (CONCAT('{Lot}', CHAR(29), '21C003'), 'C003', 1, 1)");
                 form = new CK_SCK_CRKFormEx(-1);
                 form.Show();
                 rows = Labels.Find<UIDataGridView>(form, "uiDataGridView2").Rows;
+                Labels.Find<UIComboBox>(form, "cbCustName").Text = "医院A";
                 AnswerDialog();
                 Scan(scanner, N, () => dialog != null);
                 Assert.Equal("该产品无库存，请检查", dialog);
@@ -102,10 +109,10 @@ namespace CYVEZO.Tests
                 dialog = null;
                 Scan(scanner, N.Replace("1729123110", "1729120010"), () => dialog != null);
                 Assert.Equal("该产品无库存，请检查", dialog);
+                Scan(scanner, Box + "\u001d21P002", () => UIMessageTip.LastText == "该产品无库存，请检查");
                 Scan(scanner, P, () => rows.Count == 2);
                 Scan(scanner, S, () => rows.Count == 3);
                 Scan(scanner, T, () => rows.Count == 4); // a second batch, L10, whose code begins with L1's: a second UDI_SCK_EX row of the sheet
-                Labels.Find<UIComboBox>(form, "cbCustName").Text = "医院A";
                 // An empty 单价 is refused before any row is stored.
                 Labels.Find<UITextBox>(form, "txtPrice").Text = "";
                 Labels.Find<UISymbolButton>(form, "uiSymbolButton1").PerformClick();
@@ -118,7 +125,9 @@ namespace CYVEZO.Tests
                 scanner.StandardInput.Close();
                 scanner.WaitForExit(5000);
             }
-            Assert.Equal(0L, Convert.ToInt64(db.Scalar(db.Company, "SELECT SUM(HY_CK_STORE_SCK_DETAIL_Count * HY_CK_STORE_SCK_DETAIL_INOUT) FROM hy_ck_store_sck_detail")));
+            // All is out but C003 of the refused P002; the children of P001 too are booked for the customer.
+            Assert.Equal(1L, Convert.ToInt64(db.Scalar(db.Company, "SELECT SUM(HY_CK_STORE_SCK_DETAIL_Count * HY_CK_STORE_SCK_DETAIL_INOUT) FROM hy_ck_store_sck_detail")));
+            Assert.Equal(4L, Convert.ToInt64(db.Scalar(db.Company, "SELECT COUNT(*) FROM hy_ck_store_sck_detail WHERE HY_CK_STORE_SCK_DETAIL_INOUT = -1 AND HY_CK_STORE_SCK_DETAIL_KHMC = '医院A'")));
             Assert.Equal("3|2.50|7.50|医院A|S001|P001;1|2.50|2.50|医院A|S002|", db.Scalar(db.Company, "SELECT GROUP_CONCAT(CONCAT_WS('|', amount, price, fee, cust_name, inbox_list, outbox_list) ORDER BY dpi SEPARATOR ';') FROM UDI_SCK_EX WHERE sheet_id <> 'CK-H1'"));
         });
 
