@@ -127,7 +127,7 @@ namespace CYVEZO
                 // differently.
                 string incoming = strIncoming.Replace(" ", "").Replace(("\n"), "").Replace(("\r"), "");//解决不同品牌扫描枪不同回车问题
                 //二维霍尼韦尔数据条码扫描枪会识别条码类型[)>0630P1Y220336E7YD1T;53BA,这个做转换
-                if (incoming.Contains(":") && incoming.IndexOf(':') != incoming.IndexOf("://"))
+                if (AnalysisUDI.HasScanPrefix(incoming))
                 {
                     // All after the first colon is kept. This handles scanners that put a symbology
                     // prefix in front of the data; a colon that opens "://" (the link in AI 91) is
@@ -232,7 +232,7 @@ namespace CYVEZO
                 // differently.
                 string incoming = strIncoming.Replace(" ", "").Replace(("\n"), "").Replace(("\r"), "");//解决不同品牌扫描枪不同回车问题
                 //二维霍尼韦尔数据条码扫描枪会识别条码类型[)>0630P1Y220336E7YD1T;53BA,这个做转换
-                if (incoming.Contains(":") && incoming.IndexOf(':') != incoming.IndexOf("://"))
+                if (AnalysisUDI.HasScanPrefix(incoming))
                 {
                     // All after the first colon is kept. This handles scanners that put a symbology
                     // prefix in front of the data; a colon that opens "://" (the link in AI 91) is

@@ -137,7 +137,7 @@ namespace CYVEZO
                 strIncoming = strIncoming.Replace(" ", "").Replace("\n", "").Replace("\r", "");
                 // All after the first colon is kept; a colon that opens "://" (the link in AI 91) is
                 // part of the code.
-                if (strIncoming.Contains(":") && strIncoming.IndexOf(':') != strIncoming.IndexOf("://"))  //海康二维码扫描有:分隔符
+                if (AnalysisUDI.HasScanPrefix(strIncoming))  //海康二维码扫描有:分隔符
                 {
                     strIncoming = strIncoming.Split(new[] { ':' }, 2)[1];
                 }
@@ -224,7 +224,7 @@ namespace CYVEZO
                 strIncoming = Convert.ToString(scannerUtility.serialPort.ReadExisting());//读取串口中字符串
                 scannerUtility.serialPort.DiscardInBuffer();//清空串口内容
                 strIncoming = strIncoming.Replace(" ", "").Replace("\n", "").Replace("\r", "");
-                if (strIncoming.Contains(":") && strIncoming.IndexOf(':') != strIncoming.IndexOf("://"))  //海康二维码扫描有:分隔符
+                if (AnalysisUDI.HasScanPrefix(strIncoming))  //海康二维码扫描有:分隔符
                 {
                     strIncoming = strIncoming.Split(new[] { ':' }, 2)[1];
                 }

@@ -215,7 +215,7 @@ namespace CYVEZO
             }
             else
             {
-                if (scannerUtility.Code.Contains(":") && scannerUtility.Code.IndexOf(':') != scannerUtility.Code.IndexOf("://"))
+                if (AnalysisUDI.HasScanPrefix(scannerUtility.Code))
                 {
                     // Keeps all after the first colon. For "X:abc:def" the code becomes "abc:def".
                     // A code with no colon, or whose first colon opens "://" (the link in AI 91), is

@@ -250,7 +250,7 @@ namespace CYVEZO
 
             // Keeps all after the first colon. For example, "X:ABC" becomes "ABC". A colon that
             // opens "://" (the link in AI 91) is part of the code.
-            if (scannerUtility.Code.Contains(":") && scannerUtility.Code.IndexOf(':') != scannerUtility.Code.IndexOf("://"))
+            if (AnalysisUDI.HasScanPrefix(scannerUtility.Code))
             {
                 scannerUtility.Code = scannerUtility.Code.Split(new[] { ':' }, 2)[1];
 

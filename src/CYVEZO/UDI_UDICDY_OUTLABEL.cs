@@ -171,7 +171,7 @@ namespace CYVEZO
 
             // All after the first colon is kept. For "X:ABC:Y" the code becomes "ABC:Y". A colon
             // that opens "://" (the link in AI 91) is part of the code.
-            if (scannerUtility.Code.Contains(":") && scannerUtility.Code.IndexOf(':') != scannerUtility.Code.IndexOf("://"))
+            if (AnalysisUDI.HasScanPrefix(scannerUtility.Code))
             {
                 scannerUtility.Code = scannerUtility.Code.Split(new[] { ':' }, 2)[1];
             }

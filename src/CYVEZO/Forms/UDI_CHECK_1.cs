@@ -514,7 +514,7 @@ namespace CYVEZO.Forms
             // A "type:code" input is split at its first colon into the code type and the code.
             // codeType is only assigned here, so without a colon it keeps whatever value it
             // already had. A colon that opens "://" (the link in AI 91) is part of the code.
-            if (code.Contains(":") && code.IndexOf(':') != code.IndexOf("://"))
+            if (AnalysisUDI.HasScanPrefix(code))
             {
                 this.codeType = code.Split(':')[0];
                 code = code.Split(new[] { ':' }, 2)[1];

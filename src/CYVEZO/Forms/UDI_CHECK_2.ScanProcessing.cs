@@ -687,7 +687,7 @@ namespace CYVEZO.Forms
             }
             // "type:code" sets codeType and keeps all after the first colon. A colon that opens
             // "://" (the link in AI 91) is part of the code, not a type.
-            if (code.Contains(":") && code.IndexOf(':') != code.IndexOf("://"))     // 处理手机显示码
+            if (AnalysisUDI.HasScanPrefix(code))     // 处理手机显示码
             {
                 codeType = code.Split(':')[0];
                 code = code.Split(new[] { ':' }, 2)[1];

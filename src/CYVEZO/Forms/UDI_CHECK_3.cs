@@ -327,7 +327,7 @@ namespace CYVEZO.Forms
             // Text with a colon keeps only what follows the first colon. For example,
             // "UDI:0106..." becomes "0106...". A colon that opens "://" (the link in AI 91) is
             // part of the code.
-            if (code.Contains(":") && code.IndexOf(':') != code.IndexOf("://"))
+            if (AnalysisUDI.HasScanPrefix(code))
             {
                 code = code.Split(new[] { ':' }, 2)[1];
             }

@@ -301,7 +301,7 @@ namespace CYVEZO.Forms
                 {
                     // 去除空白行（包括空白字符）
                     if (s.Trim().Replace("\r", "").Replace("\n", "") == string.Empty) continue;
-                    if (s.Contains(":") && s.IndexOf(':') != s.IndexOf("://"))
+                    if (AnalysisUDI.HasScanPrefix(s))
                     {
                         // Only the text after the first colon is kept. For "A:123:x", that is
                         // "123:x". A colon that opens "://" (a link in AI 91) is part of the code.
@@ -816,7 +816,7 @@ namespace CYVEZO.Forms
                                     {
                                         // 去除空白行（包括空白字符）
                                         if (string.IsNullOrWhiteSpace(s)) continue;
-                                        if (s.Contains(":") && s.IndexOf(':') != s.IndexOf("://"))
+                                        if (AnalysisUDI.HasScanPrefix(s))
                                             codeList.Add(s.Split(new[] { ':' }, 2)[1]);
                                         else
                                             codeList.Add(s);

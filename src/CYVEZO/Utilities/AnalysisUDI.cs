@@ -29,7 +29,7 @@ namespace CYVEZO.Utilities
         // A colon marks human-readable input with a label prefix, such as "UDI:(01)...", so it
         // goes through HandleUDI and SplitUDI instead of the raw parser below. A colon that opens
         // "://" (the link in AI 91) is no such prefix.
-        if (udi.Contains(":") && udi.IndexOf(':') != udi.IndexOf("://"))
+        if (HasScanPrefix(udi))
           return AnalysisUDI.SplitUDI(AnalysisUDI.HandleUDI(udi));
         // Fixed-length identifiers come first: 01 takes 14 digits, while 11 and 17 take 6 digits
         // each (YYMMDD). For example, "0106912345678901" + "17251231" leaves the remaining text
@@ -145,6 +145,15 @@ namespace CYVEZO.Utilities
       return yyMMdd.Length == 6 && yyMMdd.EndsWith("00")
         ? DateTime.ParseExact(yyMMdd.Substring(0, 4), "yyMM", System.Globalization.CultureInfo.InvariantCulture).AddMonths(1).AddDays(-1)
         : DateTime.ParseExact(yyMMdd, "yyMMdd", System.Globalization.CultureInfo.InvariantCulture);
+    }
+
+    /// <summary>
+    /// Whether a scan starts with a "type:" prefix: it holds a colon, and its first colon does
+    /// not open "://" (the link in AI 91), which is part of the code.
+    /// </summary>
+    public static bool HasScanPrefix(string code)
+    {
+      return code.Contains(":") && code.IndexOf(':') != code.IndexOf("://");
     }
 
     /// <summary>
@@ -692,7 +701,7 @@ namespace CYVEZO.Utilities
       code = code.Replace("(21)", char.ToString((char) 29) + "21");
       code = code.Replace("(", "");
       code = code.Replace(")", "");
-      if (code.Contains(":") && code.IndexOf(':') != code.IndexOf("://"))
+      if (HasScanPrefix(code))
       {
         code = code.Split(new[] { ':' }, 2)[1];
       }
