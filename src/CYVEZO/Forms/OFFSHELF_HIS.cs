@@ -241,8 +241,8 @@ namespace CYVEZO.Forms
                 return;
             // The grid may be sorted by a column header, so the DataTable row is found from the
             // grid row's bound item, not from the grid row index.
-            int index = ((DataTable)udv1.DataSource).Rows.IndexOf(((DataRowView)udv1.CurrentRow.DataBoundItem).Row);
             DataTable table = (DataTable)udv1.DataSource;
+            int index = table.Rows.IndexOf(((DataRowView)udv1.CurrentRow.DataBoundItem).Row);
             table.Rows[index]["price"] = txtPrice.Text;
             // fee = amount × price, for example 3 × 12.5 = 37.5. amount must parse as an int and
             // the price text as a decimal, otherwise this throws before anything is written to the
@@ -283,8 +283,8 @@ namespace CYVEZO.Forms
                 return;
             if (txtRemark.Text == "")
                 return;
-            int index = ((DataTable)udv1.DataSource).Rows.IndexOf(((DataRowView)udv1.CurrentRow.DataBoundItem).Row);
             DataTable table = (DataTable)udv1.DataSource;
+            int index = table.Rows.IndexOf(((DataRowView)udv1.CurrentRow.DataBoundItem).Row);
             table.Rows[index]["remark"] = txtRemark.Text;
 
             string remark = txtRemark.Text;
