@@ -241,6 +241,18 @@ namespace CYVEZO.Tests
             }
         });
 
+        /// <summary>A form of type listening for the laser at port (UDI_RES_CONN4 always does), one item queued, started by 连接; the caller sets Res_Mode3 back.</summary>
+        static Form ListenForLaser(Type type, int port)
+        {
+            Labels.SetSetting("Res_Port3", port.ToString());
+            Labels.SetSetting("Res_Mode3", "客户端");
+            var form = (Form)Activator.CreateInstance(type);
+            foreach (var queue in new[] { "strIncomingAll1", "strIncomingAll2" }) ((List<string>)type.GetField(queue)?.GetValue(form))?.Add("001");
+            form.Show();
+            Labels.Find<UISymbolButton>(form, "btnConnect3").PerformClick();
+            return form;
+        }
+
         [Theory]
         [InlineData(typeof(UDI_RES_CONN1_2))]
         [InlineData(typeof(UDI_RES_CONN2_2))]
@@ -249,15 +261,10 @@ namespace CYVEZO.Tests
         public void LaserListenerAsksToConnectBeforeTheLaserDialsInAndStopsWithTheForm(Type type) => Ui.Run(() =>
         {
             int port = FreePort();
-            Labels.SetSetting("Res_Port3", port.ToString());
-            Labels.SetSetting("Res_Mode3", "客户端"); // the form listens for the laser (UDI_RES_CONN4 always does)
             try
             {
                 var said = Dialogs.Said();
-                var form = (Form)Activator.CreateInstance(type);
-                foreach (var queue in new[] { "strIncomingAll1", "strIncomingAll2" }) ((List<string>)type.GetField(queue)?.GetValue(form))?.Add("001");
-                form.Show();
-                Labels.Find<UISymbolButton>(form, "btnConnect3").PerformClick();
+                var form = ListenForLaser(type, port);
                 Labels.Find<UISymbolButton>(form, "btnSend").PerformClick();
                 Assert.Equal(new[] { "请先连接设备3" }, said);
                 form.Close();
@@ -274,14 +281,9 @@ namespace CYVEZO.Tests
         public void LaserListenerTakesTheNextLaserAfterOneHangsUp(Type type) => Ui.Run(() =>
         {
             int port = FreePort();
-            Labels.SetSetting("Res_Port3", port.ToString());
-            Labels.SetSetting("Res_Mode3", "客户端");
             try
             {
-                var form = (Form)Activator.CreateInstance(type);
-                foreach (var queue in new[] { "strIncomingAll1", "strIncomingAll2" }) ((List<string>)type.GetField(queue)?.GetValue(form))?.Add("001");
-                form.Show();
-                Labels.Find<UISymbolButton>(form, "btnConnect3").PerformClick();
+                var form = ListenForLaser(type, port);
                 new System.Net.Sockets.TcpClient("127.0.0.1", port).Close(); // the first laser hangs up
                 Thread.Sleep(500);
                 using (var laser = new System.Net.Sockets.TcpClient("127.0.0.1", port) { ReceiveTimeout = 3000 })

@@ -63,12 +63,32 @@ namespace CYVEZO.Tests
         static void Answer(Action<string> said) =>
             Dialogs.When<Form>(f => { said(Find<Label>(f, "lblMessage").Text); Find<Button>(f, "btnOK").PerformClick(); }, f => f.GetType().Name == "UIMessageForm");
 
+        /// <summary>The network scanner of UDI抽检 (linefeed.py, each line ended by CR); its port is its first output line.</summary>
+        static Process NetScanner() =>
+            Process.Start(new ProcessStartInfo("python3", $"\"{Here()}linefeed.py\" 0 cr") { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+
+        /// <summary>UDI抽检 with the task SC-J picked in its task chooser.</summary>
+        static UDI_CJSM OpenOnTaskSCJ()
+        {
+            var page = new UDI_CJSM();
+            page.Show();
+            Application.DoEvents();
+            Dialogs.When<UDI_ChoosePrintTaskForm>(f =>
+            {
+                var grid = Find<UIDataGridView>(f, "uiDataGridView1");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["单号"].Value == "SC-J").Cells[0];
+                Find<UIButton>(f, "btnOK").PerformClick();
+            });
+            Find<UIButton>(page, "uiSymbolButton1").PerformClick();
+            return page;
+        }
+
         static string Shown(Control page) => Find<UITextBox>(page, "uiTextBox_udi_udi_sc_21").Text + "/" + Find<UITextBox>(page, "uiTextBox_cjcount").Text;
 
         [Fact]
         public void SpotCheckPassesTaskCodesFromSerialAndNetworkScannersAndExportsThem()
         {
-            var net = Process.Start(new ProcessStartInfo("python3", $"\"{Here()}linefeed.py\" 0 cr") { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            var net = NetScanner();
             string netPort = net.StandardOutput.ReadLine(), oldPort = ConfigurationManager.AppSettings["cjsm_net_port"];
             string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "抽检记录"), dialog = null;
             Labels.SetSetting("cjsm_net_port", netPort);
@@ -79,16 +99,7 @@ namespace CYVEZO.Tests
                 {
                     using (var scanner = Scanner())
                     {
-                        var page = new UDI_CJSM();
-                        page.Show();
-                        Application.DoEvents();
-                        Dialogs.When<UDI_ChoosePrintTaskForm>(f =>
-                        {
-                            var grid = Find<UIDataGridView>(f, "uiDataGridView1");
-                            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["单号"].Value == "SC-J").Cells[0];
-                            Find<UIButton>(f, "btnOK").PerformClick();
-                        });
-                        Find<UIButton>(page, "uiSymbolButton1").PerformClick();
+                        var page = OpenOnTaskSCJ();
                         Assert.Equal("SC-J|采血针|B3", string.Join("|", new[] { "udi_udi_sc_code", "name", "ggxh" }.Select(c => Find<UITextBox>(page, "uiTextBox_pre_" + c).Text)));
 
                         Scan(scanner, page, Udi + "0001");
@@ -138,7 +149,7 @@ namespace CYVEZO.Tests
         [Fact]
         public void RfidModeGoesOnReadingNetworkScansAfterAPass()
         {
-            var net = Process.Start(new ProcessStartInfo("python3", $"\"{Here()}linefeed.py\" 0 cr") { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            var net = NetScanner();
             string netPort = net.StandardOutput.ReadLine(), oldPort = ConfigurationManager.AppSettings["cjsm_net_port"];
             Labels.SetSetting("cjsm_net_port", netPort);
             db.Scalar(db.Auth, "REPLACE INTO mbasatrsts (attr_type, attr_group, attr_name, attr_key, attr_value) "
@@ -147,16 +158,7 @@ namespace CYVEZO.Tests
             {
                 Ui.Run(() =>
                 {
-                    var page = new UDI_CJSM();
-                    page.Show();
-                    Application.DoEvents();
-                    Dialogs.When<UDI_ChoosePrintTaskForm>(f =>
-                    {
-                        var grid = Find<UIDataGridView>(f, "uiDataGridView1");
-                        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["单号"].Value == "SC-J").Cells[0];
-                        Find<UIButton>(f, "btnOK").PerformClick();
-                    });
-                    Find<UIButton>(page, "uiSymbolButton1").PerformClick();
+                    var page = OpenOnTaskSCJ();
                     Find<UIButton>(page, "btnPort").PerformClick();
                     // With the RFID feature on, a serial alone names the task's code.
                     foreach (var sn in new[] { "0001", "0002" })
