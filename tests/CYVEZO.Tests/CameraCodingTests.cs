@@ -65,6 +65,29 @@ namespace CYVEZO.Tests
         });
 
         [Fact]
+        public void CodingWithTheCoderOfflineShowsTheErrorOncePerButton() => Ui.Run(() =>
+        {
+            string csv = Path.Combine(Path.GetTempPath(), "cam-offline.csv"), old = ConfigurationManager.AppSettings["csvcam_output_port1"];
+            File.WriteAllLines(csv, new[] { "010697000000001021U001", "010697000000001021U002" });
+            var page = new IMPORT_BARCODE_FOR_CAMERA_PAGE();
+            page.Show();
+            Dialogs.ChooseFile(csv);
+            Find<UISymbolButton>(page, "btnImport").PerformClick();
+            Find<UITextBox>(page, "txtIP").Text = "127.0.0.1";
+            Find<UITextBox>(page, "txtPort").Text = "1"; // nothing listens there
+            Find<UIComboBox>(page, "cbPort").Text = "/tmp/cam-nocamera";
+            var said = Dialogs.Said();
+            try
+            {
+                Find<UISymbolButton>(page, "btnPrint2").PerformClick();
+                Find<UISymbolButton>(page, "btnPrint3").PerformClick();
+            }
+            finally { Labels.SetSetting("csvcam_output_port1", old); }
+            Assert.Equal(2, said.Count);
+            page.Close();
+        });
+
+        [Fact]
         public void FileWithARepeatedCodeIsRefusedWholeAndCanBeImportedOnceMended() => Ui.Run(() =>
         {
             string csv = Path.Combine(Path.GetTempPath(), "cam-twice.csv");

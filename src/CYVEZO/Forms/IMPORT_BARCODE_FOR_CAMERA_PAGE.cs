@@ -526,7 +526,16 @@ namespace CYVEZO.Forms
                 //创建Socket
                 var client = SocketHelper.CreateTcpSocket();
                 //连接服务器
-                client.Connect(txtIP.Text, int.Parse(txtPort.Text));
+                try
+                {
+                    client.Connect(txtIP.Text, int.Parse(txtPort.Text));
+                }
+                catch (Exception ex)
+                {
+                    client.Close();
+                    this.ShowErrorDialog(ex.Message);
+                    return;
+                }
 
                 var actionType = "";
 
@@ -859,7 +868,16 @@ namespace CYVEZO.Forms
                 //创建Socket
                 var client = SocketHelper.CreateTcpSocket();
                 //连接服务器
-                client.Connect(txtIP.Text, int.Parse(txtPort.Text));
+                try
+                {
+                    client.Connect(txtIP.Text, int.Parse(txtPort.Text));
+                }
+                catch (Exception ex)
+                {
+                    client.Close();
+                    this.ShowErrorDialog(ex.Message);
+                    return;
+                }
 
                 var actionType = "";
 
