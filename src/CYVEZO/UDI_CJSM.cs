@@ -1087,10 +1087,8 @@ namespace CYVEZO
             }
             string ip = System.Configuration.ConfigurationManager.AppSettings["talbero_rfid_ip"];
             string port = System.Configuration.ConfigurationManager.AppSettings["talbero_rfid_port"];
+            // StartToServer turns the button green once connected; the read button checks for it.
             StartToServer(ip, port);
-            // This colour marks the connection as open, and the read button checks for it. It is
-            // set right after the connect starts, before the connection completes.
-            btnConnectRFID.FillColor = Color.FromArgb(110, 190, 40);
         }
 
         private async void StartToServer(string ip, string port)
@@ -1102,6 +1100,7 @@ namespace CYVEZO
                     client = new TcpClient();
                     await client.ConnectAsync(IPAddress.Parse(ip), port.ToInt());
                     stream = client.GetStream();
+                    btnConnectRFID.FillColor = Color.FromArgb(110, 190, 40);
                     this.ShowSuccessTip($"RFID网口{ip}已打开，开始扫码", 1000);
                     await Task.Run(() => Sp_ReceivingAsyncRFID());
                 }
@@ -1113,8 +1112,7 @@ namespace CYVEZO
         }
         private void btnReadRFID_Click(object sender, EventArgs e)
         {
-            // A read is sent only after a connect has been started, because the stream is created
-            // by that connect.
+            // A read is sent only once connected, because the stream is created by that connect.
             if (btnConnectRFID.FillColor != Color.FromArgb(110, 190, 40))
             {
                 this.ShowErrorDialog("请先连接RFID设备", false);
@@ -1143,7 +1141,7 @@ namespace CYVEZO
                             {
                                 byte[] receivedData = new byte[bytesRead];
                                 Array.Copy(data, receivedData, bytesRead);
-                                ProcessReceivedDataRFID(receivedData);
+                                this.Invoke(new Action(() => ProcessReceivedDataRFID(receivedData)));
                             }
                         }
                         Thread.Sleep(100); // 避免忙循环，降低CPU占用

@@ -147,10 +147,10 @@ namespace CYVEZO.Tests
         }
 
         [Fact]
-        public void RfidModeGoesOnReadingNetworkScansAfterAPass()
+        public void RfidModeGoesOnReadingNetworkScansAfterAPassAndReadsOnlyOnceConnected()
         {
             var net = NetScanner();
-            string netPort = net.StandardOutput.ReadLine(), oldPort = ConfigurationManager.AppSettings["cjsm_net_port"];
+            string netPort = net.StandardOutput.ReadLine(), oldPort = ConfigurationManager.AppSettings["cjsm_net_port"], oldRfid = ConfigurationManager.AppSettings["talbero_rfid_port"];
             Labels.SetSetting("cjsm_net_port", netPort);
             db.Scalar(db.Auth, "REPLACE INTO mbasatrsts (attr_type, attr_group, attr_name, attr_key, attr_value) "
                 + "SELECT '客户权限', '功能权限', udi_cer_userinfo_companyid, 'torranex', 'Y' FROM udi_cer_userinfo WHERE udi_cer_userinfo_username = 'admin'");
@@ -166,6 +166,16 @@ namespace CYVEZO.Tests
                         Scan(net, page, sn);
                         Assert.Equal(sn + "/1", Shown(page));
                     }
+                    // An RFID connect that fails leaves the read button asking for a connection.
+                    Labels.SetSetting("talbero_rfid_port", "1"); // nothing listens there
+                    bool failed = false;
+                    Dialogs.When<Form>(f => { failed = true; f.DialogResult = DialogResult.OK; }, f => f.GetType().Name == "MessageBoxForm");
+                    Find<UISymbolButton>(page, "btnConnectRFID").PerformClick();
+                    Until(() => failed);
+                    string said = null;
+                    Answer(text => said = text);
+                    Find<UISymbolButton>(page, "btnReadRFID").PerformClick();
+                    Assert.Equal("请先连接RFID设备", said);
                     page.Close();
                 });
             }
@@ -173,6 +183,7 @@ namespace CYVEZO.Tests
             {
                 net.Kill();
                 Labels.SetSetting("cjsm_net_port", oldPort);
+                Labels.SetSetting("talbero_rfid_port", oldRfid);
                 db.Scalar(db.Auth, "DELETE FROM mbasatrsts WHERE attr_key = 'torranex'");
             }
         }
