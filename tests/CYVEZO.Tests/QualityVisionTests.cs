@@ -119,6 +119,10 @@ namespace CYVEZO.Tests
                     camera.StandardInput.WriteLine("1:06970000000024;1:" + linked + ";");
                     camera.StandardInput.Flush();
                     WaitFor(() => log.Text.Contains("06970000000024_异常") && log.Text.Contains("/q_正常"));
+                    string told = null; // back to the serial camera, whose port is missing
+                    Dialogs.When<Form>(f => { told = (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f); f.DialogResult = DialogResult.OK; }, f => f.GetType().Name == "MessageBoxForm");
+                    Labels.Find<UISwitch>(form, "开启网口").Active = false;
+                    Assert.Equal("相机端口打开失败", told);
                     form.Close();
                 });
             }

@@ -640,9 +640,9 @@ namespace CYVEZO.Forms
                 if (isNetworkConnected)
                     but_网口连接_Click(null, null);
 
-                // Turning the network switch off always reopens the camera serial port. An Open
-                // failure here is not caught.
-                cameraSerialPort2.Open();
+                // Turning the network switch off always reopens the camera serial port. A failed
+                // Open leaves it closed and is reported below.
+                try { cameraSerialPort2.Open(); } catch { }
                 if (!cameraSerialPort2.IsOpen)
                 {
                     MessageBox.Show("相机端口打开失败");
