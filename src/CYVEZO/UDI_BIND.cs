@@ -697,6 +697,8 @@ namespace CYVEZO
                 lblshow.Text = "";
                 dengji.Rows.Clear();
                 treeView1.Nodes.Clear();
+                saoma = 0;
+                isNoSN = 0;
             }
         }
         //更新      

@@ -667,6 +667,8 @@ namespace CYVEZO
                 dengji.Rows.Clear();
 
                 treeView1.Nodes.Clear();
+                saoma = 0;
+                isNoSN = 0;
             }
         }
         /// <summary>

@@ -166,12 +166,11 @@ namespace CYVEZO
                 list = new List<View_udi_download_di>();
                 foreach (var item in aa)
                 {
-                    // BZNHXYJCPBSSL is read with .Value, so a package row with a null quantity
-                    // throws here and stops loading the page.
+                    // A package row with a null quantity BZNHXYJCPBSSL is shown with quantity 0.
                     View_udi_download_di zt = new View_udi_download_di()
                     {
                         ZXXSDYCPBS = item.BZCPBS,
-                        ZXXSDYZSYDYDSL = item.BZNHXYJCPBSSL.Value
+                        ZXXSDYZSYDYDSL = item.BZNHXYJCPBSSL.GetValueOrDefault()
                     };
                     zt.Childrens = queryBZUnder(zt.ZXXSDYCPBS);
                     list.Add(zt);

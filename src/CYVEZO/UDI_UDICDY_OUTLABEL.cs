@@ -389,6 +389,7 @@ namespace CYVEZO
                 // The old preview is removed before the new one is added, so only one preview form
                 // ever sits in the panel.
                 uiPanel3.Controls.Clear();
+                if (print_Preview != null) print_Preview.Dispose();
                 print_Preview = new Forms.bar_preview(stream, dt);
                 print_Preview.TopLevel = false;
                 print_Preview.Dock = DockStyle.Fill;

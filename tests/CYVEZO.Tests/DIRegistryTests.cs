@@ -151,6 +151,19 @@ namespace CYVEZO.Tests
         });
 
         [Fact]
+        public void DownloadListLoadsAPackageWithoutQuantity() => Ui.Run(() =>
+        {
+            Assert.True(Dialogs.LogIn("admin", "123456").IsLogin);
+            db.Scalar(db.Company, "INSERT INTO udi_download_di (ZXXSDYCPBS, ZXXSDYZSYDYDSL, BSSJZT) VALUES ('06901234560059', 1, '已发布');"
+                + "INSERT INTO udi_download_di_devicepackage (di, BZCPBS, BZNHXYJBZCPBS, BZNHXYJCPBSSL) VALUES ('06901234560059', '16901234560056', '06901234560059', NULL)");
+            var page = new UDI_TBXZ();
+            page.Show();
+            var grid = (DataGridView)Find<HZH_Controls.Controls.UCDataGridView>(page, "ucDataGridView1").Controls[0];
+            Assert.Contains("    16901234560056|0", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "|" + r.Cells[1].Value));
+            page.Close();
+        });
+
+        [Fact]
         public void ViewsShowALocalOrADownloadedDI() => Ui.Run(() =>
         {
             Assert.True(Dialogs.LogIn("admin", "123456").IsLogin);

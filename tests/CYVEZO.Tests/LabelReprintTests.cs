@@ -60,6 +60,8 @@ namespace CYVEZO.Tests
         [Fact]
         public void ReprintPrintsTheInnerAndOuterLabelsOfAScannedSerial() => Ui.Run(() =>
         {
+            db.Scalar(db.Company, "INSERT INTO udi_di_devicepackage (BZCPBS, BZNHXYJBZCPBS, BZNHXYJCPBSSL) VALUES ('06970000000048', '06970000000031', 5), ('16970000000045', '06970000000048', 2)");
+            db.Scalar(db.Auth, "REPLACE INTO mbasatrsts (attr_type, attr_group, attr_name, attr_key, attr_value) VALUES ('用户权限', '打印权限', 'admin', '包装数量', 'Y')");
             using (var scanner = Scanner())
             {
                 var main = OpenMain();
@@ -83,8 +85,10 @@ namespace CYVEZO.Tests
                 var inner = jobs.Single(j => j.StartsWith("report=内标签N\r\nprinter=LabelPrinter\r\ncopies=1\r\npage=1\r\n"));
                 Assert.Contains("UDI码=" + Inner + "#21N0001\r\n", inner);
                 Assert.Contains("灭菌批号=MJ7\r\n", inner);
+                Assert.Contains("包装数量=5\r\n", inner);
                 var outer = jobs.Single(j => j.StartsWith("report=外标签N\r\nprinter=LabelPrinter\r\n"));
                 Assert.Contains("序列号=(21)NX01\r\n", outer);
+                Assert.Contains("包装数量=2\r\n", outer);
                 Assert.Equal("2,1", Counts());
                 Assert.Equal(2, Convert.ToInt32(db.Scalar(db.Company, "SELECT COUNT(*) FROM udi_log WHERE page_name = '标签重打' AND op_user_id = 'admin' AND detail IN (CONCAT('UDI" + Inner + "', CHAR(29), '21N0001'), CONCAT('UDI" + Outer + "', CHAR(29), '21NX01'))")));
                 Assert.Equal("LabelPrinter", ConfigurationManager.AppSettings["sn_print_printer"]);

@@ -197,6 +197,35 @@ namespace CYVEZO.Tests
             }
         });
 
+        // Clearing the levels in the middle of a pack (here one filled by a code without serial) starts the next pack afresh.
+        [Fact]
+        public void PackingStartsAfreshAfterTheLevelsAreCleared() => Ui.Run(() =>
+        {
+            db.Scalar(db.Company, $"INSERT INTO udi_di_devicepackage (di, BZCPBS, BZNHXYJBZCPBS, BZNHXYJCPBSSL) VALUES ('{Inner}', '{Outer}', '{Inner}', 2)");
+            using (Answer(new List<string>()))
+            using (var scanner = Scanner())
+            {
+                foreach (var (page, sn) in new[] { ((Form)new UDI_BIND(), "E"), (new UDI_SMGL(), "F") })
+                {
+                    string n = "01" + Inner + "112401051726010410" + sn, a = Code(Inner, sn + "1"), b = Code(Inner, sn + "2"), p = Code(Outer, sn + "0");
+                    Seed(a, null, b, null, p, null);
+                    db.Scalar(db.Company, $"INSERT INTO udi_udi_sc_detail (udi_udi_sc_detail_udi) VALUES ('{n}')");
+                    page.Show();
+                    Levels(page);
+                    var text = Labels.Find<UITextBox>(page, "TextBox3");
+                    for (int i = 0; i < 2 && text.Text != n; i++) Scan(scanner, n, () => text.Text == n); // the first scan after a port opens is sometimes lost on the pty
+                    Labels.Find<UIButton>(page, "btnokok").PerformClick();
+                    Levels(page);
+                    Scan(scanner, a, () => text.Text == a);
+                    Scan(scanner, b, () => text.Text == b);
+                    Assert.Equal("关联成功！", ScanTip(scanner, p));
+                    Assert.Equal(p + "|" + p + "|", Parent(a) + "|" + Parent(b) + "|" + Parent(n));
+                    db.Scalar(db.Company, $"DELETE h, d FROM bind_his h JOIN bind_his_detail d ON d.bind_id = h.bind_id WHERE h.udi_parent = '{p}'"); // as above
+                    page.Close();
+                }
+            }
+        });
+
         [Fact]
         public void PackingRefusesUnknownBoundAndForeignInnerCodes() => Ui.Run(() =>
         {

@@ -300,7 +300,7 @@ namespace CYVEZO.Tests
             db.Scalar(db.Company, "INSERT IGNORE INTO UDI_IKUN (UDI1, UDI2, PROC_NAME, MODEL, TOP_UDI) VALUES ('0116970000000014', 'BOX-K', '手术包', 'K1', ''), "
                 + "(CONCAT('0106970000000017112401051726010410B001', CHAR(29), '210001'), NULL, '注射器', 'A型', '0116970000000014'), "
                 + "(CONCAT('0106970000000031112401051726010410C001', CHAR(29), '210007'), NULL, '导管', 'B型', '0116970000000014'), "
-                + "(CONCAT('0106970000000017112401051726010410B001', CHAR(29), '210099'), NULL, '注射器', 'A型', 'OTHER-BOX')");
+                + "(CONCAT('0106970000000017112401051726010410B001', CHAR(29), '210099'), NULL, '注射器', 'A型', 'OTHER-BOX'), ('01BAD', NULL, '敷料', 'C型', '0116970000000014')");
             var scanner = Scanner();
             string[] rows = null;
             try
@@ -318,7 +318,7 @@ namespace CYVEZO.Tests
                     Pause(800);
                     Send(scanner, @"0106970000000031112401051726010410C001\x1d210007");
                     WaitFor(() => text("W2") != "缺失");
-                    rows = new[] { "E1", "W1", "E2", "W2" }.Select(text).ToArray();
+                    rows = new[] { "E1", "W1", "E2", "W2", "E3" }.Select(text).ToArray();
                     form.Close();
                 });
             }
@@ -326,6 +326,7 @@ namespace CYVEZO.Tests
             Assert.StartsWith("注射器缺失，SN为", rows[0]);
             Assert.StartsWith("导管，SN为", rows[2]);
             Assert.Equal(new[] { "缺失", "0106970000000031112401051726010410C001\u001d210007" }, new[] { rows[1], rows[3] });
+            Assert.Equal("敷料缺失，SN为", rows[4]); // a child whose code does not parse is listed too
         }
     }
 }

@@ -131,6 +131,12 @@ namespace CYVEZO.Tests
             var page = Open(new UDI_UDICDY_OUTLABEL(), "cbModule");
             var before = Printed();
             Find<UITextBox>(page, "txtUDI").Text = Box + "21X01";
+            // each Enter replaces the preview; the replaced one is disposed
+            var enter = typeof(UDI_UDICDY_OUTLABEL).GetMethod("uiTextBox_udi_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            enter.Invoke(page, new object[] { null, new KeyEventArgs(Keys.Enter) });
+            var first = (Form)typeof(UDI_UDICDY_OUTLABEL).GetField("print_Preview", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+            enter.Invoke(page, new object[] { null, new KeyEventArgs(Keys.Enter) });
+            Assert.True(first.IsDisposed);
             Find<UITextBox>(page, "txtPrintCount").Text = "3";
             Find<UISymbolButton>(page, "uiSymbolButton3").PerformClick();
             var label = File.ReadAllText(Printed().Except(before).Single());

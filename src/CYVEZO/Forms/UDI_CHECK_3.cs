@@ -258,11 +258,10 @@ namespace CYVEZO.Forms
                             ctrl2.BackColor = Color.PaleVioletRed;
                             string ctr11 = "E" + k;
                             UILabel ctrl3 = pnlUDIInfo2.Controls.Find(ctr11, true).FirstOrDefault() as UILabel ?? null;
-                            // SplitUDI returns null on a parse error. Reading UID_21 then throws
-                            // into the empty catch, and k is not advanced, so the next child
-                            // reuses the row.
+                            // SplitUDI returns null on a parse error. Such a child is still listed,
+                            // with an empty SN, and k is advanced.
                             UDI_CHECK_1.UDIModelExt model = SplitUDI(u.UDI1);
-                            ctrl3.Text = u.PROC_NAME + "缺失，SN为" + model.UID_21;
+                            ctrl3.Text = u.PROC_NAME + "缺失，SN为" + model?.UID_21;
                             ctrl3.BackColor = Color.PaleVioletRed;
                             k++;
                         }

@@ -508,6 +508,7 @@ namespace CYVEZO.Forms
             var GGXH = CYVEZO.Utilities.AnalysisUDI.GetUDIInfo(udiInfo1.udi_udi_sc_detail_01, "GGXH");
             var ZCZBH = hasZCZBH ? CYVEZO.Utilities.AnalysisUDI.GetUDIInfo(udiInfo1.udi_udi_sc_detail_01, "ZCZBHHZBAPZBH") : "";
             var BZ = hasBZ ? CYVEZO.Utilities.AnalysisUDI.GetUDIInfo(udiInfo1.udi_udi_sc_detail_01, "BZNHXYJCPBSSL") : "";
+            var BZ2 = hasBZ && udiInfo2 != null ? CYVEZO.Utilities.AnalysisUDI.GetUDIInfo(udiInfo2.udi_udi_sc_detail_01, "BZNHXYJCPBSSL") : "";
             var di_ex = db.Queryable<di_ex>().Where(it => it.di == udiInfo1.udi_udi_sc_detail_01).First();
             // A DI with no di_ex row gets empty custom fields rather than failing.
             var diex1 = di_ex?.diex1 ?? "";
@@ -618,7 +619,7 @@ namespace CYVEZO.Forms
                 dr["产品名称"] = CPMCTYMC;
                 dr["规格型号"] = GGXH;
                 dr["注册证编号"] = ZCZBH;
-                dr["包装数量"] = BZ;
+                dr["包装数量"] = BZ2;
                 dr["拓展信息1"] = udiInfos2[i].exdata_1 ?? "";
                 dr["商品条码"] = udiInfos2[i].exdata_1 ?? "";
                 dr["生产日期(特殊)"] = udiInfos2[i].exdata_2 ?? "";

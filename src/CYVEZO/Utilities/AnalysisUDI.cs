@@ -371,11 +371,12 @@ namespace CYVEZO.Utilities
     /// Looks up a product by a DI of any level. The search order is the local table, by the minimum
     /// sales unit, then the use unit, then the direct-marking DI, then the package DI through the
     /// package table, and after that the same order in the downloaded table. The first match wins.
-    /// Only CPMCTYMC, GGXH and ZCZBHHZBAPZBH are answered, any other name gives "", and errors are
-    /// swallowed and give "".
+    /// CPMCTYMC, GGXH and ZCZBHHZBAPZBH are answered here, errors giving ""; BZNHXYJCPBSSL is
+    /// answered by GetUDIPackInfo, and any other name gives "".
     /// </summary>
     public static string GetUDIInfo(string di0, string infoName)
     {
+      if (infoName == "BZNHXYJCPBSSL") return GetUDIPackInfo(di0, infoName);
       UDIModel udiModel = new UDIModel()
       {
         UID_01 = di0
