@@ -148,17 +148,21 @@ namespace CYVEZO.Tests
         [Fact]
         public void OutboundHistoryListsEditsPriceAndExportsTheDeliveryNote() => Ui.Run(() =>
         {
-            db.Scalar(db.Company, "INSERT INTO udi_download_di (ZXXSDYCPBS, CPMCTYMC, GGXH, unit, ZCZBHHZBAPZBH, TSCCHCZTJ) VALUES ('06970000000048', '敷料', 'F2', '盒', '械注准2024', '常温');"
+            // The second line of the order has no production date (11); it and its DI are deleted before the export, the form holds them.
+            db.Scalar(db.Company, "INSERT INTO udi_download_di (ZXXSDYCPBS, CPMCTYMC, GGXH, unit, ZCZBHHZBAPZBH, TSCCHCZTJ) VALUES ('06970000000048', '敷料', 'F2', '盒', '械注准2024', '常温'), ('06970000000055', '纱条', 'F3', '卷', '', '');"
                 + "INSERT INTO UDI_SCK_EX (sheet_id, dpi, di, type, order_id, amount, price, fee, sheet_idex, cust_name, create_user, create_time, enterprise, product_company) VALUES "
-                + "('CK-H1', '0106970000000048112401151726011410B7', '06970000000048', '销售', 'SO-9', '4', '1', '4', '2099010101', '医院B', 'admin', NOW(), '经营甲', '厂家乙')");
+                + "('CK-H1', '0106970000000048112401151726011410B7', '06970000000048', '销售', 'SO-9', '4', '1', '4', '2099010101', '医院B', 'admin', NOW(), '经营甲', '厂家乙'),"
+                + "('CK-H3', '01069700000000551726011410B8', '06970000000055', '销售', 'SO-9', '1', '1', '1', '2099010102', '医院B', 'admin', CURDATE(), '经营甲', '厂家乙')");
             AnswerDialog();
             var form = new OFFSHELF_HIS();
             form.Show();
             Assert.Null(dialog);
             var grid = Labels.Find<UIDataGridView>(form, "udv1");
-            var row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["订单号"].Value) == "SO-9");
+            var row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["流水单号"].Value) == "2099010101");
             Assert.Equal(new object[] { "敷料", "F2", "盒", "B7", "240115", "260114", DateTime.Today },
                 new[] { "名称", "规格", "单位", "生产批号", "生产日期", "失效日期", "操作日期" }.Select(c => row.Cells[c].Value));
+            row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["流水单号"].Value) == "2099010102");
+            Assert.Equal(new object[] { "B8", "", "260114" }, new[] { "生产批号", "生产日期", "失效日期" }.Select(c => row.Cells[c].Value));
 
             var order = Labels.Find<UIComboBox>(form, "cbOrder");
             order.SelectedIndex = order.Items.IndexOf("SO-9");
@@ -169,6 +173,7 @@ namespace CYVEZO.Tests
 
             string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "成品出库");
             var before = Directory.Exists(dir) ? Directory.GetFiles(dir) : new string[0];
+            db.Scalar(db.Company, "DELETE FROM udi_download_di WHERE ZXXSDYCPBS = '06970000000055'; DELETE FROM UDI_SCK_EX WHERE sheet_id = 'CK-H3'");
             Labels.Find<UISymbolButton>(form, "btnExport2").PerformClick();
             // The note is saved; opening it then fails under Mono (shell execute of a file: Access denied), so the code reports that.
             Until(() => dialog != null);
@@ -179,6 +184,7 @@ namespace CYVEZO.Tests
             Assert.Equal("医院B", sheet.GetRow(3).GetCell(9).StringCellValue);
             Assert.Equal("敷料", sheet.GetRow(6).GetCell(0).StringCellValue);
             Assert.Equal("械注准2024", sheet.GetRow(6).GetCell(10).StringCellValue);
+            Assert.Equal("B8", sheet.GetRow(7).GetCell(6).StringCellValue);
         });
 
         [Fact]

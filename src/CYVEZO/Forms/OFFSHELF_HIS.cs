@@ -192,14 +192,12 @@ namespace CYVEZO.Forms
                 // batch = "12345".
                 string sDPI1 = sDPI.Substring(16);//去掉前面的一维信息
                 string date1 = sDPI1.StartsWith("11") ? sDPI1.Substring(2, 6) : "";
-                // Eight characters are always skipped here, whether or not the "11" prefix
-                // matched. A missing field therefore shifts everything after it, and a string
-                // shorter than the layout throws.
-                sDPI1 = sDPI1.Substring(8);
+                // The eight characters of the "11" field are skipped only when it is present, so a
+                // code without it is read from the next field on.
+                sDPI1 = date1 != "" ? sDPI1.Substring(8) : sDPI1;
                 string date2 = sDPI1.StartsWith("17") ? sDPI1.Substring(2, 6) : "";
-                // Same fixed 8-character step for the "17" field. The batch keeps whatever remains
-                // after this point.
-                sDPI1 = sDPI1.Substring(8);
+                // Same step for the "17" field. The batch keeps whatever remains after this point.
+                sDPI1 = date2 != "" ? sDPI1.Substring(8) : sDPI1;
                 string batch = sDPI1.StartsWith("10") ? sDPI1.Substring(2) : "";
                 dt.Rows[i]["batch"] = batch;
                 dt.Rows[i]["date1"] = date1;
@@ -389,9 +387,9 @@ namespace CYVEZO.Forms
                         row["date1"],
                         row["date2"],
                         row["product_company"],
-                        model.ZCZBHHZBAPZBH,
+                        model?.ZCZBHHZBAPZBH,
                         row["product_license_id"],
-                        model.TSCCHCZTJ
+                        model?.TSCCHCZTJ
                     });
                 }
 
