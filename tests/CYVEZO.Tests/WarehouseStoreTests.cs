@@ -196,6 +196,8 @@ namespace CYVEZO.Tests
                 {
                     var form = make();
                     form.Show();
+                    // A click on the package grid's header (row -1 on Windows, not raised by Mono) before any scan, no row selected.
+                    form.GetType().GetMethod("uiDataGridView1_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, new DataGridViewCellEventArgs(0, -1) });
                     Labels.Find<UIIntegerUpDown>(form, "numScan").Value = 1;
                     typeof(UIMessageTip).GetProperty("LastText").SetValue(null, null);
                     Scan(scanner, Udi("16970000000069", "291231", "Q1"));
@@ -272,6 +274,33 @@ namespace CYVEZO.Tests
                     }
             }
             finally { db.Scalar(db.Auth, "DELETE FROM mbasatrsts WHERE attr_key = '伟勒德'"); }
+        });
+
+        [Fact]
+        public void PdaModeLeavesTheFocusInABoxTheUserTypesIn() => Ui.Run(() =>
+        {
+            // 功能权限/PDA出入库: a hidden box holds the focus for the PDA's typed scans, but not against a box the user types in.
+            db.Scalar(db.Auth, "REPLACE INTO mbasatrsts (attr_type, attr_group, attr_name, attr_key, attr_value) SELECT '客户权限', '功能权限', udi_cer_userinfo_companyid, 'PDA出入库', 'Y' "
+                + "FROM udi_cer_userinfo WHERE udi_cer_userinfo_username = 'admin'");
+            try
+            {
+                foreach (var make in new Func<Form>[] { () => new _UDI_STORE(1), () => new CK_iPad_SCK_CRKForm(1) })
+                    using (var scanner = Scanner())
+                    {
+                        var form = make();
+                        form.Show();
+                        Until(() => false, 3);
+                        Assert.IsType<TextBox>(form.ActiveControl);
+                        var remark = Labels.Find<UITextBox>(form, "uiTextBox1");
+                        remark.Focus();
+                        Until(() => false, 3);
+                        Assert.True(remark.ContainsFocus);
+                        form.Close();
+                        scanner.StandardInput.Close();
+                        scanner.WaitForExit(5000);
+                    }
+            }
+            finally { db.Scalar(db.Auth, "DELETE FROM mbasatrsts WHERE attr_key = 'PDA出入库'"); }
         });
 
         [Fact]

@@ -275,13 +275,15 @@ namespace CYVEZO.Forms
             t.Interval = 100;
 
             TextBox t1 = new TextBox();
-            // The hidden box sits off-screen and keeps focus, so keyboard-wedge scans go into it.
+            // The hidden box sits off-screen and keeps focus, so keyboard-wedge scans go into it,
+            // except while a Sunny text, combo or number box (or its panel) has it.
             t1.Location = new System.Drawing.Point(-100, -100);
             this.Controls.Add(t1);
+            t1.Focus();
 
             t.Tick += (s, e) =>
             {
-                t1.Focus();
+                if (!(ActiveControl is UIPanel)) t1.Focus();
                 if (t1.Text == "") return;
                 string result = t1.Text;
                 t1.Text = "";
@@ -1170,6 +1172,7 @@ namespace CYVEZO.Forms
 
         private void uiDataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (uiDataGridView1.SelectedRows.Count == 0) return;
             UDIModel uDIModel = AnalysisUDI.AnalysisUDIString(uiDataGridView1.SelectedRows[0].Cells[0].Value.ToString());
 
             //表格中是否已经存在?改变常规扫码计数

@@ -244,16 +244,17 @@ namespace CYVEZO.Forms
             //超链接：STA模式
             if (AttributeModule.GetCompanyAttrValue("功能权限", "PDA出入库") != "Y") return;
 
-            // Input typed into a hidden off-screen textbox is polled every 100 ms. Focus is forced
-            // back to it on every tick.
+            // Input typed into a hidden off-screen textbox is polled every 100 ms. Each tick takes
+            // the focus back, except from a Sunny text, combo or number box (or its panel).
             System.Windows.Forms.Timer sta_timer = new System.Windows.Forms.Timer();
             sta_timer.Interval = 100;
             System.Windows.Forms.TextBox t1 = new System.Windows.Forms.TextBox();
             t1.Location = new Point(-100, -100);
             this.Controls.Add(t1);
+            t1.Focus();
             sta_timer.Tick += (object s, EventArgs e) =>
             {
-                t1.Focus();
+                if (!(ActiveControl is UIPanel)) t1.Focus();
                 if (t1.Text == "") return;
                 string result = t1.Text;
                 t1.Text = "";
@@ -1050,6 +1051,7 @@ namespace CYVEZO.Forms
         /// </summary>
         private void uiDataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (uiDataGridView1.SelectedRows.Count == 0) return;
             UDIModel uDIModel = null;
             uDIModel = AnalysisUDI.AnalysisUDIString(uiDataGridView1.SelectedRows[0].Cells[0].Value.ToString()); //解析UDI码
             if (e.ColumnIndex == uiDataGridView1.Columns["修改数量"].Index)
