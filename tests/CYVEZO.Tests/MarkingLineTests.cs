@@ -165,6 +165,28 @@ namespace CYVEZO.Tests
                 form.Close();
             }
         });
+
+        [Fact]
+        public void FullLineRejectsAnItemTheReaderReportsAnUnknownErrorFor() => Ui.Run(() =>
+        {   // a reader of the test's own answers status 0x01 with error 0x84 (neither 0x83 nor 0x8C)
+            var reader = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            reader.Start();
+            Labels.SetSetting("Res_Port2", ((System.Net.IPEndPoint)reader.LocalEndpoint).Port.ToString());
+            var form = new UDI_RES_CONN4_2();
+            form.strIncomingAll1.AddRange(new[] { "001", "002" });
+            form.strIncomingAll2.AddRange(new[] { "001", "002" });
+            form.Show();
+            Labels.Find<UISymbolButton>(form, "btnConnect2").PerformClick();
+            using (var rfid = reader.AcceptTcpClient())
+            {
+                rfid.GetStream().Write(new byte[] { 2, 0, 3, 0x01, 0x84, 3 }, 0, 6);
+                for (var until = DateTime.Now.AddSeconds(5); form.strIncomingAllE.Count == 0 && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
+            }
+            Assert.Equal(new[] { "001" }, form.strIncomingAllE);
+            Assert.Equal(new[] { "", "002" }, form.strIncomingAll2);
+            form.Close();
+            reader.Stop();
+        });
     
         [Fact]
         public void CameraRejectsAnUnreadableMarkWithTheLaserDialingIn() => Ui.Run(() =>

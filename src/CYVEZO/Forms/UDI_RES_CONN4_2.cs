@@ -780,7 +780,7 @@ namespace CYVEZO.Forms
                         strIncomingAllE.Add(strIncomingAll1[currentIndex2]);
                         currentIndex2++;
                     }
-                    if (data.Length > 4 && data[4] == 0x8C)
+                    else if (data.Length > 4 && data[4] == 0x8C)
                     {
                         LogMessage($"密钥认证失败", 2, 1);
                         this.Invoke(new Action(() => LogMessage($">>序列号({currentIndex2 + 1})异常，需要剔除: 无数据", 2, 1)));
@@ -794,6 +794,7 @@ namespace CYVEZO.Forms
                         strIncomingAllE.Add(strIncomingAll1[currentIndex2]);
                         currentIndex2++;
                     }
+                    else goto default;
                     break;
                 default: // 其它类型
                     LogMessage($"未接收到信息", 2, 1);
