@@ -187,6 +187,28 @@ namespace CYVEZO.Tests
             form.Close();
             reader.Stop();
         });
+
+        [Fact]
+        public void PlcConnectedTwiceCountsEachProductOnce() => Ui.Run(() =>
+        {
+            using (var line = new Line())
+            {
+                var form = new UDI_RES_CONN1_2();
+                form.strIncomingAll2.AddRange(new[] { "001", "002" });
+                form.Show();
+                var connect = Labels.Find<UISymbolButton>(form, "btnConnect0");
+                connect.PerformClick();
+                connect.PerformClick();
+                foreach (var v in new[] { 1, 0, 1, 0 }) // the first edge only arms the form
+                {
+                    line.Send("set V100.3 " + v);
+                    Thread.Sleep(400); // every poll loop reads the bit while the UI thread is busy
+                    for (var until = DateTime.Now.AddMilliseconds(400); DateTime.Now < until; Thread.Sleep(1)) Application.DoEvents();
+                }
+                Assert.Empty(line.Said("W")); // one product of two: the photo-eye is not masked
+                form.Close();
+            }
+        });
     
         [Fact]
         public void CameraRejectsAnUnreadableMarkWithTheLaserDialingIn() => Ui.Run(() =>

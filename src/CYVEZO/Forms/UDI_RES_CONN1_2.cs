@@ -708,6 +708,7 @@ namespace CYVEZO.Forms
             //指定类型和IP地址
             try
             {
+                plc?.ConnectClose();
                 plc = new SiemensS7Net(SiemensPLCS.S200Smart);
                 if (cdgvIP01.Text== "")
                     plc.CommunicationPipe = new PipeTcpNet(txtIP0.Text, Sunny.UI.StringEx.ToInt(txtPort0.Text)) { ConnectTimeOut = 5000, ReceiveTimeOut = 10000, SleepTime = 0, SocketKeepAliveTime = -1, IsPersistentConnection = true, };
@@ -741,13 +742,14 @@ namespace CYVEZO.Forms
         {
             try
             {
-                // The loop ends only when plc is null. A failed read result changes nothing, while
+                // The loop ends when plc is null or replaced. A failed read changes nothing, while
                 // an exception shows the stop warning.
-                while (plc != null)
+                var pollPlc = plc;
+                while (plc != null && plc == pollPlc)
                 {
                     try
                     {
-                        var read = plc.ReadBool("V100.3");
+                        var read = pollPlc.ReadBool("V100.3");
                         if (read.IsSuccess)
                         {
                             this.Invoke((Action)(() =>

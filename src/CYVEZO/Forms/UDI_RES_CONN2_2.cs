@@ -896,8 +896,9 @@ namespace CYVEZO.Forms
         {
             try
             {
-                // A new PLC object is created on every connect. The polling thread reads whatever
-                // plc currently holds.
+                // Every connect closes the old PLC object and makes a new one; the old one's
+                // polling ends.
+                plc?.ConnectClose();
                 plc = new SiemensS7Net(SiemensPLCS.S200Smart);
                 if (cdgvIP01.Text == "")
                     plc.CommunicationPipe = new HslCommunication.Core.Pipe.PipeTcpNet(txtIP0.Text, ((string)txtPort0.Text).ToInt(0))
@@ -946,15 +947,16 @@ namespace CYVEZO.Forms
         {
             try
             {
-                // Polling continues as long as plc is set. A read exception shows the stop warning
-                // and the loop retries.
-                while (plc != null)
+                // Polling ends once plc is null or replaced. A read exception shows the stop
+                // warning; the loop retries.
+                var pollPlc = plc;
+                while (plc != null && plc == pollPlc)
                 {
                     try
                     {
                         // The trigger bit is read every 100 ms. A pulse shorter than that can be
                         // missed.
-                        var readResult = plc.ReadBool("V100.3");
+                        var readResult = pollPlc.ReadBool("V100.3");
                         if (readResult.IsSuccess)
                         {
                             this.Invoke(new Action(() => {

@@ -1375,6 +1375,7 @@ namespace CYVEZO.Forms
                 // Talks to the PLC as an S7-200 Smart. The two branches differ only in
                 // LocalBinding, which ties the socket to the chosen local address when one is
                 // entered.
+                plc?.ConnectClose();
                 plc = new SiemensS7Net(HslCommunication.Profinet.Siemens.SiemensPLCS.S200Smart);
                 if (cdgvIP01.Text == "")
                     plc.CommunicationPipe = new PipeTcpNet(txtIP0.Text/*PLC的IP地址*/, StringEx.ToInt(txtPort0.Text, 0))
@@ -1417,13 +1418,14 @@ namespace CYVEZO.Forms
         {
             try
             {
-                // The loop runs as long as plc is set. Read exceptions are logged and the loop
-                // keeps polling, so a lost PLC link is retried every pass.
-                while (plc != null)
+                // The loop ends once plc is null or replaced. Read exceptions are logged and polling
+                // goes on, so a lost link is retried every pass.
+                var pollPlc = plc;
+                while (plc != null && plc == pollPlc)
                 {
                     try
                     {
-                        var m20Result = plc.ReadBool("V100.3");
+                        var m20Result = pollPlc.ReadBool("V100.3");
                         if (m20Result.IsSuccess)
                         {
                             this.Invoke(new Action(() =>
