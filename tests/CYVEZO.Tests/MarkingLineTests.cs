@@ -378,6 +378,23 @@ namespace CYVEZO.Tests
             form.Close();
         });
 
+        [Theory]
+        [InlineData(typeof(UDI_RES_CONN2_2))]
+        [InlineData(typeof(UDI_RES_CONN4_2))]
+        public void CameraWithAMalformedPortWarnsAndARejectWithNoCodeLeftRecordsNothing(Type type) => Ui.Run(() =>
+        {
+            Labels.SetSetting("Res_Port4", "x");
+            var said = Dialogs.Said();
+            var form = (Form)Activator.CreateInstance(type);
+            form.Show();
+            Labels.Find<UISymbolButton>(form, "btnConnect4").PerformClick();
+            for (var until = DateTime.Now.AddSeconds(5); said.Count == 0 && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
+            Labels.Find<UISymbolButton>(form, "btnRequest4").PerformClick(); // nothing queued: every code is checked
+            Assert.Equal(new[] { "网口配置错误，请检查！" }, said);
+            Assert.Empty((List<string>)type.GetField("strIncomingAllE").GetValue(form));
+            form.Close();
+        });
+
         static int FreePort()
         {
             var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);

@@ -743,10 +743,10 @@ namespace CYVEZO.Forms
 
         private async void ConnectCamera()
         {
-            IPAddress ip4 = IPAddress.Parse(txtIP4.Text);
-            int port4 = int.Parse(txtPort4.Text);
             try
             {
+                IPAddress ip4 = IPAddress.Parse(txtIP4.Text);
+                int port4 = int.Parse(txtPort4.Text);
                 if (client4 == null || client4.Connected == false)
                 {
                     if (cdgvIP41.Text == "")
@@ -1127,9 +1127,10 @@ namespace CYVEZO.Forms
                 SendHighSignal("M20.3");
                 SendLowSignal("M20.3");
             }));
-            // A manual reject records the current expected code but does not advance
-            // currentIndex4. The camera reply for that item is still compared afterwards.
-            strIncomingAllE.Add(strIncomingAll2[currentIndex4]);
+            // A manual reject records the expected code, if any, yet leaves currentIndex4. The
+            // camera reply for that item is still compared afterwards.
+            if (currentIndex4 < strIncomingAll2.Count)
+                strIncomingAllE.Add(strIncomingAll2[currentIndex4]);
         }
 
         private void cdgvIP01_ValueChanged(object sender, object value)

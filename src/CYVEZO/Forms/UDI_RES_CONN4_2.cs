@@ -1215,11 +1215,11 @@ namespace CYVEZO.Forms
         }
         private async void ConnectCamera()
         {
-            IPAddress ip4 = IPAddress.Parse(txtIP4.Text);
-            int port4 = int.Parse(txtPort4.Text);
-
             try
             {
+                IPAddress ip4 = IPAddress.Parse(txtIP4.Text);
+                int port4 = int.Parse(txtPort4.Text);
+
                 if (client4 == null || !client4.Connected)
                 {
                     if (cdgvIP41.Text == "")
@@ -1619,9 +1619,10 @@ namespace CYVEZO.Forms
                 SendHighSignal("M20.3");
                 SendLowSignal("M20.3");
             }));
-            // A manual camera reject only pulses M20.3 and records the item. The camera index is
-            // left unchanged.
-            strIncomingAllE.Add(strIncomingAll2[currentIndex4]);
+            // A manual camera reject pulses M20.3 and records the item, if any. The camera index
+            // is unchanged.
+            if (currentIndex4 < strIncomingAll2.Count)
+                strIncomingAllE.Add(strIncomingAll2[currentIndex4]);
         }
 
         private void cdgvIP01_ValueChanged(object sender, object value)
