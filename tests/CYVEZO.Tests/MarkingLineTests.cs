@@ -322,20 +322,26 @@ namespace CYVEZO.Tests
         [InlineData(typeof(UDI_RES_CONN1_2))]
         [InlineData(typeof(UDI_RES_CONN2_2))]
         [InlineData(typeof(UDI_RES_CONN4_2))]
-        public void LaserListenerTakesTheNextLaserAfterOneHangsUp(Type type) => Ui.Run(() =>
+        public void LaserListenerStartedTwiceServesOneLaserAndTheNextAfterItHangsUp(Type type) => Ui.Run(() =>
         {
             int port = FreePort();
             try
             {
                 var form = ListenForLaser(type, port);
-                new System.Net.Sockets.TcpClient("127.0.0.1", port).Close(); // the first laser hangs up
-                Thread.Sleep(500);
-                using (var laser = new System.Net.Sockets.TcpClient("127.0.0.1", port) { ReceiveTimeout = 3000 })
+                Labels.Find<UISymbolButton>(form, "btnConnect3").PerformClick(); // started again: the first accept thread ends
+                Func<System.Net.Sockets.TcpClient, string> sent = laser =>
                 {
                     Thread.Sleep(500);
                     Labels.Find<UISymbolButton>(form, "btnSend").PerformClick();
                     var got = new byte[64];
-                    Assert.Equal("001;;", System.Text.Encoding.UTF8.GetString(got, 0, laser.GetStream().Read(got, 0, got.Length)));
+                    return System.Text.Encoding.UTF8.GetString(got, 0, laser.GetStream().Read(got, 0, got.Length));
+                };
+                using (var first = new System.Net.Sockets.TcpClient("127.0.0.1", port) { ReceiveTimeout = 3000 })
+                using (var next = new System.Net.Sockets.TcpClient("127.0.0.1", port) { ReceiveTimeout = 3000 }) // waits for the first
+                {
+                    Assert.Equal("001;;", sent(first));
+                    first.Close(); // the first laser hangs up
+                    Assert.Equal("001;;", sent(next));
                 }
                 form.Close();
             }

@@ -422,15 +422,16 @@ namespace CYVEZO.Forms
             isRunning3 = true;
 
             // 启动接受客户端线程
+            var listener = listener3;
             new Thread(() =>
             {
                 try
                 {
-                    while (isRunning3)
+                    while (isRunning3 && listener == listener3)
                     {
-                        if (listener3.Pending())
+                        if (listener.Pending())
                         {
-                            client3 = listener3.AcceptTcpClient();
+                            client3 = listener.AcceptTcpClient();
                             stream3 = client3.GetStream();
                             var clientIp = ((IPEndPoint)client3.Client.RemoteEndPoint).Address;
                             LogMessage($"建立网络连接: {clientIp}", 3);
@@ -438,7 +439,7 @@ namespace CYVEZO.Forms
                             byte[] buffer = new byte[1024];
                             // Only one laser client is served at a time. When it disconnects, the
                             // outer loop waits for the next one.
-                            while (client3.Connected && isRunning3)
+                            while (client3.Connected && isRunning3 && listener == listener3)
                             {
                                 // Poll is also true once the laser has closed; Read then returns 0.
                                 if (client3.Client.Poll(0, SelectMode.SelectRead))
@@ -481,9 +482,9 @@ namespace CYVEZO.Forms
                 }
                 finally
                 {
-                    // Any exit from the loops closes the client and listener and clears
-                    // isRunning3.
-                    StopLaserServer(); // 非正常退出时清理
+                    // Any exit closes client and listener and clears isRunning3, unless restarted.
+                    if (listener == listener3)
+                        StopLaserServer(); // 非正常退出时清理
                 }
             }).Start();
         }

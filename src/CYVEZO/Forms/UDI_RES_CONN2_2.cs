@@ -462,18 +462,19 @@ namespace CYVEZO.Forms
             LogMessage("服务已启动，等待连接...", 3);
 
             isRunning3 = true;
+            var listener = listener3;
             new Thread(() =>
             {
                 try
                 {
-                    while (isRunning3)
+                    while (isRunning3 && listener == listener3)
                     {
                         // Pending is polled so the loop can notice isRunning3 turning false. A
                         // blocking AcceptTcpClient would not return.
-                        if (listener3.Pending())
+                        if (listener.Pending())
                         {
                             // 接受新客户端连接
-                            client3 = listener3.AcceptTcpClient();
+                            client3 = listener.AcceptTcpClient();
                             stream3 = client3.GetStream();
                             IPAddress clientIp = ((IPEndPoint)client3.Client.RemoteEndPoint).Address;
                             LogMessage($"建立网络连接: {clientIp}", 3);
@@ -481,7 +482,7 @@ namespace CYVEZO.Forms
                             byte[] buffer = new byte[1024];
                             // Only one client is served at a time. New connections wait in the
                             // backlog until this one drops.
-                            while (client3.Connected && isRunning3)
+                            while (client3.Connected && isRunning3 && listener == listener3)
                             {
                                 // Poll is also true once the laser has closed; Read then returns 0.
                                 if (client3.Client.Poll(0, SelectMode.SelectRead))
@@ -522,7 +523,8 @@ namespace CYVEZO.Forms
                 }
                 finally
                 {
-                    StopLaserServer();
+                    if (listener == listener3)
+                        StopLaserServer();
                 }
             }).Start();
         }

@@ -916,22 +916,23 @@ namespace CYVEZO.Forms
             LogMessage("服务已启动，等待连接...", 3);
 
             isRunning3 = true;
+            var listener = listener3;
             new Thread(() =>
             {
                 try
                 {
-                    while (isRunning3)
+                    while (isRunning3 && listener == listener3)
                     {
-                        if (listener3.Pending())
+                        if (listener.Pending())
                         {
-                            client3 = listener3.AcceptTcpClient();
+                            client3 = listener.AcceptTcpClient();
                             stream3 = client3.GetStream();
                             IPEndPoint clientEp = (IPEndPoint)client3.Client.RemoteEndPoint;
                             IPAddress IP3 = clientEp.Address;
                             LogMessage($"建立网络连接: {IP3}", 3);
 
                             byte[] receiveBuffer = new byte[1024];
-                            while (client3.Connected && isRunning3)
+                            while (client3.Connected && isRunning3 && listener == listener3)
                             {
                                 // Poll is also true once the laser has closed; Read then returns 0.
                                 if (client3.Client.Poll(0, SelectMode.SelectRead))
@@ -976,7 +977,8 @@ namespace CYVEZO.Forms
                 }
                 finally
                 {
-                    StopLaserServer();
+                    if (listener == listener3)
+                        StopLaserServer();
                 }
             }).Start();
         }
