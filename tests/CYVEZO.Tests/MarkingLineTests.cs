@@ -396,6 +396,7 @@ namespace CYVEZO.Tests
             Labels.Find<UISymbolButton>(form, "btnConnect4").PerformClick();
             for (var until = DateTime.Now.AddSeconds(5); said.Count == 0 && DateTime.Now < until; Thread.Sleep(50)) Application.DoEvents();
             Labels.Find<UISymbolButton>(form, "btnRequest4").PerformClick(); // nothing queued: every code is checked
+            if (type == typeof(UDI_RES_CONN4_2)) Labels.Find<UISymbolButton>(form, "btnRequest2").PerformClick(); // and read
             Assert.Equal(new[] { "网口配置错误，请检查！" }, said);
             Assert.Empty((List<string>)type.GetField("strIncomingAllE").GetValue(form));
             form.Close();

@@ -1607,10 +1607,13 @@ namespace CYVEZO.Forms
                 SendHighSignal("M20.2");
                 SendLowSignal("M20.2");
             }));
-            // A manual reject blanks the current read-back slot so the laser skips it, but it does
-            // not advance currentIndex2.
-            strIncomingAll2[currentIndex2] = "";
-            strIncomingAllE.Add(strIncomingAll1[currentIndex2]);
+            // A manual reject blanks the current read-back slot, if any, so the laser skips it, but
+            // it does not advance currentIndex2.
+            if (currentIndex2 < strIncomingAll2.Count)
+            {
+                strIncomingAll2[currentIndex2] = "";
+                strIncomingAllE.Add(strIncomingAll1[currentIndex2]);
+            }
         }
 
         private void btnRequest4_Click(object sender, EventArgs e)
