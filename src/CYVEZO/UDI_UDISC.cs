@@ -47,40 +47,38 @@ namespace CYVEZO
         {
             InitializeComponent();
             udi_Udi_ScList = new List<Entitys.udi_udi_sc> { };
-            // Each block checks INFORMATION_SCHEMA before its ALTER TABLE, so opening the page
-            // repeatedly adds a column only when it is missing. The first five checks do not
-            // filter on table_schema, so a same-named column in any schema on the server counts as
-            // present.
+            // Each block checks INFORMATION_SCHEMA of the current database before its ALTER TABLE,
+            // so opening the page repeatedly adds a column only when it is missing.
             var db = new SqlSugarClient(new ConnectionConfig() { ConnectionString = ConfigurationManager.AppSettings["udi_cer_company_sqlconnection"].ToString(), DbType = SqlSugar.DbType.MySql, IsAutoCloseConnection = true });
-            string sqlCount = "SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'udi_udi_sc_detail' AND COLUMN_NAME = 'udi_udi_sc_detail_reprint_count'";
+            string sqlCount = "SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE table_schema = DATABASE() AND TABLE_NAME = 'udi_udi_sc_detail' AND COLUMN_NAME = 'udi_udi_sc_detail_reprint_count'";
             int rowCount = db.Ado.GetInt(sqlCount);
             if (rowCount == 0)
             {
                 string sql = "ALTER TABLE udi_udi_sc_detail ADD udi_udi_sc_detail_reprint_count INT DEFAULT 0";
                 db.Ado.ExecuteCommand(sql);
             }
-            sqlCount = "SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'udi_udi_sc' AND COLUMN_NAME = 'udi_udi_sc_CPMCTYMC'";
+            sqlCount = "SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE table_schema = DATABASE() AND TABLE_NAME = 'udi_udi_sc' AND COLUMN_NAME = 'udi_udi_sc_CPMCTYMC'";
             rowCount = db.Ado.GetInt(sqlCount);
             if (rowCount == 0)
             {
                 string sql = "ALTER TABLE udi_udi_sc ADD udi_udi_sc_CPMCTYMC VARCHAR(50)";
                 db.Ado.ExecuteCommand(sql);
             }
-            sqlCount = "SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'udi_udi_sc' AND COLUMN_NAME = 'udi_udi_sc_GGXH'";
+            sqlCount = "SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE table_schema = DATABASE() AND TABLE_NAME = 'udi_udi_sc' AND COLUMN_NAME = 'udi_udi_sc_GGXH'";
             rowCount = db.Ado.GetInt(sqlCount);
             if (rowCount == 0)
             {
                 string sql = "ALTER TABLE udi_udi_sc ADD udi_udi_sc_GGXH VARCHAR(50)";
                 db.Ado.ExecuteCommand(sql);
             }
-            sqlCount = "SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'udi_udi_sc' AND COLUMN_NAME = 'udi_udi_sc_mjrq'";
+            sqlCount = "SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE table_schema = DATABASE() AND TABLE_NAME = 'udi_udi_sc' AND COLUMN_NAME = 'udi_udi_sc_mjrq'";
             rowCount = db.Ado.GetInt(sqlCount);
             if (rowCount == 0)
             {
                 string sql = "ALTER TABLE udi_udi_sc ADD udi_udi_sc_mjrq date ";
                 db.Ado.ExecuteCommand(sql);
             }
-            sqlCount = "SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'udi_udi_sc' AND COLUMN_NAME = 'udi_udi_sc_mjph'";
+            sqlCount = "SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE table_schema = DATABASE() AND TABLE_NAME = 'udi_udi_sc' AND COLUMN_NAME = 'udi_udi_sc_mjph'";
             rowCount = db.Ado.GetInt(sqlCount);
             if (rowCount == 0)
             {

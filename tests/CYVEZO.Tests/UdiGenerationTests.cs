@@ -69,7 +69,10 @@ namespace CYVEZO.Tests
         [Fact]
         public void OrderForADiGeneratesItsSerialUdis() => Ui.Run(() =>
         {
+            // a column missing here is added though another schema on the server has it
+            db.Scalar(DbFixture.Server, "CREATE DATABASE IF NOT EXISTS udi_other; CREATE TABLE IF NOT EXISTS udi_other.udi_udi_sc (udi_udi_sc_GGXH TEXT); ALTER TABLE udi_company.udi_udi_sc DROP COLUMN udi_udi_sc_GGXH");
             var page = Open();
+            db.Scalar(DbFixture.Server, "DROP DATABASE udi_other");
             Add(page, "G001");
             string code = Scalar("SELECT udi_udi_sc_code FROM udi_udi_sc WHERE udi_udi_sc_10 = 'G001'");
             Assert.Matches("^SC" + DateTime.Now.ToString("yyyyMMdd") + @"\d{4}$", code);
